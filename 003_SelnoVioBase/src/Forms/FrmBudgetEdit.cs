@@ -1,0 +1,10 @@
+using DSkin;
+using System.Windows.Forms;
+using DSkin.Controls;
+
+namespace SelnoVio.Base.Forms
+{
+    public partial class FrmBudgetEdit : FrmBase
+    {
+    }
+}

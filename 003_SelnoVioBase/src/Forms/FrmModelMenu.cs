@@ -1,0 +1,280 @@
+using DSkin.Controls;
+using SelnoVio.Base.Controls;
+using SelnoVio.Common;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace SelnoVio.Base.Forms
+{
+    public partial class FrmModelMenu : FrmBase
+    {
+        //角色的ID
+        private readonly int roleId;
+        // 角色的名称
+        private readonly string roleName;
+
+        private readonly DSkinTreeView treeView1;
+        private readonly DSkinTreeView treeView2;
+        private readonly DSkinTreeView treeView3;
+        private readonly DSkinTreeView treeView4;
+        private readonly DSkinTreeView treeView5;
+
+        private IContainer components;
+        private DSkinPanelEx dSkinPanelExRoleOperate;
+        private DSkinPanelEx dSkinPanelEx8;
+        private DSkinPanelEx dSkinPanelEx5;
+        private DSkinPanelEx dSkinPanelEx6;
+        private DSkinPanelEx dSkinPanelEx7;
+        private DSkinPanelEx dSkinPanelEx3;
+        private DSkinPanelEx dSkinPanelEx2;
+        private DSkinPanelEx dSkinPanelEx1;
+        private DSkinPanelEx dSkinPanelEx15;
+        private DSkinPanelEx dSkinPanelEx12;
+        private DSkinPanelEx dSkinPanelEx10;
+        private CheckBoxEx checkBoxExMenu1;
+        private CheckBoxEx checkBoxExRoleOperate2;
+        private CheckBoxEx checkBoxExRoleOperate1;
+        private CheckBoxEx checkBoxExSystemOperate2;
+        private CheckBoxEx checkBoxExMenu5;
+        private CheckBoxEx checkBoxExMenu3;
+        private CheckBoxEx checkBoxExMenu2;
+        private CheckBoxEx checkBoxExMenu4;
+        private CheckBoxEx checkBoxExMenu6;
+        private CheckBoxEx checkBoxExMenu8;
+        private CheckBoxEx checkBoxExMenu7;
+        private CheckBoxEx checkBoxExMenu10;
+        private CheckBoxEx checkBoxExSystemOperate1;
+        private CheckBoxEx checkBoxExOperate3;
+        private CheckBoxEx checkBoxExOperate2;
+        private CheckBoxEx checkBoxExOperate1;
+        private CheckBoxEx checkBoxExOperate4;
+        private CheckBoxEx checkBoxExOperate5;
+        private CheckBoxEx checkBoxExMenu9;
+        private CheckBoxEx checkBoxExOperate6;
+        private CheckBoxEx checkBoxExOperate7;
+        private CheckBoxEx checkBoxExOperate8;
+        private CheckBoxEx checkBoxExRoleOperate3;
+        private CheckBoxEx checkBoxExRoleOperate4;
+        private CheckBoxEx checkBoxExSystemOperate4;
+        private CheckBoxEx checkBoxExSystemOperate5;
+        private CheckBoxEx checkBoxExMenu11;
+        private DSkinButton dSkinButtonClear;
+        private DSkinButton dSkinButtonSave;
+        private CheckBoxEx checkBoxExSystemOperate3;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void FrmModelMenu_Load(object sender, EventArgs e)
+        {
+            this.InitTree(this.treeView1, this.checkBoxExMenu1, this.dSkinPanelEx3);
+            this.InitTree(this.treeView2, this.checkBoxExOperate4, this.dSkinPanelEx6);
+            this.InitTree(this.treeView3, this.checkBoxExOperate1, this.dSkinPanelEx8);
+            this.InitTree(this.treeView4, this.checkBoxExOperate2, this.dSkinPanelEx15);
+            this.InitTree(this.treeView5, this.checkBoxExOperate3, this.dSkinPanelEx12);
+            // The saved choices are applied after the trees are built, so the trees start from the
+            // checkbox states as they stand at this point, not from the loaded ones.
+            this.GetRoleBindMenu(new List<Control>() { dSkinPanelEx3, dSkinPanelEx6, dSkinPanelEx8, dSkinPanelEx15, dSkinPanelEx12 });
+        }
+
+        /// <summary>
+        /// Builds one root node named after the group checkbox, with one child per CheckBoxEx in
+        /// the panel, in panel order. Other controls are skipped.
+        /// </summary>
+        private void InitTree(DSkinTreeView tree, CheckBoxEx mainMenu, Control control)
+        {
+            tree.Nodes.Add(new DSkinTreeViewNode() { Text = mainMenu.Text, Checked = mainMenu.Checked });
+            foreach (Control control1 in control.Controls)
+            {
+                if (control1 is CheckBoxEx)
+                {
+                    CheckBoxEx checkBoxEx = control1 as CheckBoxEx;
+                    tree.Nodes[0].Nodes.Add(new DSkinTreeViewNode() { Text = checkBoxEx.Text, Checked = checkBoxEx.Checked });
+                }
+            }
+        }
+
+        /// <summary>
+        /// Pushes the group checkbox state onto the root node, then copies each child node's state
+        /// back onto the matching item checkbox.
+        /// </summary>
+        private void SyncTree(DSkinTreeView tree, CheckBoxEx mainMenu, Control control)
+        {
+            // InitTree adds a single root, so this loop normally runs once.
+            foreach (DSkinTreeViewNode node in tree.Nodes)
+            {
+                if (node.Text == mainMenu.Text)
+                    node.SetChecked(mainMenu.Checked);
+                Control.ControlCollection controls = control.Controls;
+                int startIndex = 0;
+                while (startIndex < controls.Count)
+                {
+                    Control control1 = controls[startIndex];
+                    CheckBoxEx item = control1 as CheckBoxEx;
+                    // Each checkbox is paired with the child node at the same position, which
+                    // relies on InitTree adding one node per checkbox in panel order. The text
+                    // check keeps a mismatched pair from being copied.
+                    if (item != null && item.Text == node.Nodes[startIndex].Text)
+                        item.Checked = node.Nodes[startIndex].Checked;
+                    ++startIndex;
+                }
+            }
+        }
+
+        private void SetTreeNodeCheckedState(DSkinTreeView tree, CheckBoxEx checkBox, CheckBoxEx mainMenu)
+        {
+            foreach (DSkinTreeViewNode node in tree.Nodes[0].Nodes)
+            {
+                if (node.Text == checkBox.Text)
+                {
+                    node.SetChecked(checkBox.Checked);
+                    // The group checkbox takes the root node's state as it reads after the child
+                    // has changed.
+                    mainMenu.Checked = tree.Nodes[0].Checked;
+                    // Only the first child whose text matches is updated.
+                    return;
+                }
+            }
+        }
+
+        private void GetRoleBindMenu(List<Control> controlList)
+        {
+            DataTable roleModel = ICommon.g_roleBLL.GetRoleModel(roleName);
+            // Rows with no matching checkbox are ignored, and an empty table leaves every tick as
+            // it was.
+            for (int index = 0; index < roleModel.Rows.Count; ++index)
+            {
+                string str = roleModel.Rows[index]["ModuleName"].ToString();
+                bool flag = DataConvEx.ToBoolean(roleModel.Rows[index]["AuthorityChecked"]);
+                for (int controlIndex = 0; controlIndex < controlList.Count; ++controlIndex)
+                {
+                    foreach (Control control in controlList[controlIndex].Controls)
+                    {
+                        // Loading matches on the checkbox text, while saving keys on Tag, so both
+                        // must stay consistent for a module to round-trip. The break stops at the
+                        // first match in a panel, but the other panels are still searched.
+                        if ((control as CheckBoxEx) != null && control.Text.Equals(str))
+                        {
+                            (control as CheckBoxEx).Checked = flag;
+                            break;
+                        }
+                    }
+                }
+            }
+        }
+
+        private void dSkinButtonSave_Click(object sender, EventArgs e)
+        {
+            List<Control> controlList = new List<Control>() { dSkinPanelEx3, dSkinPanelEx6, dSkinPanelEx8, dSkinPanelEx15, dSkinPanelEx12 };
+            Dictionary<int, int> dictionary = new Dictionary<int, int>();
+            for (int index1 = 0; index1 < controlList.Count; ++index1)
+            {
+                foreach (Control control in controlList[index1].Controls)
+                {
+                    if (control is CheckBoxEx)
+                    {
+                        int controlId = Convert.ToInt32((control as CheckBoxEx).Tag);
+                        // Unticked modules are sent too, as 0, so the saved map covers every
+                        // checkbox, not just the ticked ones.
+                        int num = (control as CheckBoxEx).Checked ? 1 : 0;
+                        // Keys come from each checkbox's Tag, across all five panels together, so
+                        // two checkboxes with the same Tag make Add throw and nothing is saved. A
+                        // null Tag converts to 0, and a non-numeric one throws.
+                        dictionary.Add(controlId, num);
+                    }
+                }
+            }
+            if (ICommon.g_roleBLL.SetRoleModelMap(roleId, dictionary))
+                UCMessageTip.ShowOK(this, string.Format("“{0}”{1}！", roleName, "权限模块添加成功"), 1000, false);
+            else
+                UCMessageTip.ShowOK(this, string.Format("“{0}”{1}！", roleName, "权限模块添加失败，请查看服务器中是否已经存在该角色（Li Ming）"), 1000, false);
+        }
+
+        private void dSkinButtonClear_Click(object sender, EventArgs e)
+        {
+            // Only checkboxes one level inside the DSkinPanelEx children of this panel are
+            // cleared.
+            foreach (Control control in dSkinPanelExRoleOperate.Controls)
+            {
+                if (control is DSkinPanelEx)
+                {
+                    foreach (Control control1 in control.Controls)
+                    {
+                        if ((control1 as CheckBoxEx) != null)
+                            ((CheckBoxEx)control1).Checked = false;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Ticking a group checkbox cascades through its tree to the item checkboxes.
+        /// </summary>
+        private void checkBoxExMenu1_Click(object sender, EventArgs e)
+        {
+            this.SyncTree(this.treeView1, this.checkBoxExMenu1, this.dSkinPanelEx3);
+        }
+
+        /// <summary>
+        /// Ticking an item checkbox updates its tree node, and the group checkbox then follows the
+        /// root.
+        /// </summary>
+        private void checkBoxExMenu1Item_Click(object sender, EventArgs e)
+        {
+            CheckBoxEx checkBox = sender as CheckBoxEx;
+            this.SetTreeNodeCheckedState(this.treeView1, checkBox, this.checkBoxExMenu1);
+        }
+
+        private void checkBoxExOperate4_Click(object sender, EventArgs e)
+        {
+            this.SyncTree(this.treeView2, this.checkBoxExOperate4, this.dSkinPanelEx6);
+        }
+
+        private void checkBoxExOperate4Item_Click(object sender, EventArgs e)
+        {
+            CheckBoxEx checkBox = sender as CheckBoxEx;
+            this.SetTreeNodeCheckedState(this.treeView2, checkBox, this.checkBoxExOperate4);
+        }
+
+        private void checkBoxExOperate1_Click(object sender, EventArgs e)
+        {
+            this.SyncTree(this.treeView3, this.checkBoxExOperate1, this.dSkinPanelEx8);
+        }
+
+        private void checkBoxExOperate1Item_Click(object sender, EventArgs e)
+        {
+            CheckBoxEx checkBox = sender as CheckBoxEx;
+            this.SetTreeNodeCheckedState(this.treeView3, checkBox, this.checkBoxExOperate1);
+        }
+
+        private void checkBoxExOperate2_Click(object sender, EventArgs e)
+        {
+            this.SyncTree(this.treeView4, this.checkBoxExOperate2, this.dSkinPanelEx15);
+        }
+
+        private void checkBoxExOperate2Item_Click(object sender, EventArgs e)
+        {
+            CheckBoxEx checkBox = sender as CheckBoxEx;
+            this.SetTreeNodeCheckedState(this.treeView4, checkBox, this.checkBoxExOperate2);
+        }
+
+        private void checkBoxExOperate3_Click(object sender, EventArgs e)
+        {
+            this.SyncTree(this.treeView5, this.checkBoxExOperate3, this.dSkinPanelEx12);
+        }
+
+        private void checkBoxExOperate3Item_Click(object sender, EventArgs e)
+        {
+            CheckBoxEx checkBox = sender as CheckBoxEx;
+            this.SetTreeNodeCheckedState(this.treeView5, checkBox, this.checkBoxExOperate3);
+        }
+    }
+}

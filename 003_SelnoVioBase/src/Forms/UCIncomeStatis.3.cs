@@ -1,0 +1,408 @@
+#pragma warning disable CS0618
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+using SelnoVio.BLL;
+using SelnoVio.Base.Controls;
+using SelnoVio.Common;
+using SelnoVio.Model;
+
+namespace SelnoVio.Base.Forms
+{
+    /// <summary>
+    /// 收入统计
+    /// </summary>
+    public partial class UCIncomeStatis : UserControlEx
+    {
+        /// <summary>
+        /// Replaced by each query that starts. Only one worker runs at a time, because RefreshList
+        /// creates a new one only when this one is absent or idle.
+        /// </summary>
+        private BackgroundWorker m_worker = null;
+
+        public UCIncomeStatis()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 初始化数据
+        /// </summary>
+        private void InitData()
+        {
+            LoadUI();
+        }
+
+        /// <summary>
+        /// 加载界面
+        /// </summary>
+        private void LoadUI()
+        {
+            InitEvents();
+
+            CreateGridColumns();
+
+            InitCmb();
+        }
+
+        /// <summary>
+        /// 绑定事件
+        /// </summary>
+        private void InitEvents()
+        {
+            listShow.CopyToolStripMenuItem.Click += OnCopy_Click;
+            listShow.OutputToolStripMenuItem.Click += OnOutput_Click;
+        }
+
+        /// <summary>
+        /// 复制
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void OnCopy_Click(object sender, EventArgs e)
+        {
+            // Copying is done only when a row is selected.
+            if (null != listShow.SelectedData)
+            {
+                listShow.SetTextToClipboard();
+            }
+        }
+
+        /// <summary>
+        /// 导出
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void OnOutput_Click(object sender, EventArgs e)
+        {
+            DataTable tmpDataTable = listShow.DataSource;
+            if (null != tmpDataTable)
+            {
+                // Work on a copy so that renaming and dropping columns for the file leaves the
+                // table bound to the grid unchanged.
+                DataTable tmpDT = tmpDataTable.Copy();
+                DataColumnCollection tmpColumns = tmpDT.Columns;
+
+                // Walks the grid columns from last to first, so removing a column does not shift
+                // the positions of those not yet visited. Renaming by index assumes the table's
+                // columns are in the same order as the grid's.
+                for (int i = listShow.Columns.Count - 1; i >= 0; i--)
+                {
+                    string tmpName = listShow.Columns[i].Name;
+                    if ("CName" == tmpName)
+                    {
+                        tmpColumns[i].ColumnName = "收费名称";
+                    }
+                    else if ("CurrMonth" == tmpName)
+                    {
+                        tmpColumns[i].ColumnName = "当月收费金额";
+                    }
+                    else if ("TotalYearAmt" == tmpName)
+                    {
+                        tmpColumns[i].ColumnName = "年累计收费金额";
+                    }
+                    else
+                    {
+                        // Any column not defined in the grid is left out of the file.
+                        tmpColumns.Remove(tmpName);
+                    }
+                }
+
+                // The success message appears only when the helper reports that the file was
+                // written.
+                if (CSVHelper.CSVWrite("收入统计", tmpDT))
+                {
+                    MsgBoxHelper.Show("导出成功！");
+                }
+            }
+        }
+
+        /// <summary>
+        /// 初始化GridList表格列
+        /// </summary>
+        private void CreateGridColumns()
+        {
+            Color rowBKColor1 = Color.FromArgb(255, 255, 245);
+            Color rowBKColor2 = Color.FromArgb(255, 255, 255);
+
+            var list = new DSkinGridListColumn[]
+            {
+                new DSkinGridListColumn() {
+                        Name = "CName",
+                        Width = 160,
+                        ItemType = ControlType.Label,
+                        DockStyle = DockStyle.Left,
+                        DataPropertyName = "CName"
+                    },
+                new DSkinGridListColumn() {
+                        Name = "CurrMonth",
+                        Width = 140,
+                        ItemType = ControlType.Text,
+                        DockStyle = DockStyle.Left,
+                        DataPropertyName = "CurrMonth",
+                        Visble = false
+                    },
+                new DSkinGridListColumn() {
+                        Name = "TotalYearAmt",
+                        Width = 140,
+                        ItemType = ControlType.Text,
+                        DockStyle = DockStyle.Right,
+                        DataPropertyName = "TotalYearAmt"
+                    },
+            };
+
+            // The hidden CurrMonth column is still exported, because export picks columns by name
+            // and not by visibility.
+            listShow.Columns.AddRange(list);
+
+            listShow.DoubleItemsBackColor = rowBKColor1;
+            listShow.GridLineColor = rowBKColor2;
+            listShow.EnabledOrder = false;
+
+            listShow.ColumnHeight = 32;
+            listShow.GoPageButton.BaseColor = rowBKColor1;
+            listShow.FirstPageButton.BaseColor = rowBKColor1;
+            listShow.BackPageButton.BaseColor = rowBKColor1;
+        }
+
+        /// <summary>
+        /// 初始控件信息
+        /// </summary>
+        private void InitCmb()
+        {
+            this.RefreshList();
+        }
+
+        /// <summary>
+        /// 全屏模式
+        /// </summary>
+        /// <param name="allowFull"></param>
+        private void TryShowFullScreen(bool allowFull)
+        {
+            Form parentForm = (TopLevelControl as Form);
+            if (null != parentForm)
+            {
+                if (allowFull)
+                {
+                    // Lets Enter in the parent form run the query. Nothing is set when the
+                    // top-level control is not a Form.
+                    parentForm.AcceptButton = btnSure;
+                }
+            }
+        }
+
+        #region 事件处理
+
+        /// <summary>
+        /// 控件被释放
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnDisposed(EventArgs e)
+        {
+            if (null != m_worker)
+            {
+                // CancelAsync only sets a flag that DoWork checks. A query that is already past
+                // its last check still completes.
+                m_worker.CancelAsync();
+                m_worker.Dispose();
+                m_worker = null;
+            }
+
+            if (null != listShow)
+            {
+                listShow.Dispose();
+            }
+
+            base.OnDisposed(e);
+        }
+
+        private void ucDatePage_OnDateChanged(object sender, SelectTimeArgs e)
+        {
+            // Asks the running query to stop before requesting one for the newly chosen month.
+            if (null != this.m_worker)
+            {
+                this.m_worker.CancelAsync();
+            }
+            this.RefreshList();
+        }
+
+        /// <summary>
+        /// 确定按钮，查询对应的统计数据
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnSure_Click(object sender, EventArgs e)
+        {
+            if (null != this.m_worker)
+            {
+                this.m_worker.CancelAsync();
+            }
+            this.RefreshList();
+        }
+
+        /// <summary>
+        /// 选择年份或者月份
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void cmbYearOrMonth_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void UCIncomeStatis_Load(object sender, EventArgs e)
+        {
+            this.InitData();
+        }
+
+        private void UCIncomeStatis_ResizeEndEx()
+        {
+        }
+
+        #endregion
+
+        #region 数据统计
+
+        /// <summary>
+        /// 是否显示按年统计
+        /// </summary>
+        private bool bIsYear = false;
+
+        private void RefreshList()
+        {
+            // Clears the old rows so they are not shown or exported while the new month loads.
+            listShow.DataSource = null;
+
+            DateTime tmpDate = ucDatePage.SelectedYearMonth;
+            Loading.Show(this);
+
+            // The parameters are read from controls here, on the UI thread, because DoWork runs on
+            // a pool thread and must not touch controls. The month key is the year and the
+            // two-digit month joined by a hyphen.
+            IncomeTallyModel model = new IncomeTallyModel
+            {
+                UserAcc = ICommon.GLocalAcc,
+                RcvYear = tmpDate.Year,
+                RcvYearMonth = tmpDate.ToString("yyyy-MM")
+            };
+
+            Loading.Show(this);
+
+            // While the previous worker is still busy, even with cancellation pending, this call
+            // starts no query.
+            if (null == this.m_worker || this.m_worker.IsBusy == false)
+            {
+                this.m_worker = new BackgroundWorker();
+                this.m_worker.WorkerSupportsCancellation = true;
+                this.m_worker.WorkerReportsProgress = false;
+                this.m_worker.DoWork +=
+                    new DoWorkEventHandler(this.workerRefreshList_DoWork);
+                this.m_worker.RunWorkerCompleted +=
+                    new RunWorkerCompletedEventHandler(this.workerRefreshList_RunWorkerCompleted);
+
+                this.m_worker.RunWorkerAsync(model);
+            }
+        }
+
+        private void workerRefreshList_DoWork(object sender, DoWorkEventArgs e)
+        {
+            BackgroundWorker bgWorker = sender as BackgroundWorker;
+
+            try
+            {
+                // Checked before the query and again after it, so a cancel request made at either
+                // point marks the run cancelled and its table is not shown.
+                if (bgWorker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+
+                IncomeTallyModel model = e.Argument as IncomeTallyModel;
+                if (null != model)
+                {
+                    IncomeTallyBLL m_TallyIncomeBLL = new IncomeTallyBLL();
+                    DataTable tmpDT = m_TallyIncomeBLL.GetRcvDtlTallyInfo(model);
+
+                    if (null != tmpDT)
+                    {
+                        DataRowCollection tmpRows = tmpDT.Rows;
+                        if (tmpRows.Count > 0)
+                        {
+                            string propName0 = "CurrMonth", propName1 = "TotalYearAmt";
+
+                            double totalAmt = 0.0d;
+                            // Starts at row 1, so row 0 keeps the values returned by the query.
+                            for (int i = 1, rowLen = tmpRows.Count; i < rowLen; i++)
+                            {
+                                if (bIsYear)
+                                {
+                                    // In year mode CurrMonth is blanked and TotalYearAmt is
+                                    // written back as the converted number.
+                                    totalAmt = DataConvEx.ToDouble(tmpRows[i][propName1]);
+
+                                    tmpRows[i][propName0] = "";
+                                    tmpRows[i][propName1] = totalAmt;
+                                }
+                                else
+                                {
+                                    // CurrMonth becomes the running sum of TotalYearAmt over rows
+                                    // 1 to i. For example, TotalYearAmt values 100, 50, 20 give
+                                    // CurrMonth values 100, 150, 170.
+                                    totalAmt += DataConvEx.ToDouble(tmpRows[i][propName1]);
+
+                                    tmpRows[i][propName0] = totalAmt;
+                                }
+                            }
+                        }
+                    }
+
+                    e.Result = tmpDT;
+                }
+
+                if (bgWorker.CancellationPending)
+                {
+                    e.Cancel = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                // Swallowing the exception leaves e.Error null and e.Result unset, so the
+                // completed handler closes the loading view and the grid stays empty.
+                LogHelper.WriteLog("NRZ-EXP" + ex.Message, ex);
+            }
+        }
+
+        /// <summary>
+        /// Raised on the UI thread that started the worker, so the grid can be set here.
+        /// </summary>
+        private void workerRefreshList_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                MsgBoxHelper.ShowError(this, e.Error.Message);
+            }
+            else if (e.Cancelled)
+            {
+                // Cancelled is tested before Result is read, because reading Result after a
+                // cancelled run throws.
+                Loading.Close(this);
+            }
+            else
+            {
+                Loading.Close(this);
+
+                DataTable dtInfo = e.Result as DataTable;
+                if (null != dtInfo)
+                {
+                    listShow.DataSource = dtInfo;
+                }
+            }
+        }
+
+        #endregion
+    }
+}

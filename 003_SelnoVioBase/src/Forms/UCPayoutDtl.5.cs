@@ -1,0 +1,38 @@
+using DSkin;
+using DSkin.Controls;
+using DSkin.Diagnostics;
+using DSkin.DirectUI;
+using DSkin.DirectUI.Video;
+using DSkin.Win32.DXGI;
+using SelnoVio.Base.Controls;
+using System.Windows.Forms;
+using DSkin.Forms;
+using SelnoVio.Model.Sys;
+using System.Data.SqlTypes;
+using System.Drawing.Imaging;
+using System.Drawing.Text;
+using System.Drawing.Drawing2D;
+using SelnoVio.BLL.Wealth;
+using Newtonsoft.Json;
+using SelnoVio.Model.Wealth;
+using SelnoVio.BLL.Wealth.DAO;
+using SelnoVio.BLL.Sys;
+using static SelnoVio.Base.Forms.PublicHelper;
+using DSkin.Common;
+
+
+namespace SelnoVio.Base.Forms
+{
+    public partial class UCPayoutDtl : UserControlEx
+    {
+        /// <summary>
+        /// Designer-backed user control; all layout and child controls come from the partial
+        /// designer file, so this constructor adds no behaviour of its own.
+        /// </summary>
+        public UCPayoutDtl()
+        {
+            // Must run first: child controls do not exist until this call creates them.
+            InitializeComponent();
+        }
+    }
+}
