@@ -147,7 +147,7 @@ namespace SelnoVio.Common
         /// <param name="IsStrPercent">字符串是否为百分数</param>
         /// <returns>返回数据</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static DataTable GetNewDataTable(DataTable table, bool IsStrPercent = false)
+        public static DataTable GetNewDataTable(this DataTable table, bool IsStrPercent = false)
         {
             try
             {
@@ -208,7 +208,7 @@ namespace SelnoVio.Common
         /// <param name="table">数据表</param>
         /// <returns>返回数据</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static DataTable GetNewDataTableWithImage(DataTable table)
+        public static DataTable GetNewDataTableWithImage(this DataTable table)
         {
             try
             {

@@ -487,6 +487,17 @@ namespace SelnoVio.Common
             
             return workBook;
         }
+
+        /// <summary>
+        /// 设置单元格边框: gives the target style the thin borders of a table cell
+        /// </summary>
+        public static void SetBorderStyle(this ICellStyle style, ref ICellStyle target)
+        {
+            target.BorderTop = BorderStyle.Thin;
+            target.BorderBottom = BorderStyle.Thin;
+            target.BorderLeft = BorderStyle.Thin;
+            target.BorderRight = BorderStyle.Thin;
+        }
         #endregion
     }
 }

@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 using System.Drawing.Imaging;
 using System.Drawing;
 using System.IO;
-using SelnoVio.Model.HotKeyEntity;
 
 namespace SelnoVio.Common
 {

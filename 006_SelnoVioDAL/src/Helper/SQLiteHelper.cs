@@ -41,8 +41,7 @@ namespace SelnoVio.DAL.Helper
         private static void setDbConnStr(int pooing = 3, string s = "PLACEHOLDER_SECRET")
         {
             // The extra settings string is appended verbatim after the base settings. For example,
-            // with pool size 3 it yields "...;Pooling=True;Max Pool
-            // Size=3;Synchronous=Off;Pooling=True;Max Pool Size=3".
+            // with pool size 3 it yields "...;Pooling=True;Max Pool Size=3;Synchronous=Off".
             connectionString = string.Format("Data Source={0};Version=3;Pooling=True;Max Pool Size={1};{2}", sqlitePath, pooing, s);
         }
 
@@ -56,7 +55,7 @@ namespace SelnoVio.DAL.Helper
             CreateDbFile();
 
             //设置连接参数
-            setDbConnStr(3, "Synchronous=Off;Pooling=True;Max Pool Size=3");
+            setDbConnStr(3, "Synchronous=Off");
         }
 
         /// <summary>

@@ -1,0 +1,35 @@
+using System;
+
+namespace SelnoVio.Common
+{
+    /// <summary>
+    /// 字符串扩展
+    /// </summary>
+    public static class StringEx
+    {
+        /// <summary>
+        /// 是否为空: null or ""
+        /// </summary>
+        public static bool IsEmpty(this string str)
+        {
+            return string.IsNullOrEmpty(str);
+        }
+
+        /// <summary>
+        /// 分割字符串并取第index段, e.g. "现金(CNY)".SplitEx(1, '(', ')') is "CNY"; "" when there is no such part
+        /// </summary>
+        public static string SplitEx(this string str, int index, params char[] separator)
+        {
+            string[] parts = (str ?? string.Empty).Split(separator);
+            return index < parts.Length ? parts[index] : string.Empty;
+        }
+
+        /// <summary>
+        /// 按分隔符分割字符串
+        /// </summary>
+        public static string[] SplitEx(this object str, string[] separator)
+        {
+            return (str?.ToString() ?? string.Empty).Split(separator, StringSplitOptions.None);
+        }
+    }
+}
