@@ -3,12 +3,14 @@ using System.Configuration;
 using System.IO;
 using SelnoVio.BLL;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SelnoVio.Tests
 {
     /// <summary>
     /// Points the program's SQLiteDir setting at a file in a new temporary folder, before the first
-    /// database call of the test run, then creates the tables and the system data as the first
-    /// run does. SQLiteHelper reads the setting once, so the whole run shares this one file.
+    /// database call of the test run, then creates the tables, the system data and the roles as
+    /// the first run does. SQLiteHelper reads the setting once, so the whole run shares this one file.
     /// </summary>
     internal static class TestDatabase
     {
@@ -38,7 +40,7 @@ namespace SelnoVio.Tests
             ConfigurationManager.RefreshSection("appSettings");
 
             var init = new DataBaseInitBLL();
-            if (!init.CreateTables() || !init.SysDataInit())
+            if (!init.CreateTables() || !init.SysDataInit() || !init.BatchInsertRole())
             {
                 throw new InvalidOperationException("the test database could not be created");
             }
