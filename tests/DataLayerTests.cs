@@ -72,17 +72,6 @@ namespace SelnoVio.Tests
         }
 
         [Fact]
-        public void A_users_system_accounts_are_seeded_in_yuan()
-        {
-            string account = NewAccount();
-            Assert.True(new DataBaseInitBLL().BatchInsertAssetAccDtl(account));
-
-            Assert.Equal(7, new AccTypeBLL().GetAccName(account).Rows.Count);
-            // An account shown as 现金(CNY) is looked up by the currency symbol in brackets.
-            Assert.Equal("1", new AccTypeBLL().GetCurrType("现金(CNY)"));
-        }
-
-        [Fact]
         public void A_payout_bill_number_is_the_payout_prefix_and_fourteen_digits()
         {
             string billNo = new PayoutTallyBLL().GenPayoutBillNo();

@@ -9,8 +9,8 @@ namespace SelnoVio.Tests
 {
     /// <summary>
     /// Points the program's SQLiteDir setting at a file in a new temporary folder, before the first
-    /// database call of the test run, then creates the tables, the system data and the roles as
-    /// the first run does. SQLiteHelper reads the setting once, so the whole run shares this one file.
+    /// database call of the test run, then runs the program's first run on it (tables, system data
+    /// and roles). SQLiteHelper reads the setting once, so the whole run shares this one file.
     /// </summary>
     internal static class TestDatabase
     {
@@ -39,8 +39,9 @@ namespace SelnoVio.Tests
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
 
+            // The first run, as the login window does it.
             var init = new DataBaseInitBLL();
-            if (!init.CreateTables() || !init.SysDataInit() || !init.BatchInsertRole())
+            if (!init.Exists() || !init.Init())
             {
                 throw new InvalidOperationException("the test database could not be created");
             }

@@ -1,3 +1,4 @@
+using SelnoVio.Common;
 using SelnoVio.DAL;
 
 namespace SelnoVio.BLL
@@ -40,6 +41,30 @@ namespace SelnoVio.BLL
             // Unlike the other setup steps, this one needs more than zero rows, so inserting no
             // rows reports failure.
             return _dataBaseInitDAL.BatchInsertRole() > 0;
+        }
+
+        /// <summary>
+        /// 数据库是否可用: connects to the database file, creating it and any missing table
+        /// </summary>
+        public bool Exists()
+        {
+            return CreateTables();
+        }
+
+        /// <summary>
+        /// 首次运行初始化: the system data, and the roles unless they are there already
+        /// </summary>
+        public bool Init()
+        {
+            return SysDataInit() && (new UserBLL().GetSysInitFlag() || BatchInsertRole());
+        }
+
+        /// <summary>
+        /// 系统账户是否已初始化: every user has accounts with this FLAG
+        /// </summary>
+        public bool GetSysInitBFlag(int flag)
+        {
+            return _dataBaseInitDAL.GetUninitializedUserCount(flag).ToInt32() == 0;
         }
 
         /// <summary>

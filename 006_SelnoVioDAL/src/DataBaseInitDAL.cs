@@ -82,6 +82,16 @@ namespace SelnoVio.DAL
             return SQLiteHelper.ExecuteTrans(trans);
         }
 
+        /// <summary>
+        /// 尚未初始化系统账户的用户数: users who have no account with this FLAG
+        /// </summary>
+        public object GetUninitializedUserCount(int flag)
+        {
+            string sql = @"SELECT COUNT(*) FROM dict_user u WHERE NOT EXISTS
+                           (SELECT 1 FROM asset_account_dtl a WHERE a.USER_ACC = u.user_acc AND a.FLAG = @FLAG)";
+            return SQLiteHelper.ExecuteScalar(sql, new SQLiteParameter("@FLAG", flag));
+        }
+
         private string ReadEmbeddedSql(string resourceName)
         {
             string sql;

@@ -12,7 +12,7 @@ namespace SelnoVio.DAL.Helper
         /// <summary>系统数据脚本</summary>
         public const string Initializedb = ".Sql.Initialize.sql";
 
-        // 系统账户: one account a statement, in yuan, with no balance yet
+        // 系统账户: one account a statement, in yuan, in use (FLAG 1), with no balance yet
         public static readonly string assetacc = SystemAccount("现金");
         public static readonly string thqbinertm = SystemAccount("支付宝");
         public static readonly string mquoinertm = SystemAccount("微信");
@@ -58,7 +58,7 @@ namespace SelnoVio.DAL.Helper
         private static string SystemAccount(string accName)
         {
             return @"INSERT OR IGNORE INTO asset_account_dtl (USER_ACC, ACC_NAME, ACCOUNT, BGN_AMT, ACC_AMORT, CURR_TYPE, REMARK, FLAG)
-                     VALUES (@UserAcc, '" + accName + "', '', 0, 0, 'CNY', '', 0)";
+                     VALUES (@UserAcc, '" + accName + "', '', 0, 0, 'CNY', '', 1)";
         }
     }
 }
