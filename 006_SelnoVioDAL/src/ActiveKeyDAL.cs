@@ -45,9 +45,9 @@ namespace SelnoVio.DAL
         /// <returns></returns>
         public object QryActiveDataIsExsit(ActiveKeyModel activeModel)
         {
-            // The registration code, activation code and state are compared against EDIT_USER,
-            // EDIT_DATE and ACTIVE_SOURCE_CODE. The first matching LOG_ID is returned.
-            string SQL = @" SELECT LOG_ID FROM active_key_dtl WHERE EDIT_USER = @RegistCode AND EDIT_DATE = @ActiveCode AND ACTIVE_SOURCE_CODE = @ActiveState";
+            // The registration code, activation code and state are compared against the columns
+            // InsertActiveKeyReg writes. The first matching LOG_ID is returned.
+            string SQL = @" SELECT LOG_ID FROM active_key_dtl WHERE RegistCode = @RegistCode AND ActiveCode = @ActiveCode AND ActiveState = @ActiveState";
             SQLiteParameter[] Param = new SQLiteParameter[]
             { new SQLiteParameter("@RegistCode", activeModel.RegistCode),
               new SQLiteParameter("@ActiveCode", activeModel.ActiveCode),
@@ -63,11 +63,12 @@ namespace SelnoVio.DAL
         /// <returns></returns>
         public DataTable GetActiveData(string registCode, bool cond = true)
         {
-            string SQL = @"SELECT LOG_ID FROM  active_key_dtl ";
-            // When cond is false the WHERE clause is left off and every LOG_ID is returned.
+            // The three columns come in the order ActiveKeyBLL.GetActiveData reads them.
+            string SQL = @"SELECT RegistCode, ActiveCode, ActiveState FROM  active_key_dtl ";
+            // When cond is false the WHERE clause is left off and every row is returned.
             // @RegistCode is still passed but not referenced.
             if (true == cond)
-                SQL += "WHERE EDIT_USER = @RegistCode";
+                SQL += "WHERE RegistCode = @RegistCode";
             SQLiteParameter[] Param = new SQLiteParameter[]
             { new SQLiteParameter("@RegistCode", registCode)
             };

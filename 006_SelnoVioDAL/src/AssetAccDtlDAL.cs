@@ -14,15 +14,15 @@ namespace SelnoVio.DAL
     public class AssetAccDtlDAL
     {
         /// <summary>
-        /// 查询资产账户余额是否存在
+        /// 查询资产账户余额
         /// </summary>
         /// <param name="asset"></param>
         /// <returns></returns>
         public object GetAccBal(AssetAccDtlModel asset)
         {
-            // An account is found by its name within one user's accounts. Only its ACC_ID is
-            // returned.
-            string sql = @"SELECT ACC_ID FROM asset_account_dtl  WHERE ACC_NAME = @ACC_NAME  AND USER_ACC = @USER_ACC ";
+            // An account is found by its name within one user's accounts. Its balance ACC_AMORT
+            // is returned.
+            string sql = @"SELECT ACC_AMORT FROM asset_account_dtl  WHERE ACC_NAME = @ACC_NAME  AND USER_ACC = @USER_ACC ";
             SQLiteParameter[] param = new SQLiteParameter[]
             {
                 new SQLiteParameter("@ACC_NAME", asset.AccName),
@@ -112,9 +112,8 @@ namespace SelnoVio.DAL
         /// <returns></returns>
         public int InsertAssetAccData(AssetAccDtlModel asset)
         {
-            // No column list is given, so the eight values bind by position. The table's column
-            // order must match this order exactly.
-            string sql = @"INSERT INTO asset_account_dtl VALUES (
+            // The column list names the eight columns written; the others take their defaults.
+            string sql = @"INSERT INTO asset_account_dtl (USER_ACC, ACC_NAME, ACCOUNT, BGN_AMT, ACC_AMORT, CURR_TYPE, REMARK, FLAG) VALUES (
                             @USER_ACC, @ACC_NAME, @ACCOUNT, @BGN_AMT, @ACC_AMORT, @CURR_TYPE, @REMARK,@FLAG)";
             SQLiteParameter[] param = new SQLiteParameter[] 
             {
@@ -137,12 +136,12 @@ namespace SelnoVio.DAL
         /// <returns></returns>
         public int UpdateAssetAccData(AssetAccDtlModel asset)
         {
-            // The row is located by @ACC_NAME, the same value being written. OLD_ACC_NAME is
-            // stored alongside it.
+            // The row is located by its name before the edit, @OLD_ACC_NAME, so a rename finds
+            // it. OLD_ACC_NAME is stored alongside it.
             string sql = @" UPDATE asset_account_dtl 
                         SET ACC_NAME = @ACC_NAME, ACCOUNT = @ACCOUNT, BGN_AMT = @BGN_AMT, 
                         ACC_AMORT = @ACC_AMORT, CURR_TYPE = @CURR_TYPE, REMARK = @REMARK, FLAG = @FLAG, OLD_ACC_NAME = @OLD_ACC_NAME
-                        WHERE ACC_NAME = @ACC_NAME AND USER_ACC = @USER_ACC";
+                        WHERE ACC_NAME = @OLD_ACC_NAME AND USER_ACC = @USER_ACC";
             SQLiteParameter[] param = new SQLiteParameter[]
             {
                 new SQLiteParameter("@ACC_NAME", asset.AccName),
@@ -205,14 +204,15 @@ namespace SelnoVio.DAL
         /// <returns></returns>
         public int UpdateTransferData(AssetAccDtlModel asset)
         {
-            // Both statements add the same value, TsfAmt + TsfFee, to the named account. For
-            // example, an amount of 100 with a fee of 2 adds 102. They run in one transaction so
-            // both rows change or neither does.
-            string SQLOut = @"UPDATE asset_account_dtl SET ACC_AMORT = ACC_AMORT + @ACC_AMORT WHERE ACC_NAME = @ACC_NAME AND USER_ACC = @USER_ACC";
-            string SQLiIn = @"UPDATE asset_account_dtl SET ACC_AMORT = ACC_AMORT + @ACC_AMORT WHERE ACC_NAME = @ACC_NAME1 AND USER_ACC = @USER_ACC";
+            // The out account loses TsfAmt + TsfFee and the in account gains TsfAmt. For example,
+            // an amount of 100 with a fee of 2 takes 102 out and puts 100 in. They run in one
+            // transaction so both rows change or neither does.
+            string SQLOut = @"UPDATE asset_account_dtl SET ACC_AMORT = ACC_AMORT - @ACC_AMORT WHERE ACC_NAME = @ACC_NAME AND USER_ACC = @USER_ACC";
+            string SQLiIn = @"UPDATE asset_account_dtl SET ACC_AMORT = ACC_AMORT + @TSF_AMT WHERE ACC_NAME = @ACC_NAME1 AND USER_ACC = @USER_ACC";
             SQLiteParameter[] SQLipara = new SQLiteParameter[] 
             {
                 new SQLiteParameter("@ACC_AMORT", asset.TsfAmt+asset.TsfFee),              
+                new SQLiteParameter("@TSF_AMT", asset.TsfAmt),
                 new SQLiteParameter("@ACC_NAME", asset.TsfOutAccName),
                 new SQLiteParameter("@ACC_NAME1", asset.TsfInAccName),
                 new SQLiteParameter("@USER_ACC", asset.UserAcc)
@@ -231,9 +231,9 @@ namespace SelnoVio.DAL
         public DataTable GetAccBalByName(List<string> list)
         {
             // The list needs at least four entries, or indexing throws
-            // ArgumentOutOfRangeException. The first entry is matched against ACC_NAME like the
-            // others. The rows are not limited to one user.
-            string sql = @"SELECT * FROM asset_account_dtl WHERE ACC_NAME = @USER_ACC OR ACC_NAME= @ACC_NAME1 OR ACC_NAME = @ACC_NAME2 OR ACC_NAME = @ACC_NAME3";
+            // ArgumentOutOfRangeException. The first entry is the user account, and the rows are
+            // limited to that user's accounts named by the other three.
+            string sql = @"SELECT * FROM asset_account_dtl WHERE USER_ACC = @USER_ACC AND (ACC_NAME= @ACC_NAME1 OR ACC_NAME = @ACC_NAME2 OR ACC_NAME = @ACC_NAME3)";
             SQLiteParameter[] param = new SQLiteParameter[] 
             { 
                 new SQLiteParameter("@USER_ACC", list[0]), 

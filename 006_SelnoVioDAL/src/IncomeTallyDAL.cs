@@ -33,10 +33,13 @@ namespace SelnoVio.DAL
                 new SQLiteParameter("@rcvClass", incomeModel.RcvClass),
                 new SQLiteParameter("@rcvproId", GetRcvproId(incomeModel)),
                 new SQLiteParameter("@userAcc", incomeModel.UserAcc),
-                new SQLiteParameter("@rcvco", incomeModel.RcvAccName.Split('(')[0]),
+                new SQLiteParameter("@rcvCo", incomeModel.RcvAccName.Split('(')[0]),
+                new SQLiteParameter("@rcvAccName", incomeModel.RcvAccName),
                 new SQLiteParameter("@rcvAmt1", incomeModel.RcvAmt1),
                 new SQLiteParameter("@rcvMode", incomeModel.RcvMode),
                 new SQLiteParameter("@payee", incomeModel.Payee),
+                new SQLiteParameter("@rcvAmt2", incomeModel.RcvAmt2),
+                new SQLiteParameter("@rcvDateTime2", incomeModel.RcvDateTime2),
                 new SQLiteParameter("@userAcc", incomeModel.UserAcc),
                 new SQLiteParameter("@rcvYearMonth", incomeModel.RcvYearMonth),
                 new SQLiteParameter("@rcvRemark", incomeModel.RcvRemark),
@@ -50,6 +53,7 @@ namespace SelnoVio.DAL
             SQLiteParameter[] rcv_paras = new SQLiteParameter[]{
                 new SQLiteParameter("@rcvAmt1", incomeModel.RcvAmt1),
                 new SQLiteParameter("@userAcc", incomeModel.UserAcc),
+                new SQLiteParameter("@rcvBillNo", incomeModel.RcvBillNo),
                 new SQLiteParameter("@rcvCo", incomeModel.RcvAccName.Split('(')[0])
             };
 
@@ -73,8 +77,8 @@ namespace SelnoVio.DAL
             string sql_Str = @"SELECT proId FROM rcv_tally WHERE rcvYearMonth=@rcvYearMonth AND userAcc=@userAcc";
             SQLiteParameter[] paras =
             {
-                new SQLiteParameter("@rcvClass",incomeModel.RcvClass),
-                new SQLiteParameter("@rcvCo",incomeModel.RcvPro)
+                new SQLiteParameter("@rcvYearMonth",incomeModel.RcvYearMonth),
+                new SQLiteParameter("@userAcc",incomeModel.UserAcc)
             };
             return SQLiteHelper.ExecuteScalar(sql_Str, paras).ToInt32();
         }
@@ -262,10 +266,13 @@ namespace SelnoVio.DAL
                 new SQLiteParameter("@rcvClass", incomeModel.RcvClass),
                 new SQLiteParameter("@rcvproId", GetRcvproId(incomeModel)),
                 new SQLiteParameter("@userAcc", incomeModel.UserAcc),
-                new SQLiteParameter("@rcvco", incomeModel.RcvAccName.Split('(')[0]),
+                new SQLiteParameter("@rcvCo", incomeModel.RcvAccName.Split('(')[0]),
+                new SQLiteParameter("@rcvAccName", incomeModel.RcvAccName),
                 new SQLiteParameter("@rcvAmt1",incomeModel.RcvAmt1),
                 new SQLiteParameter("@rcvMode",incomeModel.RcvMode),
                 new SQLiteParameter("@payee",incomeModel.Payee),
+                new SQLiteParameter("@rcvAmt2",incomeModel.RcvAmt2),
+                new SQLiteParameter("@rcvDateTime2",incomeModel.RcvDateTime2),
                 new SQLiteParameter("@userAcc",incomeModel.UserAcc),
                 new SQLiteParameter("@rcvYearMonth", incomeModel.RcvYearMonth),
                 new SQLiteParameter("@rcvRemark",incomeModel.RcvRemark),
@@ -279,6 +286,7 @@ namespace SelnoVio.DAL
             SQLiteParameter[] rcv_paras = new SQLiteParameter[]{
                 new SQLiteParameter("@rcvAmt1", incomeModel.RcvAmt2),
                 new SQLiteParameter("@userAcc", incomeModel.UserAcc),
+                new SQLiteParameter("@rcvBillNo", incomeModel.RcvBillNo),
                 new SQLiteParameter("@rcvCo", incomeModel.RcvAccName.Split('(')[0])
             };
 
@@ -393,8 +401,8 @@ namespace SelnoVio.DAL
             {
                 // The text form is the share times 100 with two decimals and a '%' sign; periods
                 // whose sum is zero or below get an empty string.
-                sql_Str = sql_Str + ",IF(SUM(rcvAmt1)<=0,'',CONCAT(CAST(SUM(rcvAmt1)/"
-                                  + @"(SELECT SUM(rcvAmt1) FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth LIKE @rcvYearMonth)*100 AS decimal(18,2)), '%')) AS rcvPercent";
+                sql_Str = sql_Str + ",IIF(SUM(rcvAmt1)<=0,'',printf('%.2f',SUM(rcvAmt1)/"
+                                  + @"(SELECT SUM(rcvAmt1) FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth LIKE @rcvYearMonth)*100) || '%') AS rcvPercent";
             }
             else
             {
@@ -423,8 +431,8 @@ namespace SelnoVio.DAL
             string sql_Str = @"SELECT rcvYearMonth,SUM(rcvAmt1) AS rcvAmt ";
             if (IsStrPercent)
             {
-                sql_Str = sql_Str + ",IF(SUM(rcvAmt1)<=0,'',CONCAT(CAST(SUM(rcvAmt1)/"
-                                  + @"(SELECT SUM(rcvAmt1) FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth LIKE @rcvYearMonth)*100 AS decimal(18,2)), '%')) AS rcvPercent";
+                sql_Str = sql_Str + ",IIF(SUM(rcvAmt1)<=0,'',printf('%.2f',SUM(rcvAmt1)/"
+                                  + @"(SELECT SUM(rcvAmt1) FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth LIKE @rcvYearMonth)*100) || '%') AS rcvPercent";
             }
             else
             {
@@ -438,7 +446,8 @@ namespace SelnoVio.DAL
             SQLiteParameter[] pars = new SQLiteParameter[]{
                 new SQLiteParameter("@rcvDays",incomeModel.RcvDays),
                 new SQLiteParameter("@rcvYearMonth",incomeModel.RcvYearMonth),
-                new SQLiteParameter("@userAcc",incomeModel.UserAcc)
+                new SQLiteParameter("@userAcc",incomeModel.UserAcc),
+                new SQLiteParameter("@rcvCo",incomeModel.RcvPro)
             };
             return SQLiteHelper.ExecuteQuery(sql_Str, pars);
         }
@@ -455,8 +464,8 @@ namespace SelnoVio.DAL
 
             if (IsStrPercent)
             {
-                sql_Str = sql_Str + ",IF(SUM(rcvAmt1)<=0,'',CONCAT(CAST(SUM(rcvAmt1)/"
-                                      + @"(SELECT SUM(rcvAmt1) FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth LIKE @rcvYearMonth AND rcvCo=@rcvCo) *100 AS decimal(18,2)),'%')) AS rcvPercent";
+                sql_Str = sql_Str + ",IIF(SUM(rcvAmt1)<=0,'',printf('%.2f',SUM(rcvAmt1)/"
+                                      + @"(SELECT SUM(rcvAmt1) FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth LIKE @rcvYearMonth AND rcvCo=@rcvCo) *100) || '%') AS rcvPercent";
             }
             else
             {
@@ -469,7 +478,8 @@ namespace SelnoVio.DAL
 
             SQLiteParameter[] pars = new SQLiteParameter[]{
                 new SQLiteParameter("@rcvYearMonth",string.Format("{0}%",incomeModel.RcvYear)),
-                new SQLiteParameter("@userAcc",incomeModel.UserAcc)
+                new SQLiteParameter("@userAcc",incomeModel.UserAcc),
+                new SQLiteParameter("@rcvCo",incomeModel.RcvPro)
             };
             return SQLiteHelper.ExecuteQuery(sql_Str, pars);
         }
@@ -486,7 +496,8 @@ namespace SelnoVio.DAL
             string sql = @"SELECT SUM(rcvAmt1) rcvAmt FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth like @rcvYearMonth AND rcvCo=@rcvCo;";
             SQLiteParameter[] pars = new SQLiteParameter[]{
                 new SQLiteParameter("@userAcc",incomeModel.UserAcc),
-                new SQLiteParameter("@rcvYearMonth",incomeModel.RcvYearMonth)
+                new SQLiteParameter("@rcvYearMonth",incomeModel.RcvYearMonth),
+                new SQLiteParameter("@rcvCo",incomeModel.RcvPro)
             };
             return SQLiteHelper.ExecuteScalar(sql, pars);
         }
@@ -504,7 +515,8 @@ namespace SelnoVio.DAL
             string sql = @"SELECT SUM(rcvAmt1) rcvAmt FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth like @rcvYearMonth AND rcvCo=@rcvCo;";
             SQLiteParameter[] pars = new SQLiteParameter[]{
                 new SQLiteParameter("@userAcc",incomeModel.UserAcc),
-                new SQLiteParameter("@rcvYearMonth",string.Format("{0}%",incomeModel.RcvYear))
+                new SQLiteParameter("@rcvYearMonth",string.Format("{0}%",incomeModel.RcvYear)),
+                new SQLiteParameter("@rcvCo",incomeModel.RcvPro)
             };
             return SQLiteHelper.ExecuteScalar(sql, pars);
         }
@@ -556,13 +568,17 @@ namespace SelnoVio.DAL
         /// <returns></returns>
         public DataTable GetYesterdayRcvTotalAmt(IncomeTallyModel incomeModel)
         {
-            string sql_Str = @"SELECT SUM(rcvAmt1) AS rcvAmt FROM income_tally 
+            // The total and the entry count of the day RcvDateTime1 (yyyy-MM-dd), from its start
+            // to 23:59:59, within the months of its year.
+            string sql_Str = @"SELECT SUM(rcvAmt1) AS rcvAmt, COUNT(1) AS rcvCount FROM income_tally 
                                 WHERE userAcc=@userAcc AND rcvYearMonth LIKE @rcvYearMonth || '-%'
                                 AND rcvDateTime BETWEEN @beginDate AND @endDate;";
 
             SQLiteParameter[] pars = new SQLiteParameter[]{
                 new SQLiteParameter("@userAcc",incomeModel.UserAcc),
-                new SQLiteParameter("@rcvDateTime",incomeModel.RcvDateTime1+"%")
+                new SQLiteParameter("@rcvYearMonth",incomeModel.RcvDateTime1.Substring(0, 4)),
+                new SQLiteParameter("@beginDate",incomeModel.RcvDateTime1),
+                new SQLiteParameter("@endDate",incomeModel.RcvDateTime1+" 23:59:59")
             };
             return SQLiteHelper.ExecuteQuery(sql_Str, pars);
         }
@@ -578,9 +594,9 @@ namespace SelnoVio.DAL
             // The result is sorted by the rcvDiff expression, so customers with the largest
             // difference come first.
             string sql_Str = @"SELECT R1.rcvCo,IFNULL(SUM(R1.rcvAmt),0) AS rcvAmt,
-                                SUM(R1.rcvAmt)-(SELECT IFNULL(SUM(rcvAmt1),0) FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth BETWEEN DATE_FORMAT(DATE_SUB(@payYearMonth,INTERVAL 1 MONTH),'%Y-%m-%d') AND DATE_FORMAT(LAST_DAY( @payYearMonth),'%Y-%m-%d') AND rcvCo=R1.rcvCo)*(-1) AS rcvDiff
-                                FROM (SELECT rcvCo,IFNULL(SUM(rcvAmt1),0) AS rcvAmt FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth BETWEEN DATE_FORMAT(@payYearMonth,'%Y-%m-%d') AND DATE_FORMAT(LAST_DAY( @payYearMonth),'%Y-%m-%d')
-                                GROUP BY rcvCo) AS R1 GROUP BY R1.rcvCo ORDER BY SUM(R1.rcvAmt)-(SELECT sum(rcvAmt1) FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth BETWEEN DATE_FORMAT(DATE_SUB(@payYearMonth,INTERVAL 1 MONTH),'%Y-%m-%d') AND DATE_FORMAT(LAST_DAY( @payYearMonth),'%Y-%m-%d') AND rcvCo=R1.rcvCo)*(-1) DESC;";
+                                SUM(R1.rcvAmt)-(SELECT IFNULL(SUM(rcvAmt1),0) FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth BETWEEN strftime('%Y-%m-%d',@payYearMonth,'-1 month') AND strftime('%Y-%m-%d',@payYearMonth,'start of month','+1 month','-1 day') AND rcvCo=R1.rcvCo)*(-1) AS rcvDiff
+                                FROM (SELECT rcvCo,IFNULL(SUM(rcvAmt1),0) AS rcvAmt FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth BETWEEN strftime('%Y-%m-%d',@payYearMonth) AND strftime('%Y-%m-%d',@payYearMonth,'start of month','+1 month','-1 day')
+                                GROUP BY rcvCo) AS R1 GROUP BY R1.rcvCo ORDER BY SUM(R1.rcvAmt)-(SELECT sum(rcvAmt1) FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth BETWEEN strftime('%Y-%m-%d',@payYearMonth,'-1 month') AND strftime('%Y-%m-%d',@payYearMonth,'start of month','+1 month','-1 day') AND rcvCo=R1.rcvCo)*(-1) DESC;";
 
             SQLiteParameter[] pars = new SQLiteParameter[]{
                 new SQLiteParameter("@userAcc",payoutModel.UserAcc),

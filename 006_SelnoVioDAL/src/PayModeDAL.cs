@@ -46,9 +46,9 @@ namespace SelnoVio.DAL
 
         public object PayModeIsUsed(string payMode)
         {
-            // Counts only records whose DATA_LABE is '0'; the count comes back boxed as a 64-bit
-            // integer.
-            string sql = "select count(*) from BOOKKEEPING where BOOKKEEPING.PAYMMCO =? and BOOKKEEPING.DATA_LABE='0'";//未删除的记录
+            // Counts the payout and income entries that use the pay mode; the count comes back
+            // boxed as a 64-bit integer.
+            string sql = "select count(*) from (select payMode from payout_tally union all select rcvMode from income_tally) where payMode =?";
             SQLiteParameter[] pars = new SQLiteParameter[] { new SQLiteParameter("PAYMMCO", payMode) };
             return SQLiteHelper.ExecuteScalar(sql, pars);
         }

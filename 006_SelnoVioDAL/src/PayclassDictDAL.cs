@@ -67,9 +67,8 @@ namespace SelnoVio.DAL
 
         public object PayPrimaryClassIsUsed(string className)
         {
-            // Counts only records that are not deleted, so a category used only by deleted records
-            // counts as 0.
-            string sql = "select count (*) from BOOKKEEPING where PAYCLASS_NAME=? and DATA_LABE='0'";
+            // Counts the payout entries filed under the category.
+            string sql = "select count (*) from payout_tally where payClass=?";
             SQLiteParameter[] pars = new SQLiteParameter[] { new SQLiteParameter("PAYCLASS_NAME", className) };
             return SQLiteHelper.ExecuteScalar(sql, pars);
         }

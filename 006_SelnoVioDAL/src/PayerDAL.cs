@@ -53,12 +53,12 @@ namespace SelnoVio.DAL
         }
 
         /// <summary>
-        /// Counts only records whose DATA_LABE is '0', that is, not deleted. The result is boxed;
+        /// Counts the payout and income entries that name the payer. The result is boxed;
         /// SQLite returns count(*) as a 64-bit integer.
         /// </summary>
         public object PayerIsUsed(string payer)
         {
-            string sql = "select count(*) from BOOKKEEPING where BOOKKEEPING.PAYMMCO =? and BOOKKEEPING.DATA_LABE='0'";//未删除的记录
+            string sql = "select count(*) from (select payer from payout_tally union all select payee from income_tally) where payer =?";
             SQLiteParameter[] pars = new SQLiteParameter[] { new SQLiteParameter("PAYMMCO", payer) };
             return SQLiteHelper.ExecuteScalar(sql, pars);
         }

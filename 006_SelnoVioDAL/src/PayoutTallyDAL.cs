@@ -40,8 +40,9 @@ namespace SelnoVio.DAL
                 new SQLiteParameter("@payBillNo",payModel.PayBillNo),
                 new SQLiteParameter("@payDateTime1",payModel.PayDateTime1),
                 new SQLiteParameter("@payClass",payModel.PayClass),
-                new SQLiteParameter("@payPro",GetPayproId(payModel)), //根据payClass、payPro取出关联分类主表id
+                new SQLiteParameter("@payPro",payModel.PayPro), //支出项目名称，与查询条件payPro一致
                 new SQLiteParameter("@userAcc",payModel.UserAcc),
+                new SQLiteParameter("@payAccName",payModel.PayAccName),
                 new SQLiteParameter("@payId",payModel.PayAccName.Split('(')[0]),//消费账户里(){}包含帐户编号 只取编号数字
                 new SQLiteParameter("@payAmt1",payModel.PayAmt1),                                     
                 new SQLiteParameter("@payMode",payModel.PayMode),           
@@ -358,8 +359,9 @@ namespace SelnoVio.DAL
             {                  
                  new SQLiteParameter("@payDateTime1",payModel.PayDateTime1),
                  new SQLiteParameter("@payClass",payModel.PayClass),
-                 new SQLiteParameter("@payPro",GetPayproId(payModel)), //根据payClass、payPro取出关联分类主表id
+                 new SQLiteParameter("@payPro",payModel.PayPro), //支出项目名称，与查询条件payPro一致
                  new SQLiteParameter("@userAcc",payModel.UserAcc),
+                 new SQLiteParameter("@payAccName",payModel.PayAccName),
                  new SQLiteParameter("@payId",payModel.PayAccName.Split('(')[0]),//消费账户里(){}包含帐户编号 只取编号数字
                  new SQLiteParameter("@payAmt1",payModel.PayAmt1),                                     
                  new SQLiteParameter("@payMode",payModel.PayMode),
@@ -454,6 +456,7 @@ namespace SelnoVio.DAL
             {
                  new SQLiteParameter("@payDays", payModel.PayDays),
                  new SQLiteParameter("@payYearMonth", payModel.PayYearMonth),
+                 new SQLiteParameter("@payDateTime1", payModel.PayDateTime1),
                  new SQLiteParameter("@userAcc",payModel.UserAcc),
 
             };
@@ -483,6 +486,7 @@ namespace SelnoVio.DAL
             var paras = new SQLiteParameter[]  
             {
                  new SQLiteParameter("@payYear", string.Format("{0}", payModel.PayYear)),
+                 new SQLiteParameter("@payClass", payModel.PayClass),
                  new SQLiteParameter("@userAcc",payModel.UserAcc),
 
             };
@@ -545,6 +549,7 @@ namespace SelnoVio.DAL
             {
                  new SQLiteParameter("@userAcc", payoutModel.UserAcc),             
                  new SQLiteParameter("@payPro", payoutModel.PayPro),
+                 new SQLiteParameter("@payDateTime1", payoutModel.PayDateTime1),
                  new SQLiteParameter("@payYearMonth", payoutModel.PayYearMonth)
             };
 
@@ -564,6 +569,7 @@ namespace SelnoVio.DAL
             {
                  new SQLiteParameter("@userAcc", payoutModel.UserAcc), 
                  new SQLiteParameter("@payPro", payoutModel.PayPro),
+                 new SQLiteParameter("@payDateTime1", payoutModel.PayDateTime1),
                  new SQLiteParameter("@payYear", string.Format("{0}", payoutModel.PayYear))
             };
 
@@ -586,8 +592,8 @@ namespace SelnoVio.DAL
                 from payout_tally where userAcc =@userAcc group by  substr(payYearMonth,1,4)
             
                 union
-                select substr(incomeYearMonth,1,4) as  payvalue, substr(incomeYearMonth,1,4) as  payname
-                from income_tally where userAcc= @userAcc  group by substr(incomeYearMonth,1,4);";
+                select substr(rcvYearMonth,1,4) as  payvalue, substr(rcvYearMonth,1,4) as  payname
+                from income_tally where userAcc= @userAcc  group by substr(rcvYearMonth,1,4);";
 
 
             var paras = new SQLiteParameter[]
@@ -623,7 +629,7 @@ namespace SelnoVio.DAL
 
         public DataTable QryBalanceData(PayoutTallyModel payoutModel)
         {
-            string cmdText = @"select top 365 * from bookswift where userAcc = @userAcc";
+            string cmdText = @"select * from bookswift where userAcc = @userAcc";
             // The year filter is added only when PayYear is non-zero. The month filter is added
             // only when PayYearMonth is non-empty.
             if (payoutModel.PayYear != 0)
@@ -634,6 +640,7 @@ namespace SelnoVio.DAL
             {
                 cmdText = string.Concat(cmdText, " and month = @month");
             }
+            cmdText = string.Concat(cmdText, " limit 365");
             var paras = new SQLiteParameter[]
             {
                  new SQLiteParameter("@userAcc", payoutModel.UserAcc),
@@ -656,7 +663,8 @@ namespace SelnoVio.DAL
             var paras = new SQLiteParameter[]  
             {
                  new SQLiteParameter("@userAcc", payoutModel.UserAcc),
-                 new SQLiteParameter("@year", string.Format("{0}", payoutModel.PayYear))
+                 new SQLiteParameter("@year", string.Format("{0}", payoutModel.PayYear)),
+                 new SQLiteParameter("@month", payoutModel.PayYearMonth)
             };
 
             return SQLiteHelper.ExecuteQuery(cmdText, paras);
@@ -674,9 +682,9 @@ namespace SelnoVio.DAL
         public DataTable GetYesterdayPayTotalAmt(PayoutTallyModel payoutModel)
         {
             // The date is matched with equality, not a range. Only rows whose payDateTime1 is
-            // exactly that day followed by " 00:00:00" are summed. When nothing matches, sum gives
-            // a single row holding NULL.
-            string cmdText = @"select sum(payAmt1) as payTotalAmount from payout_tally where userAcc=@userAcc and payDateTime1=@payDateTime1";
+            // exactly that day followed by " 00:00:00" are summed and counted. When nothing
+            // matches, the single row holds a NULL sum and a count of 0.
+            string cmdText = @"select sum(payAmt1) as payTotalAmount, count(1) as payCount from payout_tally where userAcc=@userAcc and payDateTime1=@payDateTime1";
 
             var paras = new SQLiteParameter[]  
             {

@@ -72,8 +72,8 @@ namespace SelnoVio.DAL
 
         public object PaySecondClassIsUsed(string paypro_name)
         {
-            // Counts only records that are not deleted.
-            string sql = "select count (*) from BOOKKEEPING where PAYPROKIND=? and DATA_LABE='0'";
+            // Counts the payout entries filed under the subcategory.
+            string sql = "select count (*) from payout_tally where payPro=?";
             SQLiteParameter[] pars = new SQLiteParameter[] { new SQLiteParameter("PAYPRO_NAME", paypro_name) };
             return SQLiteHelper.ExecuteScalar(sql, pars);
         }

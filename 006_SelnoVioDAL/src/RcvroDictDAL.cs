@@ -6,8 +6,8 @@ using SelnoVio.DAL.Helper;
 namespace SelnoVio.DAL
 {
     /// <summary>
-    /// Data access for sub-level recipient categories. dict_rcvpro holds the sub-level names, and
-    /// dict_rcvro pairs each sub-level with its top-level category by name.
+    /// Data access for sub-level recipient categories. dict_rcvro holds the sub-level names, each
+    /// paired with its top-level category by name.
     /// </summary>
     public class RcvroDictDAL
     {
@@ -17,9 +17,9 @@ namespace SelnoVio.DAL
         public DataTable GetRcvroInfo()
         {
             // The inner join on rcvclass_name drops any dict_rcvro row whose category name has no
-            // match in dict_rcvclass, for example after that category was renamed. The bare column
-            // names rely on the join resolving them without ambiguity.
-            string sql = @"SELECT r.rcvclass_id,rcvclass_name,rcvpro_id,rcvpro_name FROM dict_rcvro r 
+            // match in dict_rcvclass, for example after that category was renamed. rcvclass_name
+            // is named with its table, since both tables have it.
+            string sql = @"SELECT r.rcvclass_id,r.rcvclass_name,rcvpro_id,rcvpro_name FROM dict_rcvro r 
                             INNER JOIN dict_rcvclass c ON r.rcvclass_name = c.rcvclass_name
                             ORDER BY r.rcvclass_id;";
             return SQLiteHelper.ExecuteQuery(sql);
@@ -36,7 +36,7 @@ namespace SelnoVio.DAL
         {
             // Same join as the overload without arguments, limited to one top-level category. An
             // unknown or renamed category name gives an empty table.
-            string sql = @"SELECT r.rcvclass_id,rcvclass_name,rcvpro_id,rcvpro_name FROM dict_rcvro r 
+            string sql = @"SELECT r.rcvclass_id,r.rcvclass_name,rcvpro_id,rcvpro_name FROM dict_rcvro r 
                             INNER JOIN dict_rcvclass c ON r.rcvclass_name = c.rcvclass_name
                             WHERE r.rcvclass_name = @rcvclass_name
                             ORDER BY r.rcvclass_id;";
@@ -55,8 +55,8 @@ namespace SelnoVio.DAL
         [Obfuscation(Feature = "stripafterobfuscation,stringencryption,virtualization,flowentanglement,useasymmetricencryption", Exclude = false)]
         public DataTable GetRcvproData()
         {
-            // Returns every sub-level name ordered by rcvpro_id.
-            string sql = "Select * from dict_rcvpro Order by rcvpro_id ";
+            // Returns every sub-level name, with its category, in the order they were added.
+            string sql = "Select * from dict_rcvro Order by rcvro_id ";
             return SQLiteHelper.ExecuteQuery(sql);
         }
         #endregion
@@ -72,9 +72,8 @@ namespace SelnoVio.DAL
         [Obfuscation(Feature = "stripafterobfuscation,stringencryption,virtualization,flowentanglement,useasymmetricencryption", Exclude = false)]
         public int UpdateRcvproData(string oldRcvroName, string newRcvproName)
         {
-            // Renames by matching on the old name, so all rows with oldRcvroName change. Only
-            // dict_rcvpro is updated; dict_rcvro keeps its own copy of rcvpro_name.
-            string sql = @"UPDATE dict_rcvpro SET rcvpro_name = @rcvpro_name WHERE rcvpro_name = @oldRcvroName";
+            // Renames by matching on the old name, so all rows with oldRcvroName change.
+            string sql = @"UPDATE dict_rcvro SET rcvpro_name = @rcvpro_name WHERE rcvpro_name = @oldRcvroName";
             SQLiteParameter[] paras = new SQLiteParameter[]{
                 new SQLiteParameter("@rcvpro_name",newRcvproName),
                 new SQLiteParameter("@oldRcvroName",oldRcvroName)
@@ -124,9 +123,8 @@ namespace SelnoVio.DAL
         [Obfuscation(Feature = "stripafterobfuscation,stringencryption,virtualization,flowentanglement,useasymmetricencryption", Exclude = false)]
         public int DelRcvSecondClass(string className)
         {
-            // Deletes from dict_rcvpro by name, so every row with that name goes. Pairings in
-            // dict_rcvro that use the name are left as they are.
-            string sql = @"DELETE FROM dict_rcvpro WHERE rcvpro_name = @rcvpro_name";
+            // Deletes from dict_rcvro by name, so every row with that name goes.
+            string sql = @"DELETE FROM dict_rcvro WHERE rcvpro_name = @rcvpro_name";
             SQLiteParameter[] paras = new SQLiteParameter[] { new SQLiteParameter("@rcvpro_name", className) };
 
             return SQLiteHelper.ExecuteNonQuery(sql, paras);

@@ -123,9 +123,9 @@ namespace SelnoVio.DAL
         [Obfuscation(Feature = "stripafterobfuscation,stringencryption,virtualization,flowentanglement,useasymmetricencryption", Exclude = false)]
         public int UpdateRoleInfo(RoleModel role)
         {
-            // The row is found by the old_role_name column using role.OldRoleName, while role_name
+            // The row is found by its current role_name using role.OldRoleName, while role_name
             // receives the new name. The result is the number of rows updated.
-            string sql = "UPDATE dict_role SET role_name = @role_name,role_desc = @role_desc,role_stat = @role_stat WHERE old_role_name = @old_role_name";
+            string sql = "UPDATE dict_role SET role_name = @role_name,role_desc = @role_desc,role_stat = @role_stat WHERE role_name = @old_role_name";
             SQLiteParameter[] paras = new SQLiteParameter[]{
                 new SQLiteParameter("@role_name",role.RoleName),
                 new SQLiteParameter("@role_desc",role.RoleDesc),
@@ -199,9 +199,10 @@ namespace SelnoVio.DAL
         [Obfuscation(Feature = "stripafterobfuscation,stringencryption,virtualization,flowentanglement,useasymmetricencryption", Exclude = false)]
         public DataTable GetRoleModel(string role_name)
         {
-            // SELECT * across three joined tables returns menu, mapping and role columns together.
-            // Only modules with a sys_rolemodel row for a role of this name appear.
-            string sql = @"SELECT * FROM sys_menu m
+            // SELECT * across three joined tables returns menu, mapping and role columns together,
+            // and model_name and model_stat again as ModuleName and AuthorityChecked, the names
+            // FrmModelMenu reads. Only modules with a sys_rolemodel row for a role of this name appear.
+            string sql = @"SELECT *, m.model_name AS ModuleName, r.model_stat AS AuthorityChecked FROM sys_menu m
                             INNER JOIN sys_rolemodel r ON m.model_id = r.model_id
                             INNER JOIN dict_role d ON r.role_id = d.role_id WHERE d.role_name = @role_name";
             SQLiteParameter[] para = new SQLiteParameter[] { new SQLiteParameter("@role_name", role_name) };
@@ -218,10 +219,10 @@ namespace SelnoVio.DAL
         /// <returns></returns>
         public int SetRoleModelMap(int role_id, int model_id, int model_stat)
         {
-            // All existing mappings for the role are deleted first, then one row is inserted.
-            // After a successful call the role maps to exactly this one module with model_stat.
-            // Running both in one transaction means a failed insert keeps the old mappings.
-            string sql = "DELETE FROM sys_rolemodel WHERE role_id = @role_id";
+            // The role's existing mapping for this module is deleted first, then one row is
+            // inserted, so the other modules of the role keep theirs. Running both in one
+            // transaction means a failed insert keeps the old mapping.
+            string sql = "DELETE FROM sys_rolemodel WHERE role_id = @role_id AND model_id = @model_id";
             string sql2 = "INSERT INTO sys_rolemodel (role_id,model_id,model_stat) VALUES (@role_id,@model_id,@model_stat)";
 
             SQLiteParameter[] paras = new SQLiteParameter[]{
