@@ -4,7 +4,6 @@ using SelnoVio.Base.Enums;
 
 using DSkin.Forms;
 using DSkin.Common;
-using DSkin.Design;
 using DSkin.Controls;
 using System;
 using System.Drawing.Drawing2D;

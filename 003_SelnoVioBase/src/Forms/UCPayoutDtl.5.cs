@@ -1,9 +1,6 @@
 using DSkin;
 using DSkin.Controls;
-using DSkin.Diagnostics;
 using DSkin.DirectUI;
-using DSkin.DirectUI.Video;
-using DSkin.Win32.DXGI;
 using SelnoVio.Base.Controls;
 using System.Windows.Forms;
 using DSkin.Forms;
