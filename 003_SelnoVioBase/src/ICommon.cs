@@ -25,6 +25,11 @@ namespace SelnoVio.Base
     /// </summary>
     public static class ICommon
     {
+        /// <summary>
+        /// 操作完成时通知调用方
+        /// </summary>
+        public delegate void ActionEventHandler();
+
         #region 静态变量 
 
         public static readonly SysLogBLL g_sysLogBLL; 

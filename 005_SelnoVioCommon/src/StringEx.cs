@@ -8,6 +8,11 @@ namespace SelnoVio.Common
     public static class StringEx
     {
         /// <summary>
+        /// 图标名称 (its text is not in the project)
+        /// </summary>
+        public static readonly string strLogo = string.Empty;
+
+        /// <summary>
         /// 是否为空: null or ""
         /// </summary>
         public static bool IsEmpty(this string str)
@@ -22,6 +27,22 @@ namespace SelnoVio.Common
         {
             string[] parts = (str ?? string.Empty).Split(separator);
             return index < parts.Length ? parts[index] : string.Empty;
+        }
+
+        /// <summary>
+        /// 去掉首尾空白
+        /// </summary>
+        public static string TrimEx(this string str)
+        {
+            return (str ?? string.Empty).Trim();
+        }
+
+        /// <summary>
+        /// 去掉最后一个字符
+        /// </summary>
+        public static string RemoveLastChar(this string str)
+        {
+            return str.IsEmpty() ? string.Empty : str.Substring(0, str.Length - 1);
         }
 
         /// <summary>

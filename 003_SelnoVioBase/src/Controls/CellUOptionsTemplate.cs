@@ -1,4 +1,3 @@
-using SelnoVio.Base.DataGridView;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -19,7 +19,7 @@ namespace SelnoVio.Base.Controls
         {
             InitializeComponent();
 
-            this.Font = new Font(FontConsts.FentName, 15, GraphicsUnit.Pixel);
+            this.Font = new Font(SelnoVio.Common.ConfigHelper.Font, 15, GraphicsUnit.Pixel);
 
             // These are static members shared by every DSkin scrollbar in the process, so each new
             // grid reassigns the same images for all of them.
@@ -51,7 +51,7 @@ namespace SelnoVio.Base.Controls
             //背景色
             this.BackgroundColor = Color.FromArgb(33, 35, 41);
             //显示的字体
-            this.ColumnFont = new Font(FontConsts.FentName, 15, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.ColumnFont = new Font(SelnoVio.Common.ConfigHelper.Font, 15, FontStyle.Regular, GraphicsUnit.Pixel);
             //表头文字色
             this.ColumnForeColor = Color.Gainsboro;
             //选中的表头文字色
@@ -65,7 +65,7 @@ namespace SelnoVio.Base.Controls
             //设置列头样式
             dataGridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = Color.FromArgb(247, 246, 239);
-            dataGridViewCellStyle1.Font = new Font(FontConsts.FentName, 15, FontStyle.Regular, GraphicsUnit.Pixel);
+            dataGridViewCellStyle1.Font = new Font(SelnoVio.Common.ConfigHelper.Font, 15, FontStyle.Regular, GraphicsUnit.Pixel);
             dataGridViewCellStyle1.ForeColor = Color.FromArgb(151, 176, 199);
             dataGridViewCellStyle1.SelectionBackColor = SystemColors.Highlight;
             dataGridViewCellStyle1.SelectionForeColor = SystemColors.HighlightText;
@@ -73,17 +73,17 @@ namespace SelnoVio.Base.Controls
             this.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.ColumnHeadersHeight = 32;
             //控件字体
-            this.Font = new Font(FontConsts.FentName, 15, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.Font = new Font(SelnoVio.Common.ConfigHelper.Font, 15, FontStyle.Regular, GraphicsUnit.Pixel);
             //设置行样式
-            dataGridViewCellStyle2.Font = new Font(FontConsts.FentName, 15, FontStyle.Regular, GraphicsUnit.Pixel);
+            dataGridViewCellStyle2.Font = new Font(SelnoVio.Common.ConfigHelper.Font, 15, FontStyle.Regular, GraphicsUnit.Pixel);
             dataGridViewCellStyle2.ForeColor = Color.Gainsboro;
             dataGridViewCellStyle2.SelectionBackColor = SystemColors.Highlight;
             dataGridViewCellStyle2.SelectionForeColor = Color.WhiteSmoke;
             this.RowsDefaultCellStyle = dataGridViewCellStyle2;
-            this.RowTemplate.DefaultCellStyle.Font = new Font(FontConsts.FentName, 15, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.RowTemplate.DefaultCellStyle.Font = new Font(SelnoVio.Common.ConfigHelper.Font, 15, FontStyle.Regular, GraphicsUnit.Pixel);
             this.RowTemplate.Height = 32;
             //表头字体
-            this.HeadFont = new Font(FontConsts.FentName, 15, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.HeadFont = new Font(SelnoVio.Common.ConfigHelper.Font, 15, FontStyle.Regular, GraphicsUnit.Pixel);
             //表头文字颜色
             this.HeadForeColor = Color.FromArgb(151, 176, 199);
 

@@ -189,6 +189,11 @@ namespace SelnoVio.Base.Controls
         #endregion
 
         #region 数据源事件
+        /// <summary>
+        /// 绑定数据源, giving the total number of records
+        /// </summary>
+        public delegate void BindDataSource(out int totalCount);
+
         public event BindDataSource DataSourceEvent;
         #endregion
 

@@ -260,6 +260,10 @@ namespace SelnoVio.Base.Controls
         public UCDatePage()
         {
             InitializeComponent();
+            BindYears();
+            this.cmbYear.MouseEnter += cmbYear_MouseEnter;
+            this.cmbYear.MouseLeave += cmbYear_MouseLeave;
+            this.cmbYear.SelectedValueChanged += cmbYear_SelectedValueChanged;
         }
 
         #endregion

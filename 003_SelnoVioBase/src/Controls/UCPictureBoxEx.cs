@@ -116,14 +116,14 @@ namespace SelnoVio.Base.Controls
             this.toolTip.BackColor = Color.Black;
             this.toolTip.BackColor2 = Color.Black;
             this.toolTip.Border = Color.FromArgb(42, 46, 58);
-            this.toolTip.Font = new Font(StringEx.strMYMYJ, 15F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.toolTip.Font = new Font(ConfigHelper.Font, 15F, FontStyle.Regular, GraphicsUnit.Pixel);
             this.toolTip.ImageSize = new Size(20, 20);
             this.toolTip.InitialDelay = 500;
             this.toolTip.OwnerDraw = true;
             this.toolTip.ReshowDelay = 800;
             this.toolTip.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             this.toolTip.TipFore = Color.FromArgb(118, 131, 144);
-            this.toolTip.TitleFont = new Font(StringEx.strMYMYJ, 15F, FontStyle.Bold, GraphicsUnit.Pixel);
+            this.toolTip.TitleFont = new Font(ConfigHelper.Font, 15F, FontStyle.Bold, GraphicsUnit.Pixel);
             this.toolTip.TitleFore = Color.FromArgb(118, 131, 144);
             // 
             // UCPictureBoxEx

@@ -1,7 +1,6 @@
 using DSkin;
 using DSkin.Controls;
 using DSkin.DirectUI;
-using SelnoVio.Base.Helper.Resource;
 using SelnoVio.Base.Properties;
 using System;
 using System.ComponentModel;

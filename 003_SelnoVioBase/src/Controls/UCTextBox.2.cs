@@ -12,45 +12,45 @@ namespace SelnoVio.Base.Controls
         #region 方法
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void onLeaveEventHandler(object sender, EventArgs args)
+        private void onTextChanged(object sender, EventArgs args)
         {
-            string text = lwOhbq4LMk.Text.Trim();
+            string text = txtText.Text.Trim();
             // Counts the trimmed text: "  abc " with MaxLength 50 shows "3/50".
-            CounterText = string.Format("{0}/{1}", text.Length, lwOhbq4LMk.MaxLength);
+            CounterText = string.Format("{0}/{1}", text.Length, txtText.MaxLength);
 
             // Tests the untrimmed text, but the value written back below is the trimmed one.
-            if (DigitalMoney && !string.IsNullOrEmpty(lwOhbq4LMk.Text))
+            if (DigitalMoney && !string.IsNullOrEmpty(txtText.Text))
             {
                 // A bare "." or "-" is not an amount, so it is cleared. Returning here also skips
                 // the Chinese check and the write-back below.
-                if (lwOhbq4LMk.Text.Length == 1 && (lwOhbq4LMk.Text == "." || lwOhbq4LMk.Text == "-"))
+                if (txtText.Text.Length == 1 && (txtText.Text == "." || txtText.Text == "-"))
                 {
-                    lwOhbq4LMk.Clear();
+                    txtText.Clear();
                     return;
                 }
                 // Writes back the trimmed text through FormatHelper.StringToALlToDBC, then puts
                 // the caret after the trimmed length.
-                lwOhbq4LMk.Text = SelnoVio.Common.FormatHelper.StringToALlToDBC(text);
-                lwOhbq4LMk.Select(text.Length, 0);
+                txtText.Text = SelnoVio.Common.FormatHelper.StringToALlToDBC(text);
+                txtText.Select(text.Length, 0);
             }
 
             // 禁用中文
             if (DisableChinese && Regex.IsMatch(text, @"[\u4e00-\u9fa5]"))
             {
-                lwOhbq4LMk.Text = string.Empty;
+                txtText.Text = string.Empty;
             }
 
-            // Runs only while o5AGRTemge is non-null, not disposed and visible. It repeats the
+            // Runs only while wpo is non-null, not disposed and visible. It repeats the
             // money branch's write-back.
-            if (o5AGRTemge != null && !o5AGRTemge.IsDisposed && o5AGRTemge.Visible)
+            if (wpo != null && !wpo.IsDisposed && wpo.Visible)
             {
-                lwOhbq4LMk.Text = SelnoVio.Common.FormatHelper.StringToALlToDBC(text);
-                lwOhbq4LMk.Select(text.Length, 0);
+                txtText.Text = SelnoVio.Common.FormatHelper.StringToALlToDBC(text);
+                txtText.Select(text.Length, 0);
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void onKeyDown(object sender, KeyPressEventArgs args)
+        private void onKeyPress(object sender, KeyPressEventArgs args)
         {
             // Enter (13) and Escape (27) are marked handled, so the text box does not process
             // them.
@@ -63,7 +63,7 @@ namespace SelnoVio.Base.Controls
                 args.Handled = true;
             }
 
-            string text = lwOhbq4LMk.Text;
+            string text = txtText.Text;
             // Everything below applies only in money mode to non-empty text.
             if (!DigitalMoney || string.IsNullOrEmpty(text))
             {
@@ -74,7 +74,7 @@ namespace SelnoVio.Base.Controls
             // too, so it is not inserted.
             if (args.KeyChar != '.' && text == "0")
             {
-                lwOhbq4LMk.Text = string.Empty;
+                txtText.Text = string.Empty;
                 args.Handled = true;
             }
 
@@ -103,7 +103,7 @@ namespace SelnoVio.Base.Controls
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void onKeyUp(object sender, KeyEventArgs args)
+        private void onKeyDown(object sender, KeyEventArgs args)
         {
             if (DigitalMoney && !string.IsNullOrEmpty(Text))
             {
@@ -161,13 +161,13 @@ namespace SelnoVio.Base.Controls
 
             // Raised in every mode, after the suppression decision, so subscribers see the final
             // SuppressKeyPress value.
-            ELFGPjH1Rv?.Invoke(sender, args);
+            txtTextExKeyDown?.Invoke(sender, args);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void onTextChanged(object sender, EventArgs args)
+        private void onLeaveEventHandler(object sender, EventArgs args)
         {
-            string text = lwOhbq4LMk.Text.Trim();
+            string text = txtText.Text.Trim();
 
             if (!EmailFormat
                 || string.IsNullOrWhiteSpace(text)
@@ -180,25 +180,25 @@ namespace SelnoVio.Base.Controls
                 this.IsEmailFormat = false;
                 // Each failed check removes the previous hint label and adds a fresh empty red one
                 // docked right. A passing check leaves any existing label where it is.
-                eVMhXZGbTw.Controls.Remove(xhJG33Hmib);
-                this.xhJG33Hmib = new LabelEx
+                pnlMain.Controls.Remove(lbl);
+                this.lbl = new LabelEx
                 {
                     Text = string.Empty,
                     ForeColor = Color.Red,
                     Dock = DockStyle.Right
                 };
-                eVMhXZGbTw.Controls.Add(xhJG33Hmib);
-                xhJG33Hmib.BringToFront();
+                pnlMain.Controls.Add(lbl);
+                lbl.BringToFront();
                 // Top padding is half the inner box height, so a 30 px box gives 15 px.
-                int height = lwOhbq4LMk.Height / 2;
-                xhJG33Hmib.Padding = new Padding(0, height, 0, 0);
+                int height = txtText.Height / 2;
+                lbl.Padding = new Padding(0, height, 0, 0);
             }
 
             if (DigitalMoney && !string.IsNullOrWhiteSpace(text) && !string.IsNullOrEmpty(text))
             {
-                // Reformats to two decimals, so "12.5" becomes "12.50". Writing a changed value
-                // raises TextChanged again, so this handler runs a second time on its own output.
-                lwOhbq4LMk.Text = SelnoVio.Common.MathHelper.ToFloat(text).ToString("F2");
+                // Reformats to two decimals on leaving, so "12.5" becomes "12.50". Doing this on
+                // every text change would reset the caret while the amount is typed.
+                txtText.Text = SelnoVio.Common.MathHelper.ToFloat(text).ToString("F2");
             }
         }
 
@@ -210,20 +210,20 @@ namespace SelnoVio.Base.Controls
             {
                 return;
             }
-            lwOhbq4LMk.Focus();
-            eVMhXZGbTw.Borders.AllColor = pK4GJth3iQ;
-            if (xhJG33Hmib != null)
+            txtText.Focus();
+            pnlMain.Borders.AllColor = inputFocusedBorderColor;
+            if (lbl != null)
             {
                 // Pressing into the box hides the e-mail hint label, if one was created.
-                xhJG33Hmib.Hide();
+                lbl.Hide();
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void onMouseEnter(object sender, EventArgs args)
         {
-            eVMhXZGbTw.Borders.AllColor = nH9GZUBRee;
-            vJvGcZbctf.SetToolTip(lwOhbq4LMk, TextExToolTip);
+            pnlMain.Borders.AllColor = hoverBorderColor;
+            tip.SetToolTip(txtText, TextExToolTip);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -231,8 +231,8 @@ namespace SelnoVio.Base.Controls
         {
             // Leaving always restores LeaveBorderColor, even while the box has focus, and clears
             // the tooltip.
-            eVMhXZGbTw.Borders.AllColor = rBBGrakbaL;
-            vJvGcZbctf.SetToolTip(lwOhbq4LMk, string.Empty);
+            pnlMain.Borders.AllColor = leaveBorderColor;
+            tip.SetToolTip(txtText, string.Empty);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -241,20 +241,13 @@ namespace SelnoVio.Base.Controls
             base.OnLoad(e);
             // These lambdas pass the Load EventArgs e, not the inner event's args, to
             // TextExChanged and OnClick.
-            lwOhbq4LMk.TextChanged += (sender, args) => TextExChanged?.Invoke(this, e);
-            eVMhXZGbTw.Click += (sender, args) => OnClick(e);
-            lwOhbq4LMk.Click += (sender, args) => OnClick(e);
+            txtText.TextChanged += (sender, args) => txtTextExChanged?.Invoke(this, e);
+            pnlMain.Click += (sender, args) => OnClick(e);
+            txtText.Click += (sender, args) => OnClick(e);
             // Mouse-down and key-down on the inner box are re-raised as this control's own events.
-            // Mouse coordinates stay relative to lwOhbq4LMk.
-            lwOhbq4LMk.MouseDown += (sender, args) => OnMouseDown(args);
-            // A click with any button on DkVh8jOTxr empties the box, which raises TextChanged.
-            DkVh8jOTxr.MouseClick += onDuiMouseClick;
-            lwOhbq4LMk.KeyDown += (sender, args) => OnKeyDown(args);
-        }
-
-        private void onDuiMouseClick(object sender, DuiMouseEventArgs e)
-        {
-            this.lwOhbq4LMk.Text = string.Empty;
+            // Mouse coordinates stay relative to txtText.
+            txtText.MouseDown += (sender, args) => OnMouseDown(args);
+            txtText.KeyDown += (sender, args) => OnKeyDown(args);
         }
 
         #endregion 方法
@@ -271,14 +264,14 @@ namespace SelnoVio.Base.Controls
         public Color FocusedBorderColor
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return this.pK4GJth3iQ; }
+            get { return this.inputFocusedBorderColor; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 // The colour setters only store the value. It takes effect at the next mouse
                 // enter, leave or press. DefaultValue only tells the designer when to skip
                 // serialising; it does not assign the colour.
-                this.pK4GJth3iQ = value;
+                this.inputFocusedBorderColor = value;
             }
         }
 
@@ -292,11 +285,11 @@ namespace SelnoVio.Base.Controls
         public Color HoverBorderColor
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return this.nH9GZUBRee; }
+            get { return this.hoverBorderColor; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                this.nH9GZUBRee = value;
+                this.hoverBorderColor = value;
             }
         }
 
@@ -310,11 +303,11 @@ namespace SelnoVio.Base.Controls
         public Color LeaveBorderColor
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return this.rBBGrakbaL; }
+            get { return this.leaveBorderColor; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                this.rBBGrakbaL = value;
+                this.leaveBorderColor = value;
             }
         }
 
@@ -332,14 +325,14 @@ namespace SelnoVio.Base.Controls
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return eVMhXZGbTw.Borders.AllColor;
+                return pnlMain.Borders.AllColor;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                // The getter reads only eVMhXZGbTw, while the setter paints both it and this
+                // The getter reads only pnlMain, while the setter paints both it and this
                 // control.
-                eVMhXZGbTw.Borders.AllColor = value;
+                pnlMain.Borders.AllColor = value;
                 this.Borders.AllColor = value;
             }
         }
@@ -354,13 +347,13 @@ namespace SelnoVio.Base.Controls
         public override string Text
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return this.lwOhbq4LMk.Text; }
+            get { return this.txtText.Text; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                // Text lives only in lwOhbq4LMk. Setting it raises that box's TextChanged, which
+                // Text lives only in txtText. Setting it raises that box's TextChanged, which
                 // TextExChanged forwards once the control has loaded.
-                this.lwOhbq4LMk.Text = value;
+                this.txtText.Text = value;
             }
         }
 
@@ -375,11 +368,11 @@ namespace SelnoVio.Base.Controls
         public override Color ForeColor
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return this.lwOhbq4LMk.ForeColor; }
+            get { return this.txtText.ForeColor; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                this.lwOhbq4LMk.ForeColor = value;
+                this.txtText.ForeColor = value;
             }
         }
 
@@ -392,11 +385,11 @@ namespace SelnoVio.Base.Controls
         [System.ComponentModel.Browsable(true)]
         public Font TextBoxFont {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return this.lwOhbq4LMk.Font; }
+            get { return this.txtText.Font; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                this.lwOhbq4LMk.Font = value;
+                this.txtText.Font = value;
             }
         }
 
@@ -411,14 +404,14 @@ namespace SelnoVio.Base.Controls
         public Color TextBoxBackColor
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return this.lwOhbq4LMk.BackColor; }
+            get { return this.txtText.BackColor; }
             
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                // The same colour is applied to the inner box, eVMhXZGbTw and this control.
-                Color textBoxBackColor = this.lwOhbq4LMk.BackColor = value;
-                eVMhXZGbTw.BackColor = textBoxBackColor;
+                // The same colour is applied to the inner box, pnlMain and this control.
+                Color textBoxBackColor = this.txtText.BackColor = value;
+                pnlMain.BackColor = textBoxBackColor;
                 BackColor = textBoxBackColor;
             }
         }
@@ -433,11 +426,11 @@ namespace SelnoVio.Base.Controls
         public Color WaterColor
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return this.lwOhbq4LMk.WaterColor; }
+            get { return this.txtText.WaterColor; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                this.lwOhbq4LMk.WaterColor = value;
+                this.txtText.WaterColor = value;
             }
         }
 
@@ -452,11 +445,11 @@ namespace SelnoVio.Base.Controls
         public Font WaterFont
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return this.lwOhbq4LMk.WaterFont; }
+            get { return this.txtText.WaterFont; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                this.lwOhbq4LMk.WaterFont = value;
+                this.txtText.WaterFont = value;
             }
         }
         #endregion

@@ -21,7 +21,7 @@ namespace SelnoVio.Base.Controls
         {
             // Trimming first means trailing spaces cannot hide the marker, and the value written
             // back loses its outer whitespace.
-            string str = lwOhbq4LMk.Text.Trim();
+            string str = txtText.Text.Trim();
             int intLength = str.Length;
             if (intLength <= 0)
             {
@@ -35,7 +35,7 @@ namespace SelnoVio.Base.Controls
             }
             int intIndex = str.LastIndexOf(strLast, intLength - 1);
             // Only the final character is removed before the other marker is appended.
-            lwOhbq4LMk.Text = str.Remove(intIndex, 1) + "";
+            txtText.Text = str.Remove(intIndex, 1) + "";
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace SelnoVio.Base.Controls
         /// </summary>
         private void RestoreTrailingChar_Click(object sender, EventArgs e)
         {
-            string str = lwOhbq4LMk.Text.Trim();
+            string str = txtText.Text.Trim();
             int intLength = str.Length;
             if (intLength <= 0)
             {
@@ -56,7 +56,7 @@ namespace SelnoVio.Base.Controls
                 return;
             }
             int intIndex = str.LastIndexOf(strLast, intLength - 1);
-            lwOhbq4LMk.Text = str.Remove(intIndex, 1) + "";
+            txtText.Text = str.Remove(intIndex, 1) + "";
         }
 
         #endregion

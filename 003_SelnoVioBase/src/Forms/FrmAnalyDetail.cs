@@ -11,7 +11,6 @@ using DSkin.Common;
 
 using SelnoVio.Model;
 using SelnoVio.Common;
-using SelnoVio.Base.Tools;
 using SelnoVio.Base.Controls;
 
 namespace SelnoVio.Base.Forms

@@ -1,6 +1,5 @@
 using DSkin.DirectUI;
 using SelnoVio.Base.Controls;
-using SelnoVio.Base.Enums;
 
 using DSkin.Forms;
 using DSkin.Common;

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DSkin.Forms;
 using SelnoVio.Common;
-using SelnoVio.Common.Util;
 
 namespace SelnoVio.Base.Forms
 {
@@ -58,6 +57,24 @@ namespace SelnoVio.Base.Forms
 
                 return _frm;
             }
+        }
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="msginfo">提示信息; empty keeps the default text</param>
+        public FrmLoading(string msginfo)
+        {
+            InitializeComponent();
+            if (!string.IsNullOrEmpty(msginfo))
+            {
+                labLoadingTip.Text = msginfo;
+            }
+            MouseDown += FrmLoading_MouseDown;
+            MouseUp += FrmLoading_MouseUp;
+            LocationChanged += FrmLoading_LocationChanged;
+            labLoadingTip.MouseDown += labLoadingTip_MouseDown;
+            labLoadingTip.MouseUp += FrmLoading_MouseUp;
         }
 
         /// <summary>

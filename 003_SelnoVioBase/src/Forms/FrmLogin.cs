@@ -2,7 +2,6 @@ using DSkin;
 using DSkin.Controls;
 using DSkin.DirectUI;
 using SelnoVio.Base.Controls;
-using SelnoVio.Base.Utility;
 using SelnoVio.BLL;
 using SelnoVio.Common;
 using SelnoVio.Model;

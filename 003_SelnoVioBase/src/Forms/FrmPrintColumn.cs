@@ -1,5 +1,4 @@
 using SelnoVio.Base.Controls;
-using SelnoVio.Base.Resources;
 using System;
 using System.Linq;
 using System.Windows.Forms;

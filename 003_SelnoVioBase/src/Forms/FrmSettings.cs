@@ -5,12 +5,10 @@ using System.Windows.Forms;
 using DSkin.Controls;
 using DSkin.Skin;
 using SelnoVio.Base.Controls;
-using SelnoVio.Base.Helper;
 using SelnoVio.BLL;
 using SelnoVio.Common;
 using SelnoVio.Common.Helper;
 using SelnoVio.Model;
-using SelnoVio.Model.Output;
 
 namespace SelnoVio.Base.Forms
 {

@@ -12,7 +12,7 @@ using DSkin.Forms;
 using SelnoVio.Base.Controls;
 using SelnoVio.Common;
 using SelnoVio.Common.Properties;
-using SelnoVio.Common.UIColors;
+using static SelnoVio.Common.UIColors;
 
 namespace SelnoVio.Base.Forms
 {

@@ -1,6 +1,5 @@
 using DSkin.Controls;
 using DSkin.Forms;
-using SelnoVio.Base.Cache;
 using SelnoVio.Base.Controls;
 using SelnoVio.Common;
 using System;

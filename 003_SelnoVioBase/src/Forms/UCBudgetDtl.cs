@@ -1,15 +1,11 @@
 using DSkin.Controls;
 using SelnoVio.Base.Controls;
-using SelnoVio.Base.Utilities;
 using SelnoVio.Common;
 using SelnoVio.Model;
 using System;
 using System.Collections;
 using System.Windows.Forms;
 using SelnoVio.BLL;
-using SelnoVio.Common.Enums;
-using SelnoVio.Common.Utilities;
-using SelnoVio.FormBase;
 
 namespace SelnoVio.Base.Forms
 {

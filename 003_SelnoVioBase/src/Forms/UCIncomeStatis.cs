@@ -1,6 +1,5 @@
 using DSkin.Controls;
 using SelnoVio.Base.Controls;
-using SelnoVio.Base.Work;
 using SelnoVio.BLL;
 using SelnoVio.Common;
 using SelnoVio.Model;

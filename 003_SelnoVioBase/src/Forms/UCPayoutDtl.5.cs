@@ -4,16 +4,11 @@ using DSkin.DirectUI;
 using SelnoVio.Base.Controls;
 using System.Windows.Forms;
 using DSkin.Forms;
-using SelnoVio.Model.Sys;
 using System.Data.SqlTypes;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.Drawing.Drawing2D;
-using SelnoVio.BLL.Wealth;
 using Newtonsoft.Json;
-using SelnoVio.Model.Wealth;
-using SelnoVio.BLL.Wealth.DAO;
-using SelnoVio.BLL.Sys;
 using static SelnoVio.Base.Forms.PublicHelper;
 using DSkin.Common;
 

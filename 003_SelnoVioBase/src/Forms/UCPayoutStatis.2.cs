@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DSkin.Controls;
 using SelnoVio.Base.Controls;
-using SelnoVio.Base.Forms.Export;
 using SelnoVio.BLL;
 using SelnoVio.Common;
 using SelnoVio.Model;

@@ -1,0 +1,48 @@
+// Settings of SelnoVio.Base: the user-scoped settings that the screens read, with the defaults
+// that the code implies (written by hand in the form the settings designer generates).
+using System.Configuration;
+
+namespace SelnoVio.Base.Properties
+{
+    public sealed partial class Settings : ApplicationSettingsBase
+    {
+        private static readonly Settings defaultInstance = (Settings)Synchronized(new Settings());
+
+        public static Settings Default
+        {
+            get { return defaultInstance; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string BaiduApiKey
+        {
+            get { return (string)this["BaiduApiKey"]; }
+            set { this["BaiduApiKey"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string BaiduSecretKey
+        {
+            get { return (string)this["BaiduSecretKey"]; }
+            set { this["BaiduSecretKey"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("{}")]
+        public string AccList
+        {
+            get { return (string)this["AccList"]; }
+            set { this["AccList"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("{}")]
+        public string HomeAccNames
+        {
+            get { return (string)this["HomeAccNames"]; }
+            set { this["HomeAccNames"] = value; }
+        }
+    }
+}

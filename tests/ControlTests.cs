@@ -1,0 +1,84 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DSkin.DirectUI;
+using SelnoVio.Base.Controls;
+using SelnoVio.Base.NavMenu;
+using Xunit;
+
+namespace SelnoVio.Tests
+{
+    /// <summary>
+    /// The rules of the shared controls that the screens' jobs rest on.
+    /// </summary>
+    public class ControlTests
+    {
+        [Fact]
+        public void A_money_box_takes_one_point_drops_a_lone_zero_and_shows_two_decimals()
+        {
+            var box = new UCTextBox { DigitalMoney = true };
+            var inner = Ui.Field<TextBox>(box, "txtText");
+
+            inner.Text = "1.5";
+            var secondPoint = new KeyPressEventArgs('.');
+            Ui.Call(box, "onKeyPress", inner, secondPoint);
+            Assert.True(secondPoint.Handled);
+
+            inner.Text = "0";
+            Ui.Call(box, "onKeyPress", inner, new KeyPressEventArgs('5'));
+            Assert.Equal("", inner.Text);
+
+            inner.Text = "12.5";
+            Ui.Call(box, "onLeaveEventHandler", inner, EventArgs.Empty);
+            Assert.Equal("12.50", box.Text);
+        }
+
+        [Fact]
+        public void The_pager_counts_pages_from_the_total_and_stays_within_them()
+        {
+            var pager = Ui.Shown(new PageControl { PageSize = 20 });
+            pager.DataSourceEvent += (out int total) => total = 45;
+            pager.CalculatePage();
+            Assert.Equal(3, pager.PageCount);
+
+            var buttons = Ui.Field<DuiPageControlEx>(pager, "DuiPageControlEx");
+            Ui.Click(Ui.Field<DuiButton>(buttons, "btnPageLast"));
+            Assert.Equal(2, pager.PageIndex);
+            Ui.Click(Ui.Field<DuiButton>(buttons, "btnPageNext"));
+            Assert.Equal(2, pager.PageIndex);
+            Ui.Click(Ui.Field<DuiButton>(buttons, "btnPageFirst"));
+            Ui.Click(Ui.Field<DuiButton>(buttons, "btnPagePre"));
+            Assert.Equal(0, pager.PageIndex);
+        }
+
+        [Fact]
+        public void The_date_page_lists_the_years_and_gives_the_clicked_month()
+        {
+            var page = new UCDatePage();
+            Assert.Equal(DateTime.Now.Year, page.SelectedYear);
+
+            var march = Ui.Field<DSkin.Controls.DSkinButton>(page, "btnMonth3");
+            Ui.Call(page, "btnMonth_MouseClick", march, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            Assert.Equal(3, page.SelectedMonth);
+            Assert.Equal(DateTime.Now.Year + "年03", page.SelectedYearMonth);
+        }
+
+        [Fact]
+        public void A_sub_menu_click_is_raised_as_the_sub_item_the_main_window_reads()
+        {
+            var menu = new NavBarMenu();
+            var item = new NavBarMenuItem { MenuText = "记账管理" };
+            menu.MenuItems.Add(item);
+            item.AddSubMenuItem("支出记账");
+            MenuItemArge raised = null;
+            menu.MenuItemClick += (s, e) => raised = e;
+
+            var label = item.MenuList.Items.OfType<DuiLabel>().Single();
+            Ui.Click(label);
+
+            Assert.Equal(MenuItemType.SubMenuItem, raised.MenuItemType);
+            Assert.Equal("支出记账", raised.SubMenuItem.Text);
+            Assert.Same(label, item.SelectedSubItem);
+        }
+    }
+}
