@@ -11,8 +11,13 @@ namespace SelnoVio.Tests
     /// <summary>
     /// The rules of the shared controls that the screens' jobs rest on.
     /// </summary>
-    public class ControlTests
+    public class ControlTests : IDisposable
     {
+        public void Dispose()
+        {
+            Ui.CloseAll();
+        }
+
         [Fact]
         public void A_money_box_takes_one_point_drops_a_lone_zero_and_shows_two_decimals()
         {

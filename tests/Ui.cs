@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -31,11 +33,41 @@ namespace SelnoVio.Tests
         /// <summary>Shows the control in a window, so that it loads as on screen.</summary>
         public static T Shown<T>(T control) where T : Control
         {
-            var form = new Form { ShowInTaskbar = false };
-            form.Controls.Add(control);
+            var form = control as Form ?? new Form { ShowInTaskbar = false, Controls = { control } };
             form.Show();
             Application.DoEvents();
             return control;
+        }
+
+        /// <summary>
+        /// Runs a window's handler as a click would; where the handler shows a tip, on a thread
+        /// of its own, waits until the tip has come and gone.
+        /// </summary>
+        public static void Press(Form form, string handler, bool showsTip = true)
+        {
+            Call(form, handler, null, System.EventArgs.Empty);
+            Func<bool> tipOpen = () => Application.OpenForms.Cast<Form>().Any(f => f.InvokeRequired);
+            WaitWhile(() => showsTip && !tipOpen(), 3000);
+            WaitWhile(tipOpen, 10000);
+        }
+
+        private static void WaitWhile(Func<bool> condition, int milliseconds)
+        {
+            var waited = System.Diagnostics.Stopwatch.StartNew();
+            while (condition() && waited.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Closes the windows a test opened.</summary>
+        public static void CloseAll()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
+            {
+                form.Dispose();
+            }
         }
 
         public static void Click(Control control)

@@ -147,6 +147,8 @@ namespace SelnoVio.Base.Properties
 
         public static Bitmap m29xseyCA1 => Blank();
 
+        public static Bitmap logo => Blank();
+
         public static Bitmap menu_grey => Blank();
 
         public static Bitmap menu_white => Blank();

@@ -38,10 +38,19 @@ namespace SelnoVio.BLL
                     user.Email = dt.Rows[ct]["user_email"].ToString();
                     user.Sign = dt.Rows[ct]["user_sign"].ToString();
                     user.UserStat = DataConvEx.ToInt32(dt.Rows[ct]["user_stat"]);
+                    user.UserPhone = dt.Rows[ct]["user_phone"].ToString();
                 }
             }
             return user;
 
+        }
+
+        /// <summary>
+        /// 是否已有用户注册
+        /// </summary>
+        public bool Exists()
+        {
+            return GetUserRoleData().Rows.Count > 0;
         }
 
         public bool IsExistUser(string userAcc)

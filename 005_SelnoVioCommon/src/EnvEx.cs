@@ -54,6 +54,11 @@ namespace SelnoVio.Common
                     break;
                 }
             }
+            catch (NotImplementedException)
+            {
+                // Mono has no WMI: the runtime's own description of the system stands in.
+                os = Environment.OSVersion.Platform + "," + Environment.OSVersion.Version;
+            }
             finally
             {
                 // Disposing in finally releases the WMI searcher even when reading a property

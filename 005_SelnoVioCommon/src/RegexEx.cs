@@ -80,6 +80,14 @@ namespace SelnoVio.Common
         }
 
         /// <summary>
+        /// 检验手机号码: eleven digits starting with 1
+        /// </summary>
+        public static bool IsPhone(string text)
+        {
+            return Regex.IsMatch(text ?? string.Empty, @"^1[3-9]\d{9}$");
+        }
+
+        /// <summary>
         /// 检验中文
         /// </summary>
         /// <param name="text"></param>

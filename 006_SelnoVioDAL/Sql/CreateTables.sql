@@ -1,6 +1,6 @@
 -- SelnoVio database: every table that the DAL reads or writes. Safe to run on an existing file.
 -- users / roles / licence
-CREATE TABLE IF NOT EXISTS dict_user (user_id INTEGER PRIMARY KEY AUTOINCREMENT, user_acc TEXT NOT NULL UNIQUE, user_pwd TEXT, user_name TEXT, user_email TEXT, user_sign TEXT, user_stat INTEGER DEFAULT 1, role_id INTEGER DEFAULT 1);
+CREATE TABLE IF NOT EXISTS dict_user (user_id INTEGER PRIMARY KEY AUTOINCREMENT, user_acc TEXT NOT NULL UNIQUE, user_pwd TEXT, user_name TEXT, user_email TEXT, user_sign TEXT, user_stat INTEGER DEFAULT 1, role_id INTEGER DEFAULT 1, user_phone TEXT);
 CREATE TABLE IF NOT EXISTS dict_role (role_id INTEGER PRIMARY KEY AUTOINCREMENT, role_name TEXT UNIQUE, role_desc TEXT, add_time TEXT, role_stat INTEGER DEFAULT 1, old_role_name TEXT);
 CREATE TABLE IF NOT EXISTS sys_menu (model_id INTEGER PRIMARY KEY, model_type TEXT, model_name TEXT);
 CREATE TABLE IF NOT EXISTS sys_rolemodel (role_id INTEGER, model_id INTEGER, model_stat INTEGER DEFAULT 1, UNIQUE (role_id, model_id));

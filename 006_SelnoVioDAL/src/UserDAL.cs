@@ -23,7 +23,7 @@ namespace SelnoVio.DAL
         /// </summary>
         public DataTable GetUserInfo(string acc)
         {
-            string sql = @"SELECT user_id, user_acc, user_pwd, user_name, user_email, user_sign, user_stat
+            string sql = @"SELECT user_id, user_acc, user_pwd, user_name, user_email, user_sign, user_stat, user_phone
                            FROM dict_user WHERE user_acc = @user_acc";
             SQLiteParameter[] para = { new SQLiteParameter("@user_acc", acc) };
             return SQLiteHelper.ExecuteQuery(sql, para);
@@ -55,8 +55,8 @@ namespace SelnoVio.DAL
         /// </summary>
         public int InsertUser(UserModel user)
         {
-            string sql = @"INSERT INTO dict_user (user_acc, user_pwd, user_name, user_email, user_sign, user_stat)
-                           VALUES (@user_acc, @user_pwd, @user_name, @user_email, @user_sign, @user_stat)";
+            string sql = @"INSERT INTO dict_user (user_acc, user_pwd, user_name, user_email, user_sign, user_stat, user_phone)
+                           VALUES (@user_acc, @user_pwd, @user_name, @user_email, @user_sign, @user_stat, @user_phone)";
             SQLiteParameter[] paras =
             {
                 new SQLiteParameter("@user_acc", user.Account),
@@ -64,7 +64,8 @@ namespace SelnoVio.DAL
                 new SQLiteParameter("@user_name", user.UserName),
                 new SQLiteParameter("@user_email", user.Email),
                 new SQLiteParameter("@user_sign", user.Sign),
-                new SQLiteParameter("@user_stat", user.UserStat)
+                new SQLiteParameter("@user_stat", user.UserStat),
+                new SQLiteParameter("@user_phone", user.UserPhone)
             };
             return SQLiteHelper.ExecuteNonQuery(sql, paras);
         }

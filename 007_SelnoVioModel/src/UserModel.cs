@@ -27,6 +27,11 @@ namespace SelnoVio.Model
 
         public int UserStat { get; set; }
 
+        /// <summary>
+        /// 手机号码, checked when the password is reset
+        /// </summary>
+        public string UserPhone { get; set; }
+
         #endregion
     }
 }

@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Drawing.Text;
 using DSkin.Controls;
 
 namespace SelnoVio.Base.Controls
@@ -7,5 +9,10 @@ namespace SelnoVio.Base.Controls
     /// </summary>
     public class CheckBoxEx : DSkinCheckBox
     {
+        public int InnerCircleRadius { get; set; }
+
+        public Color TextDisabledColor { get; set; }
+
+        public TextRenderingHint TextRenderMode { get; set; }
     }
 }

@@ -62,6 +62,37 @@ namespace SelnoVio.Base.Controls
             InitializeComponent();
         }
         #endregion
+        #region 外观
+        /// <summary>
+        /// 以系统密码字符显示
+        /// </summary>
+        [Category("UCTextBox属性")]
+        public bool UsePassword { get { return UseSystemPasswordChar; } set { UseSystemPasswordChar = value; } }
+
+        [Category("UCTextBox属性")]
+        public bool BorderVisible { get; set; }
+
+        [Category("UCTextBox属性")]
+        public string Caption { get; set; }
+
+        [Category("UCTextBox属性")]
+        public DSkin.DirectUI.Corners Corner { get; } = new DSkin.DirectUI.Corners();
+
+        [Category("UCTextBox属性")]
+        public Image PicImage { get; set; }
+
+        [Category("UCTextBox属性")]
+        public bool ShowEye { get; set; }
+
+        [Category("UCTextBox属性")]
+        public bool EnterToTab { get; set; }
+
+        [Category("UCTextBox属性")]
+        public bool OnlyNumber { get; set; }
+
+        [Category("UCTextBox属性")]
+        public bool Clearable { get; set; }
+        #endregion
         #region 控件
         IContainer components;
         DSkin.Controls.DSkinPanel pnlMain;

@@ -21,44 +21,44 @@ namespace SelnoVio.Base.Forms
             System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(FrmLogin));
             this.picLogo = new DSkin.DirectUI.DuiPictureBox();
             this.tabMain = new SelnoVio.Base.Controls.TabControlEx();
-            this.tabPageLogin = new DSkin.Controls.DSkinTabPage();
+            this.pageLogin = new DSkin.Controls.DSkinTabPage();
             this.databaseLoad = new SelnoVio.Base.Controls.DatabaseLoad();
-            this.pnlLogin = new DSkin.Controls.DSkinPanel();
-            this.lblForgetPassword = new SelnoVio.Base.Controls.LabelEx();
-            this.lblRegister = new SelnoVio.Base.Controls.LabelEx();
-            this.chkRememberPassword = new SelnoVio.Base.Controls.CheckBoxEx();
-            this.txtLoginUser = new SelnoVio.Base.Controls.UCTextBox();
+            this.panelLogin = new DSkin.Controls.DSkinPanel();
+            this.lblLogin1 = new SelnoVio.Base.Controls.LabelEx();
+            this.lblLogin2 = new SelnoVio.Base.Controls.LabelEx();
+            this.chkRemember = new SelnoVio.Base.Controls.CheckBoxEx();
+            this.txtUserName = new SelnoVio.Base.Controls.UCTextBox();
             this.btnLogin = new DSkin.Controls.DSkinButton();
-            this.txtLoginCode = new SelnoVio.Base.Controls.UCTextBox();
-            this.txtLoginPassword = new SelnoVio.Base.Controls.UCTextBox();
-            this.lblLoginTitle = new DSkin.DirectUI.DuiLabel();
-            this.picAvatar = new DSkin.DirectUI.DuiPictureBox();
-            this.tabPageRegister = new DSkin.Controls.DSkinTabPage();
-            this.pnlRegister = new DSkin.Controls.DSkinPanel();
-            this.txtRegisterName = new SelnoVio.Base.Controls.UCTextBox();
-            this.txtRegisterConfirm = new SelnoVio.Base.Controls.UCTextBox();
-            this.txtRegisterEmail = new SelnoVio.Base.Controls.UCTextBox();
-            this.txtRegisterUser = new SelnoVio.Base.Controls.UCTextBox();
-            this.txtRegisterPassword = new SelnoVio.Base.Controls.UCTextBox();
-            this.lblRegisterBack = new SelnoVio.Base.Controls.LabelEx();
-            this.btnRegister = new DSkin.Controls.DSkinButton();
-            this.lblRegisterTitle = new DSkin.DirectUI.DuiLabel();
-            this.tabPageReset = new DSkin.Controls.DSkinTabPage();
-            this.pnlReset = new DSkin.Controls.DSkinPanel();
-            this.txtResetUser = new SelnoVio.Base.Controls.UCTextBox();
-            this.txtResetConfirm = new SelnoVio.Base.Controls.UCTextBox();
-            this.txtResetEmail = new SelnoVio.Base.Controls.UCTextBox();
-            this.txtResetPassword = new SelnoVio.Base.Controls.UCTextBox();
-            this.lblResetBack = new SelnoVio.Base.Controls.LabelEx();
-            this.btnReset = new DSkin.Controls.DSkinButton();
-            this.lblResetTitle = new DSkin.DirectUI.DuiLabel();
+            this.txtRole = new SelnoVio.Base.Controls.UCTextBox();
+            this.txtPassword = new SelnoVio.Base.Controls.UCTextBox();
+            this.duiLabel1 = new DSkin.DirectUI.DuiLabel();
+            this.picUser = new DSkin.DirectUI.DuiPictureBox();
+            this.pageSecond = new DSkin.Controls.DSkinTabPage();
+            this.panelSecond = new DSkin.Controls.DSkinPanel();
+            this.txtSecond1 = new SelnoVio.Base.Controls.UCTextBox();
+            this.txtSecond4 = new SelnoVio.Base.Controls.UCTextBox();
+            this.txtSecond5 = new SelnoVio.Base.Controls.UCTextBox();
+            this.txtSecond2 = new SelnoVio.Base.Controls.UCTextBox();
+            this.txtSecond3 = new SelnoVio.Base.Controls.UCTextBox();
+            this.lblSecondTitle = new SelnoVio.Base.Controls.LabelEx();
+            this.btnSecond = new DSkin.Controls.DSkinButton();
+            this.duiLabel2 = new DSkin.DirectUI.DuiLabel();
+            this.pageThird = new DSkin.Controls.DSkinTabPage();
+            this.panelThird = new DSkin.Controls.DSkinPanel();
+            this.txtThird1 = new SelnoVio.Base.Controls.UCTextBox();
+            this.txtThird4 = new SelnoVio.Base.Controls.UCTextBox();
+            this.txtThird2 = new SelnoVio.Base.Controls.UCTextBox();
+            this.txtThird3 = new SelnoVio.Base.Controls.UCTextBox();
+            this.lblThirdTitle = new SelnoVio.Base.Controls.LabelEx();
+            this.btnThird = new DSkin.Controls.DSkinButton();
+            this.duiLabel3 = new DSkin.DirectUI.DuiLabel();
             this.tabMain.SuspendLayout();
-            this.tabPageLogin.SuspendLayout();
-            this.pnlLogin.SuspendLayout();
-            this.tabPageRegister.SuspendLayout();
-            this.pnlRegister.SuspendLayout();
-            this.tabPageReset.SuspendLayout();
-            this.pnlReset.SuspendLayout();
+            this.pageLogin.SuspendLayout();
+            this.panelLogin.SuspendLayout();
+            this.pageSecond.SuspendLayout();
+            this.panelSecond.SuspendLayout();
+            this.pageThird.SuspendLayout();
+            this.panelThird.SuspendLayout();
             this.SuspendLayout();
             // 
             // picLogo
@@ -87,9 +87,9 @@ namespace SelnoVio.Base.Forms
             this.tabMain.Borders.LeftWidth = 0;
             this.tabMain.Borders.RightColor = Color.Transparent;
             this.tabMain.Borders.TopColor = Color.Transparent;
-            this.tabMain.Controls.Add(this.tabPageLogin);
-            this.tabMain.Controls.Add(this.tabPageRegister);
-            this.tabMain.Controls.Add(this.tabPageReset);
+            this.tabMain.Controls.Add(this.pageLogin);
+            this.tabMain.Controls.Add(this.pageSecond);
+            this.tabMain.Controls.Add(this.pageThird);
             this.tabMain.DisabledColor = Color.FromArgb(55, 62, 71);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabMain.Font = new System.Drawing.Font("微软雅黑", 15f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
@@ -129,19 +129,19 @@ namespace SelnoVio.Base.Forms
             this.tabMain.UpdownBtnBorderColor = Color.Black;
             this.tabMain.SelectedIndexChanged += new System.EventHandler(this.tabMain_SelectedIndexChanged);
             // 
-            // tabPageLogin
+            // pageLogin
             // 
-            this.tabPageLogin.BackColor = Color.Transparent;
-            this.tabPageLogin.Controls.Add(this.databaseLoad);
-            this.tabPageLogin.Controls.Add(this.pnlLogin);
-            this.tabPageLogin.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabPageLogin.ForeColor = Color.FromArgb(151, 176, 199);
-            this.tabPageLogin.Location = new System.Drawing.Point(0, 26);
-            this.tabPageLogin.Name = "tabPageLogin";
-            this.tabPageLogin.Size = new System.Drawing.Size(495, 611);
-            this.tabPageLogin.TabIndex = 0;
-            this.tabPageLogin.TabItemImage = null;
-            this.tabPageLogin.Text = "";
+            this.pageLogin.BackColor = Color.Transparent;
+            this.pageLogin.Controls.Add(this.databaseLoad);
+            this.pageLogin.Controls.Add(this.panelLogin);
+            this.pageLogin.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pageLogin.ForeColor = Color.FromArgb(151, 176, 199);
+            this.pageLogin.Location = new System.Drawing.Point(0, 26);
+            this.pageLogin.Name = "pageLogin";
+            this.pageLogin.Size = new System.Drawing.Size(495, 611);
+            this.pageLogin.TabIndex = 0;
+            this.pageLogin.TabItemImage = null;
+            this.pageLogin.Text = "";
             // 
             // databaseLoad
             // 
@@ -167,109 +167,109 @@ namespace SelnoVio.Base.Forms
             this.databaseLoad.Text = "databaseLoad";
             this.databaseLoad.Visible = false;
             // 
-            // pnlLogin
+            // panelLogin
             // 
-            this.pnlLogin.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.pnlLogin.BackColor = Color.FromArgb(35, 37, 42);
-            this.pnlLogin.Controls.Add(this.lblForgetPassword);
-            this.pnlLogin.Controls.Add(this.lblRegister);
-            this.pnlLogin.Controls.Add(this.chkRememberPassword);
-            this.pnlLogin.Controls.Add(this.txtLoginUser);
-            this.pnlLogin.Controls.Add(this.btnLogin);
-            this.pnlLogin.Controls.Add(this.txtLoginCode);
-            this.pnlLogin.Controls.Add(this.txtLoginPassword);
-            this.pnlLogin.Corner.BorderColor = Color.FromArgb(173, 175, 178);
-            this.pnlLogin.Corner.BorderWidth = 0;
-            this.pnlLogin.Corner.Radius = 20;
-            this.pnlLogin.Corner.Rounded = true;
-            this.pnlLogin.DUIControls.Add(this.lblLoginTitle);
-            this.pnlLogin.DUIControls.Add(this.picAvatar);
-            this.pnlLogin.Font = new System.Drawing.Font("微软雅黑", 15f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.pnlLogin.Location = new System.Drawing.Point(35, 22);
-            this.pnlLogin.Name = "pnlLogin";
-            this.pnlLogin.Padding = new System.Windows.Forms.Padding(3, 12, 3, 0);
-            this.pnlLogin.RightBottom = (System.Drawing.Image)componentResourceManager.GetObject("pnlLogin.RightBottom");
-            this.pnlLogin.Size = new System.Drawing.Size(424, 557);
-            this.pnlLogin.TabIndex = 213;
-            this.pnlLogin.Text = "";
+            this.panelLogin.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.panelLogin.BackColor = Color.FromArgb(35, 37, 42);
+            this.panelLogin.Controls.Add(this.lblLogin1);
+            this.panelLogin.Controls.Add(this.lblLogin2);
+            this.panelLogin.Controls.Add(this.chkRemember);
+            this.panelLogin.Controls.Add(this.txtUserName);
+            this.panelLogin.Controls.Add(this.btnLogin);
+            this.panelLogin.Controls.Add(this.txtRole);
+            this.panelLogin.Controls.Add(this.txtPassword);
+            this.panelLogin.Corner.BorderColor = Color.FromArgb(173, 175, 178);
+            this.panelLogin.Corner.BorderWidth = 0;
+            this.panelLogin.Corner.Radius = 20;
+            this.panelLogin.Corner.Rounded = true;
+            this.panelLogin.DUIControls.Add(this.duiLabel1);
+            this.panelLogin.DUIControls.Add(this.picUser);
+            this.panelLogin.Font = new System.Drawing.Font("微软雅黑", 15f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.panelLogin.Location = new System.Drawing.Point(35, 22);
+            this.panelLogin.Name = "panelLogin";
+            this.panelLogin.Padding = new System.Windows.Forms.Padding(3, 12, 3, 0);
+            this.panelLogin.RightBottom = (System.Drawing.Image)componentResourceManager.GetObject("panelLogin.RightBottom");
+            this.panelLogin.Size = new System.Drawing.Size(424, 557);
+            this.panelLogin.TabIndex = 213;
+            this.panelLogin.Text = "";
             // 
-            // lblForgetPassword
+            // lblLogin1
             // 
-            this.lblForgetPassword.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-            this.lblForgetPassword.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblForgetPassword.Font = new System.Drawing.Font("微软雅黑", 16f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.lblForgetPassword.ForeColor = Color.FromArgb(118, 131, 144);
-            this.lblForgetPassword.Location = new System.Drawing.Point(299, 507);
-            this.lblForgetPassword.Name = "lblForgetPassword";
-            this.lblForgetPassword.Size = new System.Drawing.Size(72, 24);
-            this.lblForgetPassword.TabIndex = 5;
-            this.lblForgetPassword.Text = "";
-            this.lblForgetPassword.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.lblForgetPassword.Click += new System.EventHandler(this.lblForgetPassword_Click);
+            this.lblLogin1.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.lblLogin1.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblLogin1.Font = new System.Drawing.Font("微软雅黑", 16f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.lblLogin1.ForeColor = Color.FromArgb(118, 131, 144);
+            this.lblLogin1.Location = new System.Drawing.Point(299, 507);
+            this.lblLogin1.Name = "lblLogin1";
+            this.lblLogin1.Size = new System.Drawing.Size(72, 24);
+            this.lblLogin1.TabIndex = 5;
+            this.lblLogin1.Text = "忘记密码";
+            this.lblLogin1.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblLogin1.Click += new System.EventHandler(this.showThirdPage);
             // 
-            // lblRegister
+            // lblLogin2
             // 
-            this.lblRegister.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.lblRegister.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblRegister.Font = new System.Drawing.Font("微软雅黑", 16f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.lblRegister.ForeColor = Color.FromArgb(118, 131, 144);
-            this.lblRegister.Location = new System.Drawing.Point(190, 507);
-            this.lblRegister.Name = "lblRegister";
-            this.lblRegister.Size = new System.Drawing.Size(72, 24);
-            this.lblRegister.TabIndex = 4;
-            this.lblRegister.Text = "";
-            this.lblRegister.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.lblRegister.Click += new System.EventHandler(this.lblRegister_Click);
+            this.lblLogin2.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.lblLogin2.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblLogin2.Font = new System.Drawing.Font("微软雅黑", 16f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.lblLogin2.ForeColor = Color.FromArgb(118, 131, 144);
+            this.lblLogin2.Location = new System.Drawing.Point(190, 507);
+            this.lblLogin2.Name = "lblLogin2";
+            this.lblLogin2.Size = new System.Drawing.Size(72, 24);
+            this.lblLogin2.TabIndex = 4;
+            this.lblLogin2.Text = "注册账号";
+            this.lblLogin2.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblLogin2.Click += new System.EventHandler(this.showSecondPage);
             // 
-            // chkRememberPassword
+            // chkRemember
             // 
-            this.chkRememberPassword.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-            this.chkRememberPassword.CheckAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.chkRememberPassword.Checked = false;
-            this.chkRememberPassword.CheckFlagColor = Color.FromArgb(7, 113, 226);
-            this.chkRememberPassword.CheckFlagColorDisabled = Color.Gray;
-            this.chkRememberPassword.CheckRectBackColorDisabled = Color.Silver;
-            this.chkRememberPassword.CheckRectBackColorHighLight = Color.FromArgb(37, 40, 46);
-            this.chkRememberPassword.CheckRectBackColorNormal = Color.FromArgb(37, 40, 46);
-            this.chkRememberPassword.CheckRectBackColorPressed = Color.FromArgb(37, 40, 46);
-            this.chkRememberPassword.CheckRectColor = Color.FromArgb(118, 131, 144);
-            this.chkRememberPassword.CheckRectColorDisabled = Color.Gray;
-            this.chkRememberPassword.CheckRectWidth = 16;
-            this.chkRememberPassword.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            this.chkRememberPassword.Font = new System.Drawing.Font("微软雅黑", 16f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.chkRememberPassword.ForeColor = Color.FromArgb(118, 131, 144);
-            this.chkRememberPassword.InnerCircleRadius = 2;
-            this.chkRememberPassword.InnerPaddingWidth = 3;
-            this.chkRememberPassword.Location = new System.Drawing.Point(57, 506);
-            this.chkRememberPassword.Name = "chkRememberPassword";
-            this.chkRememberPassword.Size = new System.Drawing.Size(95, 27);
-            this.chkRememberPassword.SpaceBetweenCheckMarkAndText = 3;
-            this.chkRememberPassword.TabIndex = 3;
-            this.chkRememberPassword.Text = "";
-            this.chkRememberPassword.TextDisabledColor = Color.Gray;
-            this.chkRememberPassword.TextOffset = new System.Drawing.Point(0, -1);
-            this.chkRememberPassword.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.chkRemember.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.chkRemember.CheckAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.chkRemember.Checked = false;
+            this.chkRemember.CheckFlagColor = Color.FromArgb(7, 113, 226);
+            this.chkRemember.CheckFlagColorDisabled = Color.Gray;
+            this.chkRemember.CheckRectBackColorDisabled = Color.Silver;
+            this.chkRemember.CheckRectBackColorHighLight = Color.FromArgb(37, 40, 46);
+            this.chkRemember.CheckRectBackColorNormal = Color.FromArgb(37, 40, 46);
+            this.chkRemember.CheckRectBackColorPressed = Color.FromArgb(37, 40, 46);
+            this.chkRemember.CheckRectColor = Color.FromArgb(118, 131, 144);
+            this.chkRemember.CheckRectColorDisabled = Color.Gray;
+            this.chkRemember.CheckRectWidth = 16;
+            this.chkRemember.CheckState = System.Windows.Forms.CheckState.Unchecked;
+            this.chkRemember.Font = new System.Drawing.Font("微软雅黑", 16f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.chkRemember.ForeColor = Color.FromArgb(118, 131, 144);
+            this.chkRemember.InnerCircleRadius = 2;
+            this.chkRemember.InnerPaddingWidth = 3;
+            this.chkRemember.Location = new System.Drawing.Point(57, 506);
+            this.chkRemember.Name = "chkRemember";
+            this.chkRemember.Size = new System.Drawing.Size(95, 27);
+            this.chkRemember.SpaceBetweenCheckMarkAndText = 3;
+            this.chkRemember.TabIndex = 3;
+            this.chkRemember.Text = "记住我";
+            this.chkRemember.TextDisabledColor = Color.Gray;
+            this.chkRemember.TextOffset = new System.Drawing.Point(0, -1);
+            this.chkRemember.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // txtLoginUser
+            // txtUserName
             // 
-            this.txtLoginUser.BackColor = Color.FromArgb(37, 40, 46);
-            this.txtLoginUser.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.txtLoginUser.BorderVisible = false;
-            this.txtLoginUser.Caption = "";
-            this.txtLoginUser.Corner.BorderColor = Color.FromArgb(35, 37, 42);
-            this.txtLoginUser.Corner.Radius = 10;
-            this.txtLoginUser.Corner.Rounded = true;
-            this.txtLoginUser.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.txtLoginUser.ForeColor = Color.FromArgb(151, 176, 199);
-            this.txtLoginUser.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtLoginUser.Location = new System.Drawing.Point(58, 198);
-            this.txtLoginUser.MaxLength = 20;
-            this.txtLoginUser.Name = "txtLoginUser";
-            this.txtLoginUser.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtLoginUser.PicImage");
-            this.txtLoginUser.Size = new System.Drawing.Size(309, 45);
-            this.txtLoginUser.TabIndex = 1;
-            this.txtLoginUser.WaterText = "";
-            this.txtLoginUser.TextChanged += new System.EventHandler(this.txtLoginUser_TextChanged);
+            this.txtUserName.BackColor = Color.FromArgb(37, 40, 46);
+            this.txtUserName.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.txtUserName.BorderVisible = false;
+            this.txtUserName.Caption = "";
+            this.txtUserName.Corner.BorderColor = Color.FromArgb(35, 37, 42);
+            this.txtUserName.Corner.Radius = 10;
+            this.txtUserName.Corner.Rounded = true;
+            this.txtUserName.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.txtUserName.ForeColor = Color.FromArgb(151, 176, 199);
+            this.txtUserName.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.txtUserName.Location = new System.Drawing.Point(58, 198);
+            this.txtUserName.MaxLength = 20;
+            this.txtUserName.Name = "txtUserName";
+            this.txtUserName.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtUserName.PicImage");
+            this.txtUserName.Size = new System.Drawing.Size(309, 45);
+            this.txtUserName.TabIndex = 1;
+            this.txtUserName.WaterText = "用户名";
+            this.txtUserName.Leave += new System.EventHandler(this.txtUserName_Leave);
             // 
             // btnLogin
             // 
@@ -290,457 +290,457 @@ namespace SelnoVio.Base.Forms
             this.btnLogin.ShowButtonBorder = true;
             this.btnLogin.Size = new System.Drawing.Size(309, 48);
             this.btnLogin.TabIndex = 0;
-            this.btnLogin.Text = "";
+            this.btnLogin.Text = "登录";
             this.btnLogin.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnLogin.TextPadding = 0;
             this.btnLogin.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             this.btnLogin.Click += new System.EventHandler(this.btnLogin_Click);
             // 
-            // txtLoginCode
+            // txtRole
             // 
-            this.txtLoginCode.BackColor = Color.FromArgb(37, 40, 46);
-            this.txtLoginCode.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.txtLoginCode.BorderVisible = false;
-            this.txtLoginCode.Caption = "";
-            this.txtLoginCode.Corner.BorderColor = Color.FromArgb(35, 37, 42);
-            this.txtLoginCode.Corner.Radius = 10;
-            this.txtLoginCode.Corner.Rounded = true;
-            this.txtLoginCode.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.txtLoginCode.ForeColor = Color.FromArgb(151, 176, 199);
-            this.txtLoginCode.Location = new System.Drawing.Point(58, 264);
-            this.txtLoginCode.Name = "txtLoginCode";
-            this.txtLoginCode.OnlyNumber = true;
-            this.txtLoginCode.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtLoginCode.PicImage");
-            this.txtLoginCode.ShowEye = false;
-            this.txtLoginCode.Size = new System.Drawing.Size(309, 45);
-            this.txtLoginCode.TabIndex = 219;
-            this.txtLoginCode.WaterText = "";
-            this.txtLoginCode.TextChanged += new System.EventHandler(this.txtLoginCode_TextChanged);
+            this.txtRole.BackColor = Color.FromArgb(37, 40, 46);
+            this.txtRole.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.txtRole.BorderVisible = false;
+            this.txtRole.Caption = "";
+            this.txtRole.Corner.BorderColor = Color.FromArgb(35, 37, 42);
+            this.txtRole.Corner.Radius = 10;
+            this.txtRole.Corner.Rounded = true;
+            this.txtRole.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.txtRole.ForeColor = Color.FromArgb(151, 176, 199);
+            this.txtRole.Location = new System.Drawing.Point(58, 264);
+            this.txtRole.Name = "txtRole";
+            this.txtRole.OnlyNumber = true;
+            this.txtRole.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtRole.PicImage");
+            this.txtRole.ShowEye = false;
+            this.txtRole.Size = new System.Drawing.Size(309, 45);
+            this.txtRole.TabIndex = 219;
+            this.txtRole.WaterText = "角色";
+            this.txtRole.TextChanged += new System.EventHandler(this.txtRole_TextChanged);
             // 
-            // txtLoginPassword
+            // txtPassword
             // 
-            this.txtLoginPassword.BackColor = Color.FromArgb(37, 40, 46);
-            this.txtLoginPassword.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.txtLoginPassword.BorderVisible = false;
-            this.txtLoginPassword.Caption = "";
-            this.txtLoginPassword.Corner.BorderColor = Color.FromArgb(35, 37, 42);
-            this.txtLoginPassword.Corner.Radius = 10;
-            this.txtLoginPassword.Corner.Rounded = true;
-            this.txtLoginPassword.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.txtLoginPassword.ForeColor = Color.FromArgb(151, 176, 199);
-            this.txtLoginPassword.Location = new System.Drawing.Point(58, 330);
-            this.txtLoginPassword.MaxLength = 20;
-            this.txtLoginPassword.Name = "txtLoginPassword";
-            this.txtLoginPassword.PasswordChar = '●';
-            this.txtLoginPassword.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtLoginPassword.PicImage");
-            this.txtLoginPassword.ShowEye = false;
-            this.txtLoginPassword.Size = new System.Drawing.Size(309, 45);
-            this.txtLoginPassword.TabIndex = 2;
-            this.txtLoginPassword.UsePassword = true;
-            this.txtLoginPassword.WaterText = "";
+            this.txtPassword.BackColor = Color.FromArgb(37, 40, 46);
+            this.txtPassword.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.txtPassword.BorderVisible = false;
+            this.txtPassword.Caption = "";
+            this.txtPassword.Corner.BorderColor = Color.FromArgb(35, 37, 42);
+            this.txtPassword.Corner.Radius = 10;
+            this.txtPassword.Corner.Rounded = true;
+            this.txtPassword.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.txtPassword.ForeColor = Color.FromArgb(151, 176, 199);
+            this.txtPassword.Location = new System.Drawing.Point(58, 330);
+            this.txtPassword.MaxLength = 20;
+            this.txtPassword.Name = "txtPassword";
+            this.txtPassword.PasswordChar = '●';
+            this.txtPassword.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtPassword.PicImage");
+            this.txtPassword.ShowEye = false;
+            this.txtPassword.Size = new System.Drawing.Size(309, 45);
+            this.txtPassword.TabIndex = 2;
+            this.txtPassword.UsePassword = true;
+            this.txtPassword.WaterText = "密码";
             // 
-            // lblLoginTitle
+            // duiLabel1
             // 
-            this.lblLoginTitle.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.lblLoginTitle.AutoSize = false;
-            this.lblLoginTitle.DesignModeCanMove = false;
-            this.lblLoginTitle.Font = new System.Drawing.Font("微软雅黑", 25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblLoginTitle.ForeColor = Color.FromArgb(151, 176, 199);
-            this.lblLoginTitle.Location = new System.Drawing.Point(3, 12);
-            this.lblLoginTitle.Name = "lblLoginTitle";
-            this.lblLoginTitle.Size = new System.Drawing.Size(418, 37);
-            this.lblLoginTitle.Text = "";
-            this.lblLoginTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblLoginTitle.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.duiLabel1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.duiLabel1.AutoSize = false;
+            this.duiLabel1.DesignModeCanMove = false;
+            this.duiLabel1.Font = new System.Drawing.Font("微软雅黑", 25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.duiLabel1.ForeColor = Color.FromArgb(151, 176, 199);
+            this.duiLabel1.Location = new System.Drawing.Point(3, 12);
+            this.duiLabel1.Name = "duiLabel1";
+            this.duiLabel1.Size = new System.Drawing.Size(418, 37);
+            this.duiLabel1.Text = "用户登录";
+            this.duiLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.duiLabel1.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // picAvatar
+            // picUser
             // 
-            this.picAvatar.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.picAvatar.AutoPlay = false;
-            this.picAvatar.Corner.BorderColor = Color.FromArgb(55, 62, 71);
-            this.picAvatar.Corner.BorderWidth = 5;
-            this.picAvatar.Corner.Radius = 99;
-            this.picAvatar.Corner.Rounded = true;
-            this.picAvatar.Font = new System.Drawing.Font("微软雅黑", 15f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.picAvatar.Images = null;
-            this.picAvatar.Location = new System.Drawing.Point(162, 68);
-            this.picAvatar.Name = "picAvatar";
-            this.picAvatar.Size = new System.Drawing.Size(100, 100);
-            this.picAvatar.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.picUser.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.picUser.AutoPlay = false;
+            this.picUser.Corner.BorderColor = Color.FromArgb(55, 62, 71);
+            this.picUser.Corner.BorderWidth = 5;
+            this.picUser.Corner.Radius = 99;
+            this.picUser.Corner.Rounded = true;
+            this.picUser.Font = new System.Drawing.Font("微软雅黑", 15f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.picUser.Images = null;
+            this.picUser.Location = new System.Drawing.Point(162, 68);
+            this.picUser.Name = "picUser";
+            this.picUser.Size = new System.Drawing.Size(100, 100);
+            this.picUser.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // 
-            // tabPageRegister
+            // pageSecond
             // 
-            this.tabPageRegister.BackColor = Color.Transparent;
-            this.tabPageRegister.Controls.Add(this.pnlRegister);
-            this.tabPageRegister.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabPageRegister.ForeColor = Color.FromArgb(151, 176, 199);
-            this.tabPageRegister.Location = new System.Drawing.Point(0, 26);
-            this.tabPageRegister.Name = "tabPageRegister";
-            this.tabPageRegister.Size = new System.Drawing.Size(495, 611);
-            this.tabPageRegister.TabIndex = 1;
-            this.tabPageRegister.TabItemImage = null;
-            this.tabPageRegister.Text = "";
+            this.pageSecond.BackColor = Color.Transparent;
+            this.pageSecond.Controls.Add(this.panelSecond);
+            this.pageSecond.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pageSecond.ForeColor = Color.FromArgb(151, 176, 199);
+            this.pageSecond.Location = new System.Drawing.Point(0, 26);
+            this.pageSecond.Name = "pageSecond";
+            this.pageSecond.Size = new System.Drawing.Size(495, 611);
+            this.pageSecond.TabIndex = 1;
+            this.pageSecond.TabItemImage = null;
+            this.pageSecond.Text = "";
             // 
-            // pnlRegister
+            // panelSecond
             // 
-            this.pnlRegister.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.pnlRegister.BackColor = Color.FromArgb(35, 37, 42);
-            this.pnlRegister.Controls.Add(this.txtRegisterName);
-            this.pnlRegister.Controls.Add(this.txtRegisterConfirm);
-            this.pnlRegister.Controls.Add(this.txtRegisterEmail);
-            this.pnlRegister.Controls.Add(this.txtRegisterUser);
-            this.pnlRegister.Controls.Add(this.txtRegisterPassword);
-            this.pnlRegister.Controls.Add(this.lblRegisterBack);
-            this.pnlRegister.Controls.Add(this.btnRegister);
-            this.pnlRegister.Corner.BorderColor = Color.FromArgb(173, 175, 178);
-            this.pnlRegister.Corner.BorderWidth = 0;
-            this.pnlRegister.Corner.Radius = 20;
-            this.pnlRegister.Corner.Rounded = true;
-            this.pnlRegister.DUIControls.Add(this.lblRegisterTitle);
-            this.pnlRegister.Font = new System.Drawing.Font("微软雅黑", 15f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.pnlRegister.Location = new System.Drawing.Point(35, 22);
-            this.pnlRegister.Name = "pnlRegister";
-            this.pnlRegister.Padding = new System.Windows.Forms.Padding(3, 12, 3, 0);
-            this.pnlRegister.RightBottom = (System.Drawing.Image)componentResourceManager.GetObject("pnlRegister.RightBottom");
-            this.pnlRegister.Size = new System.Drawing.Size(424, 557);
-            this.pnlRegister.TabIndex = 18;
-            this.pnlRegister.Text = "";
+            this.panelSecond.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.panelSecond.BackColor = Color.FromArgb(35, 37, 42);
+            this.panelSecond.Controls.Add(this.txtSecond1);
+            this.panelSecond.Controls.Add(this.txtSecond4);
+            this.panelSecond.Controls.Add(this.txtSecond5);
+            this.panelSecond.Controls.Add(this.txtSecond2);
+            this.panelSecond.Controls.Add(this.txtSecond3);
+            this.panelSecond.Controls.Add(this.lblSecondTitle);
+            this.panelSecond.Controls.Add(this.btnSecond);
+            this.panelSecond.Corner.BorderColor = Color.FromArgb(173, 175, 178);
+            this.panelSecond.Corner.BorderWidth = 0;
+            this.panelSecond.Corner.Radius = 20;
+            this.panelSecond.Corner.Rounded = true;
+            this.panelSecond.DUIControls.Add(this.duiLabel2);
+            this.panelSecond.Font = new System.Drawing.Font("微软雅黑", 15f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.panelSecond.Location = new System.Drawing.Point(35, 22);
+            this.panelSecond.Name = "panelSecond";
+            this.panelSecond.Padding = new System.Windows.Forms.Padding(3, 12, 3, 0);
+            this.panelSecond.RightBottom = (System.Drawing.Image)componentResourceManager.GetObject("panelSecond.RightBottom");
+            this.panelSecond.Size = new System.Drawing.Size(424, 557);
+            this.panelSecond.TabIndex = 18;
+            this.panelSecond.Text = "";
             // 
-            // txtRegisterName
+            // txtSecond1
             // 
-            this.txtRegisterName.BackColor = Color.FromArgb(37, 40, 46);
-            this.txtRegisterName.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.txtRegisterName.BorderVisible = false;
-            this.txtRegisterName.Caption = "";
-            this.txtRegisterName.Corner.BorderColor = Color.FromArgb(35, 37, 42);
-            this.txtRegisterName.Corner.Radius = 10;
-            this.txtRegisterName.Corner.Rounded = true;
-            this.txtRegisterName.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.txtRegisterName.ForeColor = Color.FromArgb(151, 176, 199);
-            this.txtRegisterName.Location = new System.Drawing.Point(58, 90);
-            this.txtRegisterName.MaxLength = 20;
-            this.txtRegisterName.Name = "txtRegisterName";
-            this.txtRegisterName.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtRegisterName.PicImage");
-            this.txtRegisterName.Size = new System.Drawing.Size(309, 45);
-            this.txtRegisterName.TabIndex = 1;
-            this.txtRegisterName.WaterText = "";
+            this.txtSecond1.BackColor = Color.FromArgb(37, 40, 46);
+            this.txtSecond1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.txtSecond1.BorderVisible = false;
+            this.txtSecond1.Caption = "";
+            this.txtSecond1.Corner.BorderColor = Color.FromArgb(35, 37, 42);
+            this.txtSecond1.Corner.Radius = 10;
+            this.txtSecond1.Corner.Rounded = true;
+            this.txtSecond1.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.txtSecond1.ForeColor = Color.FromArgb(151, 176, 199);
+            this.txtSecond1.Location = new System.Drawing.Point(58, 90);
+            this.txtSecond1.MaxLength = 20;
+            this.txtSecond1.Name = "txtSecond1";
+            this.txtSecond1.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtSecond1.PicImage");
+            this.txtSecond1.Size = new System.Drawing.Size(309, 45);
+            this.txtSecond1.TabIndex = 1;
+            this.txtSecond1.WaterText = "真实姓名";
             // 
-            // txtRegisterConfirm
+            // txtSecond4
             // 
-            this.txtRegisterConfirm.BackColor = Color.FromArgb(37, 40, 46);
-            this.txtRegisterConfirm.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.txtRegisterConfirm.BorderVisible = false;
-            this.txtRegisterConfirm.Caption = "";
-            this.txtRegisterConfirm.Corner.BorderColor = Color.FromArgb(35, 37, 42);
-            this.txtRegisterConfirm.Corner.Radius = 10;
-            this.txtRegisterConfirm.Corner.Rounded = true;
-            this.txtRegisterConfirm.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.txtRegisterConfirm.ForeColor = Color.FromArgb(151, 176, 199);
-            this.txtRegisterConfirm.Location = new System.Drawing.Point(58, 288);
-            this.txtRegisterConfirm.MaxLength = 20;
-            this.txtRegisterConfirm.Name = "txtRegisterConfirm";
-            this.txtRegisterConfirm.PasswordChar = '●';
-            this.txtRegisterConfirm.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtRegisterConfirm.PicImage");
-            this.txtRegisterConfirm.ShowEye = false;
-            this.txtRegisterConfirm.Size = new System.Drawing.Size(309, 45);
-            this.txtRegisterConfirm.TabIndex = 4;
-            this.txtRegisterConfirm.UsePassword = true;
-            this.txtRegisterConfirm.WaterText = "";
+            this.txtSecond4.BackColor = Color.FromArgb(37, 40, 46);
+            this.txtSecond4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.txtSecond4.BorderVisible = false;
+            this.txtSecond4.Caption = "";
+            this.txtSecond4.Corner.BorderColor = Color.FromArgb(35, 37, 42);
+            this.txtSecond4.Corner.Radius = 10;
+            this.txtSecond4.Corner.Rounded = true;
+            this.txtSecond4.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.txtSecond4.ForeColor = Color.FromArgb(151, 176, 199);
+            this.txtSecond4.Location = new System.Drawing.Point(58, 288);
+            this.txtSecond4.MaxLength = 20;
+            this.txtSecond4.Name = "txtSecond4";
+            this.txtSecond4.PasswordChar = '●';
+            this.txtSecond4.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtSecond4.PicImage");
+            this.txtSecond4.ShowEye = false;
+            this.txtSecond4.Size = new System.Drawing.Size(309, 45);
+            this.txtSecond4.TabIndex = 4;
+            this.txtSecond4.UsePassword = true;
+            this.txtSecond4.WaterText = "确认密码";
             // 
-            // txtRegisterEmail
+            // txtSecond5
             // 
-            this.txtRegisterEmail.BackColor = Color.FromArgb(37, 40, 46);
-            this.txtRegisterEmail.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.txtRegisterEmail.BorderVisible = false;
-            this.txtRegisterEmail.Caption = "";
-            this.txtRegisterEmail.Clearable = true;
-            this.txtRegisterEmail.Corner.BorderColor = Color.FromArgb(35, 37, 42);
-            this.txtRegisterEmail.Corner.Radius = 10;
-            this.txtRegisterEmail.Corner.Rounded = true;
-            this.txtRegisterEmail.EnterToTab = true;
-            this.txtRegisterEmail.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.txtRegisterEmail.ForeColor = Color.FromArgb(151, 176, 199);
-            this.txtRegisterEmail.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtRegisterEmail.Location = new System.Drawing.Point(58, 354);
-            this.txtRegisterEmail.MaxLength = 50;
-            this.txtRegisterEmail.Name = "txtRegisterEmail";
-            this.txtRegisterEmail.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtRegisterEmail.PicImage");
-            this.txtRegisterEmail.Size = new System.Drawing.Size(309, 45);
-            this.txtRegisterEmail.TabIndex = 5;
-            this.txtRegisterEmail.WaterText = "";
+            this.txtSecond5.BackColor = Color.FromArgb(37, 40, 46);
+            this.txtSecond5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.txtSecond5.BorderVisible = false;
+            this.txtSecond5.Caption = "";
+            this.txtSecond5.Clearable = true;
+            this.txtSecond5.Corner.BorderColor = Color.FromArgb(35, 37, 42);
+            this.txtSecond5.Corner.Radius = 10;
+            this.txtSecond5.Corner.Rounded = true;
+            this.txtSecond5.EnterToTab = true;
+            this.txtSecond5.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.txtSecond5.ForeColor = Color.FromArgb(151, 176, 199);
+            this.txtSecond5.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.txtSecond5.Location = new System.Drawing.Point(58, 354);
+            this.txtSecond5.MaxLength = 50;
+            this.txtSecond5.Name = "txtSecond5";
+            this.txtSecond5.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtSecond5.PicImage");
+            this.txtSecond5.Size = new System.Drawing.Size(309, 45);
+            this.txtSecond5.TabIndex = 5;
+            this.txtSecond5.WaterText = "手机号码";
             // 
-            // txtRegisterUser
+            // txtSecond2
             // 
-            this.txtRegisterUser.BackColor = Color.FromArgb(37, 40, 46);
-            this.txtRegisterUser.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.txtRegisterUser.BorderVisible = false;
-            this.txtRegisterUser.Caption = "";
-            this.txtRegisterUser.Corner.BorderColor = Color.FromArgb(35, 37, 42);
-            this.txtRegisterUser.Corner.Radius = 10;
-            this.txtRegisterUser.Corner.Rounded = true;
-            this.txtRegisterUser.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.txtRegisterUser.ForeColor = Color.FromArgb(151, 176, 199);
-            this.txtRegisterUser.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtRegisterUser.Location = new System.Drawing.Point(58, 156);
-            this.txtRegisterUser.MaxLength = 20;
-            this.txtRegisterUser.Name = "txtRegisterUser";
-            this.txtRegisterUser.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtRegisterUser.PicImage");
-            this.txtRegisterUser.Size = new System.Drawing.Size(309, 45);
-            this.txtRegisterUser.TabIndex = 2;
-            this.txtRegisterUser.WaterText = "";
+            this.txtSecond2.BackColor = Color.FromArgb(37, 40, 46);
+            this.txtSecond2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.txtSecond2.BorderVisible = false;
+            this.txtSecond2.Caption = "";
+            this.txtSecond2.Corner.BorderColor = Color.FromArgb(35, 37, 42);
+            this.txtSecond2.Corner.Radius = 10;
+            this.txtSecond2.Corner.Rounded = true;
+            this.txtSecond2.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.txtSecond2.ForeColor = Color.FromArgb(151, 176, 199);
+            this.txtSecond2.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.txtSecond2.Location = new System.Drawing.Point(58, 156);
+            this.txtSecond2.MaxLength = 20;
+            this.txtSecond2.Name = "txtSecond2";
+            this.txtSecond2.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtSecond2.PicImage");
+            this.txtSecond2.Size = new System.Drawing.Size(309, 45);
+            this.txtSecond2.TabIndex = 2;
+            this.txtSecond2.WaterText = "用户名";
             // 
-            // txtRegisterPassword
+            // txtSecond3
             // 
-            this.txtRegisterPassword.BackColor = Color.FromArgb(37, 40, 46);
-            this.txtRegisterPassword.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.txtRegisterPassword.BorderVisible = false;
-            this.txtRegisterPassword.Caption = "";
-            this.txtRegisterPassword.Corner.BorderColor = Color.FromArgb(35, 37, 42);
-            this.txtRegisterPassword.Corner.Radius = 10;
-            this.txtRegisterPassword.Corner.Rounded = true;
-            this.txtRegisterPassword.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.txtRegisterPassword.ForeColor = Color.FromArgb(151, 176, 199);
-            this.txtRegisterPassword.Location = new System.Drawing.Point(58, 222);
-            this.txtRegisterPassword.MaxLength = 20;
-            this.txtRegisterPassword.Name = "txtRegisterPassword";
-            this.txtRegisterPassword.PasswordChar = '●';
-            this.txtRegisterPassword.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtRegisterPassword.PicImage");
-            this.txtRegisterPassword.ShowEye = false;
-            this.txtRegisterPassword.Size = new System.Drawing.Size(309, 45);
-            this.txtRegisterPassword.TabIndex = 3;
-            this.txtRegisterPassword.UsePassword = true;
-            this.txtRegisterPassword.WaterText = "";
+            this.txtSecond3.BackColor = Color.FromArgb(37, 40, 46);
+            this.txtSecond3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.txtSecond3.BorderVisible = false;
+            this.txtSecond3.Caption = "";
+            this.txtSecond3.Corner.BorderColor = Color.FromArgb(35, 37, 42);
+            this.txtSecond3.Corner.Radius = 10;
+            this.txtSecond3.Corner.Rounded = true;
+            this.txtSecond3.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.txtSecond3.ForeColor = Color.FromArgb(151, 176, 199);
+            this.txtSecond3.Location = new System.Drawing.Point(58, 222);
+            this.txtSecond3.MaxLength = 20;
+            this.txtSecond3.Name = "txtSecond3";
+            this.txtSecond3.PasswordChar = '●';
+            this.txtSecond3.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtSecond3.PicImage");
+            this.txtSecond3.ShowEye = false;
+            this.txtSecond3.Size = new System.Drawing.Size(309, 45);
+            this.txtSecond3.TabIndex = 3;
+            this.txtSecond3.UsePassword = true;
+            this.txtSecond3.WaterText = "密码";
             // 
-            // lblRegisterBack
+            // lblSecondTitle
             // 
-            this.lblRegisterBack.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.lblRegisterBack.AutoSize = false;
-            this.lblRegisterBack.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblRegisterBack.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.lblRegisterBack.ForeColor = Color.FromArgb(118, 131, 144);
-            this.lblRegisterBack.Location = new System.Drawing.Point(6, 506);
-            this.lblRegisterBack.Name = "lblRegisterBack";
-            this.lblRegisterBack.Size = new System.Drawing.Size(412, 24);
-            this.lblRegisterBack.TabIndex = 24;
-            this.lblRegisterBack.Text = "";
-            this.lblRegisterBack.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblRegisterBack.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.lblRegisterBack.Click += new System.EventHandler(this.lblBack_Click);
+            this.lblSecondTitle.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.lblSecondTitle.AutoSize = false;
+            this.lblSecondTitle.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblSecondTitle.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.lblSecondTitle.ForeColor = Color.FromArgb(118, 131, 144);
+            this.lblSecondTitle.Location = new System.Drawing.Point(6, 506);
+            this.lblSecondTitle.Name = "lblSecondTitle";
+            this.lblSecondTitle.Size = new System.Drawing.Size(412, 24);
+            this.lblSecondTitle.TabIndex = 24;
+            this.lblSecondTitle.Text = "返回登录";
+            this.lblSecondTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblSecondTitle.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblSecondTitle.Click += new System.EventHandler(this.showLoginPage);
             // 
-            // btnRegister
+            // btnSecond
             // 
-            this.btnRegister.BaseColor = Color.FromArgb(53, 131, 227);
-            this.btnRegister.ButtonBorderColor = Color.FromArgb(57, 155, 255);
-            this.btnRegister.ButtonBorderWidth = 1;
-            this.btnRegister.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnRegister.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.btnRegister.ForeColor = Color.White;
-            this.btnRegister.HoverColor = Color.FromArgb(77, 165, 255);
-            this.btnRegister.HoverImage = null;
-            this.btnRegister.Location = new System.Drawing.Point(58, 445);
-            this.btnRegister.Name = "btnRegister";
-            this.btnRegister.NormalImage = null;
-            this.btnRegister.PressColor = Color.FromArgb(32, 142, 255);
-            this.btnRegister.PressedImage = null;
-            this.btnRegister.Radius = 10;
-            this.btnRegister.ShowButtonBorder = true;
-            this.btnRegister.Size = new System.Drawing.Size(309, 48);
-            this.btnRegister.TabIndex = 0;
-            this.btnRegister.Text = "";
-            this.btnRegister.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btnRegister.TextPadding = 0;
-            this.btnRegister.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.btnRegister.Click += new System.EventHandler(this.btnRegister_Click);
+            this.btnSecond.BaseColor = Color.FromArgb(53, 131, 227);
+            this.btnSecond.ButtonBorderColor = Color.FromArgb(57, 155, 255);
+            this.btnSecond.ButtonBorderWidth = 1;
+            this.btnSecond.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnSecond.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.btnSecond.ForeColor = Color.White;
+            this.btnSecond.HoverColor = Color.FromArgb(77, 165, 255);
+            this.btnSecond.HoverImage = null;
+            this.btnSecond.Location = new System.Drawing.Point(58, 445);
+            this.btnSecond.Name = "btnSecond";
+            this.btnSecond.NormalImage = null;
+            this.btnSecond.PressColor = Color.FromArgb(32, 142, 255);
+            this.btnSecond.PressedImage = null;
+            this.btnSecond.Radius = 10;
+            this.btnSecond.ShowButtonBorder = true;
+            this.btnSecond.Size = new System.Drawing.Size(309, 48);
+            this.btnSecond.TabIndex = 0;
+            this.btnSecond.Text = "注册";
+            this.btnSecond.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnSecond.TextPadding = 0;
+            this.btnSecond.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.btnSecond.Click += new System.EventHandler(this.btnSecond_Click);
             // 
-            // lblRegisterTitle
+            // duiLabel2
             // 
-            this.lblRegisterTitle.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.lblRegisterTitle.AutoSize = false;
-            this.lblRegisterTitle.DesignModeCanMove = false;
-            this.lblRegisterTitle.Font = new System.Drawing.Font("微软雅黑", 25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblRegisterTitle.ForeColor = Color.FromArgb(151, 176, 199);
-            this.lblRegisterTitle.Location = new System.Drawing.Point(3, 12);
-            this.lblRegisterTitle.Name = "lblRegisterTitle";
-            this.lblRegisterTitle.Size = new System.Drawing.Size(418, 37);
-            this.lblRegisterTitle.Text = "";
-            this.lblRegisterTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblRegisterTitle.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.duiLabel2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.duiLabel2.AutoSize = false;
+            this.duiLabel2.DesignModeCanMove = false;
+            this.duiLabel2.Font = new System.Drawing.Font("微软雅黑", 25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.duiLabel2.ForeColor = Color.FromArgb(151, 176, 199);
+            this.duiLabel2.Location = new System.Drawing.Point(3, 12);
+            this.duiLabel2.Name = "duiLabel2";
+            this.duiLabel2.Size = new System.Drawing.Size(418, 37);
+            this.duiLabel2.Text = "注册账号";
+            this.duiLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.duiLabel2.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // tabPageReset
+            // pageThird
             // 
-            this.tabPageReset.BackColor = Color.Transparent;
-            this.tabPageReset.Controls.Add(this.pnlReset);
-            this.tabPageReset.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabPageReset.Location = new System.Drawing.Point(0, 26);
-            this.tabPageReset.Name = "tabPageReset";
-            this.tabPageReset.Size = new System.Drawing.Size(495, 611);
-            this.tabPageReset.TabIndex = 2;
-            this.tabPageReset.TabItemImage = null;
-            this.tabPageReset.Text = "";
+            this.pageThird.BackColor = Color.Transparent;
+            this.pageThird.Controls.Add(this.panelThird);
+            this.pageThird.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pageThird.Location = new System.Drawing.Point(0, 26);
+            this.pageThird.Name = "pageThird";
+            this.pageThird.Size = new System.Drawing.Size(495, 611);
+            this.pageThird.TabIndex = 2;
+            this.pageThird.TabItemImage = null;
+            this.pageThird.Text = "";
             // 
-            // pnlReset
+            // panelThird
             // 
-            this.pnlReset.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.pnlReset.BackColor = Color.FromArgb(35, 37, 42);
-            this.pnlReset.Controls.Add(this.txtResetUser);
-            this.pnlReset.Controls.Add(this.txtResetConfirm);
-            this.pnlReset.Controls.Add(this.txtResetEmail);
-            this.pnlReset.Controls.Add(this.txtResetPassword);
-            this.pnlReset.Controls.Add(this.lblResetBack);
-            this.pnlReset.Controls.Add(this.btnReset);
-            this.pnlReset.Corner.BorderColor = Color.FromArgb(173, 175, 178);
-            this.pnlReset.Corner.BorderWidth = 0;
-            this.pnlReset.Corner.Radius = 20;
-            this.pnlReset.Corner.Rounded = true;
-            this.pnlReset.DUIControls.Add(this.lblResetTitle);
-            this.pnlReset.Font = new System.Drawing.Font("微软雅黑", 15f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.pnlReset.Location = new System.Drawing.Point(35, 22);
-            this.pnlReset.Name = "pnlReset";
-            this.pnlReset.Padding = new System.Windows.Forms.Padding(3, 12, 3, 0);
-            this.pnlReset.RightBottom = (System.Drawing.Image)componentResourceManager.GetObject("pnlReset.RightBottom");
-            this.pnlReset.Size = new System.Drawing.Size(424, 557);
-            this.pnlReset.TabIndex = 21;
-            this.pnlReset.Text = "";
+            this.panelThird.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.panelThird.BackColor = Color.FromArgb(35, 37, 42);
+            this.panelThird.Controls.Add(this.txtThird1);
+            this.panelThird.Controls.Add(this.txtThird4);
+            this.panelThird.Controls.Add(this.txtThird2);
+            this.panelThird.Controls.Add(this.txtThird3);
+            this.panelThird.Controls.Add(this.lblThirdTitle);
+            this.panelThird.Controls.Add(this.btnThird);
+            this.panelThird.Corner.BorderColor = Color.FromArgb(173, 175, 178);
+            this.panelThird.Corner.BorderWidth = 0;
+            this.panelThird.Corner.Radius = 20;
+            this.panelThird.Corner.Rounded = true;
+            this.panelThird.DUIControls.Add(this.duiLabel3);
+            this.panelThird.Font = new System.Drawing.Font("微软雅黑", 15f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.panelThird.Location = new System.Drawing.Point(35, 22);
+            this.panelThird.Name = "panelThird";
+            this.panelThird.Padding = new System.Windows.Forms.Padding(3, 12, 3, 0);
+            this.panelThird.RightBottom = (System.Drawing.Image)componentResourceManager.GetObject("panelThird.RightBottom");
+            this.panelThird.Size = new System.Drawing.Size(424, 557);
+            this.panelThird.TabIndex = 21;
+            this.panelThird.Text = "";
             // 
-            // txtResetUser
+            // txtThird1
             // 
-            this.txtResetUser.BackColor = Color.FromArgb(37, 40, 46);
-            this.txtResetUser.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.txtResetUser.BorderVisible = false;
-            this.txtResetUser.Caption = "";
-            this.txtResetUser.Corner.BorderColor = Color.FromArgb(55, 62, 71);
-            this.txtResetUser.Corner.Radius = 10;
-            this.txtResetUser.Corner.Rounded = true;
-            this.txtResetUser.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.txtResetUser.ForeColor = Color.FromArgb(151, 176, 199);
-            this.txtResetUser.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtResetUser.Location = new System.Drawing.Point(58, 90);
-            this.txtResetUser.MaxLength = 20;
-            this.txtResetUser.Name = "txtResetUser";
-            this.txtResetUser.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtResetUser.PicImage");
-            this.txtResetUser.Size = new System.Drawing.Size(309, 45);
-            this.txtResetUser.TabIndex = 1;
-            this.txtResetUser.WaterText = "";
+            this.txtThird1.BackColor = Color.FromArgb(37, 40, 46);
+            this.txtThird1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.txtThird1.BorderVisible = false;
+            this.txtThird1.Caption = "";
+            this.txtThird1.Corner.BorderColor = Color.FromArgb(55, 62, 71);
+            this.txtThird1.Corner.Radius = 10;
+            this.txtThird1.Corner.Rounded = true;
+            this.txtThird1.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.txtThird1.ForeColor = Color.FromArgb(151, 176, 199);
+            this.txtThird1.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.txtThird1.Location = new System.Drawing.Point(58, 90);
+            this.txtThird1.MaxLength = 20;
+            this.txtThird1.Name = "txtThird1";
+            this.txtThird1.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtThird1.PicImage");
+            this.txtThird1.Size = new System.Drawing.Size(309, 45);
+            this.txtThird1.TabIndex = 1;
+            this.txtThird1.WaterText = "用户名";
             // 
-            // txtResetConfirm
+            // txtThird4
             // 
-            this.txtResetConfirm.BackColor = Color.FromArgb(37, 40, 46);
-            this.txtResetConfirm.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.txtResetConfirm.BorderVisible = false;
-            this.txtResetConfirm.Caption = "";
-            this.txtResetConfirm.Corner.BorderColor = Color.FromArgb(35, 37, 42);
-            this.txtResetConfirm.Corner.Radius = 10;
-            this.txtResetConfirm.Corner.Rounded = true;
-            this.txtResetConfirm.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.txtResetConfirm.ForeColor = Color.FromArgb(151, 176, 199);
-            this.txtResetConfirm.Location = new System.Drawing.Point(58, 288);
-            this.txtResetConfirm.MaxLength = 20;
-            this.txtResetConfirm.Name = "txtResetConfirm";
-            this.txtResetConfirm.PasswordChar = '●';
-            this.txtResetConfirm.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtResetConfirm.PicImage");
-            this.txtResetConfirm.ShowEye = false;
-            this.txtResetConfirm.Size = new System.Drawing.Size(309, 45);
-            this.txtResetConfirm.TabIndex = 4;
-            this.txtResetConfirm.UsePassword = true;
-            this.txtResetConfirm.WaterText = "";
+            this.txtThird4.BackColor = Color.FromArgb(37, 40, 46);
+            this.txtThird4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.txtThird4.BorderVisible = false;
+            this.txtThird4.Caption = "";
+            this.txtThird4.Corner.BorderColor = Color.FromArgb(35, 37, 42);
+            this.txtThird4.Corner.Radius = 10;
+            this.txtThird4.Corner.Rounded = true;
+            this.txtThird4.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.txtThird4.ForeColor = Color.FromArgb(151, 176, 199);
+            this.txtThird4.Location = new System.Drawing.Point(58, 288);
+            this.txtThird4.MaxLength = 20;
+            this.txtThird4.Name = "txtThird4";
+            this.txtThird4.PasswordChar = '●';
+            this.txtThird4.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtThird4.PicImage");
+            this.txtThird4.ShowEye = false;
+            this.txtThird4.Size = new System.Drawing.Size(309, 45);
+            this.txtThird4.TabIndex = 4;
+            this.txtThird4.UsePassword = true;
+            this.txtThird4.WaterText = "确认密码";
             // 
-            // txtResetEmail
+            // txtThird2
             // 
-            this.txtResetEmail.BackColor = Color.FromArgb(37, 40, 46);
-            this.txtResetEmail.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.txtResetEmail.BorderVisible = false;
-            this.txtResetEmail.Caption = "";
-            this.txtResetEmail.Corner.BorderColor = Color.FromArgb(35, 37, 42);
-            this.txtResetEmail.Corner.Radius = 10;
-            this.txtResetEmail.Corner.Rounded = true;
-            this.txtResetEmail.EnterToTab = true;
-            this.txtResetEmail.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.txtResetEmail.ForeColor = Color.FromArgb(151, 176, 199);
-            this.txtResetEmail.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtResetEmail.Location = new System.Drawing.Point(58, 156);
-            this.txtResetEmail.MaxLength = 50;
-            this.txtResetEmail.Name = "txtResetEmail";
-            this.txtResetEmail.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtResetEmail.PicImage");
-            this.txtResetEmail.Size = new System.Drawing.Size(309, 45);
-            this.txtResetEmail.TabIndex = 2;
-            this.txtResetEmail.WaterText = "";
+            this.txtThird2.BackColor = Color.FromArgb(37, 40, 46);
+            this.txtThird2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.txtThird2.BorderVisible = false;
+            this.txtThird2.Caption = "";
+            this.txtThird2.Corner.BorderColor = Color.FromArgb(35, 37, 42);
+            this.txtThird2.Corner.Radius = 10;
+            this.txtThird2.Corner.Rounded = true;
+            this.txtThird2.EnterToTab = true;
+            this.txtThird2.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.txtThird2.ForeColor = Color.FromArgb(151, 176, 199);
+            this.txtThird2.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.txtThird2.Location = new System.Drawing.Point(58, 156);
+            this.txtThird2.MaxLength = 50;
+            this.txtThird2.Name = "txtThird2";
+            this.txtThird2.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtThird2.PicImage");
+            this.txtThird2.Size = new System.Drawing.Size(309, 45);
+            this.txtThird2.TabIndex = 2;
+            this.txtThird2.WaterText = "手机号码";
             // 
-            // txtResetPassword
+            // txtThird3
             // 
-            this.txtResetPassword.BackColor = Color.FromArgb(37, 40, 46);
-            this.txtResetPassword.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.txtResetPassword.BorderVisible = false;
-            this.txtResetPassword.Caption = "";
-            this.txtResetPassword.Corner.BorderColor = Color.FromArgb(35, 37, 42);
-            this.txtResetPassword.Corner.Radius = 10;
-            this.txtResetPassword.Corner.Rounded = true;
-            this.txtResetPassword.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.txtResetPassword.ForeColor = Color.FromArgb(151, 176, 199);
-            this.txtResetPassword.Location = new System.Drawing.Point(58, 222);
-            this.txtResetPassword.MaxLength = 20;
-            this.txtResetPassword.Name = "txtResetPassword";
-            this.txtResetPassword.PasswordChar = '●';
-            this.txtResetPassword.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtResetPassword.PicImage");
-            this.txtResetPassword.ShowEye = false;
-            this.txtResetPassword.Size = new System.Drawing.Size(309, 45);
-            this.txtResetPassword.TabIndex = 3;
-            this.txtResetPassword.UsePassword = true;
-            this.txtResetPassword.WaterText = "";
+            this.txtThird3.BackColor = Color.FromArgb(37, 40, 46);
+            this.txtThird3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.txtThird3.BorderVisible = false;
+            this.txtThird3.Caption = "";
+            this.txtThird3.Corner.BorderColor = Color.FromArgb(35, 37, 42);
+            this.txtThird3.Corner.Radius = 10;
+            this.txtThird3.Corner.Rounded = true;
+            this.txtThird3.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.txtThird3.ForeColor = Color.FromArgb(151, 176, 199);
+            this.txtThird3.Location = new System.Drawing.Point(58, 222);
+            this.txtThird3.MaxLength = 20;
+            this.txtThird3.Name = "txtThird3";
+            this.txtThird3.PasswordChar = '●';
+            this.txtThird3.PicImage = (System.Drawing.Image)componentResourceManager.GetObject("txtThird3.PicImage");
+            this.txtThird3.ShowEye = false;
+            this.txtThird3.Size = new System.Drawing.Size(309, 45);
+            this.txtThird3.TabIndex = 3;
+            this.txtThird3.UsePassword = true;
+            this.txtThird3.WaterText = "新密码";
             // 
-            // lblResetBack
+            // lblThirdTitle
             // 
-            this.lblResetBack.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.lblResetBack.AutoSize = false;
-            this.lblResetBack.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblResetBack.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.lblResetBack.ForeColor = Color.FromArgb(118, 131, 144);
-            this.lblResetBack.Location = new System.Drawing.Point(6, 506);
-            this.lblResetBack.Name = "lblResetBack";
-            this.lblResetBack.Size = new System.Drawing.Size(412, 24);
-            this.lblResetBack.TabIndex = 26;
-            this.lblResetBack.Text = "";
-            this.lblResetBack.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblResetBack.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.lblResetBack.Click += new System.EventHandler(this.lblBack_Click);
+            this.lblThirdTitle.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.lblThirdTitle.AutoSize = false;
+            this.lblThirdTitle.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblThirdTitle.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.lblThirdTitle.ForeColor = Color.FromArgb(118, 131, 144);
+            this.lblThirdTitle.Location = new System.Drawing.Point(6, 506);
+            this.lblThirdTitle.Name = "lblThirdTitle";
+            this.lblThirdTitle.Size = new System.Drawing.Size(412, 24);
+            this.lblThirdTitle.TabIndex = 26;
+            this.lblThirdTitle.Text = "返回登录";
+            this.lblThirdTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblThirdTitle.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblThirdTitle.Click += new System.EventHandler(this.showLoginPage);
             // 
-            // btnReset
+            // btnThird
             // 
-            this.btnReset.BaseColor = Color.FromArgb(53, 131, 227);
-            this.btnReset.ButtonBorderColor = Color.FromArgb(57, 155, 255);
-            this.btnReset.ButtonBorderWidth = 1;
-            this.btnReset.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnReset.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.btnReset.ForeColor = Color.White;
-            this.btnReset.HoverColor = Color.FromArgb(77, 165, 255);
-            this.btnReset.HoverImage = null;
-            this.btnReset.Location = new System.Drawing.Point(58, 445);
-            this.btnReset.Name = "btnReset";
-            this.btnReset.NormalImage = null;
-            this.btnReset.PressColor = Color.FromArgb(32, 142, 255);
-            this.btnReset.PressedImage = null;
-            this.btnReset.Radius = 10;
-            this.btnReset.ShowButtonBorder = true;
-            this.btnReset.Size = new System.Drawing.Size(309, 48);
-            this.btnReset.TabIndex = 0;
-            this.btnReset.Text = "";
-            this.btnReset.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btnReset.TextPadding = 0;
-            this.btnReset.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.btnReset.Click += new System.EventHandler(this.btnReset_Click);
+            this.btnThird.BaseColor = Color.FromArgb(53, 131, 227);
+            this.btnThird.ButtonBorderColor = Color.FromArgb(57, 155, 255);
+            this.btnThird.ButtonBorderWidth = 1;
+            this.btnThird.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnThird.Font = new System.Drawing.Font("微软雅黑", 17f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.btnThird.ForeColor = Color.White;
+            this.btnThird.HoverColor = Color.FromArgb(77, 165, 255);
+            this.btnThird.HoverImage = null;
+            this.btnThird.Location = new System.Drawing.Point(58, 445);
+            this.btnThird.Name = "btnThird";
+            this.btnThird.NormalImage = null;
+            this.btnThird.PressColor = Color.FromArgb(32, 142, 255);
+            this.btnThird.PressedImage = null;
+            this.btnThird.Radius = 10;
+            this.btnThird.ShowButtonBorder = true;
+            this.btnThird.Size = new System.Drawing.Size(309, 48);
+            this.btnThird.TabIndex = 0;
+            this.btnThird.Text = "重置密码";
+            this.btnThird.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnThird.TextPadding = 0;
+            this.btnThird.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.btnThird.Click += new System.EventHandler(this.btnThird_Click);
             // 
-            // lblResetTitle
+            // duiLabel3
             // 
-            this.lblResetTitle.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.lblResetTitle.AutoSize = false;
-            this.lblResetTitle.DesignModeCanMove = false;
-            this.lblResetTitle.Font = new System.Drawing.Font("微软雅黑", 25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblResetTitle.ForeColor = Color.FromArgb(151, 176, 199);
-            this.lblResetTitle.Location = new System.Drawing.Point(3, 12);
-            this.lblResetTitle.Name = "lblResetTitle";
-            this.lblResetTitle.Size = new System.Drawing.Size(418, 37);
-            this.lblResetTitle.Text = "";
-            this.lblResetTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblResetTitle.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.duiLabel3.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.duiLabel3.AutoSize = false;
+            this.duiLabel3.DesignModeCanMove = false;
+            this.duiLabel3.Font = new System.Drawing.Font("微软雅黑", 25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.duiLabel3.ForeColor = Color.FromArgb(151, 176, 199);
+            this.duiLabel3.Location = new System.Drawing.Point(3, 12);
+            this.duiLabel3.Name = "duiLabel3";
+            this.duiLabel3.Size = new System.Drawing.Size(418, 37);
+            this.duiLabel3.Text = "找回密码";
+            this.duiLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.duiLabel3.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
             // FrmLogin
             // 
@@ -793,16 +793,15 @@ namespace SelnoVio.Base.Forms
             this.Radius = 15;
             this.ShadowWidth = 3;
             this.Text = "";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmLogin_FormClosing);
             this.Load += new System.EventHandler(this.FrmLogin_Load);
             this.tabMain.ResumeLayout(false);
-            this.tabPageLogin.ResumeLayout(false);
-            this.pnlLogin.ResumeLayout(false);
-            this.pnlLogin.PerformLayout();
-            this.tabPageRegister.ResumeLayout(false);
-            this.pnlRegister.ResumeLayout(false);
-            this.tabPageReset.ResumeLayout(false);
-            this.pnlReset.ResumeLayout(false);
+            this.pageLogin.ResumeLayout(false);
+            this.panelLogin.ResumeLayout(false);
+            this.panelLogin.PerformLayout();
+            this.pageSecond.ResumeLayout(false);
+            this.panelSecond.ResumeLayout(false);
+            this.pageThird.ResumeLayout(false);
+            this.panelThird.ResumeLayout(false);
             this.ResumeLayout(false);
         }
     }

@@ -51,6 +51,20 @@ namespace SelnoVio.Base.Forms
         private DuiLabel duiLabel3;
         private DuiPictureBox picLogo;
 
+        public FrmLogin()
+        {
+            InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void FrmLogin_Load(object sender, EventArgs e)
         {
             // A one-pixel ItemSize hides the tab headers, so pages can only be changed through
@@ -155,17 +169,17 @@ namespace SelnoVio.Base.Forms
 
         private void loadRememberedUser()
         {
-            if (!ICommon.g_cookie.GetCookie("", true).ToBool())
+            if (!ICommon.g_cookie.GetCookieValue(Config.rememberAcc, true).ToBoolean())
             {
                 return;
             }
             string userName = UserInfo.UserName;
-            UserModel user = (UserModel)ICommon.g_userBLL.GetUserByUserName(userName);
-            if (string.IsNullOrEmpty(user.UserName))
+            UserModel user = (UserModel)ICommon.g_userBLL.GetUserInfo(userName);
+            if (string.IsNullOrEmpty(user.Account))
             {
                 return;
             }
-            txtUserName.Text = user.UserName;
+            txtUserName.Text = user.Account;
             txtRole.Text = getRoleInfo();
             chkRemember.Checked = true;
         }
@@ -186,48 +200,48 @@ namespace SelnoVio.Base.Forms
                 txtUserName.Focus();
                 return;
             }
-            if (!ICommon.g_userBLL.Exists(userName))
+            if (!ICommon.g_userBLL.IsExistUser(userName))
             {
                 txtRole.Text = string.Empty;
-                ICommon.g_sysLogBLL.AddLog(UserInfo.UserName, "无效的登录");
+                ICommon.g_sysLogBLL.SysLoginLogReg(userName, "无效的登录");
                 UCMessageTip.ShowWarning(this, "无效的登录", 1000, false);
                 return;
             }
             // This must run before the role check below, because getRoleInfo fills
             // UserInfo.RoleName, which that check reads.
             txtRole.Text = getRoleInfo();
-            if (Convert.ToString(ICommon.g_roleBLL.GetRoleTable(UserInfo.RoleName).Rows[0][""]) == Role.Disable)
+            if (Convert.ToInt32(ICommon.g_roleBLL.GetRoleData(UserInfo.RoleName).Rows[0]["role_stat"]) == Role.Disable)
             {
                 UCMessageTip.ShowWarning(this, UserInfo.RoleName + "没有可用的角色", 1000, false);
                 return;
             }
-            UserModel user = (UserModel)ICommon.g_userBLL.GetUserByUserName(userName);
-            if (user.UserCloud == User.Disable)
+            UserModel user = (UserModel)ICommon.g_userBLL.GetUserInfo(userName);
+            if (user.UserStat == User.Disable)
             {
                 UCMessageTip.ShowWarning(this, "云端禁止登录", 1000, false);
                 return;
             }
             if (string.IsNullOrEmpty(userPassword))
             {
-                UCMessageTip.ShowInfo(this, "", 1000, false);
+                UCMessageTip.ShowInfo(this, "请输入密码", 1000, false);
                 txtPassword.Focus();
                 return;
             }
             // The stored password is compared with the encrypted form of the trimmed input, so
             // both must use the same Encrypt.
-            if (user.UserPassword != userPassword.Encrypt())
+            if (user.Password != Md5Ex.Md5Encrypt(userPassword))
             {
-                ICommon.g_sysLogBLL.AddLog(UserInfo.UserName, "密码错误");
+                ICommon.g_sysLogBLL.SysLoginLogReg(userName, "密码错误");
                 UCMessageTip.ShowError(this, "密码错误", 1000, false);
                 txtPassword.Focus();
                 return;
             }
-            ICommon.g_sysLogBLL.AddLog(UserInfo.UserName, "登录成功");
+            ICommon.g_sysLogBLL.SysLoginLogReg(userName, "登录成功");
             // Cookies and UserKey are written only after the success log, so failed attempts leave
             // them unchanged.
-            ICommon.g_cookie.SaveCookie(Resource.R_UserName, userName, true);
-            ICommon.g_cookie.SaveCookie("", chkRemember.Checked.ToString(), true);
-            UserInfo.UserKey = userName.Encrypt();
+            ICommon.g_cookie.SetCookie(Config.localAcc, userName, true);
+            ICommon.g_cookie.SetCookie(Config.rememberAcc, chkRemember.Checked.ToString(), true);
+            UserInfo.UserKey = Md5Ex.Md5Encrypt(userName);
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -239,16 +253,140 @@ namespace SelnoVio.Base.Forms
         private string getRoleInfo()
         {
             string userName = txtUserName.Text.Trim();
-            List<RoleModel> roles = ICommon.g_userBLL.GetUserRole(((UserModel)ICommon.g_userBLL.GetUserByUserName(userName)).UserId);
+            List<RoleModel> roles = ICommon.g_userBLL.GetUserRole(((UserModel)ICommon.g_userBLL.GetUserInfo(userName)).UserId);
             string roleNames = string.Join(",", roles.Select(m => m.RoleName));
             UserInfo.RoleName = roleNames;
             UserInfo.RoleIds = string.Join(",", roles.Select(m => m.RoleId));
-            UserInfo.RealName = ((UserModel)ICommon.g_userBLL.GetUserByUserName(userName)).RealName;
-            if (string.IsNullOrEmpty(userName) || !ICommon.g_userBLL.Exists(userName))
+            UserInfo.RealName = ((UserModel)ICommon.g_userBLL.GetUserInfo(userName)).UserName;
+            if (string.IsNullOrEmpty(userName) || !ICommon.g_userBLL.IsExistUser(userName))
             {
                 return string.Empty;
             }
             return UserInfo.RealName + "-" + roleNames;
+        }
+
+        #endregion
+
+        #region register
+
+        /// <summary>
+        /// 注册: real name, user name, password twice and phone
+        /// </summary>
+        private void btnSecond_Click(object sender, EventArgs e)
+        {
+            string realName = txtSecond1.Text.Trim();
+            string userName = txtSecond2.Text.Trim();
+            string password = txtSecond3.Text.Trim();
+            string phone = txtSecond5.Text.Trim();
+
+            if (string.IsNullOrEmpty(realName))
+            {
+                UCMessageTip.ShowInfo(this, "真实姓名不能为空", 1000, false);
+                txtSecond1.Focus();
+                return;
+            }
+            if (string.IsNullOrEmpty(userName))
+            {
+                UCMessageTip.ShowInfo(this, "用户名不能为空", 1000, false);
+                txtSecond2.Focus();
+                return;
+            }
+            if (ICommon.g_userBLL.IsExistUser(userName))
+            {
+                UCMessageTip.ShowWarning(this, "用户名已存在", 1000, false);
+                txtSecond2.Focus();
+                return;
+            }
+            if (string.IsNullOrEmpty(password) || string.IsNullOrEmpty(txtSecond4.Text.Trim()))
+            {
+                UCMessageTip.ShowInfo(this, "密码不能为空", 1000, false);
+                txtSecond3.Focus();
+                return;
+            }
+            if (password != txtSecond4.Text.Trim())
+            {
+                UCMessageTip.ShowWarning(this, "两次输入的密码不一致", 1000, false);
+                txtSecond4.Focus();
+                return;
+            }
+            if (!RegexEx.IsPhone(phone))
+            {
+                UCMessageTip.ShowWarning(this, "请输入正确的手机号码", 1000, false);
+                txtSecond5.Focus();
+                return;
+            }
+
+            UserModel user = new UserModel
+            {
+                Account = userName,
+                UserName = realName,
+                Password = Md5Ex.Md5Encrypt(password),
+                UserPhone = phone,
+                UserStat = User.Enable
+            };
+            if (ICommon.g_userBLL.InsertUser(user))
+            {
+                UCMessageTip.ShowOK(this, "注册成功", 1000, false);
+                ClearTextBoxes(panelSecond);
+                txtUserName.Text = userName;
+                txtRole.Text = getRoleInfo();
+                tabMain.SelectedIndex = 0;
+            }
+            else
+            {
+                UCMessageTip.ShowError(this, "注册失败", 1000, false);
+            }
+        }
+
+        /// <summary>
+        /// 重置密码: the user name and phone must match the stored user
+        /// </summary>
+        private void btnThird_Click(object sender, EventArgs e)
+        {
+            string userName = txtThird1.Text.Trim();
+            string phone = txtThird2.Text.Trim();
+            string newPassword = txtThird3.Text.Trim();
+            UserModel user = ICommon.g_userBLL.GetUserInfo(userName);
+
+            if (string.IsNullOrEmpty(userName) || user.Account != userName)
+            {
+                UCMessageTip.ShowWarning(this, "用户不存在", 1000, false);
+                txtThird1.Focus();
+                return;
+            }
+            if (phone != user.UserPhone)
+            {
+                UCMessageTip.ShowWarning(this, "手机号码与注册时不一致", 1000, false);
+                txtThird2.Focus();
+                return;
+            }
+            if (string.IsNullOrEmpty(newPassword) || newPassword != txtThird4.Text.Trim())
+            {
+                UCMessageTip.ShowWarning(this, "两次输入的密码不一致", 1000, false);
+                txtThird3.Focus();
+                return;
+            }
+
+            user.Password = Md5Ex.Md5Encrypt(newPassword);
+            if (ICommon.g_userBLL.UpdateUserPassword(user) > 0)
+            {
+                ICommon.g_sysLogBLL.SysLoginLogReg(userName, "重置密码");
+                UCMessageTip.ShowOK(this, "密码重置成功", 1000, false);
+                ClearTextBoxes(panelThird);
+                tabMain.SelectedIndex = 0;
+            }
+            else
+            {
+                UCMessageTip.ShowError(this, "密码重置失败", 1000, false);
+            }
+        }
+
+        private static void ClearTextBoxes(Control parent)
+        {
+            foreach (UCTextBox box in parent.Controls.OfType<UCTextBox>())
+            {
+                box.Clear();
+            }
         }
 
         #endregion
@@ -264,7 +402,7 @@ namespace SelnoVio.Base.Forms
         private void refreshUserImage()
         {
             // UserKey is set from the typed name before HeadImage is read.
-            UserInfo.UserKey = txtUserName.Text.Trim().Encrypt();
+            UserInfo.UserKey = Md5Ex.Md5Encrypt(txtUserName.Text.Trim());
             picUser.Image = UserInfo.HeadImage;
         }
 

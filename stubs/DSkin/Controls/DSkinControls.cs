@@ -256,6 +256,8 @@ namespace DSkin.Controls
     {
         private DuiControlCollection duiControls;
 
+        public Corners Corner { get; } = new Corners();
+
         public DSkinPanel()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);

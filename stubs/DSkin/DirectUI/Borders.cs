@@ -1,10 +1,22 @@
 // Stand-in for the DSkin library (not served by any registry): the per-side border settings
-// (Borders) and the background settings (DuiBackgroundRender) that controls and elements carry.
+// (Borders), the rounded-corner settings (Corners) and the background settings
+// (DuiBackgroundRender) that controls and elements carry.
 // They are kept as values; DuiBaseControl and a few host controls draw them plainly.
 using System.Drawing;
 
 namespace DSkin.DirectUI
 {
+    public class Corners
+    {
+        public Color BorderColor { get; set; }
+
+        public int BorderWidth { get; set; }
+
+        public int Radius { get; set; }
+
+        public bool Rounded { get; set; }
+    }
+
     public class Borders
     {
         public Borders()

@@ -152,6 +152,10 @@ namespace DSkin.DirectUI
     {
         private Image image;
 
+        public bool AutoPlay { get; set; }
+
+        public Corners Corner { get; } = new Corners();
+
         public DuiPictureBox()
         {
             Size = new Size(50, 50);
