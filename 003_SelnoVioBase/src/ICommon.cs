@@ -30,6 +30,28 @@ namespace SelnoVio.Base
         /// </summary>
         public delegate void ActionEventHandler();
 
+        /// <summary>
+        /// 注册码状态
+        /// </summary>
+        public enum KeyState
+        {
+            Expired,
+            Disabled
+        }
+
+        /// <summary>
+        /// 当前主题配置 (JSON of the theme type and colour)
+        /// </summary>
+        public static string ThemeConfig { get; set; }
+
+        /// <summary>
+        /// 更新程序是否在程序目录下
+        /// </summary>
+        public static bool IsUpdateAppExists()
+        {
+            return FindUpdateApp() != null;
+        }
+
         #region 静态变量 
 
         public static readonly SysLogBLL g_sysLogBLL; 
@@ -763,7 +785,7 @@ namespace SelnoVio.Base
                 for (int i = 0; i < fiArr.Length; i++)
                 {
                     // Name includes the extension, and the comparison is exact.
-                    if (fiArr[i].Name.Equals("主程序"))
+                    if (fiArr[i].Name.Equals("SelnoVioUpdate.exe"))
                     {
                         ICommon.UpdateApp = fiArr[i].Name;
                         return ICommon.UpdateApp;
