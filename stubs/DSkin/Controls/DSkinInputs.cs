@@ -105,18 +105,10 @@ namespace DSkin.Controls
         public TextRenderingHint WaterTextTextRenderMode { get; set; }
     }
 
-    public class DSkinNewTextBox : TextBox
+    /// <summary>A DSkinTextBox with a few more look settings.</summary>
+    public class DSkinNewTextBox : DSkinTextBox
     {
-        private readonly WaterMark water;
-
-        public DSkinNewTextBox()
-        {
-            water = new WaterMark(this);
-        }
-
         public Borders Borders { get; } = new Borders();
-
-        public DuiBackgroundRender DuiBackgroundRender { get; } = new DuiBackgroundRender();
 
         /// <summary>The scroll bar's look; the box scrolls with the TextBox's own bars.</summary>
         public DuiScrollBar InnerScrollBar { get; } = new DuiScrollBar();
@@ -128,26 +120,6 @@ namespace DSkin.Controls
         public Color SelectionBackColor { get; set; }
 
         public TextRenderingHint TextRenderMode { get; set; }
-
-        public string WaterText
-        {
-            get { return water.Text; }
-            set { water.Text = value; }
-        }
-
-        public Font WaterFont
-        {
-            get { return water.Label.Font; }
-            set { water.Label.Font = value; }
-        }
-
-        public Point WaterTextOffset
-        {
-            get { return water.Offset; }
-            set { water.Offset = value; }
-        }
-
-        public TextRenderingHint WaterTextTextRenderMode { get; set; }
     }
 
     public class DSkinNumericUpDown : NumericUpDown
