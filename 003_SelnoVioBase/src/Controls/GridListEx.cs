@@ -116,7 +116,7 @@ namespace SelnoVio.Base.Controls
             string text = string.Empty;
             for (int i = 0; i < Columns.Count; i++)
             {
-                string v = SelectedItem.Cells[i].Value.ToString();
+                string v = Convert.ToString(SelectedItem.Cells[i].Value);
                 // Cells whose text contains "%" are left out of the copied text.
                 if (v.Contains("%"))
                     continue;

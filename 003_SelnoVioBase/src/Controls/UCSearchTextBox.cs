@@ -32,6 +32,11 @@ namespace SelnoVio.Base.Controls
         /// </summary>
         private readonly Color m_BorderFocusedColor = Color.FromArgb(151, 176, 199);
 
+        public UCSearchTextBox()
+        {
+            InitializeComponent();
+        }
+
         private EventHandler m_UCSearchTextBoxChanged;
         [Category("UCSearchTextBox事件")]
         [Description("在控件上更改Text值时引发的属性事件")]

@@ -16,6 +16,11 @@ namespace SelnoVio.Base.Controls {
     {
         public event ICommon.ActionEventHandler GetImageNameEventHandler;
 
+        public UCUploadPicture()
+        {
+            InitializeComponent();
+        }
+
         private void pictureBox_MouseDown( object sender, MouseEventArgs e )
         {
             // While the app is inactive, every mouse button only shows the tip.

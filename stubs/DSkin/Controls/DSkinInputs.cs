@@ -198,6 +198,12 @@ namespace DSkin.Controls
         private DuiControlCollection duiControls;
         private NewDatetimePickerShowType showType;
 
+        /// <summary>Shows the date and time, as yyyy-MM-dd HH:mm:ss, until Format or ShowType is set.</summary>
+        public DSkinNewDatetimePicker()
+        {
+            Format = "yyyy-MM-dd HH:mm:ss";
+        }
+
         /// <summary>The display format: a DateTimePickerFormat, or a custom pattern string.</summary>
         public new NewDatetimePickerFormat Format
         {
@@ -210,6 +216,13 @@ namespace DSkin.Controls
                     CustomFormat = value.Pattern;
                 }
             }
+        }
+
+        /// <summary>Raises TextChanged as well: the text shows the value.</summary>
+        protected override void OnValueChanged(EventArgs eventargs)
+        {
+            base.OnValueChanged(eventargs);
+            OnTextChanged(eventargs);
         }
 
         /// <summary>The picked date and time (the picker's Value).</summary>

@@ -102,6 +102,17 @@ namespace DSkin.DirectUI
             BackColor = Color.Transparent;
         }
 
+        /// <summary>
+        /// Ends the layout suspension of an element's initialisation. Mono keeps the anchors its
+        /// children had against the element's size when they were added; resuming without layout
+        /// measures them against the size set since, as .NET does, before laying them out.
+        /// </summary>
+        public new void ResumeLayout()
+        {
+            base.ResumeLayout(false);
+            PerformLayout();
+        }
+
         public new event EventHandler<DuiMouseEventArgs> MouseClick;
 
         public new event EventHandler<DuiMouseEventArgs> MouseDoubleClick;

@@ -96,9 +96,10 @@ namespace DSkin.Controls
 
         public string DataPropertyName { get; set; }
 
+        /// <summary>The header text; the column's Name when none is set.</summary>
         public string HeaderText
         {
-            get { return headerText; }
+            get { return headerText.Length > 0 ? headerText : name; }
             set
             {
                 headerText = value ?? "";
@@ -212,7 +213,7 @@ namespace DSkin.Controls
                 return;
             }
             GridColumn.Name = name;
-            GridColumn.HeaderText = headerText;
+            GridColumn.HeaderText = HeaderText;
             GridColumn.MinimumWidth = Math.Max(2, minWidth);
             GridColumn.Width = Math.Max(GridColumn.MinimumWidth, width);
             GridColumn.Visible = visible;
