@@ -43,9 +43,9 @@ namespace SelnoVio.Tests
         /// Runs a window's handler as a click would; where the handler shows a tip, on a thread
         /// of its own, waits until the tip has come and gone.
         /// </summary>
-        public static void Press(Form form, string handler, bool showsTip = true)
+        public static void Press(Control screen, string handler, bool showsTip = true, EventArgs e = null)
         {
-            Call(form, handler, null, System.EventArgs.Empty);
+            Call(screen, handler, null, e ?? System.EventArgs.Empty);
             Func<bool> tipOpen = () => Application.OpenForms.Cast<Form>().Any(f => f.InvokeRequired);
             WaitWhile(() => showsTip && !tipOpen(), 3000);
             WaitWhile(tipOpen, 10000);
@@ -59,6 +59,40 @@ namespace SelnoVio.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
+        }
+
+        /// <summary>
+        /// Runs open, which shows modal windows and waits for them; each window of this thread that
+        /// isWindow accepts gets work run on it once it is up, and is then closed with the result.
+        /// </summary>
+        public static void Modal(Action open, Func<Form, bool> isWindow, Action<Form> work, DialogResult close = DialogResult.Cancel)
+        {
+            var done = new System.Collections.Generic.HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !f.InvokeRequired && f.Visible && !done.Contains(f) && isWindow(f));
+                if (window != null && done.Add(window))
+                {
+                    work(window);
+                    window.DialogResult = close;
+                }
+            };
+            timer.Start();
+            try
+            {
+                open();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        /// <summary>Runs open, which asks or tells in message boxes, and answers each box.</summary>
+        public static void Answer(DialogResult answer, Action open)
+        {
+            Modal(open, f => f.GetType().DeclaringType == typeof(MessageBox), f => { }, answer);
         }
 
         /// <summary>Closes the windows a test opened.</summary>

@@ -30,6 +30,23 @@ namespace SelnoVio.Common
         }
 
         /// <summary>
+        /// 取前length个字符中的数字, e.g. GetNumber("2021-04-17 17:58:22", 8) is "202104"
+        /// </summary>
+        public static string GetNumber(string str, int length)
+        {
+            string head = (str ?? string.Empty).Length > length ? str.Substring(0, length) : (str ?? string.Empty);
+            return new string(Array.FindAll(head.ToCharArray(), char.IsDigit));
+        }
+
+        /// <summary>
+        /// 取提示信息代码的文字 (the message texts are not in the project, so it gives no text)
+        /// </summary>
+        public static string GetMsg(ReValue code)
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
         /// 去掉首尾空白
         /// </summary>
         public static string TrimEx(this string str)

@@ -18,15 +18,17 @@ namespace SelnoVio.DAL
         }
 
         /// <summary>
-        /// Renames every row with the old name and returns the number of rows changed.
+        /// Renames every row with the old name, and the category of its subcategories, in one
+        /// transaction, and returns the number of rows changed.
         /// </summary>
         public int UpdatePayclassData(string oldPayclass,string newPayclass)
         {
             string sql = "update PAYCLASS_DICT set PAYCLASS_NAME=? where PAYCLASS_NAME=?";
+            string sqlPro = "update PAYPRO_DICT set PAYCLASS_NAME=? where PAYCLASS_NAME=?";
             // The new name comes first because it fills the SET placeholder.
             SQLiteParameter[] pars = new SQLiteParameter[] { new SQLiteParameter("PAYCLASS_NAME_New",newPayclass),
             new SQLiteParameter("PAYCLASS_NAME_Old",oldPayclass)};
-            return SQLiteHelper.ExecuteNonQuery(sql, pars);
+            return SQLiteHelper.ExecuteTrans(new List<CommandInfo> { new CommandInfo { CommandText = sql, Paras = pars }, new CommandInfo { CommandText = sqlPro, Paras = pars } });
         }
 
         public int InsertPayclassData(string payclassName)
@@ -48,14 +50,14 @@ namespace SelnoVio.DAL
         }
 
         /// <summary>
-        /// Soft-deletes the category and its subcategories in one transaction, so neither table is
-        /// marked without the other.
+        /// Deletes the category and its subcategories in one transaction, so neither table keeps
+        /// rows without the other.
         /// </summary>
         public int DelPayPrimaryClass(string className)
         {
             //删除的时候，将PAYPRO_DICT和PAYCLASS_DICT里面对应的类别都删除掉
-            string sql1 = "update PAYPRO_DICT set DATA_LABE= 1 where PAYCLASS_NAME =?";
-            string sql2 = "update PAYCLASS_DICT set DATA_LABE= 1 where PAYCLASS_NAME =?";
+            string sql1 = "delete from PAYPRO_DICT where PAYCLASS_NAME =?";
+            string sql2 = "delete from PAYCLASS_DICT where PAYCLASS_NAME =?";
             // One parameter array is shared by both commands, since both filter on the same class
             // name.
             SQLiteParameter[] pars = new SQLiteParameter[] { new SQLiteParameter("PAYCLASS_NAME", className) };

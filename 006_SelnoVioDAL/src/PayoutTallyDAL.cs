@@ -54,10 +54,11 @@ namespace SelnoVio.DAL
 
             };
 
-            // This lowers the account's prevBalance by the entry amount. The account is matched on
-            // userAcc and on accId equal to the number taken from PayAccName. For example, a
-            // balance of 500 with payAmt1 of 120 leaves 380.
-            cmdText2 = @"update income_flow_account set prevBalance=prevBalance-@payAmt1 where userAcc = @userAcc and accId = @payId;";
+            // This lowers the balance of the account paid from, the ACC_AMORT that GetAccBal reads,
+            // by the entry amount. The account is matched on userAcc and, as GetAccBal does, on the
+            // text of PayAccName before '('. For example, a balance of 500 with payAmt1 of 120
+            // leaves 380.
+            cmdText2 = @"update asset_account_dtl set ACC_AMORT=ACC_AMORT-@payAmt1 where USER_ACC = @userAcc and ACC_NAME = @payId;";
             paras2 = new DbParameter[]
             {
                     new SQLiteParameter("@payAmt1",payModel.PayAmt1),

@@ -56,6 +56,11 @@ namespace SelnoVio.Base.Forms
         private DSkinLabel lblTip;
         #endregion
 
+        public FrmAddAcc()
+        {
+            InitializeComponent();
+        }
+
         #region 公共属性
         /// <summary>
         /// 追加的资金账户模型
@@ -72,7 +77,7 @@ namespace SelnoVio.Base.Forms
         private void FrmAddAcc_Load(object sender, EventArgs e)
         {
             // The currency list must be bound before InitAssetAccDtl sets SelectedValue. With
-            // ValueMember "CurrName", an unbound combo has no item to match.
+            // ValueMember "CURR_NAME", an unbound combo has no item to match.
             cbbAcc.DataSource = ICommon.g_assetAccDtlBLL.GetCurrName();
 
             InitAssetAccDtl();
@@ -431,7 +436,7 @@ namespace SelnoVio.Base.Forms
             this.cbbAcc.ButtonBorderColor = Color.FromArgb(35, 37, 42);
             this.cbbAcc.ButtonBorderWidth = 1;
             this.cbbAcc.DialogResult = DialogResult.None;
-            this.cbbAcc.DisplayMember = "CurrName";
+            this.cbbAcc.DisplayMember = "CURR_NAME";
             this.cbbAcc.DuiBackgroundRender.BorderColor = Color.FromArgb(55, 62, 71);
             this.cbbAcc.DuiBackgroundRender.Radius = 10;
             this.cbbAcc.DuiBackgroundRender.RenderBorders = true;
@@ -488,7 +493,7 @@ namespace SelnoVio.Base.Forms
             this.cbbAcc.ToolStripDropDown.ResizeGridSize = new Size(16, 16);
             this.cbbAcc.ToolStripDropDown.Size = new Size(18, 18);
             this.cbbAcc.ToolStripDropDown.WhereIsResizeGrid = ResizeGridLocation.BottomRight;
-            this.cbbAcc.ValueMember = "CurrName";
+            this.cbbAcc.ValueMember = "CURR_NAME";
             // 
             // lblCurr
             // 

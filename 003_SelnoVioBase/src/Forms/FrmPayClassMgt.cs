@@ -38,6 +38,11 @@ namespace SelnoVio.Base.Forms
         private ToolStripMenuItem miClearFormat;
         private ToolStripMenuItem miAdd;
 
+        public FrmPayClassMgt()
+        {
+            InitializeComponent();
+        }
+
         #region 事件
         /// <summary>
         /// Raised after each successful add, change or delete so that other views reload their
@@ -65,7 +70,7 @@ namespace SelnoVio.Base.Forms
 
         private void miSaveFormat_Click(object sender, EventArgs e)
         {
-            this.gridList.SaveGridListFormat();
+            this.gridList.SetGridListFormat();
             UCMessageTip.ShowOK(this, UITipSchema.s_CommonActionSuccess, 1000, false);
         }
 
@@ -74,19 +79,19 @@ namespace SelnoVio.Base.Forms
             // Column 1 holds the class name and column 2 holds the item name, as the delete,
             // modify and save handlers all read them.
             string text = this.gridList.SelectedItem.Cells[1].Value.ToString();
-            DialogResult dialogResult = UCMessageTip.ShowQuestion(UITipSchema.s_Name + text + UITipSchema.s_MeasurementUnit + Environment.NewLine + UITipSchema.s_DeleteNote, UITipSchema.s_MessageBoxCaption);
+            DialogResult dialogResult = MsgBoxHelper.Question(UITipSchema.s_Name + text + UITipSchema.s_MeasurementUnit + Environment.NewLine + UITipSchema.s_DeleteNote, UITipSchema.s_MessageBoxCaption);
             if (dialogResult != DialogResult.Yes)
             {
                 return;
             }
             // This check runs only after the user confirms. An entry that is still referenced is
             // never deleted.
-            if (ICommon.g_payclassBLL.IsUsed(text))
+            if (ICommon.g_payclassBLL.PayPrimaryClassIsUsed(text))
             {
                 MessageBox.Show(UITipSchema.s_InUsePrefix + text + UITipSchema.s_InUseSuffix, UITipSchema.s_MessageBoxCaption);
                 return;
             }
-            if (!ICommon.g_payclassBLL.Delete(text))
+            if (!ICommon.g_payclassBLL.DelPayPrimaryClass(text))
             {
                 UCMessageTip.ShowError(this, UITipSchema.s_CommonDeleteFailure, 1000, false);
                 return;
@@ -102,19 +107,19 @@ namespace SelnoVio.Base.Forms
         {
             string text = this.gridList.SelectedItem.Cells[1].Value.ToString();
             string text2 = this.gridList.SelectedItem.Cells[2].Value.ToString();
-            DialogResult dialogResult = UCMessageTip.ShowQuestion(UITipSchema.s_ProName + text2 + UITipSchema.s_MeasurementUnit, UITipSchema.s_MessageBoxCaption);
+            DialogResult dialogResult = MsgBoxHelper.Question(UITipSchema.s_ProName + text2 + UITipSchema.s_MeasurementUnit, UITipSchema.s_MessageBoxCaption);
             if (dialogResult != DialogResult.Yes)
             {
                 return;
             }
-            if (ICommon.g_payproBLL.IsUsed(text2))
+            if (ICommon.g_payproBLL.PaySecondClassIsUsed(text2))
             {
                 MessageBox.Show(UITipSchema.s_InUsePrefix + text2 + UITipSchema.s_InUseSuffix, UITipSchema.s_MessageBoxCaption);
                 return;
             }
-            // Delete must succeed before RefreshClass runs, because || stops at the first failure.
-            // RefreshClass gets the class name of the deleted item.
-            if (!ICommon.g_payproBLL.Delete(text2) || !ICommon.g_payproBLL.RefreshClass(text))
+            // Only this item goes: its class and the class's other items stay, and the grid and
+            // the combos are reloaded below.
+            if (!ICommon.g_payproBLL.DelPaySecondClass(text2))
             {
                 UCMessageTip.ShowError(this, UITipSchema.s_CommonDeleteFailure, 1000, false);
                 return;
@@ -144,7 +149,7 @@ namespace SelnoVio.Base.Forms
 
         private void RefreshPayClass()
         {
-            this.gridList.DataSource = ICommon.g_payproBLL.GetList();
+            this.gridList.DataSource = ICommon.g_payproBLL.GetPayproData();
             // The format is reapplied every time the data source is replaced. QueryPayClass does
             // the same.
             this.gridList.SetGridListFormat(new DSkin.Common.Collection<DSkinGridListColumn>() { this.gridList.Columns[0] });
@@ -192,8 +197,8 @@ namespace SelnoVio.Base.Forms
                 // RefreshPayClass runs only after this and replaces the data source.
                 string oldClassName = this.gridList.SelectedItem.Cells[1].Value.ToString();
                 string oldProName = this.gridList.SelectedItem.Cells[2].Value.ToString();
-                bool classUpdated = ICommon.g_payclassBLL.Update(oldClassName, text);
-                bool proUpdated = ICommon.g_payproBLL.Update(oldProName, text2);
+                bool classUpdated = ICommon.g_payclassBLL.UpdatePayclassData(oldClassName, text);
+                bool proUpdated = ICommon.g_payproBLL.UpdatePayproData(oldProName, text2);
                 // The non-short-circuit & makes both Update calls run even when the first one
                 // fails. A failure in either one reports an error and keeps modify mode.
                 if (!(classUpdated & proUpdated))
@@ -207,8 +212,8 @@ namespace SelnoVio.Base.Forms
             }
             else
             {
-                bool classAdded = ICommon.g_payclassBLL.Add(text);
-                bool proAdded = ICommon.g_payproBLL.Add(text, text2);
+                bool classAdded = ICommon.g_payclassBLL.InsertPayclassData(text);
+                bool proAdded = ICommon.g_payproBLL.InsertPayProData(text, text2);
                 // Both Add calls always run. The item is added under the class name just entered.
                 // If either call fails, the form shows one add failure.
                 if (!(classAdded & proAdded))
@@ -234,7 +239,7 @@ namespace SelnoVio.Base.Forms
         private void QueryPayClass()
         {
             string text = this.quickSearchTextBox.Text.Trim();
-            this.gridList.DataSource = ICommon.g_payproBLL.FGetLoLikePyName(text);
+            this.gridList.DataSource = ICommon.g_payproBLL.SearchClassPro(text);
             this.gridList.SetGridListFormat(new DSkin.Common.Collection<DSkinGridListColumn>() { this.gridList.Columns[0] });
             if (this.gridList.Rows.Count == 0)
             {

@@ -38,6 +38,11 @@ namespace SelnoVio.Base.Forms
         private ToolStripMenuItem tsReload;
         private DSkinButton btnOpGbAdd;
 
+        public FrmPayMode()
+        {
+            InitializeComponent();
+        }
+
         #region ---Windows 窗体设计器
 
         private void InitializeComponent()
@@ -236,6 +241,7 @@ namespace SelnoVio.Base.Forms
 
             #region ---dskHeaderColumn1
 
+            dskHeaderColumn1.CellTemplate = typeof(DSkinGridListColumnShowRowNumber);
             dskHeaderColumn1.DataPropertyName = "payModeId";
             dskHeaderColumn1.MaxWidth = 123;
             dskHeaderColumn1.MinWidth = 123;
@@ -247,7 +253,7 @@ namespace SelnoVio.Base.Forms
 
             #region ---columnHeader4
 
-            columnHeader4.DataPropertyName = "payModeName";
+            columnHeader4.DataPropertyName = "PAYMMCO";
             columnHeader4.DockStyle = DockStyle.Left;
             columnHeader4.MaxWidth = 138;
             columnHeader4.MinWidth = 138;

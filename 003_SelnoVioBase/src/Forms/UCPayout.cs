@@ -71,6 +71,10 @@ namespace SelnoVio.Base.Forms {
 
 		private UCUploadPicture ucPicupic;
 
+		public UCPayout() {
+			InitializeComponent();
+		}
+
 		/// <summary>
 		/// A new instance is created on first use, and again once the old one has been disposed.
 		/// </summary>
@@ -381,7 +385,7 @@ namespace SelnoVio.Base.Forms {
 			cobPayer.ButtonText = "添加";
 			cobPayer.ButtonToolTip = "充值商";
 			cobPayer.ComboBoxFont = new Font("微软雅黑", 16f, FontStyle.Regular, GraphicsUnit.Pixel);
-			cobPayer.DisplayMember = "PayerName";
+			cobPayer.DisplayMember = "PAYMMCO";
 			cobPayer.Font = new Font("微软雅黑", 15f, FontStyle.Regular, GraphicsUnit.Pixel);
 			cobPayer.Location = new Point(145, 266);
 			cobPayer.Name = "cobPayer";
@@ -390,14 +394,14 @@ namespace SelnoVio.Base.Forms {
 			cobPayer.Size = new Size(228, 40);
 			cobPayer.TabIndex = 9;
 			cobPayer.Text = "";
-			cobPayer.ValueMember = "PayerName";
+			cobPayer.ValueMember = "PAYMMCO";
 			cobPayer.ButtonClick += btnPayer_Click;
 			cobPayMode.ButtonFont = new Font("微软雅黑", 15f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)134);
 			cobPayMode.ButtonImage = null;
 			cobPayMode.ButtonText = "添加";
 			cobPayMode.ButtonToolTip = "支付方式";
 			cobPayMode.ComboBoxFont = new Font("微软雅黑", 16f, FontStyle.Regular, GraphicsUnit.Pixel);
-			cobPayMode.DisplayMember = "PayModeName";
+			cobPayMode.DisplayMember = "PAYMMCO";
 			cobPayMode.Font = new Font("微软雅黑", 15f, FontStyle.Regular, GraphicsUnit.Pixel);
 			cobPayMode.Location = new Point(509, 209);
 			cobPayMode.Name = "cobPayMode";
@@ -406,14 +410,14 @@ namespace SelnoVio.Base.Forms {
 			cobPayMode.Size = new Size(228, 40);
 			cobPayMode.TabIndex = 8;
 			cobPayMode.Text = "";
-			cobPayMode.ValueMember = "PayModeName";
+			cobPayMode.ValueMember = "PAYMMCO";
 			cobPayMode.ButtonClick += btnPayMode_Click;
 			cobAcc.ButtonFont = new Font("微软雅黑", 15f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)134);
 			cobAcc.ButtonImage = null;
 			cobAcc.ButtonText = "添加";
 			cobAcc.ButtonToolTip = "账户";
 			cobAcc.ComboBoxFont = new Font("微软雅黑", 16f, FontStyle.Regular, GraphicsUnit.Pixel);
-			cobAcc.DisplayMember = "AccName";
+			cobAcc.DisplayMember = "ACC_NAME";
 			cobAcc.Font = new Font("微软雅黑", 15f, FontStyle.Regular, GraphicsUnit.Pixel);
 			cobAcc.Location = new Point(145, 152);
 			cobAcc.Name = "cobAcc";
@@ -422,7 +426,7 @@ namespace SelnoVio.Base.Forms {
 			cobAcc.Size = new Size(228, 40);
 			cobAcc.TabIndex = 5;
 			cobAcc.Text = "";
-			cobAcc.ValueMember = "AccName";
+			cobAcc.ValueMember = "ACC_NAME";
 			cobAcc.ButtonClick += btnAddAcc_Click;
 			cobAcc.SelectedValueChanged += AccChange;
 			cobPayPro.ButtonFont = new Font("微软雅黑", 15f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)134);
@@ -430,7 +434,7 @@ namespace SelnoVio.Base.Forms {
 			cobPayPro.ButtonText = "添加";
 			cobPayPro.ButtonToolTip = "账变项目";
 			cobPayPro.ComboBoxFont = new Font("微软雅黑", 16f, FontStyle.Regular, GraphicsUnit.Pixel);
-			cobPayPro.DisplayMember = "PayproName";
+			cobPayPro.DisplayMember = "PAYPROKIND";
 			cobPayPro.Font = new Font("微软雅黑", 15f, FontStyle.Regular, GraphicsUnit.Pixel);
 			cobPayPro.Location = new Point(509, 95);
 			cobPayPro.Name = "cobPayPro";
@@ -439,14 +443,14 @@ namespace SelnoVio.Base.Forms {
 			cobPayPro.Size = new Size(228, 40);
 			cobPayPro.TabIndex = 4;
 			cobPayPro.Text = "";
-			cobPayPro.ValueMember = "PayproName";
+			cobPayPro.ValueMember = "PAYPROKIND";
 			cobPayPro.ButtonClick += btnPayClass_Click;
 			cobPayClass.ButtonFont = new Font("微软雅黑", 15f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)134);
 			cobPayClass.ButtonImage = null;
 			cobPayClass.ButtonText = "添加";
 			cobPayClass.ButtonToolTip = "账务类型";
 			cobPayClass.ComboBoxFont = new Font("微软雅黑", 16f, FontStyle.Regular, GraphicsUnit.Pixel);
-			cobPayClass.DisplayMember = "PayclassName";
+			cobPayClass.DisplayMember = "PAYCLASS_NAME";
 			cobPayClass.Font = new Font("微软雅黑", 15f, FontStyle.Regular, GraphicsUnit.Pixel);
 			cobPayClass.Location = new Point(145, 95);
 			cobPayClass.Name = "cobPayClass";
@@ -455,7 +459,7 @@ namespace SelnoVio.Base.Forms {
 			cobPayClass.Size = new Size(228, 40);
 			cobPayClass.TabIndex = 3;
 			cobPayClass.Text = "";
-			cobPayClass.ValueMember = "PayclassName";
+			cobPayClass.ValueMember = "PAYCLASS_NAME";
 			cobPayClass.ButtonClick += btnAddClass_Click;
 			cobPayClass.SelectedValueChanged += PayClassChange;
 			ucUserBal.BackColor = Color.FromArgb(52, 52, 60);
