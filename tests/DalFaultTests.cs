@@ -43,7 +43,7 @@ namespace SelnoVio.Tests
             {
                 UserAcc = user, RcvBillNo = new IncomeTallyBLL().GenIncomeBillNo(), RcvYearMonth = "2031-03",
                 RcvDateTime1 = "2031-03-15 10:00:00", RcvDateTime2 = "2031-03-16 10:00:00", RcvClass = "工资",
-                RcvAccName = "现金(CNY)", RcvAmt1 = 300, RcvAmt2 = 5, RcvMode = rcvMode, Payee = payee
+                RcvPro = "现金", RcvAccName = "现金(CNY)", RcvAmt1 = 300, RcvAmt2 = 5, RcvMode = rcvMode, Payee = payee
             };
         }
 
@@ -108,7 +108,7 @@ namespace SelnoVio.Tests
         }
 
         [Fact]
-        public void The_income_analyses_of_one_account_run_as_sqlite()
+        public void The_income_analyses_of_one_source_run_as_sqlite()
         {
             var bll = new IncomeTallyBLL();
             string user = NewName();

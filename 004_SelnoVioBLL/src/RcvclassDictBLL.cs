@@ -63,8 +63,8 @@ namespace SelnoVio.BLL
         /// </summary>
         public bool RcvPrimaryClassIsUsed(string className)
         {
-            // The scalar is taken as a reference count; true when one or more second-level rows
-            // use this class.
+            // The scalar is taken as a reference count; true when one or more income entries use
+            // this class.
             return DataConvEx.ToInt32(rcvclassDictDAL.RcvPrimaryClassIsUsed(className)) > 0;
         }
 

@@ -33,7 +33,8 @@ namespace SelnoVio.DAL
                 new SQLiteParameter("@rcvClass", incomeModel.RcvClass),
                 new SQLiteParameter("@rcvproId", GetRcvproId(incomeModel)),
                 new SQLiteParameter("@userAcc", incomeModel.UserAcc),
-                new SQLiteParameter("@rcvCo", incomeModel.RcvAccName.Split('(')[0]),
+                // rcvCo holds the income source, the RcvPro that the queries and analyses filter on.
+                new SQLiteParameter("@rcvCo", incomeModel.RcvPro),
                 new SQLiteParameter("@rcvAccName", incomeModel.RcvAccName),
                 new SQLiteParameter("@rcvAmt1", incomeModel.RcvAmt1),
                 new SQLiteParameter("@rcvMode", incomeModel.RcvMode),
@@ -57,11 +58,22 @@ namespace SelnoVio.DAL
                 new SQLiteParameter("@rcvCo", incomeModel.RcvAccName.Split('(')[0])
             };
 
-            // Both statements go to ExecuteTrans as one list, so the income insert and the
-            // rcv_tally update are applied together in one transaction, in this order.
+            // This raises the balance of the account received into, the ACC_AMORT that GetAccBal
+            // reads, by the entry amount. The account is matched on userAcc and, as GetAccBal
+            // does, on the text of RcvAccName before '('.
+            string sql_bal = @"UPDATE asset_account_dtl SET ACC_AMORT=ACC_AMORT+@rcvAmt1 WHERE USER_ACC=@userAcc AND ACC_NAME=@accName;";
+            SQLiteParameter[] bal_paras = new SQLiteParameter[]{
+                new SQLiteParameter("@rcvAmt1", incomeModel.RcvAmt1),
+                new SQLiteParameter("@userAcc", incomeModel.UserAcc),
+                new SQLiteParameter("@accName", incomeModel.RcvAccName.Split('(')[0])
+            };
+
+            // The statements go to ExecuteTrans as one list, so the income insert, the rcv_tally
+            // update and the balance change are applied together in one transaction, in this order.
             List<CommandInfo> sqllist = new List<CommandInfo>();
             sqllist.Add(new CommandInfo { CommandText = sqlstr, Paras = paras });
             sqllist.Add(new CommandInfo { CommandText = sql_str, Paras = rcv_paras });
+            sqllist.Add(new CommandInfo { CommandText = sql_bal, Paras = bal_paras });
             return SQLiteHelper.ExecuteTrans(sqllist);
         }
         #endregion
@@ -266,7 +278,7 @@ namespace SelnoVio.DAL
                 new SQLiteParameter("@rcvClass", incomeModel.RcvClass),
                 new SQLiteParameter("@rcvproId", GetRcvproId(incomeModel)),
                 new SQLiteParameter("@userAcc", incomeModel.UserAcc),
-                new SQLiteParameter("@rcvCo", incomeModel.RcvAccName.Split('(')[0]),
+                new SQLiteParameter("@rcvCo", incomeModel.RcvPro),
                 new SQLiteParameter("@rcvAccName", incomeModel.RcvAccName),
                 new SQLiteParameter("@rcvAmt1",incomeModel.RcvAmt1),
                 new SQLiteParameter("@rcvMode",incomeModel.RcvMode),
@@ -327,8 +339,7 @@ namespace SelnoVio.DAL
                 sql_Str = sql_Str + "AND rcvClass=@rcvClass ";
                 sqlList.Add(new SQLiteParameter("@rcvClass", incomeModel.RcvClass));
             }
-            // RcvPro filters on the rcvCo column, which holds the customer code cut from the
-            // account name on insert.
+            // RcvPro filters on the rcvCo column, which holds the income source stored on insert.
             if (!StringEx.IsEmpty(incomeModel.RcvPro))
             {
                 sql_Str = sql_Str + "AND rcvCo=@rcvCo ";

@@ -41,16 +41,17 @@ namespace SelnoVio.DAL
         public int UpdateRcvclassData(string oldRcvclass, string newRcvclass)
         {
             // Matches on the current name, so every row carrying oldRcvclass is renamed and the
-            // result is the number of rows changed, zero when the name is absent. Only
-            // dict_rcvclass is touched: dict_rcvro rows still holding oldRcvclass no longer join
-            // to this category by name.
+            // result is the number of rows changed, zero when the name is absent. The dict_rcvro
+            // rows of the category are renamed with it in one transaction, so they still join to
+            // it by name.
             string sql = @"UPDATE dict_rcvclass SET rcvclass_name = @rcvclass_name WHERE rcvclass_name = @oldRcvclassName";
+            string sqlRo = @"UPDATE dict_rcvro SET rcvclass_name = @rcvclass_name WHERE rcvclass_name = @oldRcvclassName";
             SQLiteParameter[] paras = new SQLiteParameter[]{
                 new SQLiteParameter("@rcvclass_name",newRcvclass),
                 new SQLiteParameter("@oldRcvclassName",oldRcvclass)
             };
 
-            return SQLiteHelper.ExecuteNonQuery(sql, paras);
+            return SQLiteHelper.ExecuteTrans(new List<CommandInfo> { new CommandInfo { CommandText = sql, Paras = paras }, new CommandInfo { CommandText = sqlRo, Paras = paras } });
         }
         #endregion
 
@@ -144,9 +145,9 @@ namespace SelnoVio.DAL
         [Obfuscation(Feature = "stripafterobfuscation,stringencryption,virtualization,flowentanglement,useasymmetricencryption", Exclude = false)]
         public object RcvPrimaryClassIsUsed(string className)
         {
-            // Counts dict_rcvro rows that refer to this category by name. A result above zero
-            // means the category is still in use.
-            string sql = @"SELECT count(1) FROM dict_rcvro WHERE rcvclass_name = @rcvclass_name";
+            // Counts the income entries filed under the category. A result above zero means the
+            // category is still in use.
+            string sql = @"SELECT count(1) FROM income_tally WHERE rcvClass = @rcvclass_name";
             SQLiteParameter[] paras = new SQLiteParameter[] { new SQLiteParameter("@rcvclass_name", className) };
 
             // The count comes back boxed as object, as a 64-bit integer from SQLite, so callers

@@ -143,9 +143,9 @@ namespace SelnoVio.DAL
         [Obfuscation(Feature = "stripafterobfuscation,stringencryption,virtualization,flowentanglement,useasymmetricencryption", Exclude = false)]
         public object RcvSecondClassIsUsed(string className)
         {
-            // Counts rows with this name in dict_rcvpro. The result is a boxed 64-bit count, zero
-            // when the name is absent.
-            string sql = @"SELECT count(1) FROM dict_rcvpro WHERE rcvpro_name = @rcvpro_name";
+            // Counts the income entries whose source (rcvCo) has this name. The result is a boxed
+            // 64-bit count, zero when the name is not used.
+            string sql = @"SELECT count(1) FROM income_tally WHERE rcvCo = @rcvpro_name";
             SQLiteParameter[] paras = new SQLiteParameter[] { new SQLiteParameter("@rcvpro_name", className) };
 
             return SQLiteHelper.ExecuteScalar(sql, paras);
