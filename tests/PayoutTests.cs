@@ -43,12 +43,12 @@ namespace SelnoVio.Tests
             Ui.CloseAll();
         }
 
-        private static ComboBoxWithButton Combo(Control screen, string name)
+        internal static ComboBoxWithButton Combo(Control screen, string name)
         {
             return Ui.Field<ComboBoxWithButton>(screen, name);
         }
 
-        private static string[] Items(ComboBoxWithButton combo, string column)
+        internal static string[] Items(ComboBoxWithButton combo, string column)
         {
             return ((DataTable)combo.DataSource).Rows.Cast<DataRow>().Select(r => r[column].ToString()).ToArray();
         }
@@ -129,12 +129,12 @@ namespace SelnoVio.Tests
             Assert.Equal(new[] { "早餐" + tag, "午餐" + tag }, Items(Combo(payout, "cobPayPro"), "PAYPROKIND"));
         }
 
-        private static void Select(GridListEx grid, int cell, string text)
+        internal static void Select(GridListEx grid, int cell, string text)
         {
             grid.SelectedItem = grid.Rows.Cast<DSkin.Controls.DSkinGridListRow>().Single(r => text.Equals(r.Cells[cell].Value));
         }
 
-        private static string[] Column(GridListEx grid, int cell)
+        internal static string[] Column(GridListEx grid, int cell)
         {
             return grid.Rows.Cast<DSkin.Controls.DSkinGridListRow>().Select(r => r.Cells[cell].Value.ToString()).ToArray();
         }

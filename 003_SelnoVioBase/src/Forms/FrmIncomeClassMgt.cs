@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DSkin.Controls;
 using SelnoVio.Base.Controls;
 using SelnoVio.Model;
+using SelnoVio.Common;
 
 namespace SelnoVio.Base.Forms
 {
@@ -38,6 +39,11 @@ namespace SelnoVio.Base.Forms
         private System.Windows.Forms.ToolStripMenuItem cmsItem_Pro_Refresh;
         private System.Windows.Forms.ToolStripMenuItem cmsItem_Pro_Print;
 
+        public FrmIncomeClassMgt()
+        {
+            InitializeComponent();
+        }
+
         #region FormEvent
 
         private void FrmIncomeClassMgt_Load(object sender, EventArgs e)
@@ -70,8 +76,8 @@ namespace SelnoVio.Base.Forms
                 // The non-short-circuit & runs both updates even when the first fails. If either
                 // returns false, the form reports failure and keeps the fields and edit mode, so
                 // Save can be retried.
-                bool _classResult = ICommon.g_rcvclassBLL.Update(_oldClassID, _classID);
-                bool _itemResult = ICommon.g_rcvroBLL.Update(_oldClassName, _className);
+                bool _classResult = ICommon.g_rcvclassBLL.UpdateRcvclassData(_oldClassID, _classID);
+                bool _itemResult = ICommon.g_rcvroBLL.UpdateRcvproData(_oldClassName, _className);
                 if (!(_classResult & _itemResult))
                 {
                     SelnoVio.Base.Controls.UCMessageTip.ShowError(this, "收支分类修改失败!", 1000, false);
@@ -86,8 +92,8 @@ namespace SelnoVio.Base.Forms
             {
                 // Uses & like the update branch, so both adds always run. Either one failing
                 // reports failure and keeps the typed values.
-                bool _classResult = ICommon.g_rcvclassBLL.Add(_classID);
-                bool _itemResult = ICommon.g_rcvroBLL.Add(_classID, _className);
+                bool _classResult = ICommon.g_rcvclassBLL.InsertRcvclassData(_classID);
+                bool _itemResult = ICommon.g_rcvroBLL.InsertRcvProData(_classID, _className);
                 if (!(_classResult & _itemResult))
                 {
                     SelnoVio.Base.Controls.UCMessageTip.ShowError(this, "收支分类新建失败!", 1000, false);
@@ -141,7 +147,7 @@ namespace SelnoVio.Base.Forms
         #region BusiEvent
         private void RefreshMethod()
         {
-            this.gridListEx1.DataSource = ICommon.g_rcvroBLL.GetIncomeClassDataTable();
+            this.gridListEx1.DataSource = ICommon.g_rcvroBLL.GetRcvroName();
             this.gridListEx1.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>() { this.gridListEx1.Columns[0] });
             if (this.gridListEx1.Rows.Count == 0)
             {
@@ -154,7 +160,7 @@ namespace SelnoVio.Base.Forms
         {
             // The search text is trimmed before it is passed to the query.
             string _searchStr = this.txtSearch.Text.Trim();
-            this.gridListEx1.DataSource = ICommon.g_rcvroBLL.GetIncomeClassDataTable(_searchStr);
+            this.gridListEx1.DataSource = ICommon.g_rcvroBLL.SearchClassPro(_searchStr);
             this.gridListEx1.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>() { this.gridListEx1.Columns[0] });
             if (this.gridListEx1.Rows.Count == 0)
             {
@@ -181,20 +187,20 @@ namespace SelnoVio.Base.Forms
             string _classID = this.gridListEx1.SelectedItem.Cells[1].Value.ToString();
 
             // Only Yes continues. Any other answer leaves the data untouched.
-            if (MessageBoxEx.ShowQuestion("确定要删除收支分类[" + _classID + "]吗?" + Environment.NewLine + "删除后将无法恢复!", "提示") != DialogResult.Yes)
+            if (MsgBoxHelper.Question("确定要删除收支分类[" + _classID + "]吗?" + Environment.NewLine + "删除后将无法恢复!", "提示") != DialogResult.Yes)
             {
                 return;
             }
 
             // The confirmation comes before this check, so a code used in cash items is refused
             // only after the user has said Yes.
-            if (ICommon.g_rcvclassBLL.ExistsClassIDInCashitem(_classID))
+            if (ICommon.g_rcvclassBLL.RcvPrimaryClassIsUsed(_classID))
             {
                 MessageBox.Show("[" + _classID + "]已发生业务往来,不能删除!", "提示");
                 return;
             }
 
-            if (!ICommon.g_rcvclassBLL.Delete(_classID))
+            if (!ICommon.g_rcvclassBLL.DelRcvPrimaryClass(_classID))
             {
                 SelnoVio.Base.Controls.UCMessageTip.ShowError(this, "收支分类删除失败!", 1000, false);
                 return;
@@ -212,20 +218,20 @@ namespace SelnoVio.Base.Forms
         {
             string _className = this.gridListEx1.SelectedItem.Cells[2].Value.ToString();
 
-            if (MessageBoxEx.ShowQuestion("确定要删除[" + _className + "]吗?", "提示") != DialogResult.Yes)
+            if (MsgBoxHelper.Question("确定要删除[" + _className + "]吗?", "提示") != DialogResult.Yes)
             {
                 return;
             }
 
             // Name-based delete mirrors the code-based one, but it checks and deletes through the
             // item BLL by name.
-            if (ICommon.g_rcvroBLL.ExistsClassNMInCashitem(_className))
+            if (ICommon.g_rcvroBLL.RcvSecondClassIsUsed(_className))
             {
                 MessageBox.Show("[" + _className + "]已发生业务往来,不能删除!", "提示");
                 return;
             }
 
-            if (!ICommon.g_rcvroBLL.Delete(_className))
+            if (!ICommon.g_rcvroBLL.DelRcvSecondClass(_className))
             {
                 SelnoVio.Base.Controls.UCMessageTip.ShowError(this, "收支分类删除失败!", 1000, false);
                 return;
@@ -261,6 +267,163 @@ namespace SelnoVio.Base.Forms
             this.cmsItem_Pro_Export.Enabled = (_effectCount > 0);
         }
         #endregion MenuEvent
+
+        /// <summary>
+        /// The plainest layout of the fields and handlers that this form uses, as FrmPayClassMgt's:
+        /// the grid of classes and sources (cell 1 the class, cell 2 the source, as the handlers
+        /// read them), its menu, the search box and the two editors with the save and refresh
+        /// buttons.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            DSkinGridListColumn colNumber = new DSkinGridListColumn();
+            DSkinGridListColumn colClass = new DSkinGridListColumn();
+            DSkinGridListColumn colPro = new DSkinGridListColumn();
+            this.pnlMain = new DSkinPanelEx();
+            this.txtSearch = new UCSearchTextBox();
+            this.gridListEx1 = new GridListEx();
+            this.btnSearch = new DSkinButton();
+            this.groupBoxEx1 = new GroupBoxEx();
+            this.lblClassID = new DSkinLabel();
+            this.klbClassID = new UCTextBox();
+            this.lblClassNM = new DSkinLabel();
+            this.tbClassNM = new UCTextBox();
+            this.btnRefresh = new DSkinButton();
+            this.btnSave = new DSkinButton();
+            this.cmsItem_Pro = new ContextMenuStripEx();
+            this.cmsItem_Pro_Edit = new ToolStripMenuItem();
+            this.cmsItem_Pro_Del = new ToolStripMenuItem();
+            this.cmsItem_Pro_DelItem = new ToolStripMenuItem();
+            this.cmsItem_Pro_Refresh = new ToolStripMenuItem();
+            // The opening handler enables it, but nothing handles its click, so it is not shown.
+            this.cmsItem_Pro_Export = new ToolStripMenuItem();
+            this.pnlMain.SuspendLayout();
+            this.groupBoxEx1.SuspendLayout();
+            this.cmsItem_Pro.SuspendLayout();
+            this.SuspendLayout();
+
+            this.pnlMain.BackColor = System.Drawing.Color.FromArgb(35, 37, 42);
+            this.pnlMain.Controls.Add(this.txtSearch);
+            this.pnlMain.Controls.Add(this.btnSearch);
+            this.pnlMain.Controls.Add(this.gridListEx1);
+            this.pnlMain.Controls.Add(this.groupBoxEx1);
+            this.pnlMain.Location = new System.Drawing.Point(15, 70);
+            this.pnlMain.Name = "pnlMain";
+            this.pnlMain.Size = new System.Drawing.Size(670, 390);
+
+            this.txtSearch.Location = new System.Drawing.Point(14, 13);
+            this.txtSearch.Name = "txtSearch";
+            this.txtSearch.Size = new System.Drawing.Size(390, 36);
+            this.txtSearch.IconSearchMouseClick += this.BtnSearch_Click;
+            this.txtSearch.UCSearchTextBoxChanged += this.SearchTextBox1_OnSearchBoxTextChanged;
+
+            colNumber.CellTemplate = typeof(DSkinGridListColumnShowRowNumber);
+            colNumber.Name = "编号";
+            colNumber.Width = 60;
+            colClass.DataPropertyName = "rcvclass_name";
+            colClass.Name = "收入类型";
+            colClass.Width = 160;
+            colPro.DataPropertyName = "rcvpro_name";
+            colPro.Name = "收入子类";
+            colPro.Width = 160;
+            this.gridListEx1.Columns.AddRange(new[] { colNumber, colClass, colPro });
+            this.gridListEx1.ContextMenuStrip = this.cmsItem_Pro;
+            this.gridListEx1.EnablePage = false;
+            this.gridListEx1.Location = new System.Drawing.Point(14, 60);
+            this.gridListEx1.Name = "gridListEx1";
+            this.gridListEx1.Size = new System.Drawing.Size(390, 316);
+            this.gridListEx1.ItemClick += this.GridListEx1_ColumnWidthChanged;
+            this.gridListEx1.DataSourceChanged += this.GridListEx1_DataSourceChanged;
+
+            this.btnSearch.BaseColor = System.Drawing.Color.Transparent;
+            this.btnSearch.ForeColor = System.Drawing.Color.FromArgb(151, 176, 199);
+            this.btnSearch.Location = new System.Drawing.Point(109, 190);
+            this.btnSearch.Name = "btnSearch";
+            this.btnSearch.Size = new System.Drawing.Size(200, 40);
+            this.btnSearch.Visible = false;
+            this.btnSearch.Click += this.BtnSearch_Click;
+
+            this.groupBoxEx1.Controls.Add(this.lblClassID);
+            this.groupBoxEx1.Controls.Add(this.klbClassID);
+            this.groupBoxEx1.Controls.Add(this.lblClassNM);
+            this.groupBoxEx1.Controls.Add(this.tbClassNM);
+            this.groupBoxEx1.Controls.Add(this.btnRefresh);
+            this.groupBoxEx1.Controls.Add(this.btnSave);
+            this.groupBoxEx1.ForeColor = System.Drawing.Color.FromArgb(117, 130, 143);
+            this.groupBoxEx1.Location = new System.Drawing.Point(420, 13);
+            this.groupBoxEx1.Name = "groupBoxEx1";
+            this.groupBoxEx1.Size = new System.Drawing.Size(236, 363);
+
+            this.lblClassID.ForeColor = System.Drawing.Color.FromArgb(151, 176, 199);
+            this.lblClassID.Location = new System.Drawing.Point(15, 35);
+            this.lblClassID.Name = "lblClassID";
+            this.lblClassID.Size = new System.Drawing.Size(206, 24);
+            this.lblClassID.Text = "收入类型：";
+            this.klbClassID.Location = new System.Drawing.Point(15, 62);
+            this.klbClassID.MaxLength = 32;
+            this.klbClassID.Name = "klbClassID";
+            this.klbClassID.Size = new System.Drawing.Size(206, 40);
+            this.klbClassID.TabIndex = 1;
+            this.lblClassNM.ForeColor = System.Drawing.Color.FromArgb(151, 176, 199);
+            this.lblClassNM.Location = new System.Drawing.Point(15, 120);
+            this.lblClassNM.Name = "lblClassNM";
+            this.lblClassNM.Size = new System.Drawing.Size(206, 24);
+            this.lblClassNM.Text = "收入子类：";
+            this.tbClassNM.Location = new System.Drawing.Point(15, 147);
+            this.tbClassNM.MaxLength = 32;
+            this.tbClassNM.Name = "tbClassNM";
+            this.tbClassNM.Size = new System.Drawing.Size(206, 40);
+            this.tbClassNM.TabIndex = 2;
+
+            this.btnRefresh.BaseColor = System.Drawing.Color.FromArgb(55, 62, 71);
+            this.btnRefresh.ForeColor = System.Drawing.Color.FromArgb(151, 176, 199);
+            this.btnRefresh.Location = new System.Drawing.Point(15, 255);
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Size = new System.Drawing.Size(206, 40);
+            this.btnRefresh.TabIndex = 4;
+            this.btnRefresh.Text = "刷新";
+            this.btnRefresh.Click += this.BtnRefresh_Click;
+            this.btnSave.BaseColor = System.Drawing.Color.FromArgb(57, 155, 255);
+            this.btnSave.ForeColor = System.Drawing.Color.White;
+            this.btnSave.Location = new System.Drawing.Point(15, 305);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(206, 40);
+            this.btnSave.TabIndex = 3;
+            this.btnSave.Text = "新增";
+            this.btnSave.Click += this.BtnSave_Click;
+
+            this.cmsItem_Pro.Items.AddRange(new ToolStripItem[] { this.cmsItem_Pro_Edit, this.cmsItem_Pro_Del, this.cmsItem_Pro_DelItem, this.cmsItem_Pro_Refresh });
+            this.cmsItem_Pro.Name = "cmsItem_Pro";
+            this.cmsItem_Pro.Opening += this.cmsItem_Pro_Opening;
+            this.cmsItem_Pro_Edit.Name = "cmsItem_Pro_Edit";
+            this.cmsItem_Pro_Edit.Text = "编辑(&F)";
+            this.cmsItem_Pro_Edit.Click += this.cmsItem_Pro_Edit_Click;
+            this.cmsItem_Pro_Del.Name = "cmsItem_Pro_Del";
+            this.cmsItem_Pro_Del.Text = "删除收入类型";
+            this.cmsItem_Pro_Del.Click += this.cmsItem_Pro_Del_Click;
+            this.cmsItem_Pro_DelItem.Name = "cmsItem_Pro_DelItem";
+            this.cmsItem_Pro_DelItem.Text = "删除收入子类";
+            this.cmsItem_Pro_DelItem.Click += this.cmsItem_Pro_DelItem_Click;
+            this.cmsItem_Pro_Refresh.Name = "cmsItem_Pro_Refresh";
+            this.cmsItem_Pro_Refresh.Text = "刷新(&R)";
+            this.cmsItem_Pro_Refresh.Click += this.cmsItem_Pro_Refresh_Click;
+            this.cmsItem_Pro_Export.Name = "cmsItem_Pro_Export";
+
+            this.AcceptButton = this.btnSave;
+            this.ClientSize = new System.Drawing.Size(700, 475);
+            this.Controls.Add(this.pnlMain);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FrmIncomeClassMgt";
+            this.ShowInTaskbar = false;
+            this.Text = "收入分类管理";
+            this.Load += this.FrmIncomeClassMgt_Load;
+            this.pnlMain.ResumeLayout(false);
+            this.groupBoxEx1.ResumeLayout(false);
+            this.cmsItem_Pro.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
 
         protected override void Dispose(bool disposing)
         {
