@@ -46,6 +46,12 @@ namespace SelnoVio.Tests
         public static void Press(Form form, string handler, bool showsTip = true)
         {
             Call(form, handler, null, System.EventArgs.Empty);
+            AwaitTip(showsTip);
+        }
+
+        /// <summary>Where a tip shows, waits until it has come and gone.</summary>
+        public static void AwaitTip(bool showsTip = true)
+        {
             Func<bool> tipOpen = () => Application.OpenForms.Cast<Form>().Any(f => f.InvokeRequired);
             WaitWhile(() => showsTip && !tipOpen(), 3000);
             WaitWhile(tipOpen, 10000);
@@ -67,6 +73,34 @@ namespace SelnoVio.Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
             {
                 form.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Runs what opens a modal window (a dialog or a message box); once that window shows,
+        /// hands it to onShown, which is to close it.
+        /// </summary>
+        public static void Modal(Action open, Action<Form> onShown)
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form shown = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !before.Contains(f) && f.GetType().Name != "UCMessageTipForm");
+                if (shown != null)
+                {
+                    timer.Stop();
+                    onShown(shown);
+                }
+            };
+            timer.Start();
+            try
+            {
+                open();
+            }
+            finally
+            {
+                timer.Dispose();
             }
         }
 

@@ -178,6 +178,11 @@ namespace SelnoVio.Base
         /// 当前登录人员角色id
         /// </summary>
         public static int GRoleId { get; set; }
+
+        /// <summary>
+        /// 角色表的角色id列和启用标志列
+        /// </summary>
+        public const string STR_RoleId = "role_id", STR_EnableMark = "role_stat";
         #endregion
 
         static ICommon()

@@ -380,6 +380,11 @@ namespace SelnoVio.Base.Controls
             }
         }
 
+        public UCSearchTextBox()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 清除
         /// </summary>

@@ -47,14 +47,21 @@ namespace SelnoVio.Base.Forms
         }
         #endregion
 
-
+        /// <summary>
+        /// 窗口切换动画, as the settings give it
+        /// </summary>
+        private void Init()
+        {
+            ICommon.SetFormAnimation(this);
+        }
 
         #region 加载数据
         private void FrmAssignRole_Load(object sender, EventArgs e)
         {
             dt = ICommon.g_roleBLL.GetRoleInfo();
             this.cmbRole.DataSource = dt;
-             this.cmbRole.SelectedValue = ColTitle;
+            // The id in the column's type: Mono finds the item by Equals, so a string id finds none.
+            this.cmbRole.SelectedValue = Convert.ChangeType(ColTitle, dt.Columns[ICommon.STR_RoleId].DataType);
             // Expects a row for the starting role: with no match, indexing [0] throws before the
             // disabled check.
             if (DataConvEx.ToInt32(dt.Select(ICommon.STR_RoleId + "=" + ColTitle + "")[0][ICommon.STR_EnableMark]) == (int)Role.Disable)
@@ -68,7 +75,7 @@ namespace SelnoVio.Base.Forms
         {
             // Both DisplayMember and ValueMember are the role id, so Text is the id; column 2
             // holds the description.
-            var sdfs = dt.Select(ICommon.STR_RoleId + "=" + cmbRole.Text + "", "");
+            var sdfs = dt.Select(ICommon.STR_RoleId + "=" + cmbRole.SelectedValue + "", "");
             rtxtIntroduction.Text = sdfs[0][2].ToString();
         }
         #endregion
@@ -76,8 +83,9 @@ namespace SelnoVio.Base.Forms
 
         private void btnConfim_Click(object sender, EventArgs e)
         {
-            string ColRoleId=cmbRole.Text;
-            if (ICommon.g_roleBLL.UpdateUserRole(ColUserId, ColRoleId))
+            // The combo shows role ids, while the BLL assigns a role by its name.
+            string ColRoleName = dt.Select(ICommon.STR_RoleId + "=" + cmbRole.SelectedValue)[0]["role_name"].ToString();
+            if (ICommon.g_roleBLL.UpdateUserRole(ColUserId, ColRoleName))
             {
                 // Callers subscribe before saving, because the event is invoked directly.
                 RefreshUserInfo();

@@ -44,6 +44,15 @@ namespace SelnoVio.Base.Forms
         public event ICommon.ActionEventHandler RefreshRoleInfo;
 
         /// <summary>
+        /// roleModel names the role to edit; null adds a role.
+        /// </summary>
+        public FrmEditRoleInfo(RoleModel roleModel)
+        {
+            this.InitializeComponent();
+            this.p_roleModel = roleModel;
+        }
+
+        /// <summary>
         /// 按编号取得界面文本。
         /// </summary>
         private static string GetString(int id)

@@ -17,6 +17,16 @@ namespace SelnoVio.Base.Forms
 
         private readonly UserModel _updateUserInfo;
 
+        /// <summary>
+        /// updateUserInfo names the user to edit (UserId); a new UserModel adds a user, with Text
+        /// set to "添加用户".
+        /// </summary>
+        public FrmEditUserInfo(UserModel updateUserInfo)
+        {
+            InitializeComponent();
+            _updateUserInfo = updateUserInfo;
+        }
+
         private void FrmEditUserInfo_Load(object sender, EventArgs e)
         {
             if (Text != "添加修改用户")

@@ -73,6 +73,103 @@ namespace SelnoVio.Base.Forms
             base.Dispose(disposing);
         }
 
+        public FrmModelMenu(int roleId, string roleName)
+        {
+            this.roleId = roleId;
+            this.roleName = roleName;
+            this.treeView1 = new DSkinTreeView();
+            this.treeView2 = new DSkinTreeView();
+            this.treeView3 = new DSkinTreeView();
+            this.treeView4 = new DSkinTreeView();
+            this.treeView5 = new DSkinTreeView();
+            InitializeComponent();
+            Text = roleName;
+        }
+
+        /// <summary>
+        /// One group a top menu of the main window: its checkbox, and below it one checkbox a sub
+        /// menu, whose Tag is the sub menu's model_id in sys_menu.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.dSkinPanelExRoleOperate = new DSkinPanelEx();
+            this.dSkinButtonSave = new DSkinButton();
+            this.dSkinButtonClear = new DSkinButton();
+            this.SuspendLayout();
+            this.dSkinPanelExRoleOperate.ForeColor = System.Drawing.Color.FromArgb(151, 176, 199);
+            this.dSkinPanelExRoleOperate.Location = new System.Drawing.Point(20, 60);
+            this.dSkinPanelExRoleOperate.Name = "dSkinPanelExRoleOperate";
+            this.dSkinPanelExRoleOperate.Size = new System.Drawing.Size(900, 440);
+            int modelId = 1;
+            AddMenuGroup(0, ref modelId, this.dSkinPanelEx1 = new DSkinPanelEx(), this.checkBoxExMenu1 = new CheckBoxEx(), "记账管理", this.checkBoxExMenu1_Click,
+                this.dSkinPanelEx3 = new DSkinPanelEx(), this.checkBoxExMenu1Item_Click,
+                new[] { "支出记账", "收入记账", "账户转账", "快速查询", "支出查询", "收入查询", "转账记录", "预算查询" },
+                this.checkBoxExMenu2 = new CheckBoxEx(), this.checkBoxExMenu3 = new CheckBoxEx(), this.checkBoxExMenu4 = new CheckBoxEx(), this.checkBoxExMenu5 = new CheckBoxEx(),
+                this.checkBoxExMenu6 = new CheckBoxEx(), this.checkBoxExMenu7 = new CheckBoxEx(), this.checkBoxExMenu8 = new CheckBoxEx(), this.checkBoxExMenu9 = new CheckBoxEx());
+            AddMenuGroup(1, ref modelId, this.dSkinPanelEx5 = new DSkinPanelEx(), this.checkBoxExOperate4 = new CheckBoxEx(), "统计报表", this.checkBoxExOperate4_Click,
+                this.dSkinPanelEx6 = new DSkinPanelEx(), this.checkBoxExOperate4Item_Click,
+                new[] { "支出报表", "收入报表", "收支结余", "月度账单", "年度账单" },
+                this.checkBoxExMenu10 = new CheckBoxEx(), this.checkBoxExMenu11 = new CheckBoxEx(), this.checkBoxExOperate5 = new CheckBoxEx(),
+                this.checkBoxExOperate6 = new CheckBoxEx(), this.checkBoxExOperate7 = new CheckBoxEx());
+            AddMenuGroup(2, ref modelId, this.dSkinPanelEx7 = new DSkinPanelEx(), this.checkBoxExOperate1 = new CheckBoxEx(), "参数设置", this.checkBoxExOperate1_Click,
+                this.dSkinPanelEx8 = new DSkinPanelEx(), this.checkBoxExOperate1Item_Click,
+                new[] { "分类管理", "账户管理", "预算设置" },
+                this.checkBoxExOperate8 = new CheckBoxEx(), this.checkBoxExRoleOperate1 = new CheckBoxEx(), this.checkBoxExRoleOperate2 = new CheckBoxEx());
+            AddMenuGroup(3, ref modelId, this.dSkinPanelEx10 = new DSkinPanelEx(), this.checkBoxExOperate2 = new CheckBoxEx(), "系统管理", this.checkBoxExOperate2_Click,
+                this.dSkinPanelEx15 = new DSkinPanelEx(), this.checkBoxExOperate2Item_Click,
+                new[] { "设置中心", "用户管理", "角色管理" },
+                this.checkBoxExSystemOperate1 = new CheckBoxEx(), this.checkBoxExSystemOperate2 = new CheckBoxEx(), this.checkBoxExSystemOperate3 = new CheckBoxEx());
+            AddMenuGroup(4, ref modelId, this.dSkinPanelEx2 = new DSkinPanelEx(), this.checkBoxExOperate3 = new CheckBoxEx(), "常用工具", this.checkBoxExOperate3_Click,
+                this.dSkinPanelEx12 = new DSkinPanelEx(), this.checkBoxExOperate3Item_Click,
+                new[] { "计算器", "记事本", "语音合成", "聚焦壁纸" },
+                this.checkBoxExSystemOperate4 = new CheckBoxEx(), this.checkBoxExSystemOperate5 = new CheckBoxEx(), this.checkBoxExRoleOperate3 = new CheckBoxEx(), this.checkBoxExRoleOperate4 = new CheckBoxEx());
+            this.dSkinButtonSave.Location = new System.Drawing.Point(720, 520);
+            this.dSkinButtonSave.Name = "dSkinButtonSave";
+            this.dSkinButtonSave.Size = new System.Drawing.Size(90, 36);
+            this.dSkinButtonSave.Text = "保存";
+            this.dSkinButtonSave.Click += new EventHandler(this.dSkinButtonSave_Click);
+            this.dSkinButtonClear.Location = new System.Drawing.Point(830, 520);
+            this.dSkinButtonClear.Name = "dSkinButtonClear";
+            this.dSkinButtonClear.Size = new System.Drawing.Size(90, 36);
+            this.dSkinButtonClear.Text = "清空";
+            this.dSkinButtonClear.Click += new EventHandler(this.dSkinButtonClear_Click);
+            this.ClientSize = new System.Drawing.Size(940, 580);
+            this.Controls.Add(this.dSkinPanelExRoleOperate);
+            this.Controls.Add(this.dSkinButtonSave);
+            this.Controls.Add(this.dSkinButtonClear);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FrmModelMenu";
+            this.Load += new EventHandler(this.FrmModelMenu_Load);
+            this.ResumeLayout(false);
+        }
+
+        private void AddMenuGroup(int row, ref int modelId, DSkinPanelEx groupPanel, CheckBoxEx mainMenu, string menuText, EventHandler mainMenuClick,
+            DSkinPanelEx itemPanel, EventHandler itemClick, string[] itemTexts, params CheckBoxEx[] items)
+        {
+            groupPanel.Location = new System.Drawing.Point(0, row * 88);
+            groupPanel.Size = new System.Drawing.Size(900, 34);
+            mainMenu.AutoSize = true;
+            mainMenu.Location = new System.Drawing.Point(10, 6);
+            mainMenu.Text = menuText;
+            mainMenu.Click += mainMenuClick;
+            groupPanel.Controls.Add(mainMenu);
+            itemPanel.Location = new System.Drawing.Point(0, row * 88 + 34);
+            itemPanel.Size = new System.Drawing.Size(900, 44);
+            for (int i = 0; i < items.Length; i++)
+            {
+                items[i].AutoSize = true;
+                items[i].Location = new System.Drawing.Point(36 + i * 108, 8);
+                items[i].Tag = modelId++;
+                items[i].Text = itemTexts[i];
+                items[i].Click += itemClick;
+                itemPanel.Controls.Add(items[i]);
+            }
+            this.dSkinPanelExRoleOperate.Controls.Add(groupPanel);
+            this.dSkinPanelExRoleOperate.Controls.Add(itemPanel);
+        }
+
         private void FrmModelMenu_Load(object sender, EventArgs e)
         {
             this.InitTree(this.treeView1, this.checkBoxExMenu1, this.dSkinPanelEx3);

@@ -35,6 +35,11 @@ namespace SelnoVio.Base.Forms
             return _instance;
         }
 
+        public UCRoleManage()
+        {
+            InitializeComponent();
+        }
+
         private void UCRoleManage_Load(object sender, EventArgs e)
         {
             // Clears the host form's default button, so pressing Enter in the search box does not
@@ -47,7 +52,7 @@ namespace SelnoVio.Base.Forms
 
             DSkinGridListColumn colRoleName = new DSkinGridListColumn();
             colRoleName.Name = "RoleName";
-            colRoleName.DataPropertyName = "RoleName";
+            colRoleName.DataPropertyName = "role_name";
             colRoleName.Width = 224;
             colRoleName.DockStyle = DockStyle.Left;
             colRoleName.MinWidth = 100;
@@ -55,7 +60,7 @@ namespace SelnoVio.Base.Forms
 
             DSkinGridListColumn colCreateTimeShow = new DSkinGridListColumn();
             colCreateTimeShow.Name = "CreateTimeShow";
-            colCreateTimeShow.DataPropertyName = "CreateTimeShow";
+            colCreateTimeShow.DataPropertyName = "add_time";
             colCreateTimeShow.Width = 260;
             colCreateTimeShow.DockStyle = DockStyle.Left;
             colCreateTimeShow.MinWidth = 150;
@@ -63,7 +68,7 @@ namespace SelnoVio.Base.Forms
 
             DSkinGridListColumn colRoleDesc = new DSkinGridListColumn();
             colRoleDesc.Name = "RoleDesc";
-            colRoleDesc.DataPropertyName = "RoleDesc";
+            colRoleDesc.DataPropertyName = "role_desc";
             colRoleDesc.Width = 286;
             colRoleDesc.DockStyle = DockStyle.Left;
             colRoleDesc.MinWidth = 200;
