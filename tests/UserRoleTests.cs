@@ -82,6 +82,21 @@ namespace SelnoVio.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ui.Field<CheckBoxEx>(form, box), new object[] { EventArgs.Empty });
         }
 
+        /// <summary>
+        /// Presses Open in Mono's file dialog, once it has drawn its thumbnails (pressed while it
+        /// draws them, the dialog locks up).
+        /// </summary>
+        private static void Open(Form fileDialog)
+        {
+            var wait = System.Diagnostics.Stopwatch.StartNew();
+            while (wait.ElapsedMilliseconds < 1500)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            All(fileDialog).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+        }
+
         private static bool SignIn(string account, string password)
         {
             var login = Ui.Shown(new FrmLogin());
@@ -234,6 +249,46 @@ namespace SelnoVio.Tests
             Ui.Modal(() => ClickCell(manage, "User_Account", account, "btnDelete"), f => f.DialogResult = DialogResult.Yes);
             Ui.AwaitTip();
             Assert.False(ICommon.g_userBLL.IsExistUser(account));
+        }
+
+        [Fact]
+        public void Profile_refuses_an_empty_name_and_a_wrong_old_password_then_changes_the_name_the_password_and_the_avatar()
+        {
+            string account = NewUser("old");
+            Assert.True(SignIn(account, "old"));
+            var board = Ui.Shown(FrmUserBoard.GetSingtonInstance());
+            int reloads = 0;
+            board.ReloadUserInfo += () => reloads++;
+            Assert.Equal(account, Ui.Field<Control>(board, "lblUserLoginName").Text);
+
+            Ui.Call(board, "btnEditUserInfo_Click", null, EventArgs.Empty);
+            Type(board, "txbNickName", " ");
+            Ui.Press(board, "btnUpdateUserInfo_Click");
+            Type(board, "txbNickName", "大白");
+            Ui.Press(board, "btnUpdateUserInfo_Click", false);
+            Assert.Equal("大白", ICommon.g_userBLL.GetUserInfo(account).UserName);
+            Assert.Equal("a@mail.example", ICommon.g_userBLL.GetUserInfo(account).Email);
+            Assert.Equal(1, reloads);
+
+            Type(board, "txbOldPwd", "wrong");
+            Type(board, "txbNewPwd", "new");
+            Type(board, "txbRePwd", "new");
+            Ui.Press(board, "BtnSavePassword_Click");
+            Assert.Equal(Md5Ex.Md5Encrypt("old"), ICommon.g_userBLL.GetUserInfo(account).Password);
+            Type(board, "txbOldPwd", "old");
+            Ui.Press(board, "BtnSavePassword_Click");
+
+            string picture = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(TestDatabase.File), account + ".png");
+            using (var bitmap = new System.Drawing.Bitmap(300, 200))
+            {
+                bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            typeof(FrmUserBoard).GetField("theImgPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(board, picture);
+            Ui.Modal(() => Ui.Call(board, "btnChangeAvatar_Click", null, EventArgs.Empty), Open);
+            Assert.Equal(2, reloads);
+            Assert.Equal(100, ImageEx.GetUserAvatar().Width);
+
+            Assert.True(SignIn(account, "new"));
         }
     }
 }

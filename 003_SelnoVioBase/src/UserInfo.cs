@@ -30,9 +30,13 @@ namespace SelnoVio.Base
         public static string RealName { get; set; }
 
         /// <summary>
-        /// 用户标识 (the account's hash)
+        /// 用户标识 (the account's hash), which names the user's avatar file
         /// </summary>
-        public static string UserKey { get; set; }
+        public static string UserKey
+        {
+            get { return Config.AvatarFileName; }
+            set { Config.AvatarFileName = value; }
+        }
 
         /// <summary>
         /// 用户头像

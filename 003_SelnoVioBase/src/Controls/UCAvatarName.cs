@@ -29,6 +29,11 @@ namespace SelnoVio.Base.Controls
         /// <summary>
         /// 加载窗体
         /// </summary>
+        public UCAvatarName()
+        {
+            InitializeComponent();
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);

@@ -381,7 +381,7 @@ namespace SelnoVio.Base.Forms
             }
         }
 
-        private static void ClearTextBoxes(Control parent)
+        internal static void ClearTextBoxes(Control parent)
         {
             foreach (UCTextBox box in parent.Controls.OfType<UCTextBox>())
             {

@@ -12,479 +12,475 @@ namespace SelnoVio.Base.Forms
         /// <summary>
         /// Layout is suspended until every control is added, so anchors and bounds apply in one
         /// pass. The tab control's fixed 1x1 headers are effectively hidden, so switching is left
-        /// to tabBar, which is bound to it. Esc maps to btnInfoCancel even on the password tab.
+        /// to dsTabBar1, which is bound to it. Esc maps to btnPasswordCancel even on the info tab.
         /// </summary>
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmUserBoard));
-            this.btnInfoCancel = new DSkinButton();
-            this.tabControl = new DSkinTabControl();
-            this.pageInfo = new DSkinTabPage();
-            this.avatarName = new UCAvatarName();
-            this.btnInfoExtra = new DSkinButton();
-            this.btnInfoSubmit = new DSkinButton();
-            this.panelInfo = new DSkinPanel();
-            this.rtbValue5 = new UCRichTextBox();
-            this.lblValue4 = new DSkinLabel();
-            this.lblValue3 = new DSkinLabel();
-            this.lblValue2 = new DSkinLabel();
-            this.lblValue1 = new DSkinLabel();
-            this.lblCaption1 = new DSkinLabel();
-            this.lblCaption2 = new DSkinLabel();
-            this.lblCaption5 = new DSkinLabel();
-            this.lblCaption3 = new DSkinLabel();
-            this.lblCaption4 = new DSkinLabel();
-            this.pagePassword = new DSkinTabPage();
-            this.panelPassword = new DSkinPanel();
-            this.txtPassword3 = new UCTextBox();
-            this.txtPassword2 = new UCTextBox();
-            this.txtPassword1 = new UCTextBox();
-            this.lblPassword1 = new DSkinLabel();
-            this.lblPassword2 = new DSkinLabel();
-            this.lblPassword3 = new DSkinLabel();
+            this.btnUpdateUserInfo = new DSkinButton();
+            this.dsTabBarControl = new DSkinTabControl();
+            this.tbPageBasic = new DSkinTabPage();
+            this.uCAvatarName1 = new UCAvatarName();
+            this.btnCancleEdit = new DSkinButton();
+            this.btnEditUserInfo = new DSkinButton();
+            this.pnlUserInfo = new DSkinPanel();
+            this.txbUserInfo = new UCRichTextBox();
+            this.lblUserRemark = new DSkinLabel();
+            this.lblUserPhone = new DSkinLabel();
+            this.lblUserLoginName = new DSkinLabel();
+            this.lblNickName = new DSkinLabel();
+            this.lblUserName = new DSkinLabel();
+            this.lblLoginName = new DSkinLabel();
+            this.lblInfo = new DSkinLabel();
+            this.lblPhone = new DSkinLabel();
+            this.lblUserSex = new DSkinLabel();
+            this.tbPageSafe = new DSkinTabPage();
+            this.pnlChangeThePwd = new DSkinPanel();
+            this.txbRePwd = new UCTextBox();
+            this.txbNewPwd = new UCTextBox();
+            this.txbOldPwd = new UCTextBox();
+            this.dsLblOldPwd = new DSkinLabel();
+            this.dsLblNewPwd = new DSkinLabel();
+            this.dsLblAgainPwd = new DSkinLabel();
             this.btnPasswordSubmit = new DSkinButton();
             this.btnPasswordCancel = new DSkinButton();
-            this.tabBar = new DSkinTabBar();
-            this.tabItemInfo = new DSkinTabItem();
-            this.tabItemPassword = new DSkinTabItem();
-            this.tabControl.SuspendLayout();
-            this.pageInfo.SuspendLayout();
-            this.panelInfo.SuspendLayout();
-            this.pagePassword.SuspendLayout();
-            this.panelPassword.SuspendLayout();
+            this.dsTabBar1 = new DSkinTabBar();
+            this.tbItemBasic = new DSkinTabItem();
+            this.tbItemSafe = new DSkinTabItem();
+            this.dsTabBarControl.SuspendLayout();
+            this.tbPageBasic.SuspendLayout();
+            this.pnlUserInfo.SuspendLayout();
+            this.tbPageSafe.SuspendLayout();
+            this.pnlChangeThePwd.SuspendLayout();
             this.SuspendLayout();
             // 
-            // btnInfoCancel
+            // btnUpdateUserInfo
             // 
-            this.btnInfoCancel.ButtonBorderColor = Color.FromArgb(55, 62, 71);
-            this.btnInfoCancel.ButtonBorderHoverColor = Color.FromArgb(69, 76, 86);
-            this.btnInfoCancel.ButtonBorderWidth = 1;
-            this.btnInfoCancel.DialogResult = DialogResult.Cancel;
-            this.btnInfoCancel.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.btnInfoCancel.ForeColor = Color.FromArgb(151, 176, 199);
-            this.btnInfoCancel.HoverColor = Color.FromArgb(68, 76, 86);
-            this.btnInfoCancel.HoverImage = null;
-            this.btnInfoCancel.Location = new Point(453, 515);
-            this.btnInfoCancel.Name = "btnInfoCancel";
-            this.btnInfoCancel.NormalImage = null;
-            this.btnInfoCancel.PressColor = Color.FromArgb(61, 68, 77);
-            this.btnInfoCancel.PressedImage = null;
-            this.btnInfoCancel.Radius = 10;
-            this.btnInfoCancel.ShowButtonBorder = true;
-            this.btnInfoCancel.Size = new Size(103, 40);
-            this.btnInfoCancel.TabIndex = 2;
-            this.btnInfoCancel.Text = "";
-            this.btnInfoCancel.TextAlign = ContentAlignment.MiddleCenter;
-            this.btnInfoCancel.TextPadding = 0;
-            this.btnInfoCancel.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.btnInfoCancel.UseVisualStyleBackColor = false;
-            this.btnInfoCancel.Click += new EventHandler(this.btnCancel_Click);
+            this.btnUpdateUserInfo.ButtonBorderColor = Color.FromArgb(55, 62, 71);
+            this.btnUpdateUserInfo.ButtonBorderHoverColor = Color.FromArgb(69, 76, 86);
+            this.btnUpdateUserInfo.ButtonBorderWidth = 1;
+            this.btnUpdateUserInfo.DialogResult = DialogResult.Cancel;
+            this.btnUpdateUserInfo.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.btnUpdateUserInfo.ForeColor = Color.FromArgb(151, 176, 199);
+            this.btnUpdateUserInfo.HoverColor = Color.FromArgb(68, 76, 86);
+            this.btnUpdateUserInfo.HoverImage = null;
+            this.btnUpdateUserInfo.Location = new Point(453, 515);
+            this.btnUpdateUserInfo.Name = "btnUpdateUserInfo";
+            this.btnUpdateUserInfo.NormalImage = null;
+            this.btnUpdateUserInfo.PressColor = Color.FromArgb(61, 68, 77);
+            this.btnUpdateUserInfo.PressedImage = null;
+            this.btnUpdateUserInfo.Radius = 10;
+            this.btnUpdateUserInfo.ShowButtonBorder = true;
+            this.btnUpdateUserInfo.Size = new Size(103, 40);
+            this.btnUpdateUserInfo.TabIndex = 2;
+            this.btnUpdateUserInfo.Text = "";
+            this.btnUpdateUserInfo.TextAlign = ContentAlignment.MiddleCenter;
+            this.btnUpdateUserInfo.TextPadding = 0;
+            this.btnUpdateUserInfo.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.btnUpdateUserInfo.UseVisualStyleBackColor = false;
+            this.btnUpdateUserInfo.Click += new EventHandler(this.btnUpdateUserInfo_Click);
+            this.btnUpdateUserInfo.Visible = false;
             // 
-            // tabControl
+            // dsTabBarControl
             // 
-            this.tabControl.Alignment = TabAlignment.Left;
-            this.tabControl.Appearance = TabAppearance.Buttons;
-            this.tabControl.BitmapCache = false;
-            this.tabControl.Controls.Add(this.pageInfo);
-            this.tabControl.Controls.Add(this.pagePassword);
-            this.tabControl.Dock = DockStyle.Fill;
-            this.tabControl.Font = new Font("", 15F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
-            this.tabControl.HoverBackColors = new Color[] { Color.FromArgb(224, 224, 224) };
-            this.tabControl.ItemBackgroundImage = null;
-            this.tabControl.ItemBackgroundImageHover = null;
-            this.tabControl.ItemBackgroundImageSelected = null;
-            this.tabControl.ItemSize = new Size(1, 1);
-            this.tabControl.Location = new Point(153, 64);
-            this.tabControl.Margin = new Padding(0);
-            this.tabControl.Multiline = true;
-            this.tabControl.Name = "tabControl";
-            this.tabControl.PageDownBackColors = new Color[] { Color.FromArgb(100, 128, 128, 128) };
-            this.tabControl.PageImagePosition = ePageImagePosition.Left;
-            this.tabControl.PageNormlBackColors = new Color[] { Color.White };
-            this.tabControl.PageSelectedColor = Color.FromArgb(64, 158, 255);
-            this.tabControl.PageRadius = 2U;
-            this.tabControl.Size = new Size(724, 586);
-            this.tabControl.SizeMode = TabSizeMode.Fixed;
-            this.tabControl.TabIndex = 1;
-            this.tabControl.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.tabControl.UpdownBtnArrowNormalColor = Color.Black;
-            this.tabControl.UpdownBtnArrowPressColor = Color.Gray;
-            this.tabControl.UpdownBtnBackColor = Color.White;
-            this.tabControl.UpdownBtnBorderColor = Color.Black;
-            this.tabControl.SelectedIndexChanged += new EventHandler(this.tabControl_SelectedIndexChanged);
+            this.dsTabBarControl.Alignment = TabAlignment.Left;
+            this.dsTabBarControl.Appearance = TabAppearance.Buttons;
+            this.dsTabBarControl.BitmapCache = false;
+            this.dsTabBarControl.Controls.Add(this.tbPageBasic);
+            this.dsTabBarControl.Controls.Add(this.tbPageSafe);
+            this.dsTabBarControl.Dock = DockStyle.Fill;
+            this.dsTabBarControl.Font = new Font("", 15F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
+            this.dsTabBarControl.HoverBackColors = new Color[] { Color.FromArgb(224, 224, 224) };
+            this.dsTabBarControl.ItemBackgroundImage = null;
+            this.dsTabBarControl.ItemBackgroundImageHover = null;
+            this.dsTabBarControl.ItemBackgroundImageSelected = null;
+            this.dsTabBarControl.ItemSize = new Size(1, 1);
+            this.dsTabBarControl.Location = new Point(153, 64);
+            this.dsTabBarControl.Margin = new Padding(0);
+            this.dsTabBarControl.Multiline = true;
+            this.dsTabBarControl.Name = "dsTabBarControl";
+            this.dsTabBarControl.PageDownBackColors = new Color[] { Color.FromArgb(100, 128, 128, 128) };
+            this.dsTabBarControl.PageImagePosition = ePageImagePosition.Left;
+            this.dsTabBarControl.PageNormlBackColors = new Color[] { Color.White };
+            this.dsTabBarControl.PageSelectedColor = Color.FromArgb(64, 158, 255);
+            this.dsTabBarControl.PageRadius = 2U;
+            this.dsTabBarControl.Size = new Size(724, 586);
+            this.dsTabBarControl.SizeMode = TabSizeMode.Fixed;
+            this.dsTabBarControl.TabIndex = 1;
+            this.dsTabBarControl.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.dsTabBarControl.UpdownBtnArrowNormalColor = Color.Black;
+            this.dsTabBarControl.UpdownBtnArrowPressColor = Color.Gray;
+            this.dsTabBarControl.UpdownBtnBackColor = Color.White;
+            this.dsTabBarControl.UpdownBtnBorderColor = Color.Black;
+            this.dsTabBarControl.SelectedIndexChanged += new EventHandler(this.TabControl_SelectedIndexChanged);
             // 
-            // pageInfo
+            // tbPageBasic
             // 
-            this.pageInfo.BackColor = Color.Transparent;
-            this.pageInfo.Controls.Add(this.avatarName);
-            this.pageInfo.Controls.Add(this.btnInfoExtra);
-            this.pageInfo.Controls.Add(this.btnInfoSubmit);
-            this.pageInfo.Controls.Add(this.btnInfoCancel);
-            this.pageInfo.Controls.Add(this.panelInfo);
-            this.pageInfo.Dock = DockStyle.Fill;
-            this.pageInfo.Font = new Font("", 15F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.pageInfo.Location = new Point(5, 0);
-            this.pageInfo.Name = "pageInfo";
-            this.pageInfo.Size = new Size(719, 586);
-            this.pageInfo.TabIndex = 0;
-            this.pageInfo.TabItemImage = null;
-            this.pageInfo.Text = "";
+            this.tbPageBasic.BackColor = Color.Transparent;
+            this.tbPageBasic.Controls.Add(this.uCAvatarName1);
+            this.tbPageBasic.Controls.Add(this.btnCancleEdit);
+            this.tbPageBasic.Controls.Add(this.btnEditUserInfo);
+            this.tbPageBasic.Controls.Add(this.btnUpdateUserInfo);
+            this.tbPageBasic.Controls.Add(this.pnlUserInfo);
+            this.tbPageBasic.Dock = DockStyle.Fill;
+            this.tbPageBasic.Font = new Font("", 15F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.tbPageBasic.Location = new Point(5, 0);
+            this.tbPageBasic.Name = "tbPageBasic";
+            this.tbPageBasic.Size = new Size(719, 586);
+            this.tbPageBasic.TabIndex = 0;
+            this.tbPageBasic.TabItemImage = null;
+            this.tbPageBasic.Text = "";
             // 
-            // avatarName
+            // uCAvatarName1
             // 
-            this.avatarName.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
-            this.avatarName.Avatar = ((Image)(resources.GetObject("avatarName.Avatar")));
-            this.avatarName.AvatarName = "";
-            this.avatarName.BackColor = Color.FromArgb(35, 37, 42);
-            this.avatarName.BackgroundImageLayout = ImageLayout.Stretch;
-            this.avatarName.BitmapCache = false;
-            this.avatarName.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.avatarName.Location = new Point(44, 14);
-            this.avatarName.Message = "";
-            this.avatarName.Name = "avatarName";
-            this.avatarName.RightBottom = ((Image)(resources.GetObject("avatarName.RightBottom")));
-            this.avatarName.Size = new Size(630, 130);
-            this.avatarName.TabIndex = 3;
-            this.avatarName.AvatarClick += new EventHandler(this.avatarName_AvatarClick);
+            this.uCAvatarName1.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
+            this.uCAvatarName1.AvatarImage = ((Image)(resources.GetObject("uCAvatarName1.Avatar")));
+            this.uCAvatarName1.AvatarText = "";
+            this.uCAvatarName1.BackColor = Color.FromArgb(35, 37, 42);
+            this.uCAvatarName1.BackgroundImageLayout = ImageLayout.Stretch;
+            this.uCAvatarName1.BitmapCache = false;
+            this.uCAvatarName1.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.uCAvatarName1.Location = new Point(44, 14);
+            this.uCAvatarName1.LoginDateTime = "";
+            this.uCAvatarName1.Name = "uCAvatarName1";
+            this.uCAvatarName1.RightBottom = ((Image)(resources.GetObject("uCAvatarName1.RightBottom")));
+            this.uCAvatarName1.Size = new Size(630, 130);
+            this.uCAvatarName1.TabIndex = 3;
+            this.uCAvatarName1.PicAvatarClick += new EventHandler(this.btnChangeAvatar_Click);
             // 
-            // btnInfoExtra
+            // btnCancleEdit
             // 
-            this.btnInfoExtra.ButtonBorderColor = Color.FromArgb(57, 155, 255);
-            this.btnInfoExtra.ButtonBorderHoverColor = Color.FromArgb(57, 155, 255);
-            this.btnInfoExtra.ButtonBorderWidth = 1;
-            this.btnInfoExtra.DialogResult = DialogResult.None;
-            this.btnInfoExtra.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.btnInfoExtra.ForeColor = Color.White;
-            this.btnInfoExtra.HoverColor = Color.FromArgb(77, 165, 255);
-            this.btnInfoExtra.HoverImage = null;
-            this.btnInfoExtra.Location = new Point(571, 515);
-            this.btnInfoExtra.Name = "btnInfoExtra";
-            this.btnInfoExtra.NormalImage = null;
-            this.btnInfoExtra.PressColor = Color.FromArgb(32, 142, 255);
-            this.btnInfoExtra.PressedImage = null;
-            this.btnInfoExtra.Radius = 10;
-            this.btnInfoExtra.ShowButtonBorder = true;
-            this.btnInfoExtra.Size = new Size(103, 40);
-            this.btnInfoExtra.TabIndex = 2;
-            this.btnInfoExtra.Text = "";
-            this.btnInfoExtra.TextAlign = ContentAlignment.MiddleCenter;
-            this.btnInfoExtra.TextPadding = 0;
-            this.btnInfoExtra.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.btnInfoExtra.Click += new EventHandler(this.btnInfoExtra_Click);
+            this.btnCancleEdit.ButtonBorderColor = Color.FromArgb(57, 155, 255);
+            this.btnCancleEdit.ButtonBorderHoverColor = Color.FromArgb(57, 155, 255);
+            this.btnCancleEdit.ButtonBorderWidth = 1;
+            this.btnCancleEdit.DialogResult = DialogResult.None;
+            this.btnCancleEdit.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.btnCancleEdit.ForeColor = Color.White;
+            this.btnCancleEdit.HoverColor = Color.FromArgb(77, 165, 255);
+            this.btnCancleEdit.HoverImage = null;
+            this.btnCancleEdit.Location = new Point(571, 515);
+            this.btnCancleEdit.Name = "btnCancleEdit";
+            this.btnCancleEdit.NormalImage = null;
+            this.btnCancleEdit.PressColor = Color.FromArgb(32, 142, 255);
+            this.btnCancleEdit.PressedImage = null;
+            this.btnCancleEdit.Radius = 10;
+            this.btnCancleEdit.ShowButtonBorder = true;
+            this.btnCancleEdit.Size = new Size(103, 40);
+            this.btnCancleEdit.TabIndex = 2;
+            this.btnCancleEdit.Text = "";
+            this.btnCancleEdit.TextAlign = ContentAlignment.MiddleCenter;
+            this.btnCancleEdit.TextPadding = 0;
+            this.btnCancleEdit.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.btnCancleEdit.Click += new EventHandler(this.btnClose_Click);
+            this.btnCancleEdit.Visible = false;
             // 
-            // btnInfoSubmit
+            // btnEditUserInfo
             // 
-            this.btnInfoSubmit.ButtonBorderColor = Color.FromArgb(57, 155, 255);
-            this.btnInfoSubmit.ButtonBorderHoverColor = Color.FromArgb(57, 155, 255);
-            this.btnInfoSubmit.ButtonBorderWidth = 1;
-            this.btnInfoSubmit.DialogResult = DialogResult.None;
-            this.btnInfoSubmit.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.btnInfoSubmit.ForeColor = Color.White;
-            this.btnInfoSubmit.HoverColor = Color.FromArgb(77, 165, 255);
-            this.btnInfoSubmit.HoverImage = null;
-            this.btnInfoSubmit.Location = new Point(335, 515);
-            this.btnInfoSubmit.Name = "btnInfoSubmit";
-            this.btnInfoSubmit.NormalImage = null;
-            this.btnInfoSubmit.PressColor = Color.FromArgb(32, 142, 255);
-            this.btnInfoSubmit.PressedImage = null;
-            this.btnInfoSubmit.Radius = 10;
-            this.btnInfoSubmit.ShowButtonBorder = true;
-            this.btnInfoSubmit.Size = new Size(103, 40);
-            this.btnInfoSubmit.TabIndex = 2;
-            this.btnInfoSubmit.Text = "";
-            this.btnInfoSubmit.TextAlign = ContentAlignment.MiddleCenter;
-            this.btnInfoSubmit.TextPadding = 0;
-            this.btnInfoSubmit.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.btnInfoSubmit.UseVisualStyleBackColor = false;
-            this.btnInfoSubmit.Click += new EventHandler(this.btnInfoSubmit_Click);
+            this.btnEditUserInfo.ButtonBorderColor = Color.FromArgb(57, 155, 255);
+            this.btnEditUserInfo.ButtonBorderHoverColor = Color.FromArgb(57, 155, 255);
+            this.btnEditUserInfo.ButtonBorderWidth = 1;
+            this.btnEditUserInfo.DialogResult = DialogResult.None;
+            this.btnEditUserInfo.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.btnEditUserInfo.ForeColor = Color.White;
+            this.btnEditUserInfo.HoverColor = Color.FromArgb(77, 165, 255);
+            this.btnEditUserInfo.HoverImage = null;
+            this.btnEditUserInfo.Location = new Point(335, 515);
+            this.btnEditUserInfo.Name = "btnEditUserInfo";
+            this.btnEditUserInfo.NormalImage = null;
+            this.btnEditUserInfo.PressColor = Color.FromArgb(32, 142, 255);
+            this.btnEditUserInfo.PressedImage = null;
+            this.btnEditUserInfo.Radius = 10;
+            this.btnEditUserInfo.ShowButtonBorder = true;
+            this.btnEditUserInfo.Size = new Size(103, 40);
+            this.btnEditUserInfo.TabIndex = 2;
+            this.btnEditUserInfo.Text = "";
+            this.btnEditUserInfo.TextAlign = ContentAlignment.MiddleCenter;
+            this.btnEditUserInfo.TextPadding = 0;
+            this.btnEditUserInfo.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.btnEditUserInfo.UseVisualStyleBackColor = false;
+            this.btnEditUserInfo.Click += new EventHandler(this.btnEditUserInfo_Click);
             // 
-            // panelInfo
+            // pnlUserInfo
             // 
-            this.panelInfo.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
-            this.panelInfo.BackColor = Color.FromArgb(35, 37, 42);
-            this.panelInfo.Controls.Add(this.rtbValue5);
-            this.panelInfo.Controls.Add(this.lblValue4);
-            this.panelInfo.Controls.Add(this.lblValue3);
-            this.panelInfo.Controls.Add(this.lblValue2);
-            this.panelInfo.Controls.Add(this.lblValue1);
-            this.panelInfo.Controls.Add(this.lblCaption1);
-            this.panelInfo.Controls.Add(this.lblCaption2);
-            this.panelInfo.Controls.Add(this.lblCaption5);
-            this.panelInfo.Controls.Add(this.lblCaption3);
-            this.panelInfo.Controls.Add(this.lblCaption4);
-            this.panelInfo.DuiBackgroundRender.BorderColor = Color.FromArgb(173, 175, 178);
-            this.panelInfo.DuiBackgroundRender.BorderWidth = 0;
-            this.panelInfo.DuiBackgroundRender.Radial = 20;
-            this.panelInfo.DuiBackgroundRender.RenderBorders = true;
-            this.panelInfo.Font = new Font("", 15F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.panelInfo.Location = new Point(44, 155);
-            this.panelInfo.Name = "panelInfo";
-            this.panelInfo.RightBottom = ((Image)(resources.GetObject("panelInfo.RightBottom")));
-            this.panelInfo.Size = new Size(630, 336);
-            this.panelInfo.TabIndex = 1;
-            this.panelInfo.Text = "";
+            this.pnlUserInfo.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
+            this.pnlUserInfo.BackColor = Color.FromArgb(35, 37, 42);
+            this.pnlUserInfo.Controls.Add(this.txbUserInfo);
+            this.pnlUserInfo.Controls.Add(this.lblUserRemark);
+            this.pnlUserInfo.Controls.Add(this.lblUserPhone);
+            this.pnlUserInfo.Controls.Add(this.lblUserLoginName);
+            this.pnlUserInfo.Controls.Add(this.lblNickName);
+            this.pnlUserInfo.Controls.Add(this.lblUserName);
+            this.pnlUserInfo.Controls.Add(this.lblLoginName);
+            this.pnlUserInfo.Controls.Add(this.lblInfo);
+            this.pnlUserInfo.Controls.Add(this.lblPhone);
+            this.pnlUserInfo.Controls.Add(this.lblUserSex);
+            this.pnlUserInfo.DuiBackgroundRender.BorderColor = Color.FromArgb(173, 175, 178);
+            this.pnlUserInfo.DuiBackgroundRender.BorderWidth = 0;
+            this.pnlUserInfo.DuiBackgroundRender.Radial = 20;
+            this.pnlUserInfo.DuiBackgroundRender.RenderBorders = true;
+            this.pnlUserInfo.Font = new Font("", 15F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.pnlUserInfo.Location = new Point(44, 155);
+            this.pnlUserInfo.Name = "pnlUserInfo";
+            this.pnlUserInfo.RightBottom = ((Image)(resources.GetObject("pnlUserInfo.RightBottom")));
+            this.pnlUserInfo.Size = new Size(630, 336);
+            this.pnlUserInfo.TabIndex = 1;
+            this.pnlUserInfo.Text = "";
             // 
-            // rtbValue5
+            // txbUserInfo
             // 
-            this.rtbValue5.BackColor = Color.FromArgb(37, 40, 46);
-            this.rtbValue5.BackgroundImageLayout = ImageLayout.Stretch;
-            this.rtbValue5.BitmapCache = false;
-            this.rtbValue5.Editable = false;
-            this.rtbValue5.DuiBackgroundRender.BorderColor = Color.FromArgb(35, 37, 42);
-            this.rtbValue5.DuiBackgroundRender.Radial = 10;
-            this.rtbValue5.DuiBackgroundRender.RenderBorders = true;
-            this.rtbValue5.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.rtbValue5.Location = new Point(100, 212);
-            this.rtbValue5.Name = "rtbValue5";
-            this.rtbValue5.RichTextBackColor = Color.FromArgb(37, 40, 46);
-            this.rtbValue5.RichTextFont = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.rtbValue5.RightBottom = ((Image)(resources.GetObject("rtbValue5.RightBottom")));
-            this.rtbValue5.Size = new Size(470, 96);
-            this.rtbValue5.TabIndex = 4;
-            this.rtbValue5.WaterFont = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.rtbValue5.WaterText = "";
+            this.txbUserInfo.BackColor = Color.FromArgb(37, 40, 46);
+            this.txbUserInfo.BackgroundImageLayout = ImageLayout.Stretch;
+            this.txbUserInfo.BitmapCache = false;
+            this.txbUserInfo.ReadOnly = true;
+            this.txbUserInfo.DuiBackgroundRender.BorderColor = Color.FromArgb(35, 37, 42);
+            this.txbUserInfo.DuiBackgroundRender.Radial = 10;
+            this.txbUserInfo.DuiBackgroundRender.RenderBorders = true;
+            this.txbUserInfo.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.txbUserInfo.Location = new Point(100, 212);
+            this.txbUserInfo.Name = "txbUserInfo";
+            this.txbUserInfo.RichTextBoxBackColor = Color.FromArgb(37, 40, 46);
+            this.txbUserInfo.RichTextBoxFont = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.txbUserInfo.RightBottom = ((Image)(resources.GetObject("txbUserInfo.RightBottom")));
+            this.txbUserInfo.Size = new Size(470, 96);
+            this.txbUserInfo.TabIndex = 4;
+            this.txbUserInfo.WaterFont = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.txbUserInfo.WaterText = "";
             // 
-            // lblValue4
+            // lblUserRemark
             // 
-            this.lblValue4.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
-            this.lblValue4.AutoSize = false;
-            this.lblValue4.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.lblValue4.ForeColor = Color.FromArgb(151, 176, 199);
-            this.lblValue4.Location = new Point(100, 168);
-            this.lblValue4.Name = "lblValue4";
-            this.lblValue4.Size = new Size(470, 23);
-            this.lblValue4.TabIndex = 0;
-            this.lblValue4.Text = "";
-            this.lblValue4.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblUserRemark.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.lblUserRemark.AutoSize = false;
+            this.lblUserRemark.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.lblUserRemark.ForeColor = Color.FromArgb(151, 176, 199);
+            this.lblUserRemark.Location = new Point(100, 168);
+            this.lblUserRemark.Name = "lblUserRemark";
+            this.lblUserRemark.Size = new Size(470, 23);
+            this.lblUserRemark.TabIndex = 0;
+            this.lblUserRemark.Text = "";
+            this.lblUserRemark.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblValue3
+            // lblUserPhone
             // 
-            this.lblValue3.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
-            this.lblValue3.AutoSize = false;
-            this.lblValue3.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.lblValue3.ForeColor = Color.FromArgb(151, 176, 199);
-            this.lblValue3.Location = new Point(100, 120);
-            this.lblValue3.Name = "lblValue3";
-            this.lblValue3.Size = new Size(470, 23);
-            this.lblValue3.TabIndex = 0;
-            this.lblValue3.Text = "";
-            this.lblValue3.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblUserPhone.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.lblUserPhone.AutoSize = false;
+            this.lblUserPhone.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.lblUserPhone.ForeColor = Color.FromArgb(151, 176, 199);
+            this.lblUserPhone.Location = new Point(100, 120);
+            this.lblUserPhone.Name = "lblUserPhone";
+            this.lblUserPhone.Size = new Size(470, 23);
+            this.lblUserPhone.TabIndex = 0;
+            this.lblUserPhone.Text = "";
+            this.lblUserPhone.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblValue2
+            // lblUserLoginName
             // 
-            this.lblValue2.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
-            this.lblValue2.AutoSize = false;
-            this.lblValue2.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.lblValue2.ForeColor = Color.FromArgb(151, 176, 199);
-            this.lblValue2.Location = new Point(100, 72);
-            this.lblValue2.Name = "lblValue2";
-            this.lblValue2.Size = new Size(470, 23);
-            this.lblValue2.TabIndex = 0;
-            this.lblValue2.Text = "";
-            this.lblValue2.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblUserLoginName.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.lblUserLoginName.AutoSize = false;
+            this.lblUserLoginName.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.lblUserLoginName.ForeColor = Color.FromArgb(151, 176, 199);
+            this.lblUserLoginName.Location = new Point(100, 72);
+            this.lblUserLoginName.Name = "lblUserLoginName";
+            this.lblUserLoginName.Size = new Size(470, 23);
+            this.lblUserLoginName.TabIndex = 0;
+            this.lblUserLoginName.Text = "";
+            this.lblUserLoginName.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblValue1
+            // lblNickName
             // 
-            this.lblValue1.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
-            this.lblValue1.AutoSize = false;
-            this.lblValue1.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.lblValue1.ForeColor = Color.FromArgb(151, 176, 199);
-            this.lblValue1.Location = new Point(100, 24);
-            this.lblValue1.Name = "lblValue1";
-            this.lblValue1.Size = new Size(470, 23);
-            this.lblValue1.TabIndex = 0;
-            this.lblValue1.Text = "";
-            this.lblValue1.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblNickName.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+            this.lblNickName.AutoSize = false;
+            this.lblNickName.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.lblNickName.ForeColor = Color.FromArgb(151, 176, 199);
+            this.lblNickName.Location = new Point(100, 24);
+            this.lblNickName.Name = "lblNickName";
+            this.lblNickName.Size = new Size(470, 23);
+            this.lblNickName.TabIndex = 0;
+            this.lblNickName.Text = "";
+            this.lblNickName.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblCaption1
+            // lblUserName
             // 
-            this.lblCaption1.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.lblCaption1.ForeColor = Color.FromArgb(118, 131, 144);
-            this.lblCaption1.Location = new Point(38, 23);
-            this.lblCaption1.Name = "lblCaption1";
-            this.lblCaption1.Size = new Size(39, 24);
-            this.lblCaption1.TabIndex = 0;
-            this.lblCaption1.Text = "";
-            this.lblCaption1.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblUserName.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.lblUserName.ForeColor = Color.FromArgb(118, 131, 144);
+            this.lblUserName.Location = new Point(38, 23);
+            this.lblUserName.Name = "lblUserName";
+            this.lblUserName.Size = new Size(39, 24);
+            this.lblUserName.TabIndex = 0;
+            this.lblUserName.Text = "";
+            this.lblUserName.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblCaption2
+            // lblLoginName
             // 
-            this.lblCaption2.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.lblCaption2.ForeColor = Color.FromArgb(118, 131, 144);
-            this.lblCaption2.Location = new Point(38, 71);
-            this.lblCaption2.Name = "lblCaption2";
-            this.lblCaption2.Size = new Size(36, 24);
-            this.lblCaption2.TabIndex = 0;
-            this.lblCaption2.Text = "";
-            this.lblCaption2.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblLoginName.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.lblLoginName.ForeColor = Color.FromArgb(118, 131, 144);
+            this.lblLoginName.Location = new Point(38, 71);
+            this.lblLoginName.Name = "lblLoginName";
+            this.lblLoginName.Size = new Size(36, 24);
+            this.lblLoginName.TabIndex = 0;
+            this.lblLoginName.Text = "";
+            this.lblLoginName.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblCaption5
+            // lblInfo
             // 
-            this.lblCaption5.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.lblCaption5.ForeColor = Color.FromArgb(118, 131, 144);
-            this.lblCaption5.Location = new Point(38, 215);
-            this.lblCaption5.Name = "lblCaption5";
-            this.lblCaption5.Size = new Size(39, 24);
-            this.lblCaption5.TabIndex = 0;
-            this.lblCaption5.Text = "";
-            this.lblCaption5.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblInfo.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.lblInfo.ForeColor = Color.FromArgb(118, 131, 144);
+            this.lblInfo.Location = new Point(38, 215);
+            this.lblInfo.Name = "lblInfo";
+            this.lblInfo.Size = new Size(39, 24);
+            this.lblInfo.TabIndex = 0;
+            this.lblInfo.Text = "";
+            this.lblInfo.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblCaption3
+            // lblPhone
             // 
-            this.lblCaption3.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.lblCaption3.ForeColor = Color.FromArgb(118, 131, 144);
-            this.lblCaption3.Location = new Point(38, 119);
-            this.lblCaption3.Name = "lblCaption3";
-            this.lblCaption3.Size = new Size(39, 24);
-            this.lblCaption3.TabIndex = 0;
-            this.lblCaption3.Text = "";
-            this.lblCaption3.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblPhone.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.lblPhone.ForeColor = Color.FromArgb(118, 131, 144);
+            this.lblPhone.Location = new Point(38, 119);
+            this.lblPhone.Name = "lblPhone";
+            this.lblPhone.Size = new Size(39, 24);
+            this.lblPhone.TabIndex = 0;
+            this.lblPhone.Text = "";
+            this.lblPhone.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblCaption4
+            // lblUserSex
             // 
-            this.lblCaption4.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.lblCaption4.ForeColor = Color.FromArgb(118, 131, 144);
-            this.lblCaption4.Location = new Point(38, 167);
-            this.lblCaption4.Name = "lblCaption4";
-            this.lblCaption4.Size = new Size(39, 24);
-            this.lblCaption4.TabIndex = 0;
-            this.lblCaption4.Text = "";
-            this.lblCaption4.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblUserSex.Font = new Font("", 16F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.lblUserSex.ForeColor = Color.FromArgb(118, 131, 144);
+            this.lblUserSex.Location = new Point(38, 167);
+            this.lblUserSex.Name = "lblUserSex";
+            this.lblUserSex.Size = new Size(39, 24);
+            this.lblUserSex.TabIndex = 0;
+            this.lblUserSex.Text = "";
+            this.lblUserSex.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // pagePassword
+            // tbPageSafe
             // 
-            this.pagePassword.BackColor = Color.Transparent;
-            this.pagePassword.Controls.Add(this.panelPassword);
-            this.pagePassword.Controls.Add(this.btnPasswordSubmit);
-            this.pagePassword.Controls.Add(this.btnPasswordCancel);
-            this.pagePassword.Dock = DockStyle.Fill;
-            this.pagePassword.Font = new Font("", 15F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.pagePassword.Location = new Point(5, 0);
-            this.pagePassword.Name = "pagePassword";
-            this.pagePassword.Size = new Size(719, 586);
-            this.pagePassword.TabIndex = 1;
-            this.pagePassword.TabItemImage = null;
-            this.pagePassword.UseVisualStyleBackColor = false;
+            this.tbPageSafe.BackColor = Color.Transparent;
+            this.tbPageSafe.Controls.Add(this.pnlChangeThePwd);
+            this.tbPageSafe.Controls.Add(this.btnPasswordSubmit);
+            this.tbPageSafe.Controls.Add(this.btnPasswordCancel);
+            this.tbPageSafe.Dock = DockStyle.Fill;
+            this.tbPageSafe.Font = new Font("", 15F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.tbPageSafe.Location = new Point(5, 0);
+            this.tbPageSafe.Name = "tbPageSafe";
+            this.tbPageSafe.Size = new Size(719, 586);
+            this.tbPageSafe.TabIndex = 1;
+            this.tbPageSafe.TabItemImage = null;
+            this.tbPageSafe.UseVisualStyleBackColor = false;
             // 
-            // panelPassword
+            // pnlChangeThePwd
             // 
-            this.panelPassword.BackColor = Color.FromArgb(35, 37, 42);
-            this.panelPassword.Controls.Add(this.txtPassword3);
-            this.panelPassword.Controls.Add(this.txtPassword2);
-            this.panelPassword.Controls.Add(this.txtPassword1);
-            this.panelPassword.Controls.Add(this.lblPassword1);
-            this.panelPassword.Controls.Add(this.lblPassword2);
-            this.panelPassword.Controls.Add(this.lblPassword3);
-            this.panelPassword.DuiBackgroundRender.BorderColor = Color.FromArgb(173, 175, 178);
-            this.panelPassword.DuiBackgroundRender.BorderWidth = 0;
-            this.panelPassword.DuiBackgroundRender.Radial = 20;
-            this.panelPassword.DuiBackgroundRender.RenderBorders = true;
-            this.panelPassword.Font = new Font("", 15F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.panelPassword.Location = new Point(44, 63);
-            this.panelPassword.Name = "panelPassword";
-            this.panelPassword.RightBottom = ((Image)(resources.GetObject("panelPassword.RightBottom")));
-            this.panelPassword.Size = new Size(630, 335);
-            this.panelPassword.TabIndex = 2;
-            this.panelPassword.Text = "";
+            this.pnlChangeThePwd.BackColor = Color.FromArgb(35, 37, 42);
+            this.pnlChangeThePwd.Controls.Add(this.txbRePwd);
+            this.pnlChangeThePwd.Controls.Add(this.txbNewPwd);
+            this.pnlChangeThePwd.Controls.Add(this.txbOldPwd);
+            this.pnlChangeThePwd.Controls.Add(this.dsLblOldPwd);
+            this.pnlChangeThePwd.Controls.Add(this.dsLblNewPwd);
+            this.pnlChangeThePwd.Controls.Add(this.dsLblAgainPwd);
+            this.pnlChangeThePwd.DuiBackgroundRender.BorderColor = Color.FromArgb(173, 175, 178);
+            this.pnlChangeThePwd.DuiBackgroundRender.BorderWidth = 0;
+            this.pnlChangeThePwd.DuiBackgroundRender.Radial = 20;
+            this.pnlChangeThePwd.DuiBackgroundRender.RenderBorders = true;
+            this.pnlChangeThePwd.Font = new Font("", 15F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.pnlChangeThePwd.Location = new Point(44, 63);
+            this.pnlChangeThePwd.Name = "pnlChangeThePwd";
+            this.pnlChangeThePwd.RightBottom = ((Image)(resources.GetObject("pnlChangeThePwd.RightBottom")));
+            this.pnlChangeThePwd.Size = new Size(630, 335);
+            this.pnlChangeThePwd.TabIndex = 2;
+            this.pnlChangeThePwd.Text = "";
             // 
-            // txtPassword3
+            // txbRePwd
             // 
-            this.txtPassword3.BackColor = Color.FromArgb(52, 52, 60);
-            this.txtPassword3.BackgroundImageLayout = ImageLayout.Stretch;
-            this.txtPassword3.BitmapCache = false;
-            this.txtPassword3.DefaultText = "";
-            this.txtPassword3.DuiBackgroundRender.BorderColor = Color.FromArgb(35, 37, 42);
-            this.txtPassword3.DuiBackgroundRender.Radial = 10;
-            this.txtPassword3.DuiBackgroundRender.RenderBorders = true;
-            this.txtPassword3.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.txtPassword3.ForeColor = Color.FromArgb(151, 176, 199);
-            this.txtPassword3.IsReadOnly = false;
-            this.txtPassword3.Location = new Point(107, 251);
-            this.txtPassword3.Name = "txtPassword3";
-            this.txtPassword3.PasswordChar = '●';
-            this.txtPassword3.RightBottom = ((Image)(resources.GetObject("txtPassword3.RightBottom")));
-            this.txtPassword3.ShowClearButton = false;
-            this.txtPassword3.Size = new Size(417, 45);
-            this.txtPassword3.TabIndex = 3;
-            this.txtPassword3.UseSystemPasswordChar = true;
-            this.txtPassword3.WaterText = "";
+            this.txbRePwd.BackColor = Color.FromArgb(52, 52, 60);
+            this.txbRePwd.BackgroundImageLayout = ImageLayout.Stretch;
+            this.txbRePwd.BitmapCache = false;
+            this.txbRePwd.DuiBackgroundRender.BorderColor = Color.FromArgb(35, 37, 42);
+            this.txbRePwd.DuiBackgroundRender.Radial = 10;
+            this.txbRePwd.DuiBackgroundRender.RenderBorders = true;
+            this.txbRePwd.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.txbRePwd.ForeColor = Color.FromArgb(151, 176, 199);
+            this.txbRePwd.ReadOnly = false;
+            this.txbRePwd.Location = new Point(107, 251);
+            this.txbRePwd.Name = "txbRePwd";
+            this.txbRePwd.PasswordChar = '●';
+            this.txbRePwd.RightBottom = ((Image)(resources.GetObject("txbRePwd.RightBottom")));
+            this.txbRePwd.Size = new Size(417, 45);
+            this.txbRePwd.TabIndex = 3;
+            this.txbRePwd.UseSystemPasswordChar = true;
+            this.txbRePwd.WaterText = "";
             // 
-            // txtPassword2
+            // txbNewPwd
             // 
-            this.txtPassword2.BackColor = Color.FromArgb(52, 52, 60);
-            this.txtPassword2.BackgroundImageLayout = ImageLayout.Stretch;
-            this.txtPassword2.BitmapCache = false;
-            this.txtPassword2.DefaultText = "";
-            this.txtPassword2.DuiBackgroundRender.BorderColor = Color.FromArgb(35, 37, 42);
-            this.txtPassword2.DuiBackgroundRender.Radial = 10;
-            this.txtPassword2.DuiBackgroundRender.RenderBorders = true;
-            this.txtPassword2.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.txtPassword2.ForeColor = Color.FromArgb(151, 176, 199);
-            this.txtPassword2.IsReadOnly = false;
-            this.txtPassword2.Location = new Point(107, 154);
-            this.txtPassword2.Name = "txtPassword2";
-            this.txtPassword2.PasswordChar = '●';
-            this.txtPassword2.RightBottom = ((Image)(resources.GetObject("txtPassword2.RightBottom")));
-            this.txtPassword2.ShowClearButton = false;
-            this.txtPassword2.Size = new Size(417, 45);
-            this.txtPassword2.TabIndex = 2;
-            this.txtPassword2.UseSystemPasswordChar = true;
-            this.txtPassword2.WaterText = "";
+            this.txbNewPwd.BackColor = Color.FromArgb(52, 52, 60);
+            this.txbNewPwd.BackgroundImageLayout = ImageLayout.Stretch;
+            this.txbNewPwd.BitmapCache = false;
+            this.txbNewPwd.DuiBackgroundRender.BorderColor = Color.FromArgb(35, 37, 42);
+            this.txbNewPwd.DuiBackgroundRender.Radial = 10;
+            this.txbNewPwd.DuiBackgroundRender.RenderBorders = true;
+            this.txbNewPwd.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.txbNewPwd.ForeColor = Color.FromArgb(151, 176, 199);
+            this.txbNewPwd.ReadOnly = false;
+            this.txbNewPwd.Location = new Point(107, 154);
+            this.txbNewPwd.Name = "txbNewPwd";
+            this.txbNewPwd.PasswordChar = '●';
+            this.txbNewPwd.RightBottom = ((Image)(resources.GetObject("txbNewPwd.RightBottom")));
+            this.txbNewPwd.Size = new Size(417, 45);
+            this.txbNewPwd.TabIndex = 2;
+            this.txbNewPwd.UseSystemPasswordChar = true;
+            this.txbNewPwd.WaterText = "";
             // 
-            // txtPassword1
+            // txbOldPwd
             // 
-            this.txtPassword1.BackColor = Color.FromArgb(52, 52, 60);
-            this.txtPassword1.BackgroundImageLayout = ImageLayout.Stretch;
-            this.txtPassword1.BitmapCache = false;
-            this.txtPassword1.DefaultText = "";
-            this.txtPassword1.DuiBackgroundRender.BorderColor = Color.FromArgb(35, 37, 42);
-            this.txtPassword1.DuiBackgroundRender.Radial = 10;
-            this.txtPassword1.DuiBackgroundRender.RenderBorders = true;
-            this.txtPassword1.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.txtPassword1.ForeColor = Color.FromArgb(151, 176, 199);
-            this.txtPassword1.IsReadOnly = false;
-            this.txtPassword1.Location = new Point(107, 57);
-            this.txtPassword1.Name = "txtPassword1";
-            this.txtPassword1.PasswordChar = '●';
-            this.txtPassword1.RightBottom = ((Image)(resources.GetObject("txtPassword1.RightBottom")));
-            this.txtPassword1.ShowClearButton = false;
-            this.txtPassword1.Size = new Size(417, 45);
-            this.txtPassword1.TabIndex = 1;
-            this.txtPassword1.UseSystemPasswordChar = true;
-            this.txtPassword1.WaterText = "";
+            this.txbOldPwd.BackColor = Color.FromArgb(52, 52, 60);
+            this.txbOldPwd.BackgroundImageLayout = ImageLayout.Stretch;
+            this.txbOldPwd.BitmapCache = false;
+            this.txbOldPwd.DuiBackgroundRender.BorderColor = Color.FromArgb(35, 37, 42);
+            this.txbOldPwd.DuiBackgroundRender.Radial = 10;
+            this.txbOldPwd.DuiBackgroundRender.RenderBorders = true;
+            this.txbOldPwd.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.txbOldPwd.ForeColor = Color.FromArgb(151, 176, 199);
+            this.txbOldPwd.ReadOnly = false;
+            this.txbOldPwd.Location = new Point(107, 57);
+            this.txbOldPwd.Name = "txbOldPwd";
+            this.txbOldPwd.PasswordChar = '●';
+            this.txbOldPwd.RightBottom = ((Image)(resources.GetObject("txbOldPwd.RightBottom")));
+            this.txbOldPwd.Size = new Size(417, 45);
+            this.txbOldPwd.TabIndex = 1;
+            this.txbOldPwd.UseSystemPasswordChar = true;
+            this.txbOldPwd.WaterText = "";
             // 
-            // lblPassword1
+            // dsLblOldPwd
             // 
-            this.lblPassword1.Font = new Font("", 17F, FontStyle.Bold, GraphicsUnit.Pixel);
-            this.lblPassword1.ForeColor = Color.FromArgb(118, 131, 144);
-            this.lblPassword1.Location = new Point(107, 24);
-            this.lblPassword1.Name = "lblPassword1";
-            this.lblPassword1.Size = new Size(59, 25);
-            this.lblPassword1.TabIndex = 0;
-            this.lblPassword1.Text = "";
-            this.lblPassword1.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.dsLblOldPwd.Font = new Font("", 17F, FontStyle.Bold, GraphicsUnit.Pixel);
+            this.dsLblOldPwd.ForeColor = Color.FromArgb(118, 131, 144);
+            this.dsLblOldPwd.Location = new Point(107, 24);
+            this.dsLblOldPwd.Name = "dsLblOldPwd";
+            this.dsLblOldPwd.Size = new Size(59, 25);
+            this.dsLblOldPwd.TabIndex = 0;
+            this.dsLblOldPwd.Text = "";
+            this.dsLblOldPwd.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblPassword2
+            // dsLblNewPwd
             // 
-            this.lblPassword2.Font = new Font("", 17F, FontStyle.Bold, GraphicsUnit.Pixel);
-            this.lblPassword2.ForeColor = Color.FromArgb(118, 131, 144);
-            this.lblPassword2.Location = new Point(107, 121);
-            this.lblPassword2.Name = "lblPassword2";
-            this.lblPassword2.Size = new Size(59, 25);
-            this.lblPassword2.TabIndex = 0;
-            this.lblPassword2.Text = "";
-            this.lblPassword2.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.dsLblNewPwd.Font = new Font("", 17F, FontStyle.Bold, GraphicsUnit.Pixel);
+            this.dsLblNewPwd.ForeColor = Color.FromArgb(118, 131, 144);
+            this.dsLblNewPwd.Location = new Point(107, 121);
+            this.dsLblNewPwd.Name = "dsLblNewPwd";
+            this.dsLblNewPwd.Size = new Size(59, 25);
+            this.dsLblNewPwd.TabIndex = 0;
+            this.dsLblNewPwd.Text = "";
+            this.dsLblNewPwd.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblPassword3
+            // dsLblAgainPwd
             // 
-            this.lblPassword3.Font = new Font("", 17F, FontStyle.Bold, GraphicsUnit.Pixel);
-            this.lblPassword3.ForeColor = Color.FromArgb(118, 131, 144);
-            this.lblPassword3.Location = new Point(107, 218);
-            this.lblPassword3.Name = "lblPassword3";
-            this.lblPassword3.Size = new Size(94, 25);
-            this.lblPassword3.TabIndex = 0;
-            this.lblPassword3.Text = "";
-            this.lblPassword3.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.dsLblAgainPwd.Font = new Font("", 17F, FontStyle.Bold, GraphicsUnit.Pixel);
+            this.dsLblAgainPwd.ForeColor = Color.FromArgb(118, 131, 144);
+            this.dsLblAgainPwd.Location = new Point(107, 218);
+            this.dsLblAgainPwd.Name = "dsLblAgainPwd";
+            this.dsLblAgainPwd.Size = new Size(94, 25);
+            this.dsLblAgainPwd.TabIndex = 0;
+            this.dsLblAgainPwd.Text = "";
+            this.dsLblAgainPwd.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
             // btnPasswordSubmit
             // 
@@ -509,7 +505,7 @@ namespace SelnoVio.Base.Forms
             this.btnPasswordSubmit.TextAlign = ContentAlignment.MiddleCenter;
             this.btnPasswordSubmit.TextPadding = 0;
             this.btnPasswordSubmit.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.btnPasswordSubmit.Click += new EventHandler(this.btnPasswordSubmit_Click);
+            this.btnPasswordSubmit.Click += new EventHandler(this.BtnSavePassword_Click);
             // 
             // btnPasswordCancel
             // 
@@ -534,65 +530,65 @@ namespace SelnoVio.Base.Forms
             this.btnPasswordCancel.TextAlign = ContentAlignment.MiddleCenter;
             this.btnPasswordCancel.TextPadding = 0;
             this.btnPasswordCancel.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.btnPasswordCancel.Click += new EventHandler(this.btnCancel_Click);
+            this.btnPasswordCancel.Click += new EventHandler(this.btnClose_Click);
             // 
-            // tabBar
+            // dsTabBar1
             // 
-            this.tabBar.BackColor = Color.FromArgb(37, 40, 46);
-            this.tabBar.Dock = DockStyle.Left;
-            this.tabBar.EnableAnimation = true;
-            this.tabBar.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.tabBar.Items.AddRange(new DuiBaseControl[] {
-            this.tabItemInfo,
-            this.tabItemPassword});
-            this.tabBar.Location = new Point(1, 64);
-            this.tabBar.Margin = new Padding(0);
-            this.tabBar.Name = "tabBar";
-            this.tabBar.Orientation = Orientation.Vertical;
-            this.tabBar.Size = new Size(152, 586);
-            this.tabBar.TabControl = this.tabControl;
-            this.tabBar.TabIndex = 0;
-            this.tabBar.TabControlSelectedIndexChanged += new EventHandler<DSkinTabBarEventArgs>(this.tabBar_TabControlSelectedIndexChanged);
+            this.dsTabBar1.BackColor = Color.FromArgb(37, 40, 46);
+            this.dsTabBar1.Dock = DockStyle.Left;
+            this.dsTabBar1.EnableAnimation = true;
+            this.dsTabBar1.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.dsTabBar1.Items.AddRange(new DuiBaseControl[] {
+            this.tbItemBasic,
+            this.tbItemSafe});
+            this.dsTabBar1.Location = new Point(1, 64);
+            this.dsTabBar1.Margin = new Padding(0);
+            this.dsTabBar1.Name = "dsTabBar1";
+            this.dsTabBar1.Orientation = Orientation.Vertical;
+            this.dsTabBar1.Size = new Size(152, 586);
+            this.dsTabBar1.TabControl = this.dsTabBarControl;
+            this.dsTabBar1.TabIndex = 0;
+            this.dsTabBar1.TabControlSelectedIndexChanged += new EventHandler<DSkinTabBarEventArgs>(this.TabBar_ItemClick);
             // 
-            // tabItemInfo
+            // tbItemBasic
             // 
-            this.tabItemInfo.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.tabItemInfo.ForeColor = Color.FromArgb(200, 200, 200);
-            this.tabItemInfo.HoverBackColor = Color.FromArgb(46, 49, 55);
-            this.tabItemInfo.ImageAlign = ContentAlignment.MiddleLeft;
-            this.tabItemInfo.ImageOffset = new Point(10, 1);
-            this.tabItemInfo.Location = new Point(0, 0);
-            this.tabItemInfo.Name = "tabItemInfo";
-            this.tabItemInfo.NormalBackColor = Color.FromArgb(31, 33, 38);
-            this.tabItemInfo.Radius = 0;
-            this.tabItemInfo.Selected = false;
-            this.tabItemInfo.Size = new Size(154, 50);
-            this.tabItemInfo.TabPage = this.pageInfo;
-            this.tabItemInfo.Text = "";
-            this.tabItemInfo.TextAlign = ContentAlignment.MiddleCenter;
-            this.tabItemInfo.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.tbItemBasic.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.tbItemBasic.ForeColor = Color.FromArgb(200, 200, 200);
+            this.tbItemBasic.HoverBackColor = Color.FromArgb(46, 49, 55);
+            this.tbItemBasic.ImageAlign = ContentAlignment.MiddleLeft;
+            this.tbItemBasic.ImageOffset = new Point(10, 1);
+            this.tbItemBasic.Location = new Point(0, 0);
+            this.tbItemBasic.Name = "tbItemBasic";
+            this.tbItemBasic.NormalBackColor = Color.FromArgb(31, 33, 38);
+            this.tbItemBasic.Radius = 0;
+            this.tbItemBasic.Selected = false;
+            this.tbItemBasic.Size = new Size(154, 50);
+            this.tbItemBasic.TabPage = this.tbPageBasic;
+            this.tbItemBasic.Text = "";
+            this.tbItemBasic.TextAlign = ContentAlignment.MiddleCenter;
+            this.tbItemBasic.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // tabItemPassword
+            // tbItemSafe
             // 
-            this.tabItemPassword.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.tabItemPassword.ForeColor = Color.FromArgb(200, 200, 200);
-            this.tabItemPassword.HoverBackColor = Color.FromArgb(46, 49, 55);
-            this.tabItemPassword.Location = new Point(0, 50);
-            this.tabItemPassword.Name = "tabItemPassword";
-            this.tabItemPassword.NormalBackColor = Color.FromArgb(31, 33, 38);
-            this.tabItemPassword.Radius = 0;
-            this.tabItemPassword.Selected = false;
-            this.tabItemPassword.Size = new Size(154, 50);
-            this.tabItemPassword.TabPage = this.pagePassword;
-            this.tabItemPassword.Text = "";
-            this.tabItemPassword.TextAlign = ContentAlignment.MiddleCenter;
-            this.tabItemPassword.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.tbItemSafe.Font = new Font("", 17F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.tbItemSafe.ForeColor = Color.FromArgb(200, 200, 200);
+            this.tbItemSafe.HoverBackColor = Color.FromArgb(46, 49, 55);
+            this.tbItemSafe.Location = new Point(0, 50);
+            this.tbItemSafe.Name = "tbItemSafe";
+            this.tbItemSafe.NormalBackColor = Color.FromArgb(31, 33, 38);
+            this.tbItemSafe.Radius = 0;
+            this.tbItemSafe.Selected = false;
+            this.tbItemSafe.Size = new Size(154, 50);
+            this.tbItemSafe.TabPage = this.tbPageSafe;
+            this.tbItemSafe.Text = "";
+            this.tbItemSafe.TextAlign = ContentAlignment.MiddleCenter;
+            this.tbItemSafe.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
             // FrmUserBoard
             // 
             this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.FromArgb(31, 33, 38);
-            this.CancelButton = this.btnInfoCancel;
+            this.CancelButton = this.btnPasswordCancel;
             this.CanResize = false;
             this.CaptionBackColors = new Color[] { Color.FromArgb(46, 49, 55) };
             this.CaptionCenter = true;
@@ -607,8 +603,8 @@ namespace SelnoVio.Base.Forms
             this.CloseBox.PressBackColor = Color.FromArgb(151, 69, 55);
             this.CloseBox.Size = new Size(32, 32);
             this.CloseBox.ToolTip = "";
-            this.Controls.Add(this.tabControl);
-            this.Controls.Add(this.tabBar);
+            this.Controls.Add(this.dsTabBarControl);
+            this.Controls.Add(this.dsTabBar1);
             this.DoubleClickMaximized = false;
             this.DragChangeBackImage = false;
             this.DrawIcon = false;
@@ -633,60 +629,31 @@ namespace SelnoVio.Base.Forms
             this.MinBox.ToolTip = "";
             this.MinimizeBox = false;
             this.Name = "FrmUserBoard";
-            this.RestoreBox.BackColor = Color.Transparent;
-            this.RestoreBox.HoverBackColor = Color.FromArgb(255, 92, 56);
-            this.RestoreBox.ForeColor = Color.FromArgb(173, 175, 178);
-            this.RestoreBox.BorderColor = Color.Transparent;
-            this.RestoreBox.PressBackColor = Color.FromArgb(151, 69, 55);
-            this.RestoreBox.Size = new Size(32, 32);
-            this.RestoreBox.ToolTip = "";
-            this.ShadowMargin = new Padding(-3, 0, 0, -3);
+            this.NormalBox.BackColor = Color.Transparent;
+            this.NormalBox.HoverBackColor = Color.FromArgb(255, 92, 56);
+            this.NormalBox.ForeColor = Color.FromArgb(173, 175, 178);
+            this.NormalBox.BorderColor = Color.Transparent;
+            this.NormalBox.PressBackColor = Color.FromArgb(151, 69, 55);
+            this.NormalBox.Size = new Size(32, 32);
+            this.NormalBox.ToolTip = "";
             this.ShadowWidth = 10;
-            this.SysButtonSpacing = 15;
+            this.SystemButtonsGap = 15;
             this.Text = "";
             this.Load += new EventHandler(this.FrmUserBoard_Load);
-            this.tabControl.ResumeLayout(false);
-            this.pageInfo.ResumeLayout(false);
-            this.panelInfo.ResumeLayout(false);
-            this.panelInfo.PerformLayout();
-            this.pagePassword.ResumeLayout(false);
-            this.panelPassword.ResumeLayout(false);
-            this.panelPassword.PerformLayout();
+            this.dsTabBarControl.ResumeLayout(false);
+            this.tbPageBasic.ResumeLayout(false);
+            this.pnlUserInfo.ResumeLayout(false);
+            this.pnlUserInfo.PerformLayout();
+            this.tbPageSafe.ResumeLayout(false);
+            this.pnlChangeThePwd.ResumeLayout(false);
+            this.pnlChangeThePwd.PerformLayout();
             this.ResumeLayout(false);
         }
 
         /// <summary>
-        /// Both cancel buttons share btnCancel_Click and close with DialogResult.Cancel.
+        /// The password page's buttons; the other controls are declared in FrmUserBoard.cs.
         /// </summary>
-        private DSkinButton btnInfoCancel;
-        private DSkinTabControl tabControl;
-        private DSkinTabPage pageInfo;
-        private UCAvatarName avatarName;
-        private DSkinButton btnInfoExtra;
-        private DSkinButton btnInfoSubmit;
-        private DSkinPanel panelInfo;
-        private UCRichTextBox rtbValue5;
-        private DSkinLabel lblValue4;
-        private DSkinLabel lblValue3;
-        private DSkinLabel lblValue2;
-        private DSkinLabel lblValue1;
-        private DSkinLabel lblCaption1;
-        private DSkinLabel lblCaption2;
-        private DSkinLabel lblCaption5;
-        private DSkinLabel lblCaption3;
-        private DSkinLabel lblCaption4;
-        private DSkinTabPage pagePassword;
-        private DSkinPanel panelPassword;
-        private UCTextBox txtPassword3;
-        private UCTextBox txtPassword2;
-        private UCTextBox txtPassword1;
-        private DSkinLabel lblPassword1;
-        private DSkinLabel lblPassword2;
-        private DSkinLabel lblPassword3;
         private DSkinButton btnPasswordSubmit;
         private DSkinButton btnPasswordCancel;
-        private DSkinTabBar tabBar;
-        private DSkinTabItem tabItemInfo;
-        private DSkinTabItem tabItemPassword;
     }
 }

@@ -11,7 +11,7 @@ using SelnoVio.Common;
 using SelnoVio.Model;
 using SelnoVio.Base;
 
-using ICommon = SelnoVio.Common.Common;
+using ICommon = SelnoVio.Base.ICommon;
 
 #endregion
 
@@ -88,6 +88,20 @@ namespace SelnoVio.Base.Forms
 
         #region 获取实例
 
+        public FrmUserBoard()
+        {
+            InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// 获取该类的单例
         /// </summary>
@@ -106,6 +120,105 @@ namespace SelnoVio.Base.Forms
         #endregion
 
         #region 窗口响应事件
+
+        private void FrmUserBoard_Load(object sender, EventArgs e)
+        {
+            QPageReload();
+            QLocTxbStyle(false);
+        }
+
+        /// <summary>
+        /// 显示当前用户的资料: name, account, phone, mail, sign and avatar
+        /// </summary>
+        private void QPageReload()
+        {
+            UserModel thisUser = ICommon.g_userBLL.GetUserInfo(UserInfo.UserName);
+            uCAvatarName1.AvatarText = lblNickName.Text = thisUser.UserName;
+            uCAvatarName1.AvatarImage = UserInfo.HeadImage;
+            lblUserLoginName.Text = thisUser.Account;
+            lblUserPhone.Text = thisUser.UserPhone;
+            lblUserRemark.Text = thisUser.Email;
+            txbUserInfo.Text = thisUser.Sign;
+        }
+
+        private void TabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.AcceptButton = this.dsTabBarControl.SelectedIndex == 1 ? this.btnPasswordSubmit : null;
+        }
+
+        private void TabBar_ItemClick(object sender, DSkinTabBarEventArgs e)
+        {
+            int selectedIndex = this.dsTabBar1.SelectedIndex;
+            if (selectedIndex == 0)
+            {
+                this.SelectTabItem(this.tbItemBasic);
+            }
+            else if (selectedIndex == 1)
+            {
+                this.SelectTabItem(this.tbItemSafe);
+            }
+        }
+
+        private void SelectTabItem(DSkinTabItem tabItem)
+        {
+            foreach (DSkinTabItem dskinTabItem in this.dsTabBar1.Items)
+            {
+                dskinTabItem.TabColor = Color.FromArgb(200, 200, 200);
+                dskinTabItem.ShowBackColor = false;
+                dskinTabItem.Borders.BottomWidth = 1;
+                dskinTabItem.Borders.BottomColor = Color.Transparent;
+            }
+            tabItem.TabColor = Color.FromArgb(24, 161, 251);
+            tabItem.ShowBackColor = true;
+            tabItem.Borders.BottomWidth = 3;
+            tabItem.Borders.BottomColor = Color.FromArgb(24, 161, 251);
+        }
+
+        /// <summary>
+        /// 修改密码: the old password must match the stored one, hashed as FrmLogin hashes it
+        /// </summary>
+        private void BtnSavePassword_Click(object sender, EventArgs e)
+        {
+            string oldPassword = this.txbOldPwd.Text.Trim();
+            string newPassword = this.txbNewPwd.Text.Trim();
+            string confirmPassword = this.txbRePwd.Text.Trim();
+            string userName = UserInfo.UserName;
+            UserModel userModel = ICommon.g_userBLL.GetUserInfo(userName);
+            if (string.IsNullOrEmpty(oldPassword))
+            {
+                UCMessageTip.ShowInfo(this, "原密码不能为空", 1000, false);
+                this.txbOldPwd.Focus();
+                return;
+            }
+            if (userModel.Password != Md5Ex.Md5Encrypt(oldPassword))
+            {
+                UCMessageTip.ShowWarning(this, "原密码填写错误", 1000, false);
+                this.txbOldPwd.Focus();
+                return;
+            }
+            if (string.IsNullOrEmpty(newPassword))
+            {
+                UCMessageTip.ShowInfo(this, "新密码不能为空", 1000, false);
+                this.txbNewPwd.Focus();
+                return;
+            }
+            if (newPassword != confirmPassword)
+            {
+                UCMessageTip.ShowWarning(this, "确认密码不匹配", 1000, false);
+                this.txbRePwd.Focus();
+                return;
+            }
+            userModel.Password = Md5Ex.Md5Encrypt(confirmPassword);
+            int result = ICommon.g_userBLL.UpdateUserPassword(userModel);
+            if (result <= 0)
+            {
+                UCMessageTip.ShowError(this, string.Format("超出复杂性要求（要求：{0}）", result), 1000, false);
+                LogHelper.WriteLog(string.Format("超出复杂性要求（要求：{0}）", result));
+                return;
+            }
+            UCMessageTip.ShowOK(this, "密码修改成功", 1000, false);
+            FrmLogin.ClearTextBoxes(this.pnlChangeThePwd);
+        }
 
         /// <summary>
         /// 关闭窗口响应事件
@@ -132,17 +245,17 @@ namespace SelnoVio.Base.Forms
 
             // The portrait is copied into a new Bitmap before saving; both images are disposed
             // once the file is written.
-            using (Image theImg = ICommon.Portrait(theImgPath, 100))
+            using (Image theImg = ImageEx.CutSquareImage(theImgPath, 100))
             {
                 using (Bitmap theBmp = new Bitmap(theImg))
                 {
-                    theBmp.Save(ICommon.PortraitPath ?? "");
+                    theBmp.Save(Config.UserAvatarImg ?? "");
                 }
             }
 
             // The avatar is read back only after the file has been saved, so it shows the new
             // picture.
-            uCAvatarName1.Image = ICommon.UserPortrait;
+            uCAvatarName1.AvatarImage = UserInfo.HeadImage;
             ReloadUserInfo();
         }
 
@@ -174,19 +287,20 @@ namespace SelnoVio.Base.Forms
             QLocEndEdit();
 
             UserModel myProfile = new UserModel();
-            myProfile.NickName = lblNickName.Text.Trim();
+            // The nickname is the user's name; the account finds the row to update.
+            myProfile.UserName = lblNickName.Text.Trim();
             // The password is taken from the stored record so the update keeps it unchanged.
-            myProfile.UserPassword = ICommon.g_userBLL.Query(ICommon.LoginName).UserPassword;
-            // Convert.ToInt32 throws if the label text is not a whole number.
-            myProfile.UserSex = Convert.ToInt32(lblUserSex.Text.Trim());
-            myProfile.UserName = lblUserName.Text.Trim();
-            myProfile.UserLoginName = lblUserLoginName.Text.Trim();
-            myProfile.UserInfo = txbUserInfo.Text.Trim();
-            myProfile.UserEnable = SelnoVio.Common.User.Enable;
+            myProfile.Password = ICommon.g_userBLL.GetUserInfo(UserInfo.UserName).Password;
+            // The payer entry of the user is renamed from the stored name.
+            myProfile.OldUserName = ICommon.g_userBLL.GetUserInfo(UserInfo.UserName).UserName;
+            myProfile.Account = lblUserLoginName.Text.Trim();
+            myProfile.Email = lblUserRemark.Text.Trim();
+            myProfile.Sign = txbUserInfo.Text.Trim();
+            myProfile.UserStat = SelnoVio.Common.User.Enable;
 
             // Edit mode has already ended here, so on failure the labels still show the entered
             // values.
-            if (!ICommon.g_userBLL.Update(myProfile))
+            if (!ICommon.g_userBLL.UpdateUserInfo(myProfile))
             {
                 UCMessageTip.ShowError(this, "更新个人资料失败", 1000, false);
                 return;
@@ -223,12 +337,12 @@ namespace SelnoVio.Base.Forms
             // previous pair.
             txbNickName = new UCTextBox();
             txbNickName.Size = new Size(txbUserInfo.Width, 44);
-            txbNickName.InputText = 20;
-            txbNickName.WaterMark = "someone@mail.example请输入你心爱的";
+            txbNickName.MaxLength = 20;
+            txbNickName.WaterText = "someone@mail.example请输入你心爱的";
             txbLoginName = new UCTextBox();
             txbLoginName.Size = new Size(txbUserInfo.Width, 44);
-            txbLoginName.InputText = 50;
-            txbLoginName.WaterMark = "最大为50位";
+            txbLoginName.MaxLength = 50;
+            txbLoginName.WaterText = "最大为50位";
 
             pnlUserInfo.Controls.Add(txbNickName);
             pnlUserInfo.Controls.Add(txbLoginName);
@@ -236,13 +350,13 @@ namespace SelnoVio.Base.Forms
             txbNickName.Text = lblNickName.Text;
             txbLoginName.Text = lblUserLoginName.Text;
 
-            string theLoginName = ICommon.LoginName;
+            string theLoginName = UserInfo.UserName;
             // The self-description is reloaded from the stored record rather than from what is
             // currently shown.
-            UserModel thisUser = ICommon.g_userBLL.Query(theLoginName);
+            UserModel thisUser = ICommon.g_userBLL.GetUserInfo(theLoginName);
 
             QLocTxbStyle(true);
-            txbUserInfo.Text = thisUser.UserInfo;
+            txbUserInfo.Text = thisUser.Sign;
 
             //设置文本框的位置
             txbNickName.Location = new Point(lblNickName.Location.X, lblNickName.Location.Y - 12);
@@ -264,7 +378,7 @@ namespace SelnoVio.Base.Forms
         private void QLocEndEdit()
         {
             // The text box values must be copied before the boxes are disposed below.
-            uCAvatarName1.NickName = txbNickName.Text;
+            uCAvatarName1.AvatarText = txbNickName.Text;
             lblNickName.Text = txbNickName.Text;
             lblUserLoginName.Text = txbLoginName.Text;
 
@@ -294,25 +408,25 @@ namespace SelnoVio.Base.Forms
             {
                 txbUserInfo.BorderColor = Color.FromArgb(55, 62, 71);
                 txbUserInfo.BackColor = Color.FromArgb(37, 40, 46);
-                txbUserInfo.FocusBorderColor = Color.White;
+                txbUserInfo.FocusedBorderColor = Color.White;
                 txbUserInfo.HoverBorderColor = Color.FromArgb(79, 146, 230);
-                txbUserInfo.NormalBorderColor = Color.FromArgb(55, 62, 71);
+                txbUserInfo.LeaveBorderColor = Color.FromArgb(55, 62, 71);
                 // In edit mode the box sits 5 pixels right and 5 down from its view position, at
                 // (100, 214) instead of (95, 209).
                 txbUserInfo.Location = new Point(100, 214);
                 txbUserInfo.ForeColor = Color.FromArgb(69, 78, 91);
-                txbUserInfo.IsReadOnly = false;
+                txbUserInfo.ReadOnly = false;
             }
             else
             {
                 txbUserInfo.BorderColor = Color.Transparent;
                 txbUserInfo.BackColor = pnlUserInfo.BackColor;
-                txbUserInfo.FocusBorderColor = Color.Transparent;
+                txbUserInfo.FocusedBorderColor = Color.Transparent;
                 txbUserInfo.HoverBorderColor = Color.Transparent;
-                txbUserInfo.NormalBorderColor = Color.Transparent;
+                txbUserInfo.LeaveBorderColor = Color.Transparent;
                 txbUserInfo.Location = new Point(95, 209);
                 txbUserInfo.ForeColor = Color.FromArgb(151, 176, 199);
-                txbUserInfo.IsReadOnly = true;
+                txbUserInfo.ReadOnly = true;
             }
         }
 
