@@ -22,6 +22,9 @@ namespace SelnoVio.Tests
     {
         private readonly RoleBLL roles = new RoleBLL();
 
+        /// <summary>The roles a test made, deleted after it (the first run's test counts roles).</summary>
+        private readonly List<string> madeRoles = new List<string>();
+
         public UserRoleTests()
         {
             TestDatabase.Ready();
@@ -31,6 +34,7 @@ namespace SelnoVio.Tests
         public void Dispose()
         {
             Ui.CloseAll();
+            madeRoles.ForEach(name => roles.DeleteRoleInfo(roles.GetRoleId(name), name));
         }
 
         private static string NewName(string prefix)
@@ -38,10 +42,11 @@ namespace SelnoVio.Tests
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
         }
 
-        private string NewRole(int roleStat = 1)
+        private string NewRole()
         {
             string name = NewName("r");
-            Assert.True(roles.InsertRoleInfo(new RoleModel { RoleName = name, RoleDesc = "说明", AddTime = "2026-01-01 00:00:00", RoleStat = roleStat }));
+            Assert.True(roles.InsertRoleInfo(new RoleModel { RoleName = name, RoleDesc = "说明", AddTime = "2026-01-01 00:00:00", RoleStat = Role.Enable }));
+            madeRoles.Add(name);
             return name;
         }
 
