@@ -44,6 +44,15 @@ namespace SelnoVio.Base.Forms
         public event ICommon.ActionEventHandler RefreshRoleInfo;
 
         /// <summary>
+        /// roleModel names the role to edit; null adds a role.
+        /// </summary>
+        public FrmEditRoleInfo(RoleModel roleModel)
+        {
+            this.InitializeComponent();
+            this.p_roleModel = roleModel;
+        }
+
+        /// <summary>
         /// 按编号取得界面文本。
         /// </summary>
         private static string GetString(int id)
@@ -102,12 +111,12 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
-            // If the caption matches neither mode's text, OK does nothing.
-            if (this.Text == GetString(11862))
+            // The caller hands in no role to add one, and the role to edit otherwise.
+            if (this.p_roleModel == null)
             {
                 this.AddRoleInfo();
             }
-            else if (this.Text == GetString(11766))
+            else
             {
                 this.UpdateRoleInfo();
             }
