@@ -51,7 +51,7 @@ namespace SelnoVio.Tests
             WaitWhile(tipOpen, 10000);
         }
 
-        private static void WaitWhile(Func<bool> condition, int milliseconds)
+        public static void WaitWhile(Func<bool> condition, int milliseconds)
         {
             var waited = System.Diagnostics.Stopwatch.StartNew();
             while (condition() && waited.ElapsedMilliseconds < milliseconds)
@@ -68,6 +68,30 @@ namespace SelnoVio.Tests
             {
                 form.Dispose();
             }
+        }
+
+        /// <summary>
+        /// Answers the next modal box as a user would: a message box with the button of the given
+        /// result, a save dialog by typing the given file name and saving.
+        /// </summary>
+        public static void Answer(DialogResult result, string fileName = null)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !f.InvokeRequired && f.Modal);
+                if (box == null)
+                {
+                    return;
+                }
+                timer.Dispose();
+                if (fileName != null)
+                {
+                    box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                }
+                box.Controls.OfType<Button>().First(b => b.Text == (fileName != null ? "Save" : result.ToString())).PerformClick();
+            };
+            timer.Start();
         }
 
         public static void Click(Control control)

@@ -51,6 +51,11 @@ namespace SelnoVio.Base.Forms
 
         public static event Action SkinColorChanged;
 
+        public FrmSkin()
+        {
+            InitializeComponent();
+        }
+
         private void FrmSkin_Load(object sender, EventArgs e)
         {
             SetTheme();

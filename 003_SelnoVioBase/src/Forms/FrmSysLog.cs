@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Text;
+using System.Linq;
 using System.Windows.Forms;
 using DSkin.Controls;
 using DSkin.Forms;
@@ -53,6 +54,11 @@ namespace SelnoVio.Base.Forms
 			return m_Instance;
 		}
 
+		public FrmSysLog()
+		{
+			InitializeComponent();
+		}
+
 		private void FrmSysLog_Load(object sender, EventArgs e)
 		{
 			SelnoVio.Model.SysLogModel args = new SelnoVio.Model.SysLogModel
@@ -89,11 +95,12 @@ namespace SelnoVio.Base.Forms
 			}
 			// The file name comes from the picker's date, e.g. 2021-04-01 gives 系统日志_20210401.
 			string fileName = string.Format("系统日志_{0:yyyyMMdd}", dtiLoginTime.DateTime);
-			DataTable table = grdLogInfo.DataSource as DataTable;
+			// The grid's fields in the grid's order, so the header names below fit them.
+			DataTable table = (grdLogInfo.DataSource as DataTable).DefaultView.ToTable(false, grdLogInfo.Columns.Select(c => c.DataPropertyName).ToArray());
 			for (int i = 0; i < grdLogInfo.Columns.Count; i++)
 			{
 				// Renames the table's columns to the grid's header names so the CSV header shows
-				// them. Assumes the grid and table columns are in the same order.
+				// them.
 				table.Columns[i].ColumnName = grdLogInfo.Columns[i].Name;
 			}
 			if (CSVHelper.CSVWrite(fileName, table, ""))
@@ -307,22 +314,22 @@ namespace SelnoVio.Base.Forms
 			grdLogInfo.Borders.RightColor = Color.FromArgb(42, 46, 58);
 			grdLogInfo.Borders.TopColor = Color.FromArgb(42, 46, 58);
 			grdLogInfo.ColumnHeight = 32;
-			dSkinColumn.DataPropertyName = "UserAcc";
+			dSkinColumn.DataPropertyName = "USER_ACCOUNT";
 			dSkinColumn.DockStyle = DockStyle.Left;
 			dSkinColumn.Name = "用户账号";
 			dSkinColumn.Visble = true;
 			dSkinColumn.Width = 215;
-			dSkinColumn2.DataPropertyName = "LoginTime";
+			dSkinColumn2.DataPropertyName = "LOGIN_DATE";
 			dSkinColumn2.DockStyle = DockStyle.Left;
 			dSkinColumn2.Name = "登录时间";
 			dSkinColumn2.Visble = true;
 			dSkinColumn2.Width = 226;
-			dSkinColumn3.DataPropertyName = "LogType";
+			dSkinColumn3.DataPropertyName = "LOGIN_STAT";
 			dSkinColumn3.DockStyle = DockStyle.Left;
 			dSkinColumn3.Name = "日志类型";
 			dSkinColumn3.Visble = true;
 			dSkinColumn3.Width = 290;
-			dSkinColumn4.DataPropertyName = "LogContent";
+			dSkinColumn4.DataPropertyName = "OS_VERSION";
 			dSkinColumn4.DockStyle = DockStyle.Left;
 			dSkinColumn4.Name = "日志内容";
 			dSkinColumn4.Visble = true;
