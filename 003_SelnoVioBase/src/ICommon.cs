@@ -45,6 +45,35 @@ namespace SelnoVio.Base
         public static string ThemeConfig { get; set; }
 
         /// <summary>
+        /// 程序配置
+        /// </summary>
+        public static AppConfig g_config
+        {
+            get { return AppConfig.Current; }
+        }
+
+        /// <summary>
+        /// 云备份是否可用: a WebDAV account and password are saved
+        /// </summary>
+        public static bool IsWebDAVEnabled()
+        {
+            return !g_config.UserName.IsEmpty() && !g_config.PassWord.IsEmpty();
+        }
+
+        /// <summary>
+        /// 显示处理中: the loading overlay covers the window while the action runs
+        /// </summary>
+        public static void ShowProcessing(Form owner, Action action)
+        {
+            using (FrmLoading loading = new FrmLoading(null))
+            {
+                loading.Show(owner);
+                loading.Refresh();
+                action();
+            }
+        }
+
+        /// <summary>
         /// 更新程序是否在程序目录下
         /// </summary>
         public static bool IsUpdateAppExists()
@@ -587,8 +616,9 @@ namespace SelnoVio.Base
             if (fs.Length > maxBakCount)
             {
                 // Rows are removed from the end so the lower indices stay valid. The table keeps
-                // rows 0 to maxBakCount-1 of the sorted order. For example, with 7 rows and a
-                // maximum of 5, rows 6 and 5 are deleted, both from the table and from disk.
+                // rows 0 to maxBakCount-1 of the sorted order, the newest. For example, with 7 rows
+                // and a maximum of 5, rows 6 and 5 (the two oldest) are deleted, both from the
+                // table and from disk.
                 for (int i = dt.Rows.Count - 1; i > maxBakCount - 1; i--)
                 {
                     string DelFileFullPath = string.Format("{0}{1}", DestFullPath, dt.Rows[i]["备份文件名"]);
@@ -626,12 +656,12 @@ namespace SelnoVio.Base
 
                 //文件长度
                 newRow1["文件长度"] = Math.Ceiling(m.Length / 1024.0) + "";
-                newRow1["最后修改时间"] = DateTimeEx.ToLongDateTimeString2(m.CreationTime);
+                newRow1["最后修改时间"] = DateTimeEx.ToLongDateTimeString4(m.CreationTime);
                 dt.Rows.Add(newRow1);
             }
 
-            //按最后修改时间排序
-            dt.DefaultView.Sort = "最后修改时间 ASC";
+            //按最后修改时间排序, newest first, so that the pruning in BackupFile removes the oldest
+            dt.DefaultView.Sort = "最后修改时间 DESC";
             return dt.DefaultView.ToTable();
         }
         #endregion

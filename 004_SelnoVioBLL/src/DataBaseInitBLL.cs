@@ -68,6 +68,14 @@ namespace SelnoVio.BLL
         }
 
         /// <summary>
+        /// 关闭数据库: releases the pooled connections before the file is copied or replaced
+        /// </summary>
+        public void CloseDataBase()
+        {
+            _dataBaseInitDAL.CloseDataBase();
+        }
+
+        /// <summary>
         /// db 瘦身
         /// </summary>
         public void VacuumSQLite()

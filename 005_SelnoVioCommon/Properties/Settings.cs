@@ -206,6 +206,14 @@ namespace SelnoVio.Common.Properties
         }
 
         [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string WebDAVFolder
+        {
+            get { return (string)this["WebDAVFolder"]; }
+            set { this["WebDAVFolder"] = value; }
+        }
+
+        [UserScopedSetting]
         [DefaultSettingValue("False")]
         public bool AutoCloudBackup
         {

@@ -19,23 +19,51 @@ namespace SelnoVio.Common
             this.webDAVModel = webDAVModel;
         }
 
+        /// <summary>
+        /// 测试连接: the server answers for the folder with these credentials
+        /// </summary>
+        public bool CheckConnection()
+        {
+            try
+            {
+                var request = (HttpWebRequest)WebRequest.Create(webDAVModel.ServerUrl);
+                request.Credentials = new NetworkCredential(webDAVModel.ServerAcc, webDAVModel.AppPasswd);
+                request.Method = "PROPFIND";
+                request.Headers["Depth"] = "0";
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                {
+                    return (int)response.StatusCode == 207;
+                }
+            }
+            catch (WebException ex)
+            {
+                LogHelper.WriteLog(ex.Message, ex);
+                return false;
+            }
+        }
+
         public bool MkdirInCloud()
         {
             bool result = false;
+            // A server makes no missing parent folder, so each level of ServerPath is made in turn:
+            // "GameData/" first, then "GameData/Save/".
+            string url = webDAVModel.ServerUrl;
+            foreach (string folder in webDAVModel.ServerPath.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+            url += folder + "/";
+            result = false;
             try
             {
                 
                 // This sets TLS 1.2 for the whole process, not only for this request.
                 ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(webDAVModel.UrlWithPath);
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 
                 request.Credentials = new NetworkCredential(webDAVModel.ServerAcc, webDAVModel.AppPasswd);
 
                 request.Method = "MKCOL";
 
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                // Only 201 counts as success, so any other status the server gives for a folder
-                // that already exists makes this return false.
                 if (response.StatusCode == HttpStatusCode.Created)
                 {
                     result = true;
@@ -46,7 +74,10 @@ namespace SelnoVio.Common
             }
             catch (WebException ex)
             {
+                // 405 is the answer for a folder that already exists.
+                result = (ex.Response as HttpWebResponse)?.StatusCode == HttpStatusCode.MethodNotAllowed;
                 LogHelper.WriteLog(ex.Message, ex);
+            }
             }
 
             return result;
@@ -223,64 +254,48 @@ namespace SelnoVio.Common
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex.Message, ex);
-                //预防403问题获取到的数据为空
-                if (StringEx.IsEmpty(req.responseText))
-                {
-                    return new DataTable();
-                }
+                //预防403、401问题: a refused request lists nothing
+                return new DataTable();
             }
 
-            DataSet ds = new DataSet();
-            try
+            // One row per file of the folder (the folder itself is left out): its name, time and size.
+            XmlDocument doc = new XmlDocument { XmlResolver = null };
+            doc.LoadXml(req.responseText);
+            XmlNamespaceManager ns = new XmlNamespaceManager(doc.NameTable);
+            ns.AddNamespace("D", "DAV:");
+            using (DataTable dt1 = new DataTable())
             {
-                using (StringReader sr = new StringReader(req.responseText))
+                dt1.Columns.Add("href");
+                dt1.Columns.Add("getlastmodified");
+                dt1.Columns.Add("getcontentlength");
+                foreach (XmlNode response in doc.SelectNodes("//D:response[not(.//D:collection)]", ns))
                 {
-                    using (XmlReader reader = new XmlTextReader(sr) { XmlResolver = null })
+                    string href = Uri.UnescapeDataString(response.SelectSingleNode("D:href", ns).InnerText);
+                    dt1.Rows.Add(href.Substring(href.LastIndexOf('/') + 1),
+                        response.SelectSingleNode(".//D:getlastmodified", ns)?.InnerText,
+                        response.SelectSingleNode(".//D:getcontentlength", ns)?.InnerText);
+                }
+                if (dt1.Rows.Count > 0)
+                {
+                    // This count is written back to the model and is what
+                    // CheckMaxBackupCount compares against MaxCount.
+                    webDAVModel.MaxBackupCount = dt1.Compute("Count(href)", "").ToInt32();
+                    for (int i = 0; i < dt1.Rows.Count; i++)
                     {
-                        ds.ReadXml(reader);
-                        using (DataTable dt = ds.Tables["propstat"])
-                        {
-                            // A single propstat row whose responsedescription converts to 0 gives
-                            // an empty table with the same columns.
-                            if (dt.Rows.Count == 1 && dt.Rows[0]["responsedescription"].ToInt32() == 0)
-                            {
-                                return dt.Clone();
-                            }
-
-                            // The filter on status keeps only some of the propstat rows; entries
-                            // that fail it are neither counted nor listed.
-                            using (DataTable dt1 = dt.Select("status<2").CopyToDataTable())
-                            {
-                                if (dt1.Rows.Count > 0)
-                                {
-                                    // This count is written back to the model and is what
-                                    // CheckMaxBackupCount compares against MaxCount.
-                                    webDAVModel.MaxBackupCount = dt1.Compute("Count(href)", "").ToInt32();
-                                    for (int i = 0; i < dt1.Rows.Count; i++)
-                                    {
-                                        string lastModified = dt1.Rows[i]["getlastmodified"].ToString();
-                                        int fileSize = dt1.Rows[i]["getcontentlength"].ToInt32();
-                                        dt1.Rows[i]["getlastmodified"] = lastModified.ToLongDateTimeString4();
-                                        // The size becomes display text, e.g. 2048 bytes turns
-                                        // into "2KB", so the column can no longer be summed or
-                                        // compared as a number.
-                                        dt1.Rows[i]["getcontentlength"] = string.Format("{0}KB", fileSize / 1024d);
-                                    }
-                                }
-                                DataView dataView = dt1.DefaultView;
-                                // The sort runs on the text produced by ToLongDateTimeString4, so
-                                // newest-first order holds only if that text sorts in date order.
-                                dataView.Sort = "getlastmodified desc";
-                                return dataView.ToTable();
-                            }
-                        }
+                        string lastModified = dt1.Rows[i]["getlastmodified"].ToString();
+                        int fileSize = dt1.Rows[i]["getcontentlength"].ToInt32();
+                        dt1.Rows[i]["getlastmodified"] = lastModified.ToLongDateTimeString4();
+                        // The size becomes display text, e.g. 2048 bytes turns
+                        // into "2KB", so the column can no longer be summed or
+                        // compared as a number.
+                        dt1.Rows[i]["getcontentlength"] = string.Format("{0}KB", fileSize / 1024d);
                     }
                 }
-            }
-
-            finally
-            {
-                ds.Dispose();
+                DataView dataView = dt1.DefaultView;
+                // The sort runs on the text produced by ToLongDateTimeString4, so
+                // newest-first order holds only if that text sorts in date order.
+                dataView.Sort = "getlastmodified desc";
+                return dataView.ToTable();
             }
         }
         private void CheckMaxBackupCount()

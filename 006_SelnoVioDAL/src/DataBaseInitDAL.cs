@@ -82,6 +82,12 @@ namespace SelnoVio.DAL
             return SQLiteHelper.ExecuteTrans(trans);
         }
 
+        public void CloseDataBase()
+        {
+            // Pooled connections keep the file open; they are closed so that it can be replaced.
+            SQLiteConnection.ClearAllPools();
+        }
+
         /// <summary>
         /// 尚未初始化系统账户的用户数: users who have no account with this FLAG
         /// </summary>

@@ -16,6 +16,9 @@ namespace MSXML2
         {
             request = (HttpWebRequest)WebRequest.Create(bstrUrl);
             request.Method = bstrMethod;
+            // Each request on a fresh connection: one that the program's PUT requests left open
+            // is refused (400 Bad Request) when reused.
+            request.KeepAlive = false;
             if (bstrUser != null)
             {
                 request.Credentials = new NetworkCredential(bstrUser.ToString(), bstrPassword?.ToString());
