@@ -149,9 +149,9 @@ namespace SelnoVio.Tests
                     string old = Path.Combine(folder, "old" + i + ".db");
                     File.WriteAllText(old, "old");
                     File.SetCreationTime(old, DateTime.Now.AddDays(-i));
+                    // Mono on Linux reads the creation time from the last write.
+                    File.SetLastWriteTime(old, DateTime.Now.AddDays(-i));
                 }
-                // Where the creation time can't be set (Linux), the next backup is a second newer.
-                System.Threading.Thread.Sleep(1100);
 
                 var kept = ICommon.BackupFile(true);
                 Assert.Equal(2, kept.Rows.Count);

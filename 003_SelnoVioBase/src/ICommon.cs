@@ -462,9 +462,9 @@ namespace SelnoVio.Base
                 //判断按键是否是 Control alt shift 之一
                 if ((e.KeyCode != Keys.None) && (e.KeyCode != Keys.ControlKey) && (e.KeyCode != Keys.Menu) && (e.KeyCode != Keys.ShiftKey))
                 {
-                    // The key name is appended directly after the modifier text, with no '+' in
-                    // between.
-                    strHotKey += e.KeyCode.ToString();
+                    // The key name follows the modifier text after a '+', as RegisterHotKey and the
+                    // default hot keys write it, e.g. "Ctrl+Alt+K".
+                    strHotKey += "+" + e.KeyCode.ToString();
                 }
             }
             return strHotKey;

@@ -135,6 +135,46 @@ namespace SelnoVio.Common.Properties
 
         [UserScopedSetting]
         [DefaultSettingValue("False")]
+        public bool PowerBoot
+        {
+            get { return (bool)this["PowerBoot"]; }
+            set { this["PowerBoot"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
+        public bool WindowMode
+        {
+            get { return (bool)this["WindowMode"]; }
+            set { this["WindowMode"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
+        public bool MinTaskbar
+        {
+            get { return (bool)this["MinTaskbar"]; }
+            set { this["MinTaskbar"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
+        public bool CloseQuit
+        {
+            get { return (bool)this["CloseQuit"]; }
+            set { this["CloseQuit"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
+        public bool SwitchHotkey
+        {
+            get { return (bool)this["SwitchHotkey"]; }
+            set { this["SwitchHotkey"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
         public bool MaximizeMode
         {
             get { return (bool)this["MaximizeMode"]; }

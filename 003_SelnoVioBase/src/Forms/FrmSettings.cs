@@ -619,10 +619,10 @@ namespace SelnoVio.Base.Forms
             this.tabBarSettings.Size = new Size(730, 40);
             this.tabBarSettings.TabControl = this.tabControlSettings;
             this.tabBarSettings.ItemClick += new EventHandler<DSkinTabBarEventArgs>(this.tabBarSettings_ItemClick);
-            this.tabItem1.Size = new Size(120, 40);
+            this.tabItem1.Size = new Size(140, 40);
             this.tabItem1.TabPage = this.tabPage1;
             this.tabItem1.Text = "数据备份";
-            this.tabItem2.Size = new Size(120, 40);
+            this.tabItem2.Size = new Size(140, 40);
             this.tabItem2.TabPage = this.tabPage2;
             this.tabItem2.Text = "云备份";
             // 

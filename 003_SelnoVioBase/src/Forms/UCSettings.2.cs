@@ -1,10 +1,7 @@
-using DSkin.Diagnostics;
-using SelnoVio.Base.Sidebar;
+using DSkin.Controls;
+using DSkin.DirectUI;
 using SelnoVio.BLL;
 using SelnoVio.Common;
-using SelnoVio.Model.DAO;
-using SelnoVio.Model.VO;
-using SelnoVio.StatConst;
 using SelnoVio.Base.Controls;
 using System;
 using System.ComponentModel;
@@ -18,29 +15,33 @@ namespace SelnoVio.Base.Forms
 {
     public partial class UCSettings : UserControlEx
     {
+        private static UCSettings instance;
+
+        /// <summary>
+        /// A disposed panel cannot be shown again, so a fresh one replaces it; otherwise every
+        /// caller gets the same panel and its current control state.
+        /// </summary>
+        public static UCSettings GetSingtonInstance()
+        {
+            if (instance == null || instance.IsDisposed)
+            {
+                instance = new UCSettings();
+            }
+            return instance;
+        }
+
         public UCSettings()
         {
             InitializeComponent();
             this.CNumberTxt4MaxFileCount.InnerTextBox.CaretColor = Color.Gainsboro;
             this.CNumberTxt4MaxFileCount.InnerTextBox.SelectionBackColor = Color.DodgerBlue;
             this.SwitchButtonCtrol4EnableMindBillData.Open = true;
-            if (!this.IsDisposed && this.TopLevelControl is Form)
-            {
-                ((Form)this.TopLevelControl).AcceptButton = this.btnGoBack;
-            }
             this.AutoScroll = false;
-            // The shortcut grid is bound to _shortKeys, which is disposed together with this
-            // control.
-            this.dataGridView1.DataSource = _shortKeys;
             this.SetVScrollBarAttr();
             this.Disposed += delegate (object sender, EventArgs e)
             {
-                // Saving on dispose persists changes even when the control is closed without the
-                // back or forward buttons.
+                // Saving on dispose persists changes even when the panel is closed.
                 this.SaveSettings();
-                _shortKeys.Dispose();
-                _core.DisposeEx();
-                _db.DisposeEx();
             };
         }
 
@@ -79,7 +80,7 @@ namespace SelnoVio.Base.Forms
             /* 账单备份设置 */
             settings.AutoBackupFile = this.SbmrctnbrAutoBackupBill.Checked;
             settings.BackupDirectory = this.txtBackupDirectory.Text;
-            settings.MaxFileCount = this.CNumberTxt4MaxFileCount.Value;
+            settings.MaxFileCount = (int)this.CNumberTxt4MaxFileCount.Value;
             settings.Save();
             /* 账单备份设置 */
 
@@ -107,20 +108,18 @@ namespace SelnoVio.Base.Forms
             try
             {
                 // Settings are saved before any hotkey is registered, so the typed hotkeys persist
-                // even if a registration throws. A failure skips the remaining registrations and
-                // the sidebar reload, shows a warning, and the reminder settings below are still
-                // saved.
+                // even if a registration throws. A failure skips the remaining registrations,
+                // shows a warning, and the reminder settings below are still saved.
                 settings.Save();
                 ICommon.RegisterHotKey(settings.ShowHideHotKey);
                 ICommon.RegisterHotKey(settings.LockHotKey);
                 ICommon.RegisterHotKey(settings.LogoutHotKey);
                 ICommon.RegisterHotKey(settings.CloseSidebarHotKey);
                 ICommon.RegisterHotKey(settings.OpenSidebarHotKey);
-                SidebarControl.ReloadSettings();
             }
             catch (Exception ex)
             {
-                MsgBoxHelper.Warning(ex.Message, Info.MsgBoxCaptionInfo);
+                MsgBoxHelper.MsgBoxWarning(ex.Message, "提示");
             }
             /* 快捷键设置 */
 
@@ -155,24 +154,6 @@ namespace SelnoVio.Base.Forms
             this.txtShortcut_KeyDown(sender, e);
         }
 
-        private void btnGoBack_Click(object sender, EventArgs e)
-        {
-            // Settings are written before navigating away, because this control is released
-            // afterwards.
-            this.SaveSettings();
-            IParent parent = this.Parent as IParent;
-            parent.ReLocation(typeof(UCMain));
-            this.SettingUc = null;
-        }
-
-        private void btnGoForward_Click(object sender, EventArgs e)
-        {
-            this.SaveSettings();
-            IParent parent = this.Parent as IParent;
-            parent.ReLocation(typeof(UCBillManager));
-            this.SettingUc = null;
-        }
-
         private void txtBackupDirectory_Click(object sender, EventArgs e)
         {
             fbdBackupDirectory.Description = @"选择备份账单文件夹";
@@ -201,44 +182,25 @@ namespace SelnoVio.Base.Forms
 
             if (SelnoVio.Common.Properties.Settings.Default.BackupDirectory.IsEmpty())
             {
-                MsgBoxHelper.Show("请选择账单备份目录！", Info.MsgBoxCaptionInfo);
+                MsgBoxHelper.Show("请选择账单备份目录！", "提示");
                 return;
             }
-            var fileName = Application.StartupPath + "\\" + ConClient.User.Uid + ".ldat";
-            if (!File.Exists(fileName) && SelnoVio.Common.Properties.Settings.Default.BillAsc)
+            // The bills are the program's database file.
+            var fileName = ICommon.DBFileName;
+            if (!File.Exists(fileName))
             {
-                MsgBoxHelper.Show("没有账单，无需备份哦！", Info.MsgBoxCaptionInfo);
+                MsgBoxHelper.Show("没有账单，无需备份哦！", "提示");
                 return;
             }
 
             // The timestamp uses dots instead of colons because Windows file names cannot contain
             // colons. The hour has no leading zero. Two backups within the same second get the
             // same name, and the later one overwrites the earlier.
-            var destFileName = SelnoVio.Common.Properties.Settings.Default.BackupDirectory + "\\" + DateTime.Now.ToString("yyyy-MM-dd H.mm.ss") + ConClient.User.Uid + ".ldat";
-            // An existing bill file is copied byte for byte. Otherwise the in-memory user data is
-            // serialized and encoded, so a backup is still written when no file exists yet.
-            if (File.Exists(fileName))
-            {
-                File.Copy(fileName, destFileName, true);
-            }
-            else
-            {
-                UserBillInfo userBillInfo = SelnoVio.Common.Properties.Settings.Default.BillAsc ? ConClient.User : ConClient.User;
-                var json = JsonHelper.Serialize(userBillInfo);
-                // The encoding key is derived per user: the embedded string is decrypted with the
-                // current user's Uid and the result is hashed, so only that user's key decodes the
-                // file.
-                var ticketSecret = @"<BACKUP_KEY_CIPHER>".AesDecrypt(ConClient.Uid).MD5Encrypt2();
-                var encodeResult = json.Encode(ticketSecret);
-                // The StreamWriter creates or overwrites the destination file.
-                StreamWriter sw = new StreamWriter(destFileName);
-                sw.Write(encodeResult);
-                sw.Flush();
-                sw.Close();
-            }
+            var destFileName = Path.Combine(SelnoVio.Common.Properties.Settings.Default.BackupDirectory, DateTime.Now.ToString("yyyy-MM-dd H.mm.ss") + ICommon.GUserName + Path.GetExtension(fileName));
+            File.Copy(fileName, destFileName, true);
 
             // The shown last-backup time is set only after the backup file has been written.
-            this.txtAutoBackupLastTime.Text = DateTime.Now.DateTimeToStrOfSql();
+            this.txtAutoBackupLastTime.Text = DateTime.Now.ToLongDateTimeString4();
             //删除多余备份
             var di = new DirectoryInfo(SelnoVio.Common.Properties.Settings.Default.BackupDirectory);
             if (di.Exists)
@@ -257,7 +219,7 @@ namespace SelnoVio.Base.Forms
                 }
             }
             this.SaveSettings();
-            MsgBoxHelper.Show("账单备份成功！", Info.MsgBoxCaptionInfo);
+            MsgBoxHelper.Show("账单备份成功！", "提示");
         }
 
         private void btnDoCheckUpdate_Click(object sender, EventArgs e)
@@ -270,7 +232,7 @@ namespace SelnoVio.Base.Forms
             var path = new FileInfo(Application.ExecutablePath);
             // The version label comes from the executable's last write time, not from an assembly
             // version number.
-            this.lblVersion.Text = string.Format("V{0}", path.LastWriteTime.ToDateString());
+            this.lblVersion.Text = string.Format("V{0}", path.LastWriteTime.ToLongDateTimeString());
         }
 
         private void DSkinTabPage4Settings_Load(object sender, EventArgs e)
@@ -346,5 +308,133 @@ namespace SelnoVio.Base.Forms
         }
 
         #endregion 快捷键按下事件
+
+        #region 布局
+
+        private IContainer components;
+        private FolderBrowserDialog fbdBackupDirectory;
+        private DuiScrollBar mDuiVScrollBar;
+        private GroupBoxEx grpBase;
+        private CheckBoxEx ckxPowerBoot;
+        private SwitchButton SwitchButton4WindowMode;
+        private SwitchButton SwitchButton4MaximizeMode;
+        private SwitchButton SwitchButtonCtrol4EnableMindBillData;
+        private SwitchButton SwitchButton4ShowShortcutKeys;
+        private SwitchButton SwitchButton4EnableDayReport;
+        private GroupBoxEx grpBackup;
+        private CheckBoxEx SbmrctnbrAutoBackupBill;
+        private UCTextBox txtBackupDirectory;
+        private NumericUpDownEx CNumberTxt4MaxFileCount;
+        private DSkinButton btnAutoBackupBillNow;
+        private LabelEx txtAutoBackupLastTime;
+        private GroupBoxEx grpShow;
+        private SwitchButton SbmrbtnMinTaskbar;
+        private SwitchButton Sbmrbtn4MinSystray;
+        private SwitchButton tbtnCloseQuit;
+        private SwitchButton tbtnCloseSystray;
+        private GroupBoxEx grpSort;
+        private SwitchButton tbtnBillAsc;
+        private SwitchButton tbtnBillDesc;
+        private GroupBoxEx grpHotKey;
+        private SwitchButton swbtn_Shortcut;
+        private UCTextBox txtShortcut_ShowHide;
+        private UCTextBox txtShortcut_Lock;
+        private UCTextBox txtShortcut_Logout;
+        private UCTextBox txtShortcut_Close;
+        private UCTextBox txtShortcut_Open;
+        private DSkinButton btnigShortcut_Recover;
+        private GroupBoxEx grpRemind;
+        private SwitchButton swbtn_EnableAnimation;
+        private UCTextBox txtAnimationType;
+        private LabelEx lblVersion;
+
+        /// <summary>
+        /// One group for each part that SaveSettings stores, in its order.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.fbdBackupDirectory = new FolderBrowserDialog();
+            this.mDuiVScrollBar = new DuiScrollBar();
+            this.grpBase = this.NewGroup("基础设置", 10, 10, 420, 150);
+            this.ckxPowerBoot = this.Place(this.grpBase, new CheckBoxEx(), 15, 35, 30, 26);
+            this.SwitchButton4WindowMode = this.Place(this.grpBase, new SwitchButton(), 80, 35, 52, 26);
+            this.SwitchButton4MaximizeMode = this.Place(this.grpBase, new SwitchButton(), 150, 35, 52, 26);
+            this.SwitchButtonCtrol4EnableMindBillData = this.Place(this.grpBase, new SwitchButton(), 15, 90, 52, 26);
+            this.SwitchButton4ShowShortcutKeys = this.Place(this.grpBase, new SwitchButton(), 80, 90, 52, 26);
+            this.SwitchButton4EnableDayReport = this.Place(this.grpBase, new SwitchButton(), 150, 90, 52, 26);
+            this.grpBackup = this.NewGroup("账单备份设置", 440, 10, 420, 150);
+            this.SbmrctnbrAutoBackupBill = this.Place(this.grpBackup, new CheckBoxEx(), 15, 35, 30, 26);
+            this.txtBackupDirectory = this.Place(this.grpBackup, new UCTextBox(), 55, 30, 270, 34);
+            this.CNumberTxt4MaxFileCount = this.Place(this.grpBackup, new NumericUpDownEx(), 335, 32, 70, 30);
+            this.CNumberTxt4MaxFileCount.Minimum = 1;
+            this.btnAutoBackupBillNow = this.Place(this.grpBackup, new DSkinButton(), 15, 90, 100, 36);
+            this.btnAutoBackupBillNow.Text = "账单备份";
+            this.txtAutoBackupLastTime = this.Place(this.grpBackup, new LabelEx(), 130, 96, 270, 24);
+            this.grpShow = this.NewGroup("隐藏显示设置", 10, 170, 420, 90);
+            this.SbmrbtnMinTaskbar = this.Place(this.grpShow, new SwitchButton(), 15, 40, 52, 26);
+            this.Sbmrbtn4MinSystray = this.Place(this.grpShow, new SwitchButton(), 80, 40, 52, 26);
+            this.tbtnCloseQuit = this.Place(this.grpShow, new SwitchButton(), 150, 40, 52, 26);
+            this.tbtnCloseSystray = this.Place(this.grpShow, new SwitchButton(), 220, 40, 52, 26);
+            this.grpSort = this.NewGroup("账单排序方式设置", 440, 170, 420, 90);
+            this.tbtnBillAsc = this.Place(this.grpSort, new SwitchButton(), 15, 40, 52, 26);
+            this.tbtnBillDesc = this.Place(this.grpSort, new SwitchButton(), 80, 40, 52, 26);
+            this.grpHotKey = this.NewGroup("快捷键设置", 10, 270, 420, 290);
+            this.swbtn_Shortcut = this.Place(this.grpHotKey, new SwitchButton(), 15, 35, 52, 26);
+            this.txtShortcut_ShowHide = this.Place(this.grpHotKey, new UCTextBox(), 15, 70, 250, 34);
+            this.txtShortcut_Lock = this.Place(this.grpHotKey, new UCTextBox(), 15, 110, 250, 34);
+            this.txtShortcut_Logout = this.Place(this.grpHotKey, new UCTextBox(), 15, 150, 250, 34);
+            this.txtShortcut_Close = this.Place(this.grpHotKey, new UCTextBox(), 15, 190, 250, 34);
+            this.txtShortcut_Open = this.Place(this.grpHotKey, new UCTextBox(), 15, 230, 250, 34);
+            this.btnigShortcut_Recover = this.Place(this.grpHotKey, new DSkinButton(), 280, 70, 125, 36);
+            this.btnigShortcut_Recover.Text = "恢复默认快捷键";
+            this.grpRemind = this.NewGroup("提醒设置", 440, 270, 420, 90);
+            this.swbtn_EnableAnimation = this.Place(this.grpRemind, new SwitchButton(), 15, 40, 52, 26);
+            this.txtAnimationType = this.Place(this.grpRemind, new UCTextBox(), 80, 36, 80, 34);
+            this.lblVersion = this.Place(this, new LabelEx(), 450, 380, 300, 24);
+            this.SwitchButton4WindowMode.CheckedChanged += new EventHandler<MouseEventArgs>(this.SwitchButton4WindowMode_Open);
+            this.SwitchButton4MaximizeMode.CheckedChanged += new EventHandler<MouseEventArgs>(this.SwitchButton4MaximizeMode_Open);
+            this.txtBackupDirectory.TextExMouseDown += new EventHandler(this.txtBackupDirectory_Click);
+            this.btnAutoBackupBillNow.Click += new EventHandler(this.btnAutoBackupBillNow_Click);
+            this.txtShortcut_ShowHide.TextExKeyDown += new KeyEventHandler(this.txtShortcut_ShowHide_KeyDown);
+            this.txtShortcut_Lock.TextExKeyDown += new KeyEventHandler(this.txtShortcut_Lock_KeyDown);
+            this.txtShortcut_Logout.TextExKeyDown += new KeyEventHandler(this.txtShortcut_Logout_KeyDown);
+            this.txtShortcut_Close.TextExKeyDown += new KeyEventHandler(this.txtShortcut_Close_KeyDown);
+            this.txtShortcut_Open.TextExKeyDown += new KeyEventHandler(this.txtShortcut_KeyDown);
+            this.btnigShortcut_Recover.Click += new EventHandler(this.btnigShortcut_Recover_Click);
+            this.BackColor = Color.FromArgb(37, 40, 46);
+            this.Font = new Font("微软雅黑", 15F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.Name = "UCSettings";
+            this.Size = new Size(880, 580);
+            this.Load += new EventHandler(this.DSkinTabPage4Settings_Load);
+            this.Load += new EventHandler(this.DSkinTabPage4About_Load);
+        }
+
+        private GroupBoxEx NewGroup(string text, int x, int y, int width, int height)
+        {
+            GroupBoxEx group = this.Place(this, new GroupBoxEx(), x, y, width, height);
+            group.ForeColor = Color.FromArgb(151, 176, 199);
+            group.Text = text;
+            return group;
+        }
+
+        private T Place<T>(Control parent, T control, int x, int y, int width, int height) where T : Control
+        {
+            control.Location = new Point(x, y);
+            control.Size = new Size(width, height);
+            parent.Controls.Add(control);
+            return control;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #endregion 布局
     }
 }

@@ -212,7 +212,8 @@ namespace DSkin.Controls
                 return;
             }
             GridColumn.Name = name;
-            GridColumn.HeaderText = headerText;
+            // The designers give a column its caption as its Name.
+            GridColumn.HeaderText = headerText.Length > 0 ? headerText : name;
             GridColumn.MinimumWidth = Math.Max(2, minWidth);
             GridColumn.Width = Math.Max(GridColumn.MinimumWidth, width);
             GridColumn.Visible = visible;
