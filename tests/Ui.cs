@@ -57,7 +57,7 @@ namespace SelnoVio.Tests
             WaitWhile(tipOpen, 10000);
         }
 
-        private static void WaitWhile(Func<bool> condition, int milliseconds)
+        public static void WaitWhile(Func<bool> condition, int milliseconds)
         {
             var waited = System.Diagnostics.Stopwatch.StartNew();
             while (condition() && waited.ElapsedMilliseconds < milliseconds)
@@ -101,9 +101,14 @@ namespace SelnoVio.Tests
             Modal(open, f => f.GetType().DeclaringType == typeof(MessageBox), f => { }, answer);
         }
 
+        /// <summary>The answers that no box has taken yet; a test's end drops them.</summary>
+        private static readonly System.Collections.Generic.List<Timer> waiting = new System.Collections.Generic.List<Timer>();
+
         /// <summary>Closes the windows a test opened.</summary>
         public static void CloseAll()
         {
+            waiting.ForEach(timer => timer.Dispose());
+            waiting.Clear();
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
             {
                 form.Dispose();
@@ -136,6 +141,31 @@ namespace SelnoVio.Tests
             {
                 timer.Dispose();
             }
+        }
+
+        /// <summary>
+        /// Answers the next modal box as a user would: a message box with the button of the given
+        /// result, a save dialog by typing the given file name and saving.
+        /// </summary>
+        public static void Answer(DialogResult result, string fileName = null)
+        {
+            var timer = new Timer { Interval = 50 };
+            waiting.Add(timer);
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !f.InvokeRequired && f.Modal);
+                if (box == null)
+                {
+                    return;
+                }
+                timer.Dispose();
+                if (fileName != null)
+                {
+                    box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                }
+                box.Controls.OfType<Button>().First(b => b.Text == (fileName != null ? "Save" : result.ToString())).PerformClick();
+            };
+            timer.Start();
         }
 
         public static void Click(Control control)

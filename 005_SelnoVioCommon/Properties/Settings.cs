@@ -148,6 +148,46 @@ namespace SelnoVio.Common.Properties
 
         [UserScopedSetting]
         [DefaultSettingValue("False")]
+        public bool PowerBoot
+        {
+            get { return (bool)this["PowerBoot"]; }
+            set { this["PowerBoot"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
+        public bool WindowMode
+        {
+            get { return (bool)this["WindowMode"]; }
+            set { this["WindowMode"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
+        public bool MinTaskbar
+        {
+            get { return (bool)this["MinTaskbar"]; }
+            set { this["MinTaskbar"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
+        public bool CloseQuit
+        {
+            get { return (bool)this["CloseQuit"]; }
+            set { this["CloseQuit"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
+        public bool SwitchHotkey
+        {
+            get { return (bool)this["SwitchHotkey"]; }
+            set { this["SwitchHotkey"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
         public bool MaximizeMode
         {
             get { return (bool)this["MaximizeMode"]; }
@@ -216,6 +256,14 @@ namespace SelnoVio.Common.Properties
         {
             get { return (string)this["WebDAVPassWord"]; }
             set { this["WebDAVPassWord"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string WebDAVFolder
+        {
+            get { return (string)this["WebDAVFolder"]; }
+            set { this["WebDAVFolder"] = value; }
         }
 
         [UserScopedSetting]
