@@ -29,5 +29,5 @@ CREATE TABLE IF NOT EXISTS bookswift (userAcc TEXT, year TEXT, month TEXT, iAMT 
 CREATE TABLE IF NOT EXISTS income_tally (id INTEGER PRIMARY KEY AUTOINCREMENT, userAcc TEXT, rcvBillNo TEXT, rcvCo TEXT, rcvYearMonth TEXT, rcvDateTime TEXT, rcvClass TEXT, rcvAccName TEXT, rcvproId INTEGER, rcvAmt1 REAL, rcvMode TEXT, payee TEXT, rcvAmt2 REAL, rcvDateTime2 TEXT, rcvRemark TEXT, rcvImage TEXT);
 CREATE TABLE IF NOT EXISTS rcv_tally (userAcc TEXT, rcvBillNo TEXT, rcvCo TEXT, rcvYearMonth TEXT, UsedQty INTEGER DEFAULT 0, proId INTEGER);
 -- budgets (SQLStatement)
-CREATE TABLE IF NOT EXISTS budget_reg (UserAcc TEXT, StartDate TEXT, EndDate TEXT, BudgetType TEXT, TotalAmt REAL DEFAULT 0, Flag INTEGER DEFAULT 0);
-CREATE TABLE IF NOT EXISTS budget_reg_dtl (BudgetId INTEGER PRIMARY KEY AUTOINCREMENT, UserAcc TEXT, StartDate TEXT, EndDate TEXT, BudgetClass TEXT, ClassAmt REAL DEFAULT 0, BudgetPro TEXT, ProAmt REAL DEFAULT 0, Remark TEXT, Flag INTEGER DEFAULT 0);
+CREATE TABLE IF NOT EXISTS budget_reg (UserAcc TEXT, StartDate TEXT, EndDate TEXT, BudgetType TEXT, TotalAmt REAL DEFAULT 0, Flag INTEGER DEFAULT 0, UNIQUE (UserAcc, StartDate, BudgetType, Flag));
+CREATE TABLE IF NOT EXISTS budget_reg_dtl (BudgetId INTEGER PRIMARY KEY AUTOINCREMENT, UserAcc TEXT, StartDate TEXT, EndDate TEXT, BudgetType TEXT, BudgetClass TEXT, ClassAmt REAL DEFAULT 0, BudgetPro TEXT, ProAmt REAL DEFAULT 0, Remark TEXT, Flag INTEGER DEFAULT 0);

@@ -51,6 +51,7 @@ namespace SelnoVio.DAL
                 new SQLiteParameter("@UserAcc",budgetReg.UserAcc),
                 new SQLiteParameter("@StartDate",budgetReg.StartDate),
                 new SQLiteParameter("@EndDate",budgetReg.EndDate),
+                new SQLiteParameter("@BudgetType",budgetReg.BudgetType),
                 new SQLiteParameter("@BudgetClass",budgetReg.BudgetClass),
                 new SQLiteParameter("@ClassAmt",budgetReg.ClassAmt),
                 new SQLiteParameter("@BudgetPro",budgetReg.BudgetPro),
@@ -266,6 +267,7 @@ namespace SelnoVio.DAL
             {
                 new SQLiteParameter("@StartDate",budgetReg.StartDate),
                 new SQLiteParameter("@EndDate",budgetReg.EndDate),
+                new SQLiteParameter("@BudgetType",budgetReg.BudgetType),
                 new SQLiteParameter("@BudgetClass",budgetReg.BudgetClass),
                 new SQLiteParameter("@ClassAmt",budgetReg.ClassAmt),
                 new SQLiteParameter("@BudgetPro",budgetReg.BudgetPro),
