@@ -42,11 +42,11 @@ namespace SelnoVio.Base.Forms
             cmbPayType.PlaceHolder = GetString(14010);
             cmbPayType.DefaultText = GetString(14010);
             //预算科目
-            cmbBudgetSubject.AddRange(ICommon.g_payclassBLL.GetNameList());
+            cmbBudgetSubject.AddRange(GetNameList(ICommon.g_payclassBLL.GetPayclassName(), "PAYCLASS_NAME"));
             // No entry is preselected, so the placeholder text shows until the user picks one.
             cmbBudgetSubject.SelectedIndex = -1;
             //支付方式
-            cmbPayType.AddRange(ICommon.g_payproBLL.GetNameList());
+            cmbPayType.AddRange(GetNameList(ICommon.g_payproBLL.GetPayproName(), "PAYPROKIND"));
             cmbPayType.SelectedIndex = -1;
         }
 
@@ -60,10 +60,10 @@ namespace SelnoVio.Base.Forms
             cmbPayType.PlaceHolder = GetString(14272);
             cmbPayType.DefaultText = GetString(14272);
             //预算科目
-            cmbBudgetSubject.AddRange(ICommon.g_rcvclassBLL.GetNameList());
+            cmbBudgetSubject.AddRange(GetNameList(ICommon.g_rcvclassBLL.GetRcvclassName(), "rcvclass_name"));
             cmbBudgetSubject.SelectedIndex = -1;
             // 预算账户
-            cmbPayType.AddRange(ICommon.g_rcvroBLL.GetNameList());
+            cmbPayType.AddRange(GetNameList(ICommon.g_rcvroBLL.GetRcvproData(), "rcvpro_name"));
             cmbPayType.SelectedIndex = -1;
         }
 
@@ -74,15 +74,15 @@ namespace SelnoVio.Base.Forms
         {
             // BudgetModel is static and must be set before the form loads. The dates are read back
             // from the picker text stored on save.
-            dtpMonthEnd.Value = Convert.ToDateTime(BudgetModel.MonthEnd);
-            dtpMonthStart.Value = Convert.ToDateTime(BudgetModel.MonthStart);
-            cmbType.SelectedText = BudgetModel.BudgetTypeName;
+            dtpMonthEnd.Value = Convert.ToDateTime(BudgetModel.EndDate);
+            dtpMonthStart.Value = Convert.ToDateTime(BudgetModel.StartDate);
+            cmbType.SelectedText = BudgetModel.BudgetType;
             // Amounts are shown with the format string held in resource 13516.
-            txtBudgetMoney.Text = BudgetModel.BudgetMoney.ToString(GetString(13516));
-            cmbBudgetSubject.SelectedText = BudgetModel.BudgetSubject;
-            txtSubjectMoney.Text = BudgetModel.SubjectMoney.ToString(GetString(13516));
-            cmbPayType.SelectedText = BudgetModel.BudgetAccount;
-            txtAccountMoney.Text = BudgetModel.AccountMoney.ToString(GetString(13516));
+            txtBudgetMoney.Text = BudgetModel.TotalAmt.ToString(GetString(13516));
+            cmbBudgetSubject.SelectedText = BudgetModel.BudgetClass;
+            txtSubjectMoney.Text = BudgetModel.ClassAmt.ToString(GetString(13516));
+            cmbPayType.SelectedText = BudgetModel.BudgetPro;
+            txtAccountMoney.Text = BudgetModel.ProAmt.ToString(GetString(13516));
             txtRemark.Text = BudgetModel.Remark;
         }
 
@@ -123,13 +123,13 @@ namespace SelnoVio.Base.Forms
             // Account lists are filtered by the chosen subject, and the first match is selected.
             if (cmbType.SelectedIndex == 0)
             {
-                cmbPayType.AddRange(ICommon.g_payproBLL.GetNameList(sBudgetSubject));
+                cmbPayType.AddRange(GetNameList(ICommon.g_payproBLL.GetPayproInfo(sBudgetSubject), "PAYPROKIND"));
                 cmbPayType.SelectedIndex = 0;
                 return;
             }
             if (cmbType.SelectedIndex == 1)
             {
-                cmbPayType.AddRange(ICommon.g_rcvroBLL.GetNameList(sBudgetSubject));
+                cmbPayType.AddRange(GetNameList(ICommon.g_rcvroBLL.GetRcvroInfo(sBudgetSubject), "rcvpro_name"));
                 cmbPayType.SelectedIndex = 0;
             }
         }
@@ -144,12 +144,12 @@ namespace SelnoVio.Base.Forms
 
             modelSave = new BudgetRegModel();
             // The loaded Id is copied so that the saved record carries the same Id.
-            modelSave.Id = BudgetModel.Id;
-            modelSave.OperateTime = DateTime.Now;
+            modelSave.BudgetId = BudgetModel.BudgetId;
+            modelSave.UserAcc = BudgetModel.UserAcc;
             // 预算止期
-            modelSave.MonthEnd = dtpMonthEnd.Text;
+            modelSave.EndDate = dtpMonthEnd.Text;
             //预算起期
-            modelSave.MonthStart = dtpMonthStart.Text;
+            modelSave.StartDate = dtpMonthStart.Text;
 
             // Required fields are checked in screen order. The first empty one shows a tip and
             // stops, so nothing is saved until all are filled.
@@ -160,7 +160,7 @@ namespace SelnoVio.Base.Forms
                 UCMessageTip.ShowInfo(this, GetString(32566), 1000, false);
                 return;
             }
-            modelSave.BudgetTypeName = sBudgetType;
+            modelSave.BudgetType = sBudgetType;
 
             sBudgetMoney = txtBudgetMoney.Text.Trim();
             //预算金额
@@ -169,9 +169,9 @@ namespace SelnoVio.Base.Forms
                 UCMessageTip.ShowInfo(this, GetString(32584), 1000, false);
                 return;
             }
-            // Only emptiness is checked above. The text must parse as a decimal in the current
-            // culture, or Convert.ToDecimal throws.
-            modelSave.BudgetMoney = Convert.ToDecimal(sBudgetMoney);
+            // Only emptiness is checked above. The text must parse as a number in the current
+            // culture, or Convert.ToDouble throws.
+            modelSave.TotalAmt = Convert.ToDouble(sBudgetMoney);
 
             sBudgetSubject = cmbBudgetSubject.Text.Trim();
             //预算科目
@@ -182,7 +182,7 @@ namespace SelnoVio.Base.Forms
                 UCMessageTip.ShowInfo(this, GetString(32606) + lblBudgetSubject.Text.TrimEnd('：'), 1000, false);
                 return;
             }
-            modelSave.BudgetSubject = sBudgetSubject;
+            modelSave.BudgetClass = sBudgetSubject;
 
             sSubjectMoney = txtSubjectMoney.Text.Trim();
             //科目金额
@@ -191,7 +191,7 @@ namespace SelnoVio.Base.Forms
                 UCMessageTip.ShowInfo(this, GetString(32616) + lblBudgetSubject.Text.TrimEnd('：') + GetString(21016), 1000, false);
                 return;
             }
-            modelSave.SubjectMoney = Convert.ToDecimal(sSubjectMoney);
+            modelSave.ClassAmt = Convert.ToDouble(sSubjectMoney);
 
             sBudgetAccount = cmbPayType.Text.Trim();
             //预算账户
@@ -200,7 +200,7 @@ namespace SelnoVio.Base.Forms
                 UCMessageTip.ShowInfo(this, GetString(32606) + lblBudgetAccount.Text.TrimEnd('：'), 1000, false);
                 return;
             }
-            modelSave.BudgetAccount = sBudgetAccount;
+            modelSave.BudgetPro = sBudgetAccount;
 
             sAccountMoney = txtAccountMoney.Text.Trim();
             //账户金额
@@ -209,16 +209,13 @@ namespace SelnoVio.Base.Forms
                 UCMessageTip.ShowInfo(this, GetString(32616) + lblBudgetAccount.Text.TrimEnd('：') + GetString(21016), 1000, false);
                 return;
             }
-            modelSave.AccountMoney = Convert.ToDecimal(sAccountMoney);
+            modelSave.ProAmt = Convert.ToDouble(sAccountMoney);
 
-            modelSave.Enabled = true;
             // 预算备注
             modelSave.Remark = txtRemark.Text.Trim();
-            // 预算类别
-            modelSave.BudgetType = cmbType.SelectedIndex + 1;
 
             // 保存方法
-            if (ICommon.g_budgetRegBLL.InsertReport(modelSave))
+            if (ICommon.g_budgetRegBLL.UpdateBudgetDtlData(modelSave))
             {
                 // Subscribers refresh the budget list before the confirmation shows and the form
                 // closes.

@@ -70,7 +70,7 @@ namespace SelnoVio.Base.Forms
 
         private void dSkinHotKey1_HotKeyInvoke(object sender, HotKeyEventArgs e)
         {
-            tsVal.SetFocus();
+            tsVal.Focus();
         }
 
         /// <summary>
@@ -82,12 +82,12 @@ namespace SelnoVio.Base.Forms
         {
             if (this.FindForm() is Form)
             {
-                FormHelper.SetDefaultButton(this.FindForm() as Form, btnSearch);
+                (this.FindForm() as Form).AcceptButton = btnSearch;
             }
-            PageCtlDtl.PageSize = Convert.ToInt32(PageCtlDtl.DefaultPageSize);
-            PageCtlDtl.CurrentPageIndex = 0;
-            PageCtlDtl.BindDataSource = new PageControl.BindDataSource(BudgetDtlQuery);
-            PageCtlDtl.Bind();
+            PageCtlDtl.PageSize = Convert.ToInt32(PageCtlDtl.PageDisplayNum);
+            PageCtlDtl.PageIndex = 0;
+            PageCtlDtl.DataSourceEvent += new PageControl.BindDataSource(BudgetDtlQuery);
+            PageCtlDtl.CalculatePage();
             cboType.SelectedIndex = 0;
             cboPeriod.SelectedIndex = 2;
             DateTime now = DateTime.Now;
@@ -112,45 +112,42 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private void BudgetDtlQuery(out int totalCount)
         {
-            totalCount = ICommon.g_budgetRegBLL.SelectCount(ICommon.GetUserID());
+            totalCount = ICommon.g_budgetRegBLL.GetPageTotalCount(ICommon.GLocalAcc);
             LoadDtl();
         }
 
         private void LoadDtl()
         {
             BudgetRegModel budgetRegModel = new BudgetRegModel();
-            budgetRegModel.UserId = ICommon.GetUserID();
-            budgetRegModel.PageIndex = PageCtlDtl.CurrentPageIndex;
+            budgetRegModel.UserAcc = ICommon.GLocalAcc;
+            budgetRegModel.PageIndex = PageCtlDtl.PageIndex;
             budgetRegModel.PageSize = PageCtlDtl.PageSize;
-            dgDtl.DataSource = ICommon.g_budgetRegBLL.SelectPaging(budgetRegModel);
+            dgDtl.DataSource = ICommon.g_budgetRegBLL.GetBudgetDtlData(budgetRegModel);
         }
 
         private void QueryBudget()
         {
-            string userId = ICommon.GetUserID();
+            string userId = ICommon.GLocalAcc;
             string period = cboPeriod.Text.Trim();
             BudgetRegModel budgetRegModel = new BudgetRegModel();
-            budgetRegModel.UserId = userId;
-            budgetRegModel.TypeName = cboType.Text.Trim();
-            // GetDateRange returns an object array: element 0 is the begin date and element 1 is
-            // the end date.
-            budgetRegModel.BeginDate = ((object[])DateHelper.GetDateRange(period, false))[0];
-            budgetRegModel.EndDate = ((object[])DateHelper.GetDateRange(period, false))[1];
-            // The type code is one-based: the first type entry maps to 1 and the second to 2.
-            budgetRegModel.Type = cboType.SelectedIndex + 1;
-            budgetRegModel.Period = period;
-            double value2 = ICommon.g_budgetRegBLL.SelectAmount(budgetRegModel);
+            budgetRegModel.UserAcc = userId;
+            budgetRegModel.BudgetType = cboType.Text.Trim();
+            // FiltDate returns the begin date in element 0 and the end date in element 1.
+            budgetRegModel.StartDate = DateTimeEx.FiltDate(period, false)[0];
+            budgetRegModel.EndDate = DateTimeEx.FiltDate(period, false)[1];
+            budgetRegModel.Filt = period;
+            double value2 = ICommon.g_budgetRegBLL.GetBudgetRegTotalAmtByFilt(budgetRegModel);
             lblCharge.Text = value2.ToString("F");
             // Any type index other than 0 or 1 leaves the actual amount at 0, so the balance
             // equals the budget.
             double value = 0;
             if (cboType.SelectedIndex == 0)
             {
-                value = ICommon.g_payoutTallyBLL.PayOutPaging(userId, "");
+                value = ICommon.g_payoutTallyBLL.GetPayoutTotalAmt(userId, "");
             }
             else if (cboType.SelectedIndex == 1)
             {
-                value = ICommon.g_incomeTallyBLL.SelectCharge(userId, "");
+                value = ICommon.g_incomeTallyBLL.GetIncomeTotalAmt(userId, "");
             }
             lblCost.Text = value.ToString("F");
             double val;
@@ -159,7 +156,7 @@ namespace SelnoVio.Base.Forms
             val = value2 - value;
             lblBalance.Text = val.ToString("F");
             LoadDtl();
-            PageCtlDtl.Bind();
+            PageCtlDtl.CalculatePage();
         }
 
         private void cboType_SelectedIndexChanged(object sender, EventArgs e)
@@ -177,7 +174,7 @@ namespace SelnoVio.Base.Forms
                 lblCurYearBalanceCapCurYear.Text = "";
             }
             // Passing true gives a range whose first element is used as the caption text.
-            lblCapYear.Text = ((object[])DateHelper.GetDateRange(cboPeriod.Text, true))[0].ToString();
+            lblCapYear.Text = DateTimeEx.FiltDate(cboPeriod.Text, true)[0];
             QueryBudget();
         }
 
@@ -198,7 +195,7 @@ namespace SelnoVio.Base.Forms
             string keyword = tsVal.Text.Trim();
             if (string.IsNullOrEmpty(field))
             {
-                UCMessageTip.ShowInfo(this.FindForm(), "", 1000, Form.ActiveForm);
+                UCMessageTip.ShowInfo(this.FindForm(), "", 1000, false);
                 return;
             }
             // True means exact selection and false means the fuzzy option.
@@ -222,26 +219,26 @@ namespace SelnoVio.Base.Forms
                     if (myHeader != null) myHeader.Dispose();
                 }
             }
-            dgDtl.DataSource = ICommon.g_budgetRegBLL.SelectDtl(field, keyword, ICommon.GetUserID(), isSearch);
+            dgDtl.DataSource = ICommon.g_budgetRegBLL.QryBudgetDtlData(field, keyword, ICommon.GLocalAcc, isSearch);
         }
 
         private void dgBudgetDtl_SelectionChanged(object sender, EventArgs e)
         {
-            btnDel.Enabled = dgDtl.SelectedRows.Count <= 0;
+            btnDel.Enabled = dgDtl.SelectedRows.Count > 0;
         }
 
         private void mItemCopy_Click(object sender, EventArgs e)
         {
             // CurrentCell and its value must be non-null, or this throws.
             Clipboard.SetText(dgDtl.CurrentCell.Value.ToString().Trim());
-            UCMessageTip.ShowOK(this.FindForm(), "删除成功", 1000, Form.ActiveForm);
+            UCMessageTip.ShowOK(this.FindForm(), "删除成功", 1000, false);
         }
 
         private void mItemDel_Click(object sender, EventArgs e)
         {
             if (dgDtl.SelectedRows.Count == 0)
             {
-                UCMessageTip.ShowInfo(this.FindForm(), "", 1000, Form.ActiveForm);
+                UCMessageTip.ShowInfo(this.FindForm(), "", 1000, false);
                 return;
             }
             // Cell 2 holds the date. Its first seven characters, such as yyyy-MM out of
@@ -257,18 +254,19 @@ namespace SelnoVio.Base.Forms
             // Id, user ID and begin date identify the row. It is taken from CurrentRow, which is
             // not necessarily a selected row.
             BudgetRegModel budgetRegModel = new BudgetRegModel();
-            budgetRegModel.Id = Convert.ToInt32(dgDtl.CurrentRow.Cells[0].Value);
-            budgetRegModel.UserId = dgDtl.CurrentRow.Cells[1].Value.ToString();
-            budgetRegModel.BeginDate = dgDtl.CurrentRow.Cells[2].Value.ToString();
-            if (ICommon.g_budgetRegBLL.Delete(budgetRegModel))
+            budgetRegModel.BudgetId = Convert.ToInt32(dgDtl.CurrentRow.Cells[0].Value);
+            budgetRegModel.UserAcc = dgDtl.CurrentRow.Cells[1].Value.ToString();
+            budgetRegModel.StartDate = dgDtl.CurrentRow.Cells[2].Value.ToString();
+            budgetRegModel.BudgetType = dgDtl.CurrentRow.Cells[4].Value.ToString();
+            if (ICommon.g_budgetRegBLL.DeleteBudgetDtlData(budgetRegModel))
             {
                 // Reloads the totals and the page so the deleted entry disappears.
                 QueryBudget();
-                UCMessageTip.ShowOK(this.FindForm(), "", 1000, Form.ActiveForm);
+                UCMessageTip.ShowOK(this.FindForm(), "", 1000, false);
             }
             else
             {
-                UCMessageTip.ShowError(this.FindForm(), "", 1000, Form.ActiveForm);
+                UCMessageTip.ShowError(this.FindForm(), "", 1000, false);
             }
         }
 
@@ -307,6 +305,185 @@ namespace SelnoVio.Base.Forms
         private void dgBudgetDtl_RowHeaderMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             EditBudgetDtl();
+        }
+
+        /// <summary>
+        /// 编辑预算: the current row opens in FrmBudgetEdit, and the list and totals reload once it
+        /// is saved.
+        /// </summary>
+        private void EditBudgetDtl()
+        {
+            System.Data.DataRow row = ((System.Data.DataRowView)dgDtl.CurrentRow.DataBoundItem).Row;
+            FrmBudgetEdit.BudgetModel = new BudgetRegModel
+            {
+                BudgetId = row["BudgetId"].ToInt32(), UserAcc = row["UserAcc"].ToString(), StartDate = row["StartDate"].ToString(),
+                EndDate = row["EndDate"].ToString(), BudgetType = row["BudgetType"].ToString(), BudgetClass = row["BudgetClass"].ToString(),
+                ClassAmt = row["ClassAmt"].ToDouble(), BudgetPro = row["BudgetPro"].ToString(), ProAmt = row["ProAmt"].ToDouble(),
+                Remark = row["Remark"].ToString(), Flag = row["Flag"].ToInt32()
+            };
+            // The budget's total is the sum of its lines.
+            FrmBudgetEdit.BudgetModel.TotalAmt = ICommon.g_budgetRegBLL.GetBudgetRegTotalAmt(FrmBudgetEdit.BudgetModel);
+            FrmBudgetEdit frm = new FrmBudgetEdit();
+            frm.ReloadBudgetData += QueryBudget;
+            frm.ShowDialog();
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.pnlTop = new DSkinPanel();
+            this.lblCapYear = new DSkinLabel();
+            this.cboPeriod = new ComboBoxEx();
+            this.cboType = new ComboBoxEx();
+            this.cboSearchField = new ComboBoxEx();
+            this.tsVal = new UCSearchTextBox();
+            this.radBtnSelect = new RadioButtonEx();
+            this.radBtnFuzzy = new RadioButtonEx();
+            this.btnSearch = new DSkinButton();
+            this.btnDel = new DSkinButton();
+            this.tableLayoutPanel = new DSkinTableLayoutPanel();
+            this.lblChargeValCapCurYear = new DSkinLabel();
+            this.lblCostValCapCurYear = new DSkinLabel();
+            this.lblCurYearBalanceCapCurYear = new DSkinLabel();
+            this.lblCurYearDays = new DSkinLabel();
+            this.lblCharge = new DSkinLabel();
+            this.lblCost = new DSkinLabel();
+            this.lblBalance = new DSkinLabel();
+            this.pnlMain = new DSkinPanelEx();
+            this.dgDtl = new DataGridViewEx();
+            this.column1 = new DataGridViewTextBoxColumn();
+            this.column2 = new DataGridViewTextBoxColumn();
+            this.column3 = new DataGridViewTextBoxColumn();
+            this.column4 = new DataGridViewTextBoxColumn();
+            this.column5 = new DataGridViewTextBoxColumn();
+            this.column6 = new DataGridViewTextBoxColumn();
+            this.column7 = new DataGridViewTextBoxColumn();
+            this.column8 = new DataGridViewTextBoxColumn();
+            this.column9 = new DataGridViewTextBoxColumn();
+            this.column10 = new DataGridViewTextBoxColumn();
+            this.column11 = new DataGridViewTextBoxColumn();
+            this.contextMenuStrip = new ContextMenuStripEx();
+            this.mItemCopy = new ToolStripMenuItem();
+            this.mItemDel = new ToolStripMenuItem();
+            this.mItemEdit = new ToolStripMenuItem();
+            this.mItemRefresh = new ToolStripMenuItem();
+            this.pnlBottom = new DSkinPanel();
+            this.PageCtlDtl = new PageControl();
+            this.SuspendLayout();
+            // pnlTop: the period, the type and the search
+            this.pnlTop.BackColor = System.Drawing.Color.FromArgb(33, 35, 41);
+            this.pnlTop.Controls.AddRange(new Control[] { this.lblCapYear, this.cboPeriod, this.cboType, this.cboSearchField, this.tsVal, this.radBtnSelect, this.radBtnFuzzy, this.btnSearch, this.btnDel });
+            this.pnlTop.Dock = DockStyle.Top;
+            this.pnlTop.Size = new System.Drawing.Size(1000, 50);
+            this.lblCapYear.ForeColor = System.Drawing.Color.FromArgb(151, 176, 199);
+            this.lblCapYear.Location = new System.Drawing.Point(10, 15);
+            this.lblCapYear.Size = new System.Drawing.Size(210, 22);
+            this.cboPeriod.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboPeriod.Items.AddRange(new object[] { "TODAY", "CURRWEEK", "CURRMONTH", "CURRSEASON", "CURRYEAR" });
+            this.cboPeriod.Location = new System.Drawing.Point(225, 12);
+            this.cboPeriod.Size = new System.Drawing.Size(120, 26);
+            this.cboPeriod.SelectedIndexChanged += new EventHandler(this.cboPeriod_SelectedIndexChanged);
+            this.cboType.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboType.Items.AddRange(new object[] { "支出", "收入" });
+            this.cboType.Location = new System.Drawing.Point(355, 12);
+            this.cboType.Size = new System.Drawing.Size(80, 26);
+            this.cboType.SelectedIndexChanged += new EventHandler(this.cboType_SelectedIndexChanged);
+            this.cboSearchField.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboSearchField.Items.AddRange(new object[] { "StartDate", "BudgetClass", "BudgetPro", "Remark" });
+            this.cboSearchField.Location = new System.Drawing.Point(455, 12);
+            this.cboSearchField.Size = new System.Drawing.Size(110, 26);
+            this.tsVal.Location = new System.Drawing.Point(575, 8);
+            this.tsVal.Size = new System.Drawing.Size(170, 34);
+            this.radBtnSelect.Checked = true;
+            this.radBtnSelect.Location = new System.Drawing.Point(752, 15);
+            this.radBtnSelect.Size = new System.Drawing.Size(20, 20);
+            this.radBtnFuzzy.Location = new System.Drawing.Point(777, 15);
+            this.radBtnFuzzy.Size = new System.Drawing.Size(20, 20);
+            this.btnSearch.Location = new System.Drawing.Point(805, 10);
+            this.btnSearch.Size = new System.Drawing.Size(80, 30);
+            this.btnSearch.Click += new EventHandler(this.btnSearch_Click);
+            this.btnDel.Enabled = false;
+            this.btnDel.Location = new System.Drawing.Point(895, 10);
+            this.btnDel.Size = new System.Drawing.Size(90, 30);
+            this.btnDel.Text = "删除(&D)";
+            this.btnDel.Click += new EventHandler(this.mItemDel_Click);
+            // tableLayoutPanel: budgeted, spent and what is left
+            this.tableLayoutPanel.BackColor = System.Drawing.Color.FromArgb(46, 49, 55);
+            this.tableLayoutPanel.ColumnCount = 4;
+            this.tableLayoutPanel.RowCount = 2;
+            for (int i = 0; i < 4; i++)
+            {
+                this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25F));
+            }
+            this.tableLayoutPanel.Controls.Add(this.lblChargeValCapCurYear, 0, 0);
+            this.tableLayoutPanel.Controls.Add(this.lblCostValCapCurYear, 1, 0);
+            this.tableLayoutPanel.Controls.Add(this.lblCurYearBalanceCapCurYear, 2, 0);
+            this.tableLayoutPanel.Controls.Add(this.lblCurYearDays, 3, 0);
+            this.tableLayoutPanel.Controls.Add(this.lblCharge, 0, 1);
+            this.tableLayoutPanel.Controls.Add(this.lblCost, 1, 1);
+            this.tableLayoutPanel.Controls.Add(this.lblBalance, 2, 1);
+            this.tableLayoutPanel.Dock = DockStyle.Top;
+            this.tableLayoutPanel.ForeColor = System.Drawing.Color.FromArgb(151, 176, 199);
+            this.tableLayoutPanel.Size = new System.Drawing.Size(1000, 60);
+            foreach (Control label in this.tableLayoutPanel.Controls)
+            {
+                label.Dock = DockStyle.Fill;
+            }
+            // pnlMain: the budgets, a page at a time
+            this.column1.DataPropertyName = "BudgetId";
+            this.column2.DataPropertyName = "UserAcc";
+            this.column3.DataPropertyName = "StartDate";
+            this.column4.DataPropertyName = "EndDate";
+            this.column5.DataPropertyName = "BudgetType";
+            this.column6.DataPropertyName = "BudgetClass";
+            this.column7.DataPropertyName = "BudgetPro";
+            this.column8.DataPropertyName = "ClassAmt";
+            this.column9.DataPropertyName = "ProAmt";
+            this.column10.DataPropertyName = "Remark";
+            this.column11.DataPropertyName = "Flag";
+            this.dgDtl.AutoGenerateColumns = false;
+            this.dgDtl.Columns.AddRange(new DataGridViewColumn[] { this.column1, this.column2, this.column3, this.column4, this.column5, this.column6, this.column7, this.column8, this.column9, this.column10, this.column11 });
+            foreach (DataGridViewColumn column in this.dgDtl.Columns)
+            {
+                column.HeaderText = column.DataPropertyName;
+            }
+            this.column1.Visible = false;
+            this.column2.Visible = false;
+            this.column11.Visible = false;
+            this.dgDtl.ContextMenuStrip = this.contextMenuStrip;
+            this.dgDtl.Dock = DockStyle.Fill;
+            this.dgDtl.MultiSelect = false;
+            this.dgDtl.DataError += new DataGridViewDataErrorEventHandler(this.dgBudgetDtl_DataError);
+            this.dgDtl.RowHeaderMouseDoubleClick += new DataGridViewCellMouseEventHandler(this.dgBudgetDtl_RowHeaderMouseDoubleClick);
+            this.dgDtl.SelectionChanged += new EventHandler(this.dgBudgetDtl_SelectionChanged);
+            this.mItemCopy.Text = "复制(&C)";
+            this.mItemCopy.Click += new EventHandler(this.mItemCopy_Click);
+            this.mItemDel.Text = "删除(&D)";
+            this.mItemDel.Click += new EventHandler(this.mItemDel_Click);
+            this.mItemEdit.Text = "编辑(&F)";
+            this.mItemEdit.Click += new EventHandler(this.mItemEdit_Click);
+            this.mItemRefresh.Text = "刷新(&R)";
+            this.mItemRefresh.Click += new EventHandler(this.mItemRefresh_Click);
+            this.contextMenuStrip.Items.AddRange(new ToolStripItem[] { this.mItemCopy, this.mItemDel, this.mItemEdit, this.mItemRefresh });
+            this.contextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenu_Opening);
+            this.pnlMain.Controls.Add(this.dgDtl);
+            this.pnlMain.Dock = DockStyle.Fill;
+            // pnlBottom: the pages
+            this.pnlBottom.Controls.Add(this.PageCtlDtl);
+            this.pnlBottom.Dock = DockStyle.Bottom;
+            this.pnlBottom.Size = new System.Drawing.Size(1000, 32);
+            this.PageCtlDtl.Dock = DockStyle.Fill;
+            this.PageCtlDtl.PageDisplayNum = 10;
+            // UCBudgetDtl
+            this.BackColor = System.Drawing.Color.FromArgb(33, 35, 41);
+            this.Controls.Add(this.pnlMain);
+            this.Controls.Add(this.pnlBottom);
+            this.Controls.Add(this.tableLayoutPanel);
+            this.Controls.Add(this.pnlTop);
+            this.Name = "UCBudgetDtl";
+            this.Size = new System.Drawing.Size(1000, 640);
+            this.Load += new EventHandler(this.BudgetDtl_Load);
+            this.ResumeLayout(false);
         }
     }
 

@@ -69,7 +69,7 @@ namespace SelnoVio.Base.Forms
             // dialog-result wiring is done.
             if (base.FindForm() is Form)
             {
-                UCFormCommitmentOK.DislogResult(base.FindForm(), this.Btn_OK);
+                base.FindForm().AcceptButton = this.Btn_OK;
             }
             // The panel's starting height must be saved before ExpandPanel sets it to 550, so that
             // CollapsePanel can restore it.
@@ -77,6 +77,10 @@ namespace SelnoVio.Base.Forms
             this.ExpandPanel();
             this.SetDefaultTime();
             this.BindData();
+            List<string> list = new List<string>();
+            list.Add("收入");
+            list.Add("支出");
+            this.ComboBox_BudgetType.DataSource = list;
         }
 
         private void SetDefaultTime()
@@ -110,57 +114,92 @@ namespace SelnoVio.Base.Forms
 
         private void BindData()
         {
-            // The order of these two entries sets the BudgetType numbers saved in Btn_OK_Click.
-            List<string> list = new List<string>();
-            list.Add("收入");
-            list.Add("支出");
-            this.ComboBox_BudgetType.DataSource = list;
-            this.ComboBox_PayClass.DisplayMember = "PayClassName";
-            this.ComboBox_PayClass.ValueMember = "PayClassName";
-            this.ComboBox_PayKind.DisplayMember = "PayProName";
-            this.ComboBox_PayKind.ValueMember = "PayProName";
-            this.ComboBox_PayClass.DataSource = ICommon.g_payclassBLL.GetAllModel();
+            this.ComboBox_PayClass.DisplayMember = "PAYCLASS_NAME";
+            this.ComboBox_PayClass.ValueMember = "PAYCLASS_NAME";
+            this.ComboBox_PayKind.DisplayMember = "PAYPROKIND";
+            this.ComboBox_PayKind.ValueMember = "PAYPROKIND";
+            this.ComboBox_PayClass.DataSource = ICommon.g_payclassBLL.GetPayclassName();
             // Clearing the selection after binding leaves no category picked, so the user has to
             // choose one.
             this.ComboBox_PayClass.SelectedIndex = -1;
-            this.ComboBox_PayKind.DataSource = ICommon.g_payproBLL.GetAllModel();
+            this.ComboBox_PayKind.DataSource = ICommon.g_payproBLL.GetPayproData();
             this.ComboBox_PayKind.SelectedIndex = -1;
         }
 
         private void BindRcvData()
         {
-            this.ComboBox_PayClass.DisplayMember = "RcvClassName";
-            this.ComboBox_PayClass.ValueMember = "RcvClassName";
-            this.ComboBox_PayKind.DisplayMember = "RcvProName";
-            this.ComboBox_PayKind.ValueMember = "RcvProName";
-            this.ComboBox_PayClass.DataSource = ICommon.g_rcvclassBLL.GetAllModel();
+            this.ComboBox_PayClass.DisplayMember = "rcvclass_name";
+            this.ComboBox_PayClass.ValueMember = "rcvclass_name";
+            this.ComboBox_PayKind.DisplayMember = "rcvpro_name";
+            this.ComboBox_PayKind.ValueMember = "rcvpro_name";
+            this.ComboBox_PayClass.DataSource = ICommon.g_rcvclassBLL.GetRcvclassName();
             this.ComboBox_PayClass.SelectedIndex = -1;
-            this.ComboBox_PayKind.DataSource = ICommon.g_rcvroBLL.GetAllModel();
+            this.ComboBox_PayKind.DataSource = ICommon.g_rcvroBLL.GetRcvproData();
             this.ComboBox_PayKind.SelectedIndex = -1;
+        }
+
+        /// <summary>
+        /// 预算类型: an income budget is set on the income classes and sources, an expense one on
+        /// the expense classes and items, and the labels take the type's name.
+        /// </summary>
+        private void ComboBox_BudgetType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (this.ComboBox_BudgetType.SelectedIndex == 0)
+            {
+                this.BindRcvData();
+            }
+            else if (this.ComboBox_BudgetType.SelectedIndex == 1)
+            {
+                this.BindData();
+            }
+            if (this.ComboBox_BudgetType.SelectedIndex >= 0)
+            {
+                string oldPrefix = this.DSkinLabel_PayClass.Text.Substring(0, 2);
+                string newPrefix = this.ComboBox_BudgetType.Text.Substring(0, 2);
+                this.DSkinLabel_PayClass.Text = this.DSkinLabel_PayClass.Text.Replace(oldPrefix, newPrefix);
+                this.DSkinLabel_PayKind.Text = this.DSkinLabel_PayKind.Text.Replace(oldPrefix, newPrefix);
+            }
+        }
+
+        /// <summary>
+        /// 明细: opens the class and item rows under the total, or closes them again.
+        /// </summary>
+        private void Btn_Extend_Click(object sender, EventArgs e)
+        {
+            this.IsUSed = !this.IsUSed;
+            if (this.IsUSed)
+            {
+                this.CollapsePanel();
+            }
+            else
+            {
+                this.ExpandPanel();
+            }
         }
 
         private void Btn_OK_Click(object sender, EventArgs e)
         {
             SelnoVio.Model.BudgetRegModel model = new SelnoVio.Model.BudgetRegModel();
-            model.CreateTime = DateTime.Now;
-            model.BeginTime = this.DatetimePicker_BeginTime.Text;
-            model.EndTime = this.DatetimePicker_EndTime.Text;
+            model.UserAcc = ICommon.GLocalAcc;
+            model.StartDate = this.DatetimePicker_BeginTime.Text;
+            model.EndDate = this.DatetimePicker_EndTime.Text;
 
             string str = this.ComboBox_BudgetType.Text.Trim();
             if (string.IsNullOrEmpty(str))
             {
-                UCMessageTip.ShowInfo(base.FindForm(), "请选择预算类型", 1000, Control.MousePosition);
+                UCMessageTip.ShowInfo(base.FindForm(), "请选择预算类型", 1000, false);
                 return;
             }
-            model.BudgetTypeName = str;
+            model.BudgetType = str;
 
             string str2 = this.TextBox_Money.Text.Trim();
-            if (string.IsNullOrEmpty(str2))
+            double money;
+            if (!double.TryParse(str2, out money))
             {
-                UCMessageTip.ShowInfo(base.FindForm(), "预算金额不能为空", 1000, Control.MousePosition);
+                UCMessageTip.ShowInfo(base.FindForm(), "预算金额不能为空", 1000, false);
                 return;
             }
-            model.Money = Convert.ToDecimal(str2);
+            model.TotalAmt = money;
 
             // The category and kind fields are checked and stored only when IsUSed is set. Canuse
             // records which case applies.
@@ -171,43 +210,40 @@ namespace SelnoVio.Base.Forms
                 {
                     // The trailing full-width colon is removed from the label text so it can be
                     // used inside the prompt.
-                    UCMessageTip.ShowInfo(base.FindForm(), "请选择" + this.DSkinLabel_PayClass.Text.TrimEnd(new char[] { '：' }), 1000, Control.MousePosition);
+                    UCMessageTip.ShowInfo(base.FindForm(), "请选择" + this.DSkinLabel_PayClass.Text.TrimEnd(new char[] { '：' }), 1000, false);
                     return;
                 }
-                model.PayClass = str6;
+                model.BudgetClass = str6;
 
                 string str4 = this.TextBox_PayClassMoney.Text.Trim();
-                if (string.IsNullOrEmpty(str4))
+                if (!double.TryParse(str4, out money))
                 {
-                    UCMessageTip.ShowInfo(base.FindForm(), "请输入" + this.DSkinLabel_PayClass.Text.TrimEnd(new char[] { '：' }) + "金额", 1000, Control.MousePosition);
+                    UCMessageTip.ShowInfo(base.FindForm(), "请输入" + this.DSkinLabel_PayClass.Text.TrimEnd(new char[] { '：' }) + "金额", 1000, false);
                     return;
                 }
-                model.PayClassMoney = Convert.ToDecimal(str4);
+                model.ClassAmt = money;
 
                 string str3 = this.ComboBox_PayKind.Text;
                 if (string.IsNullOrEmpty(str3))
                 {
-                    UCMessageTip.ShowInfo(base.FindForm(), "请选择" + this.DSkinLabel_PayKind.Text.TrimEnd(new char[] { '：' }), 1000, Control.MousePosition);
+                    UCMessageTip.ShowInfo(base.FindForm(), "请选择" + this.DSkinLabel_PayKind.Text.TrimEnd(new char[] { '：' }), 1000, false);
                     return;
                 }
-                model.PayKind = str3;
+                model.BudgetPro = str3;
 
                 string str5 = this.TextBox_PayKindMoney.Text.Trim();
-                if (string.IsNullOrEmpty(str5))
+                if (!double.TryParse(str5, out money))
                 {
-                    UCMessageTip.ShowInfo(base.FindForm(), "请输入" + this.DSkinLabel_PayKind.Text.TrimEnd(new char[] { '：' }) + "金额", 1000, Control.MousePosition);
+                    UCMessageTip.ShowInfo(base.FindForm(), "请输入" + this.DSkinLabel_PayKind.Text.TrimEnd(new char[] { '：' }) + "金额", 1000, false);
                     return;
                 }
-                model.PayKindMoney = Convert.ToDecimal(str5);
+                model.ProAmt = money;
             }
 
-            model.Canuse = this.IsUSed;
+            model.IsAdvancedSetting = this.IsUSed;
             model.Remark = this.UCRichTextBox_Remark.Text.Trim();
-            // The stored type comes from the list position in BindData: the first entry gives 1
-            // and the second gives 2. Reordering that list changes the stored values.
-            model.BudgetType = this.ComboBox_BudgetType.SelectedIndex + 1;
 
-            int num = ICommon.g_budgetRegBLL.InsertModel(model);
+            int num = ICommon.g_budgetRegBLL.InsertTotalBudgetRegData(model);
             // A negative result means the insert failed. The SQLITE_AMTERR code is reported as an
             // existing budget of the chosen type.
             if (num < 0)
@@ -218,7 +254,7 @@ namespace SelnoVio.Base.Forms
                 }
                 else
                 {
-                    UCMessageTip.ShowError(base.FindForm(), "录入数据失败", 1000, Control.MousePosition);
+                    UCMessageTip.ShowError(base.FindForm(), "录入数据失败", 1000, false);
                 }
                 return;
             }
@@ -226,12 +262,12 @@ namespace SelnoVio.Base.Forms
             // The form is cleared even when the detail check below fails. The model already holds
             // the submitted values, so the check does not depend on the form.
             this.NewBtnClick(sender, e);
-            if (this.IsUSed && !ICommon.g_budgetRegBLL.Exist(model))
+            if (this.IsUSed && !ICommon.g_budgetRegBLL.InsertSubBudgetRegData(model))
             {
-                UCMessageTip.ShowError(base.FindForm(), "录入明细失败", 1000, Control.MousePosition);
+                UCMessageTip.ShowError(base.FindForm(), "录入明细失败", 1000, false);
                 return;
             }
-            UCMessageTip.ShowOK(base.FindForm(), "预算录入成功", 1000, Control.MousePosition);
+            UCMessageTip.ShowOK(base.FindForm(), "预算录入成功", 1000, false);
         }
 
         private void NewBtnClick(object sender, EventArgs e)

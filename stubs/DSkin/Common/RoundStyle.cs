@@ -29,6 +29,7 @@ namespace DSkin.Common
     {
         FontAwesome_f002 = 0xf002,
         icon_cog = 0xf013,
+        icon_angle_right = 0xf105,
         fa_calendar = 0xf073
     }
 
