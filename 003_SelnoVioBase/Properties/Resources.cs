@@ -121,6 +121,16 @@ namespace SelnoVio.Base.Properties
 
         public static Bitmap add => Blank();
 
+        public static Bitmap edit => Blank();
+
+        public static Bitmap Add => Blank();
+
+        public static Bitmap Edit => Blank();
+
+        public static Bitmap Delete => Blank();
+
+        public static Bitmap NewAccount => Blank();
+
         public static Bitmap 添加 => Blank();
 
         public static Bitmap avatar_gray => Blank();

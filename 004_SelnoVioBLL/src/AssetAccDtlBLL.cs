@@ -30,19 +30,24 @@ namespace SelnoVio.BLL
             // Only the first row is read; an empty result fails at Rows[0].
             DataTable dtbl = (DataTable)obj;
             /*获取账户货币*/
-            string acc_curr =dtbl.Rows[0]["acc_curr"].ToString();
+            string acc_curr =dtbl.Rows[0]["CURR_TYPE"].ToString();
             /*如果为空,则为0*/
             if (acc_curr.IsEmpty()) acc_curr = "0";
             /*获取余额*/
-            double acc_bal = dtbl.Rows[0]["acc_bal"].ToDouble();
+            double acc_bal = dtbl.Rows[0]["ACC_AMORT"].ToDouble();
             /*实例化模型对象*/
             AssetAccDtlModel model = new AssetAccDtlModel();
             /*赋值账户货币*/
-            model.Acccount = acc_curr;
+            model.CurrType = acc_curr;
             /*赋值账户余额*/
             model.AccBal = acc_bal;
-            // The returned model is new and holds only currency and balance; the passed model
-            // keeps its trimmed name.
+            // The rest of the account, as FrmAddAcc edits it; the passed model keeps its trimmed
+            // name.
+            model.AccName = asset.AccName;
+            model.Acccount = dtbl.Rows[0]["ACCOUNT"].ToString();
+            model.BgnAmt = dtbl.Rows[0]["BGN_AMT"].ToDouble();
+            model.Remark = dtbl.Rows[0]["REMARK"].ToString();
+            model.Flag = dtbl.Rows[0]["FLAG"].ToInt32();
             return model;
         }
         /*获取账户的详细信息*/

@@ -362,6 +362,24 @@ namespace SelnoVio.Common
             return dataSet;
         }
         /// <summary>
+        /// 导出数据表: writes dt under the title to fileName.xls in the output folder
+        /// (SaveImageEx.GetFoldername) and tells whether the file is there
+        /// </summary>
+        public static bool Export(string fileName, DataTable dt, string title)
+        {
+            string path = Path.Combine(SaveImageEx.GetFoldername(), fileName + ".xls");
+            return File.Exists(TableToXls(dt, string.Empty, title, path));
+        }
+
+        /// <summary>
+        /// 时间戳: the current time as yyyyMMddHHmmss, which keeps export file names apart
+        /// </summary>
+        public static string GetTimeStamp()
+        {
+            return DateTime.Now.ToString("yyyyMMddHHmmss");
+        }
+
+        /// <summary>
         /// DataTable导出到Excel文件
         /// </summary>
         /// <param name="dtSource">源DataTable</param>

@@ -29,7 +29,8 @@ namespace DSkin.Common
     {
         FontAwesome_f002 = 0xf002,
         icon_cog = 0xf013,
-        fa_calendar = 0xf073
+        fa_calendar = 0xf073,
+        icon_plus = 0xf067
     }
 
     public static class GraphicsPathHelper
