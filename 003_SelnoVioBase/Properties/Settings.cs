@@ -13,6 +13,19 @@ namespace SelnoVio.Base.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Saves every setting. Mono writes a setting that was not assigned as empty, so each one
+        /// is assigned its own value first.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("")]
         public string BaiduApiKey
