@@ -24,10 +24,21 @@ namespace SelnoVio.Base
 
         private readonly string c_combAssetAcc;
 
+        /// <summary>
+        /// name: the home page slot (its icon's Tag) that the chosen account goes to; accName: the
+        /// account it shows now, chosen first.
+        /// </summary>
+        public FrmAccChg(string name, string accName)
+        {
+            v_jsonSpecificKey = name;
+            c_combAssetAcc = accName;
+            InitializeComponent();
+        }
+
         private void frmAccChg_Load(object sender, EventArgs e)
         {
             comb_assetAcc.DataSource = ICommon.g_assetAccDtlBLL.GetAccList(ICommon.GLocalAcc);
-            // ValueMember is AccName, so this selects by account name, and SelectedValueChanged
+            // ValueMember is ACC_NAME, so this selects by account name, and SelectedValueChanged
             // then fills the balance.
             comb_assetAcc.SelectedValue = c_combAssetAcc;
         }
@@ -101,7 +112,7 @@ namespace SelnoVio.Base
             this.comb_assetAcc.ButtonBorderColor = Color.FromArgb(35, 37, 42);
             this.comb_assetAcc.ButtonBorderWidth = 1;
             this.comb_assetAcc.DialogResult = DialogResult.None;
-            this.comb_assetAcc.DisplayMember = "AccName";
+            this.comb_assetAcc.DisplayMember = "ACC_NAME";
             this.comb_assetAcc.DuiBackgroundRender.BorderColor = Color.FromArgb(55, 62, 71);
             this.comb_assetAcc.DuiBackgroundRender.Radius = 10;
             this.comb_assetAcc.DuiBackgroundRender.RenderBorders = true;
@@ -152,7 +163,7 @@ namespace SelnoVio.Base
             this.comb_assetAcc.ToolStripDropDown.ResizeGridSize = new Size(16, 16);
             this.comb_assetAcc.ToolStripDropDown.Size = new Size(18, 18);
             this.comb_assetAcc.ToolStripDropDown.WhereIsResizeGrid = DSkin.ResizeGridLocation.BottomRight;
-            this.comb_assetAcc.ValueMember = "AccName";
+            this.comb_assetAcc.ValueMember = "ACC_NAME";
             this.comb_assetAcc.SelectedValueChanged += new EventHandler(this.comb_assetAcc_SelectedValueChanged);
             // 
             // lbl_assetAcc

@@ -14,6 +14,18 @@ namespace SelnoVio.Base.Forms
 
 		private LabelEx lblMessage;
 
+		/// <summary>
+		/// message: the import format to show; null keeps the layout's own text.
+		/// </summary>
+		public FrmImportMsg(string message)
+		{
+			this.InitializeComponent();
+			if (message != null)
+			{
+				this.lblMessage.Text = message;
+			}
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)

@@ -1,6 +1,5 @@
 using DSkin.Controls;
 using DSkin.DirectUI;
-using SelnoVio.Base.Forms.Base;
 using SelnoVio.Model;
 using System;
 using System.Collections.Generic;
@@ -30,170 +29,167 @@ namespace SelnoVio.Base.Forms
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle10 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle12 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.contextMenuAccount = new SelnoVio.Base.Controls.ContextMenuStripEx();
-            this.menuCopy = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuAdd = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuDelete = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuEdit = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuRefresh = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuRecharge = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuRefund = new System.Windows.Forms.ToolStripMenuItem();
+            this.cmsAcc = new SelnoVio.Base.Controls.ContextMenuStripEx();
+            this.tsmiCopy = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiAdd = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRefresh = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiMoveUp = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiMoveDown = new System.Windows.Forms.ToolStripMenuItem();
             this.toolTip = new DSkin.Controls.DSkinToolTip(this.components);
-            this.btnSearch = new DSkin.Controls.DSkinButton();
-            this.panelMain = new SelnoVio.Base.Controls.DSkinPanelEx();
-            this.panelGrid = new SelnoVio.Base.Controls.DSkinPanelEx();
-            this.btnDownload = new DSkin.Controls.DSkinButton();
-            this.dgvAccounts = new SelnoVio.Base.Controls.DataGridViewEx();
-            this.colSmsChannel = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colAgent = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colServer = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colExchangeRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btnRefresh = new DSkin.Controls.DSkinButton();
+            this.pnlAddAcc = new SelnoVio.Base.Controls.DSkinPanelEx();
+            this.pnlGrid = new SelnoVio.Base.Controls.DSkinPanelEx();
+            this.btnAccTool = new DSkin.Controls.DSkinButton();
+            this.dataGridViewEx1 = new SelnoVio.Base.Controls.DataGridViewEx();
+            this.colNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colAcc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colAccName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colAccType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colBalance = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colRemark = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colAccountType = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colIsFundAccount = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.panelQuery = new SelnoVio.Base.Controls.DSkinPanelEx();
-            this.tableSummary = new DSkin.Controls.DSkinTableLayoutPanel();
-            this.lblHeader4 = new DSkin.Controls.DSkinLabel();
-            this.lblValue4 = new DSkin.Controls.DSkinLabel();
-            this.lblHeader1 = new DSkin.Controls.DSkinLabel();
-            this.lblValue1 = new DSkin.Controls.DSkinLabel();
-            this.lblHeader3 = new DSkin.Controls.DSkinLabel();
-            this.lblValue3 = new DSkin.Controls.DSkinLabel();
-            this.lblHeader2 = new DSkin.Controls.DSkinLabel();
-            this.lblValue2 = new DSkin.Controls.DSkinLabel();
-            this.btnAdd = new DSkin.Controls.DSkinButton();
-            this.panelSeparator = new DSkin.Controls.DSkinPanel();
+            this.colIsAllowAutoPay = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.pnlTop = new SelnoVio.Base.Controls.DSkinPanelEx();
+            this.tlpBalance = new DSkin.Controls.DSkinTableLayoutPanel();
+            this.lblPayTotalCaption = new DSkin.Controls.DSkinLabel();
+            this.lblPayTotal = new DSkin.Controls.DSkinLabel();
+            this.lblNowBalanceCaption = new DSkin.Controls.DSkinLabel();
+            this.lblNowBalance2 = new DSkin.Controls.DSkinLabel();
+            this.lblIncomeCaption = new DSkin.Controls.DSkinLabel();
+            this.lblIncomeAVG = new DSkin.Controls.DSkinLabel();
+            this.lblAccBalanceCaption = new DSkin.Controls.DSkinLabel();
+            this.lblAccBalance = new DSkin.Controls.DSkinLabel();
+            this.btnAddAcc = new DSkin.Controls.DSkinButton();
+            this.pnlContent = new DSkin.Controls.DSkinPanel();
             this.lblTitle = new DSkin.Controls.DSkinLabel();
-            this.contextMenuAccount.SuspendLayout();
-            this.panelMain.SuspendLayout();
-            this.panelGrid.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvAccounts)).BeginInit();
-            this.panelQuery.SuspendLayout();
-            this.tableSummary.SuspendLayout();
+            this.cmsAcc.SuspendLayout();
+            this.pnlAddAcc.SuspendLayout();
+            this.pnlGrid.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewEx1)).BeginInit();
+            this.pnlTop.SuspendLayout();
+            this.tlpBalance.SuspendLayout();
             this.SuspendLayout();
             // 
-            // contextMenuAccount
+            // cmsAcc
             // 
-            this.contextMenuAccount.Arrow = System.Drawing.Color.FromArgb(209, 209, 215);
-            this.contextMenuAccount.Back = System.Drawing.Color.FromArgb(48, 47, 51);
-            this.contextMenuAccount.BackColor = System.Drawing.Color.FromArgb(48, 47, 51);
-            this.contextMenuAccount.BackRadius = 10;
-            this.contextMenuAccount.Base = System.Drawing.Color.FromArgb(48, 47, 51);
-            this.contextMenuAccount.CheckImage = null;
-            this.contextMenuAccount.DropDownImageSeparator = System.Drawing.Color.FromArgb(48, 47, 51);
-            this.contextMenuAccount.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.contextMenuAccount.Fore = System.Drawing.Color.FromArgb(209, 209, 215);
-            this.contextMenuAccount.HoverFore = System.Drawing.Color.FromArgb(209, 209, 215);
-            this.contextMenuAccount.ImageScalingSize = new System.Drawing.Size(20, 20);
-            this.contextMenuAccount.ItemAnamorphosis = false;
-            this.contextMenuAccount.ItemBorder = System.Drawing.Color.FromArgb(59, 58, 61);
-            this.contextMenuAccount.ItemBorderShow = false;
-            this.contextMenuAccount.ItemHover = System.Drawing.Color.FromArgb(59, 58, 61);
-            this.contextMenuAccount.ItemPressed = System.Drawing.Color.FromArgb(59, 58, 61);
-            this.contextMenuAccount.ItemRadius = 4;
-            this.contextMenuAccount.ItemRadiusStyle = DSkin.Common.RoundStyle.None;
-            this.contextMenuAccount.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuCopy,
-            this.menuAdd,
-            this.menuDelete,
-            this.menuEdit,
-            this.menuRefresh,
-            this.menuRecharge,
-            this.menuRefund});
-            this.contextMenuAccount.ItemSplitter = System.Drawing.Color.FromArgb(59, 58, 61);
-            this.contextMenuAccount.MenuBorderColor = System.Drawing.Color.Black;
-            this.contextMenuAccount.Name = "mi1ZFmsKyR";
-            this.contextMenuAccount.RadiusStyle = DSkin.Common.RoundStyle.All;
-            this.contextMenuAccount.RoundedCorners = true;
-            this.contextMenuAccount.Size = new System.Drawing.Size(147, 300);
-            this.contextMenuAccount.SkinAllColor = true;
-            this.contextMenuAccount.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.contextMenuAccount.TitleAnamorphosis = false;
-            this.contextMenuAccount.TitleColor = System.Drawing.Color.FromArgb(48, 47, 51);
-            this.contextMenuAccount.TitleRadius = 10;
-            this.contextMenuAccount.TitleRadiusStyle = DSkin.Common.RoundStyle.All;
-            this.contextMenuAccount.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuAccount_Opening);
+            this.cmsAcc.Arrow = System.Drawing.Color.FromArgb(209, 209, 215);
+            this.cmsAcc.Back = System.Drawing.Color.FromArgb(48, 47, 51);
+            this.cmsAcc.BackColor = System.Drawing.Color.FromArgb(48, 47, 51);
+            this.cmsAcc.BackRadius = 10;
+            this.cmsAcc.Base = System.Drawing.Color.FromArgb(48, 47, 51);
+            this.cmsAcc.DropDownImageSeparator = System.Drawing.Color.FromArgb(48, 47, 51);
+            this.cmsAcc.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.cmsAcc.Fore = System.Drawing.Color.FromArgb(209, 209, 215);
+            this.cmsAcc.HoverFore = System.Drawing.Color.FromArgb(209, 209, 215);
+            this.cmsAcc.ImageScalingSize = new System.Drawing.Size(20, 20);
+            this.cmsAcc.ItemAnamorphosis = false;
+            this.cmsAcc.ItemBorder = System.Drawing.Color.FromArgb(59, 58, 61);
+            this.cmsAcc.ItemBorderShow = false;
+            this.cmsAcc.ItemHover = System.Drawing.Color.FromArgb(59, 58, 61);
+            this.cmsAcc.ItemPressed = System.Drawing.Color.FromArgb(59, 58, 61);
+            this.cmsAcc.ItemRadius = 4;
+            this.cmsAcc.ItemRadiusStyle = DSkin.Common.RoundStyle.None;
+            this.cmsAcc.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmiCopy,
+            this.tsmiAdd,
+            this.tsmiDelete,
+            this.tsmiEdit,
+            this.tsmiRefresh,
+            this.tsmiMoveUp,
+            this.tsmiMoveDown});
+            this.cmsAcc.ItemSplitter = System.Drawing.Color.FromArgb(59, 58, 61);
+            this.cmsAcc.MenuBorderColor = System.Drawing.Color.Black;
+            this.cmsAcc.Name = "mi1ZFmsKyR";
+            this.cmsAcc.RadiusStyle = DSkin.Common.RoundStyle.All;
+            this.cmsAcc.RoundedCorners = true;
+            this.cmsAcc.Size = new System.Drawing.Size(147, 300);
+            this.cmsAcc.SkinAllColor = true;
+            this.cmsAcc.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.cmsAcc.TitleAnamorphosis = false;
+            this.cmsAcc.TitleColor = System.Drawing.Color.FromArgb(48, 47, 51);
+            this.cmsAcc.TitleRadius = 10;
+            this.cmsAcc.TitleRadiusStyle = DSkin.Common.RoundStyle.All;
+            this.cmsAcc.Opening += new System.ComponentModel.CancelEventHandler(this.cmsAcc_Opening);
             // 
-            // menuCopy
+            // tsmiCopy
             // 
-            this.menuCopy.Image = global::SelnoVio.Base.Properties.Resources.Copy;
-            this.menuCopy.Name = "BemZef53Ax";
-            this.menuCopy.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.C | System.Windows.Forms.Keys.Control)));
-            this.menuCopy.ShowShortcutKeys = false;
-            this.menuCopy.Size = new System.Drawing.Size(146, 44);
-            this.menuCopy.Text = "拷贝账户";
-            this.menuCopy.Click += new System.EventHandler(this.menuCopy_Click);
+            this.tsmiCopy.Image = global::SelnoVio.Base.Properties.Resources.Copy;
+            this.tsmiCopy.Name = "BemZef53Ax";
+            this.tsmiCopy.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.C | System.Windows.Forms.Keys.Control)));
+            this.tsmiCopy.ShowShortcutKeys = false;
+            this.tsmiCopy.Size = new System.Drawing.Size(146, 44);
+            this.tsmiCopy.Text = "拷贝账户";
+            this.tsmiCopy.Click += new System.EventHandler(this.msbtnOpenScallyWag_Click);
             // 
-            // menuAdd
+            // tsmiAdd
             // 
-            this.menuAdd.Image = global::SelnoVio.Base.Properties.Resources.Add;
-            this.menuAdd.Name = "Q3QZ5TQed4";
-            this.menuAdd.Padding = new System.Windows.Forms.Padding(0);
-            this.menuAdd.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.N | System.Windows.Forms.Keys.Control)));
-            this.menuAdd.ShowShortcutKeys = false;
-            this.menuAdd.Size = new System.Drawing.Size(146, 42);
-            this.menuAdd.Text = "新增账户";
-            this.menuAdd.Click += new System.EventHandler(this.menuAdd_Click);
+            this.tsmiAdd.Image = global::SelnoVio.Base.Properties.Resources.Add;
+            this.tsmiAdd.Name = "Q3QZ5TQed4";
+            this.tsmiAdd.Padding = new System.Windows.Forms.Padding(0);
+            this.tsmiAdd.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.N | System.Windows.Forms.Keys.Control)));
+            this.tsmiAdd.ShowShortcutKeys = false;
+            this.tsmiAdd.Size = new System.Drawing.Size(146, 42);
+            this.tsmiAdd.Text = "新增账户";
+            this.tsmiAdd.Click += new System.EventHandler(this.tsmiAdd_Click);
             // 
-            // menuDelete
+            // tsmiDelete
             // 
-            this.menuDelete.Image = global::SelnoVio.Base.Properties.Resources.Delete;
-            this.menuDelete.Name = "FeuZs3Vmqf";
-            this.menuDelete.Padding = new System.Windows.Forms.Padding(0);
-            this.menuDelete.ShortcutKeyDisplayString = "";
-            this.menuDelete.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.D | System.Windows.Forms.Keys.Control)));
-            this.menuDelete.ShowShortcutKeys = false;
-            this.menuDelete.Size = new System.Drawing.Size(146, 42);
-            this.menuDelete.Text = "删除账户";
-            this.menuDelete.Click += new System.EventHandler(this.menuDelete_Click);
+            this.tsmiDelete.Image = global::SelnoVio.Base.Properties.Resources.Delete;
+            this.tsmiDelete.Name = "FeuZs3Vmqf";
+            this.tsmiDelete.Padding = new System.Windows.Forms.Padding(0);
+            this.tsmiDelete.ShortcutKeyDisplayString = "";
+            this.tsmiDelete.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.D | System.Windows.Forms.Keys.Control)));
+            this.tsmiDelete.ShowShortcutKeys = false;
+            this.tsmiDelete.Size = new System.Drawing.Size(146, 42);
+            this.tsmiDelete.Text = "删除账户";
+            this.tsmiDelete.Click += new System.EventHandler(this.tsmiDelete_Click);
             // 
-            // menuEdit
+            // tsmiEdit
             // 
-            this.menuEdit.Image = global::SelnoVio.Base.Properties.Resources.Edit;
-            this.menuEdit.Name = "mA7ZBALvAT";
-            this.menuEdit.Padding = new System.Windows.Forms.Padding(0);
-            this.menuEdit.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.E | System.Windows.Forms.Keys.Control)));
-            this.menuEdit.ShowShortcutKeys = false;
-            this.menuEdit.Size = new System.Drawing.Size(146, 42);
-            this.menuEdit.Text = "修改账户";
-            this.menuEdit.Click += new System.EventHandler(this.menuEdit_Click);
+            this.tsmiEdit.Image = global::SelnoVio.Base.Properties.Resources.Edit;
+            this.tsmiEdit.Name = "mA7ZBALvAT";
+            this.tsmiEdit.Padding = new System.Windows.Forms.Padding(0);
+            this.tsmiEdit.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.E | System.Windows.Forms.Keys.Control)));
+            this.tsmiEdit.ShowShortcutKeys = false;
+            this.tsmiEdit.Size = new System.Drawing.Size(146, 42);
+            this.tsmiEdit.Text = "修改账户";
+            this.tsmiEdit.Click += new System.EventHandler(this.tsmiEdit_Click);
             // 
-            // menuRefresh
+            // tsmiRefresh
             // 
-            this.menuRefresh.Image = global::SelnoVio.Base.Properties.Resources.Refresh;
-            this.menuRefresh.Name = "aqPZtQyqMp";
-            this.menuRefresh.Padding = new System.Windows.Forms.Padding(0);
-            this.menuRefresh.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.R | System.Windows.Forms.Keys.Control)));
-            this.menuRefresh.ShowShortcutKeys = false;
-            this.menuRefresh.Size = new System.Drawing.Size(146, 42);
-            this.menuRefresh.Text = "刷新列表";
-            this.menuRefresh.Click += new System.EventHandler(this.menuRefresh_Click);
+            this.tsmiRefresh.Image = global::SelnoVio.Base.Properties.Resources.Refresh;
+            this.tsmiRefresh.Name = "aqPZtQyqMp";
+            this.tsmiRefresh.Padding = new System.Windows.Forms.Padding(0);
+            this.tsmiRefresh.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.R | System.Windows.Forms.Keys.Control)));
+            this.tsmiRefresh.ShowShortcutKeys = false;
+            this.tsmiRefresh.Size = new System.Drawing.Size(146, 42);
+            this.tsmiRefresh.Text = "刷新列表";
+            this.tsmiRefresh.Click += new System.EventHandler(this.tsmiRefresh_Click);
             // 
-            // menuRecharge
+            // tsmiMoveUp
             // 
-            this.menuRecharge.Image = global::SelnoVio.Base.Properties.Resources.Recharge;
-            this.menuRecharge.Name = "MKWZ96UhMQ";
-            this.menuRecharge.Padding = new System.Windows.Forms.Padding(0);
-            this.menuRecharge.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton)
+            this.tsmiMoveUp.Name = "MKWZ96UhMQ";
+            this.tsmiMoveUp.Padding = new System.Windows.Forms.Padding(0);
+            this.tsmiMoveUp.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton)
                         | System.Windows.Forms.Keys.Space)
                         | System.Windows.Forms.Keys.Control)));
-            this.menuRecharge.ShowShortcutKeys = false;
-            this.menuRecharge.Size = new System.Drawing.Size(146, 42);
-            this.menuRecharge.Text = "账户充值";
-            this.menuRecharge.Click += new System.EventHandler(this.menuRecharge_Click);
+            this.tsmiMoveUp.ShowShortcutKeys = false;
+            this.tsmiMoveUp.Size = new System.Drawing.Size(146, 42);
+            this.tsmiMoveUp.Text = "上移";
+            this.tsmiMoveUp.Click += new System.EventHandler(this.tsmiMoveUp_Click);
             // 
-            // menuRefund
+            // tsmiMoveDown
             // 
-            this.menuRefund.Image = global::SelnoVio.Base.Properties.Resources.Refund;
-            this.menuRefund.Name = "CNFZ4ZwNb5";
-            this.menuRefund.Padding = new System.Windows.Forms.Padding(0);
-            this.menuRefund.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Back | System.Windows.Forms.Keys.Space)
+            this.tsmiMoveDown.Name = "CNFZ4ZwNb5";
+            this.tsmiMoveDown.Padding = new System.Windows.Forms.Padding(0);
+            this.tsmiMoveDown.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Back | System.Windows.Forms.Keys.Space)
                         | System.Windows.Forms.Keys.Control)));
-            this.menuRefund.ShowShortcutKeys = false;
-            this.menuRefund.Size = new System.Drawing.Size(146, 42);
-            this.menuRefund.Text = "账户退款";
-            this.menuRefund.Click += new System.EventHandler(this.menuRefund_Click);
+            this.tsmiMoveDown.ShowShortcutKeys = false;
+            this.tsmiMoveDown.Size = new System.Drawing.Size(146, 42);
+            this.tsmiMoveDown.Text = "下移";
+            this.tsmiMoveDown.Click += new System.EventHandler(this.tsmiMoveDown_Click);
             // 
             // toolTip
             // 
@@ -207,114 +203,111 @@ namespace SelnoVio.Base.Forms
             this.toolTip.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             this.toolTip.TitleFont = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
             // 
-            // btnSearch
+            // btnRefresh
             // 
-            this.btnSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSearch.BaseColor = System.Drawing.Color.FromArgb(45, 48, 83);
-            this.btnSearch.ButtonBorderColor = System.Drawing.Color.FromArgb(52, 56, 93);
-            this.btnSearch.ButtonBorderWidth = 1;
-            this.btnSearch.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnSearch.Font = new System.Drawing.Font("微软雅黑", 16F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.btnSearch.ForeColor = System.Drawing.Color.White;
-            this.btnSearch.HoverColor = System.Drawing.Color.FromArgb(52, 56, 93);
-            this.btnSearch.HoverImage = null;
-            this.btnSearch.Image = ((System.Drawing.Image)(resources.GetObject("nq8Z607WID.Image")));
-            this.btnSearch.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btnSearch.ImageSize = new System.Drawing.Size(22, 22);
-            this.btnSearch.Location = new System.Drawing.Point(618, 22);
-            this.btnSearch.Name = "nq8Z607WID";
-            this.btnSearch.NormalImage = null;
-            this.btnSearch.PressColor = System.Drawing.Color.FromArgb(44, 47, 82);
-            this.btnSearch.PressedImage = null;
-            this.btnSearch.Radius = 37;
-            this.btnSearch.ShowButtonBorder = true;
-            this.btnSearch.Size = new System.Drawing.Size(38, 38);
-            this.btnSearch.TabIndex = 13;
-            this.btnSearch.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btnSearch.TextPadding = new System.Windows.Forms.Padding(24, 1, 0, 0);
-            this.btnSearch.ImageTextSpace = 0;
-            this.btnSearch.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.toolTip.SetToolTip(this.btnSearch, "");
-            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+            this.btnRefresh.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnRefresh.BaseColor = System.Drawing.Color.FromArgb(45, 48, 83);
+            this.btnRefresh.ButtonBorderColor = System.Drawing.Color.FromArgb(52, 56, 93);
+            this.btnRefresh.ButtonBorderWidth = 1;
+            this.btnRefresh.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnRefresh.Font = new System.Drawing.Font("微软雅黑", 16F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.btnRefresh.ForeColor = System.Drawing.Color.White;
+            this.btnRefresh.HoverColor = System.Drawing.Color.FromArgb(52, 56, 93);
+            this.btnRefresh.HoverImage = null;
+            this.btnRefresh.Image = ((System.Drawing.Image)(resources.GetObject("nq8Z607WID.Image")));
+            this.btnRefresh.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnRefresh.ImageSize = new System.Drawing.Size(22, 22);
+            this.btnRefresh.Location = new System.Drawing.Point(618, 22);
+            this.btnRefresh.Name = "nq8Z607WID";
+            this.btnRefresh.NormalImage = null;
+            this.btnRefresh.PressColor = System.Drawing.Color.FromArgb(44, 47, 82);
+            this.btnRefresh.PressedImage = null;
+            this.btnRefresh.Radius = 37;
+            this.btnRefresh.ShowButtonBorder = true;
+            this.btnRefresh.Size = new System.Drawing.Size(38, 38);
+            this.btnRefresh.TabIndex = 13;
+            this.btnRefresh.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnRefresh.ImageTextSpace = 0;
+            this.btnRefresh.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.toolTip.SetToolTip(this.btnRefresh, "");
+            this.btnRefresh.Click += new System.EventHandler(this.tsmiRefresh_Click);
             // 
-            // panelMain
+            // pnlAddAcc
             // 
-            this.panelMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.pnlAddAcc.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.panelMain.BackColor = System.Drawing.Color.FromArgb(28, 30, 36);
-            this.panelMain.Controls.Add(this.panelGrid);
-            this.panelMain.Controls.Add(this.panelQuery);
-            this.panelMain.BorderSettings.BorderWidth = 0;
-            this.panelMain.BorderSettings.Radius = 20;
-            this.panelMain.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.panelMain.Location = new System.Drawing.Point(27, 27);
-            this.panelMain.Name = "FtEZLJEb20";
-            this.panelMain.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("FtEZLJEb20.BackgroundImage")));
-            this.panelMain.Size = new System.Drawing.Size(860, 688);
-            this.panelMain.TabIndex = 2;
-            this.panelMain.Text = "";
+            this.pnlAddAcc.BackColor = System.Drawing.Color.FromArgb(28, 30, 36);
+            this.pnlAddAcc.Controls.Add(this.pnlGrid);
+            this.pnlAddAcc.Controls.Add(this.pnlTop);
+            this.pnlAddAcc.DuiBackgroundRender.BorderWidth = 0;
+            this.pnlAddAcc.DuiBackgroundRender.Radius = 20;
+            this.pnlAddAcc.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.pnlAddAcc.Location = new System.Drawing.Point(27, 27);
+            this.pnlAddAcc.Name = "FtEZLJEb20";
+            this.pnlAddAcc.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("FtEZLJEb20.BackgroundImage")));
+            this.pnlAddAcc.Size = new System.Drawing.Size(860, 688);
+            this.pnlAddAcc.TabIndex = 2;
+            this.pnlAddAcc.Text = "";
             // 
-            // panelGrid
+            // pnlGrid
             // 
-            this.panelGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.pnlGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.panelGrid.BackColor = System.Drawing.Color.FromArgb(33, 35, 41);
-            this.panelGrid.Controls.Add(this.btnDownload);
-            this.panelGrid.Controls.Add(this.dgvAccounts);
-            this.panelGrid.BorderSettings.BorderWidth = 0;
-            this.panelGrid.BorderSettings.Radius = 20;
-            this.panelGrid.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.panelGrid.Location = new System.Drawing.Point(0, 207);
-            this.panelGrid.Name = "XspZKOSpIf";
-            this.panelGrid.Padding = new System.Windows.Forms.Padding(1);
-            this.panelGrid.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("XspZKOSpIf.BackgroundImage")));
-            this.panelGrid.Size = new System.Drawing.Size(860, 481);
-            this.panelGrid.TabIndex = 1;
-            this.panelGrid.Text = "XspZKOSpIf";
+            this.pnlGrid.BackColor = System.Drawing.Color.FromArgb(33, 35, 41);
+            this.pnlGrid.Controls.Add(this.btnAccTool);
+            this.pnlGrid.Controls.Add(this.dataGridViewEx1);
+            this.pnlGrid.DuiBackgroundRender.BorderWidth = 0;
+            this.pnlGrid.DuiBackgroundRender.Radius = 20;
+            this.pnlGrid.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.pnlGrid.Location = new System.Drawing.Point(0, 207);
+            this.pnlGrid.Name = "XspZKOSpIf";
+            this.pnlGrid.Padding = new System.Windows.Forms.Padding(1);
+            this.pnlGrid.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("XspZKOSpIf.BackgroundImage")));
+            this.pnlGrid.Size = new System.Drawing.Size(860, 481);
+            this.pnlGrid.TabIndex = 1;
+            this.pnlGrid.Text = "XspZKOSpIf";
             // 
-            // btnDownload
+            // btnAccTool
             // 
-            this.btnDownload.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.btnDownload.BaseColor = System.Drawing.Color.Transparent;
-            this.btnDownload.ButtonBorderWidth = 0;
-            this.btnDownload.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnDownload.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.btnDownload.ForeColor = System.Drawing.Color.FromArgb(69, 78, 91);
-            this.btnDownload.HoverColor = System.Drawing.Color.Empty;
-            this.btnDownload.HoverImage = null;
-            this.btnDownload.Image = ((System.Drawing.Image)(resources.GetObject("msLZRK1SLq.Image")));
-            this.btnDownload.ImageOffset = new System.Drawing.Point(3, 0);
-            this.btnDownload.Location = new System.Drawing.Point(354, 205);
-            this.btnDownload.Name = "msLZRK1SLq";
-            this.btnDownload.NormalImage = null;
-            this.btnDownload.PressColor = System.Drawing.Color.Empty;
-            this.btnDownload.PressedImage = null;
-            this.btnDownload.Radius = 0;
-            this.btnDownload.ShowButtonBorder = true;
-            this.btnDownload.Size = new System.Drawing.Size(153, 50);
-            this.btnDownload.TabIndex = 5;
-            this.btnDownload.TabStop = false;
-            this.btnDownload.Text = "";
-            this.btnDownload.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.btnDownload.ImageTextSpace = 0;
-            this.btnDownload.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.btnDownload.UseVisualStyleBackColor = false;
+            this.btnAccTool.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.btnAccTool.BaseColor = System.Drawing.Color.Transparent;
+            this.btnAccTool.ButtonBorderWidth = 0;
+            this.btnAccTool.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnAccTool.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.btnAccTool.ForeColor = System.Drawing.Color.FromArgb(69, 78, 91);
+            this.btnAccTool.HoverColor = System.Drawing.Color.Empty;
+            this.btnAccTool.HoverImage = null;
+            this.btnAccTool.Image = ((System.Drawing.Image)(resources.GetObject("msLZRK1SLq.Image")));
+            this.btnAccTool.ImageOffset = new System.Drawing.Point(3, 0);
+            this.btnAccTool.Location = new System.Drawing.Point(354, 205);
+            this.btnAccTool.Name = "msLZRK1SLq";
+            this.btnAccTool.NormalImage = null;
+            this.btnAccTool.PressColor = System.Drawing.Color.Empty;
+            this.btnAccTool.PressedImage = null;
+            this.btnAccTool.Radius = 0;
+            this.btnAccTool.ShowButtonBorder = true;
+            this.btnAccTool.Size = new System.Drawing.Size(153, 50);
+            this.btnAccTool.TabIndex = 5;
+            this.btnAccTool.TabStop = false;
+            this.btnAccTool.Text = "";
+            this.btnAccTool.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.btnAccTool.ImageTextSpace = 0;
+            this.btnAccTool.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.btnAccTool.UseVisualStyleBackColor = false;
             // 
-            // dgvAccounts
+            // dataGridViewEx1
             // 
-            this.dgvAccounts.AllowUserToAddRows = false;
-            this.dgvAccounts.AlternatingRowColor = System.Drawing.Color.FromArgb(59, 66, 74);
+            this.dataGridViewEx1.AllowUserToAddRows = false;
+            this.dataGridViewEx1.AutoGenerateColumns = false;
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(59, 66, 74);
-            this.dgvAccounts.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
-            this.dgvAccounts.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-            this.dgvAccounts.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCellsExceptHeaders;
-            this.dgvAccounts.BackgroundColor = System.Drawing.Color.FromArgb(33, 35, 41);
-            this.dgvAccounts.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.dgvAccounts.CellFont = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.dgvAccounts.CellForeColor = System.Drawing.Color.Gainsboro;
-            this.dgvAccounts.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            this.dataGridViewEx1.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.dataGridViewEx1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dataGridViewEx1.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCellsExceptHeaders;
+            this.dataGridViewEx1.BackgroundColor = System.Drawing.Color.FromArgb(33, 35, 41);
+            this.dataGridViewEx1.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dataGridViewEx1.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(247, 246, 239);
             dataGridViewCellStyle2.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
@@ -322,21 +315,19 @@ namespace SelnoVio.Base.Forms
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvAccounts.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
-            this.dgvAccounts.ColumnHeadersHeight = 32;
-            this.dgvAccounts.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.dgvAccounts.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.colSmsChannel,
-            this.colAgent,
-            this.colServer,
-            this.colExchangeRate,
+            this.dataGridViewEx1.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+            this.dataGridViewEx1.ColumnHeadersHeight = 32;
+            this.dataGridViewEx1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dataGridViewEx1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colNo,
+            this.colAcc,
+            this.colAccName,
+            this.colAccType,
+            this.colBalance,
+            this.colStatus,
             this.colRemark,
-            this.colName,
-            this.colAccountType,
-            this.colIsFundAccount});
-            this.dgvAccounts.ContentForeColor = System.Drawing.Color.White;
-            this.dgvAccounts.ContextMenuStrip = this.contextMenuAccount;
-            this.dgvAccounts.CurrentRowBackColor = System.Drawing.Color.FromArgb(62, 65, 71);
+            this.colIsAllowAutoPay});
+            this.dataGridViewEx1.ContextMenuStrip = this.cmsAcc;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.Color.FromArgb(62, 65, 71);
             dataGridViewCellStyle3.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
@@ -344,337 +335,325 @@ namespace SelnoVio.Base.Forms
             dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.FromArgb(59, 188, 240);
             dataGridViewCellStyle3.SelectionForeColor = System.Drawing.Color.WhiteSmoke;
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgvAccounts.DefaultCellStyle = dataGridViewCellStyle3;
-            this.dgvAccounts.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgvAccounts.EnableHeadersVisualStyles = false;
-            this.dgvAccounts.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.dgvAccounts.GridColor = System.Drawing.Color.FromArgb(42, 46, 58);
-            this.dgvAccounts.HeaderFont = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.dgvAccounts.HeaderForeColor = System.Drawing.Color.FromArgb(151, 176, 199);
-            this.dgvAccounts.HeaderSelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            this.dgvAccounts.HoverBackColor = System.Drawing.Color.DimGray;
-            this.dgvAccounts.Location = new System.Drawing.Point(1, 1);
-            this.dgvAccounts.MainBorderColor = System.Drawing.Color.FromArgb(54, 57, 62);
-            this.dgvAccounts.MultiSelect = false;
-            this.dgvAccounts.Name = "T7EZItnjRR";
-            this.dgvAccounts.ReadOnly = true;
-            this.dgvAccounts.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
-            this.dgvAccounts.RowHeadersWidth = 51;
-            this.dgvAccounts.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            this.dataGridViewEx1.DefaultCellStyle = dataGridViewCellStyle3;
+            this.dataGridViewEx1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridViewEx1.EnableHeadersVisualStyles = false;
+            this.dataGridViewEx1.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.dataGridViewEx1.GridColor = System.Drawing.Color.FromArgb(42, 46, 58);
+            this.dataGridViewEx1.Location = new System.Drawing.Point(1, 1);
+            this.dataGridViewEx1.MultiSelect = false;
+            this.dataGridViewEx1.Name = "T7EZItnjRR";
+            this.dataGridViewEx1.ReadOnly = true;
+            this.dataGridViewEx1.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
+            this.dataGridViewEx1.RowHeadersWidth = 51;
+            this.dataGridViewEx1.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle4.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             dataGridViewCellStyle4.ForeColor = System.Drawing.Color.Gainsboro;
             dataGridViewCellStyle4.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle4.SelectionForeColor = System.Drawing.Color.White;
-            this.dgvAccounts.RowsDefaultCellStyle = dataGridViewCellStyle4;
-            this.dgvAccounts.RowTemplate.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            this.dgvAccounts.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.dgvAccounts.RowTemplate.DefaultCellStyle.Padding = new System.Windows.Forms.Padding(2, 2, 0, 2);
-            this.dgvAccounts.RowTemplate.Height = 32;
-            this.dgvAccounts.RowTemplate.ReadOnly = true;
-            this.dgvAccounts.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvAccounts.Size = new System.Drawing.Size(858, 479);
-            this.dgvAccounts.SplitLineColor = System.Drawing.Color.FromArgb(42, 46, 58);
-            this.dgvAccounts.TabIndex = 0;
-            this.dgvAccounts.ThumbImage = null;
-            this.dgvAccounts.TrackBackColor = System.Drawing.Color.FromArgb(35, 37, 42);
-            this.dgvAccounts.TrackBorderColor = System.Drawing.Color.FromArgb(35, 37, 42);
-            this.dgvAccounts.SelectionChanged += new System.EventHandler(this.dgvAccounts_SelectionChanged);
-            this.dgvAccounts.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvAccounts_CellDoubleClick);
-            this.dgvAccounts.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvAccounts_CellMouseDown);
-            this.dgvAccounts.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvAccounts_DataError);
+            this.dataGridViewEx1.RowsDefaultCellStyle = dataGridViewCellStyle4;
+            this.dataGridViewEx1.RowTemplate.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            this.dataGridViewEx1.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.dataGridViewEx1.RowTemplate.DefaultCellStyle.Padding = new System.Windows.Forms.Padding(2, 2, 0, 2);
+            this.dataGridViewEx1.RowTemplate.Height = 32;
+            this.dataGridViewEx1.RowTemplate.ReadOnly = true;
+            this.dataGridViewEx1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridViewEx1.Size = new System.Drawing.Size(858, 479);
+            this.dataGridViewEx1.TabIndex = 0;
+            this.dataGridViewEx1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewEx1_CellContentClick);
+            this.dataGridViewEx1.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewEx1_CellMouseDoubleClick);
             // 
-            // colSmsChannel
+            // colNo
             // 
-            this.colSmsChannel.DataPropertyName = "";
+            this.colNo.DataPropertyName = "ACC_ID";
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            this.colSmsChannel.DefaultCellStyle = dataGridViewCellStyle5;
-            this.colSmsChannel.FillWeight = 95F;
-            this.colSmsChannel.HeaderText = "短代通道";
-            this.colSmsChannel.MinimumWidth = 6;
-            this.colSmsChannel.Name = "RL3ZMBfTg4";
-            this.colSmsChannel.ReadOnly = true;
+            this.colNo.DefaultCellStyle = dataGridViewCellStyle5;
+            this.colNo.FillWeight = 95F;
+            this.colNo.HeaderText = "编号";
+            this.colNo.MinimumWidth = 6;
+            this.colNo.Name = "ACC_ID";
+            this.colNo.ReadOnly = true;
             // 
-            // colAgent
+            // colAcc
             // 
-            this.colAgent.DataPropertyName = "OkMZG1EJf7";
+            this.colAcc.DataPropertyName = "ACC_NAME";
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            this.colAgent.DefaultCellStyle = dataGridViewCellStyle6;
-            this.colAgent.FillWeight = 95F;
-            this.colAgent.HeaderText = "代理商";
-            this.colAgent.MinimumWidth = 6;
-            this.colAgent.Name = "OkMZG1EJf7";
-            this.colAgent.ReadOnly = true;
+            this.colAcc.DefaultCellStyle = dataGridViewCellStyle6;
+            this.colAcc.FillWeight = 95F;
+            this.colAcc.HeaderText = "账户名称";
+            this.colAcc.MinimumWidth = 6;
+            this.colAcc.Name = "ACC_NAME";
+            this.colAcc.ReadOnly = true;
             // 
-            // colServer
+            // colAccName
             // 
-            this.colServer.DataPropertyName = "AahZhX5us0";
+            this.colAccName.DataPropertyName = "币种";
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            this.colServer.DefaultCellStyle = dataGridViewCellStyle7;
-            this.colServer.FillWeight = 150F;
-            this.colServer.HeaderText = "服务器";
-            this.colServer.MinimumWidth = 6;
-            this.colServer.Name = "AahZhX5us0";
-            this.colServer.ReadOnly = true;
+            this.colAccName.DefaultCellStyle = dataGridViewCellStyle7;
+            this.colAccName.FillWeight = 150F;
+            this.colAccName.HeaderText = "币种";
+            this.colAccName.MinimumWidth = 6;
+            this.colAccName.Name = "币种";
+            this.colAccName.ReadOnly = true;
             // 
-            // colExchangeRate
+            // colAccType
             // 
-            this.colExchangeRate.DataPropertyName = "FkWZUJNbra";
+            this.colAccType.DataPropertyName = "CURR_TYPE";
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle8.Format = "";
             dataGridViewCellStyle8.NullValue = "";
-            this.colExchangeRate.DefaultCellStyle = dataGridViewCellStyle8;
-            this.colExchangeRate.HeaderText = "兑换比率";
-            this.colExchangeRate.MinimumWidth = 6;
-            this.colExchangeRate.Name = "FkWZUJNbra";
-            this.colExchangeRate.ReadOnly = true;
+            this.colAccType.DefaultCellStyle = dataGridViewCellStyle8;
+            this.colAccType.HeaderText = "账户类型";
+            this.colAccType.MinimumWidth = 6;
+            this.colAccType.Name = "CURR_TYPE";
+            this.colAccType.ReadOnly = true;
             // 
-            // colRemark
+            // colBalance
             // 
-            this.colRemark.DataPropertyName = "FP6Z1ZmpHZ";
+            this.colBalance.DataPropertyName = "账户余额";
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle9.Format = "";
             dataGridViewCellStyle9.NullValue = "";
-            this.colRemark.DefaultCellStyle = dataGridViewCellStyle9;
-            this.colRemark.HeaderText = "备注信息";
+            this.colBalance.DefaultCellStyle = dataGridViewCellStyle9;
+            this.colBalance.HeaderText = "账户余额";
+            this.colBalance.MinimumWidth = 6;
+            this.colBalance.Name = "账户余额";
+            this.colBalance.ReadOnly = true;
+            // 
+            // colStatus
+            // 
+            this.colStatus.DataPropertyName = "ACCOUNT_STATE";
+            dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            this.colStatus.DefaultCellStyle = dataGridViewCellStyle10;
+            this.colStatus.FillWeight = 70F;
+            this.colStatus.HeaderText = "账户状态";
+            this.colStatus.MinimumWidth = 6;
+            this.colStatus.Name = "ACCOUNT_STATE";
+            this.colStatus.ReadOnly = true;
+            // 
+            // colRemark
+            // 
+            this.colRemark.DataPropertyName = "备注";
+            dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            this.colRemark.DefaultCellStyle = dataGridViewCellStyle11;
+            this.colRemark.FillWeight = 210F;
+            this.colRemark.HeaderText = "备注";
             this.colRemark.MinimumWidth = 6;
-            this.colRemark.Name = "FP6Z1ZmpHZ";
+            this.colRemark.Name = "备注";
             this.colRemark.ReadOnly = true;
             // 
-            // colName
+            // colIsAllowAutoPay
             // 
-            this.colName.DataPropertyName = "Name";
-            dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            this.colName.DefaultCellStyle = dataGridViewCellStyle10;
-            this.colName.FillWeight = 70F;
-            this.colName.HeaderText = "账户名";
-            this.colName.MinimumWidth = 6;
-            this.colName.Name = "x6HZntViAJ";
-            this.colName.ReadOnly = true;
-            // 
-            // colAccountType
-            // 
-            this.colAccountType.DataPropertyName = "AccountTypeName";
-            dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            this.colAccountType.DefaultCellStyle = dataGridViewCellStyle11;
-            this.colAccountType.FillWeight = 210F;
-            this.colAccountType.HeaderText = "账户类型";
-            this.colAccountType.MinimumWidth = 6;
-            this.colAccountType.Name = "AccountTypeName";
-            this.colAccountType.ReadOnly = true;
-            // 
-            // colIsFundAccount
-            // 
-            this.colIsFundAccount.DataPropertyName = "IsMinOrder";
+            this.colIsAllowAutoPay.DataPropertyName = "";
             dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle12.NullValue = false;
             dataGridViewCellStyle12.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.colIsFundAccount.DefaultCellStyle = dataGridViewCellStyle12;
-            this.colIsFundAccount.FalseValue = "";
-            this.colIsFundAccount.FillWeight = 70F;
-            this.colIsFundAccount.HeaderText = "资金账号";
-            this.colIsFundAccount.MinimumWidth = 6;
-            this.colIsFundAccount.Name = "sP4ZotMuxi";
-            this.colIsFundAccount.ReadOnly = true;
-            this.colIsFundAccount.ToolTipText = "";
-            this.colIsFundAccount.TrueValue = "";
+            this.colIsAllowAutoPay.DefaultCellStyle = dataGridViewCellStyle12;
+            this.colIsAllowAutoPay.FalseValue = "";
+            this.colIsAllowAutoPay.FillWeight = 70F;
+            this.colIsAllowAutoPay.HeaderText = "自主转账";
+            this.colIsAllowAutoPay.MinimumWidth = 6;
+            this.colIsAllowAutoPay.Name = "isAllowAutoPay";
+            this.colIsAllowAutoPay.ReadOnly = true;
+            this.colIsAllowAutoPay.ToolTipText = "";
+            this.colIsAllowAutoPay.TrueValue = "";
             // 
-            // panelQuery
+            // pnlTop
             // 
-            this.panelQuery.BackColor = System.Drawing.Color.FromArgb(32, 34, 45);
-            this.panelQuery.Controls.Add(this.tableSummary);
-            this.panelQuery.Controls.Add(this.btnSearch);
-            this.panelQuery.Controls.Add(this.btnAdd);
-            this.panelQuery.Controls.Add(this.panelSeparator);
-            this.panelQuery.Controls.Add(this.lblTitle);
-            this.panelQuery.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panelQuery.BorderSettings.BorderColor = System.Drawing.Color.FromArgb(52, 56, 93);
-            this.panelQuery.BorderSettings.Radius = 20;
-            this.panelQuery.BorderSettings.ShowBorder = true;
-            this.panelQuery.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.panelQuery.Location = new System.Drawing.Point(0, 0);
-            this.panelQuery.Name = "Bq2ZlF7FXM";
-            this.panelQuery.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("Bq2ZlF7FXM.BackgroundImage")));
-            this.panelQuery.Size = new System.Drawing.Size(860, 188);
-            this.panelQuery.TabIndex = 0;
-            this.panelQuery.Text = "Bq2ZlF7FXM";
+            this.pnlTop.BackColor = System.Drawing.Color.FromArgb(32, 34, 45);
+            this.pnlTop.Controls.Add(this.tlpBalance);
+            this.pnlTop.Controls.Add(this.btnRefresh);
+            this.pnlTop.Controls.Add(this.btnAddAcc);
+            this.pnlTop.Controls.Add(this.pnlContent);
+            this.pnlTop.Controls.Add(this.lblTitle);
+            this.pnlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlTop.DuiBackgroundRender.BorderColor = System.Drawing.Color.FromArgb(52, 56, 93);
+            this.pnlTop.DuiBackgroundRender.Radius = 20;
+            this.pnlTop.DuiBackgroundRender.RenderBorders = true;
+            this.pnlTop.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.pnlTop.Location = new System.Drawing.Point(0, 0);
+            this.pnlTop.Name = "Bq2ZlF7FXM";
+            this.pnlTop.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("Bq2ZlF7FXM.BackgroundImage")));
+            this.pnlTop.Size = new System.Drawing.Size(860, 188);
+            this.pnlTop.TabIndex = 0;
+            this.pnlTop.Text = "Bq2ZlF7FXM";
             // 
-            // tableSummary
+            // tlpBalance
             // 
-            this.tableSummary.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.tableSummary.BackColor = System.Drawing.Color.Transparent;
-            this.tableSummary.BitmapCache = false;
-            this.tableSummary.ColumnCount = 4;
-            this.tableSummary.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.tableSummary.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.tableSummary.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.tableSummary.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.tableSummary.Controls.Add(this.lblHeader4, 3, 0);
-            this.tableSummary.Controls.Add(this.lblValue4, 3, 1);
-            this.tableSummary.Controls.Add(this.lblHeader1, 0, 0);
-            this.tableSummary.Controls.Add(this.lblValue1, 0, 1);
-            this.tableSummary.Controls.Add(this.lblHeader3, 2, 0);
-            this.tableSummary.Controls.Add(this.lblValue3, 2, 1);
-            this.tableSummary.Controls.Add(this.lblHeader2, 1, 0);
-            this.tableSummary.Controls.Add(this.lblValue2, 1, 1);
-            this.tableSummary.Location = new System.Drawing.Point(58, 84);
-            this.tableSummary.Name = "hDxZpZbc7p";
-            this.tableSummary.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("hDxZpZbc7p.BackgroundImage")));
-            this.tableSummary.RowCount = 2;
-            this.tableSummary.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableSummary.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableSummary.Size = new System.Drawing.Size(745, 100);
-            this.tableSummary.TabIndex = 1;
+            this.tlpBalance.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.tlpBalance.BackColor = System.Drawing.Color.Transparent;
+            this.tlpBalance.BitmapCache = false;
+            this.tlpBalance.ColumnCount = 4;
+            this.tlpBalance.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tlpBalance.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tlpBalance.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tlpBalance.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tlpBalance.Controls.Add(this.lblPayTotalCaption, 3, 0);
+            this.tlpBalance.Controls.Add(this.lblPayTotal, 3, 1);
+            this.tlpBalance.Controls.Add(this.lblNowBalanceCaption, 0, 0);
+            this.tlpBalance.Controls.Add(this.lblNowBalance2, 0, 1);
+            this.tlpBalance.Controls.Add(this.lblIncomeCaption, 2, 0);
+            this.tlpBalance.Controls.Add(this.lblIncomeAVG, 2, 1);
+            this.tlpBalance.Controls.Add(this.lblAccBalanceCaption, 1, 0);
+            this.tlpBalance.Controls.Add(this.lblAccBalance, 1, 1);
+            this.tlpBalance.Location = new System.Drawing.Point(58, 84);
+            this.tlpBalance.Name = "hDxZpZbc7p";
+            this.tlpBalance.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("hDxZpZbc7p.BackgroundImage")));
+            this.tlpBalance.RowCount = 2;
+            this.tlpBalance.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tlpBalance.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tlpBalance.Size = new System.Drawing.Size(745, 100);
+            this.tlpBalance.TabIndex = 1;
             // 
-            // lblHeader4
+            // lblPayTotalCaption
             // 
-            this.lblHeader4.AutoSize = false;
-            this.lblHeader4.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblHeader4.Font = new System.Drawing.Font("微软雅黑", 17F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblHeader4.ForeColor = System.Drawing.Color.FromArgb(109, 121, 151);
-            this.lblHeader4.Location = new System.Drawing.Point(561, 3);
-            this.lblHeader4.Name = "vI9ZAF6KXK";
-            this.lblHeader4.Size = new System.Drawing.Size(181, 44);
-            this.lblHeader4.TabIndex = 3;
-            this.lblHeader4.Text = "备注信息";
-            this.lblHeader4.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
-            this.lblHeader4.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblPayTotalCaption.AutoSize = false;
+            this.lblPayTotalCaption.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblPayTotalCaption.Font = new System.Drawing.Font("微软雅黑", 17F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.lblPayTotalCaption.ForeColor = System.Drawing.Color.FromArgb(109, 121, 151);
+            this.lblPayTotalCaption.Location = new System.Drawing.Point(561, 3);
+            this.lblPayTotalCaption.Name = "vI9ZAF6KXK";
+            this.lblPayTotalCaption.Size = new System.Drawing.Size(181, 44);
+            this.lblPayTotalCaption.TabIndex = 3;
+            this.lblPayTotalCaption.Text = "总支出:RMB";
+            this.lblPayTotalCaption.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            this.lblPayTotalCaption.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblValue4
+            // lblPayTotal
             // 
-            this.lblValue4.AutoSize = false;
-            this.lblValue4.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblValue4.Font = new System.Drawing.Font("微软雅黑", 20F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblValue4.ForeColor = System.Drawing.Color.FromArgb(241, 82, 58);
-            this.lblValue4.Location = new System.Drawing.Point(561, 53);
-            this.lblValue4.Name = "PjYZVESB0p";
-            this.lblValue4.Size = new System.Drawing.Size(181, 44);
-            this.lblValue4.TabIndex = 3;
-            this.lblValue4.Text = "关键字";
-            this.lblValue4.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblPayTotal.AutoSize = false;
+            this.lblPayTotal.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblPayTotal.Font = new System.Drawing.Font("微软雅黑", 20F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.lblPayTotal.ForeColor = System.Drawing.Color.FromArgb(241, 82, 58);
+            this.lblPayTotal.Location = new System.Drawing.Point(561, 53);
+            this.lblPayTotal.Name = "PjYZVESB0p";
+            this.lblPayTotal.Size = new System.Drawing.Size(181, 44);
+            this.lblPayTotal.TabIndex = 3;
+            this.lblPayTotal.Text = "关键字";
+            this.lblPayTotal.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblHeader1
+            // lblNowBalanceCaption
             // 
-            this.lblHeader1.AutoSize = false;
-            this.lblHeader1.Font = new System.Drawing.Font("微软雅黑", 17F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblHeader1.ForeColor = System.Drawing.Color.FromArgb(109, 121, 151);
-            this.lblHeader1.Location = new System.Drawing.Point(3, 3);
-            this.lblHeader1.Name = "gYsZcHkqEQ";
-            this.lblHeader1.Size = new System.Drawing.Size(180, 44);
-            this.lblHeader1.TabIndex = 3;
-            this.lblHeader1.Text = "账户名";
-            this.lblHeader1.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
-            this.lblHeader1.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblNowBalanceCaption.AutoSize = false;
+            this.lblNowBalanceCaption.Font = new System.Drawing.Font("微软雅黑", 17F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.lblNowBalanceCaption.ForeColor = System.Drawing.Color.FromArgb(109, 121, 151);
+            this.lblNowBalanceCaption.Location = new System.Drawing.Point(3, 3);
+            this.lblNowBalanceCaption.Name = "gYsZcHkqEQ";
+            this.lblNowBalanceCaption.Size = new System.Drawing.Size(180, 44);
+            this.lblNowBalanceCaption.TabIndex = 3;
+            this.lblNowBalanceCaption.Text = "初始余额";
+            this.lblNowBalanceCaption.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            this.lblNowBalanceCaption.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblValue1
+            // lblNowBalance2
             // 
-            this.lblValue1.AutoSize = false;
-            this.lblValue1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblValue1.Font = new System.Drawing.Font("微软雅黑", 20F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblValue1.ForeColor = System.Drawing.Color.FromArgb(43, 127, 239);
-            this.lblValue1.Location = new System.Drawing.Point(3, 53);
-            this.lblValue1.Name = "KooZmHqNF8";
-            this.lblValue1.Size = new System.Drawing.Size(180, 44);
-            this.lblValue1.TabIndex = 3;
-            this.lblValue1.Text = "关键字";
-            this.lblValue1.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblNowBalance2.AutoSize = false;
+            this.lblNowBalance2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblNowBalance2.Font = new System.Drawing.Font("微软雅黑", 20F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.lblNowBalance2.ForeColor = System.Drawing.Color.FromArgb(43, 127, 239);
+            this.lblNowBalance2.Location = new System.Drawing.Point(3, 53);
+            this.lblNowBalance2.Name = "KooZmHqNF8";
+            this.lblNowBalance2.Size = new System.Drawing.Size(180, 44);
+            this.lblNowBalance2.TabIndex = 3;
+            this.lblNowBalance2.Text = "关键字";
+            this.lblNowBalance2.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblHeader3
+            // lblIncomeCaption
             // 
-            this.lblHeader3.AutoSize = false;
-            this.lblHeader3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblHeader3.Font = new System.Drawing.Font("微软雅黑", 17F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblHeader3.ForeColor = System.Drawing.Color.FromArgb(109, 121, 151);
-            this.lblHeader3.Location = new System.Drawing.Point(375, 3);
-            this.lblHeader3.Name = "MhWZJZYsxj";
-            this.lblHeader3.Size = new System.Drawing.Size(180, 44);
-            this.lblHeader3.TabIndex = 3;
-            this.lblHeader3.Text = "代理商";
-            this.lblHeader3.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
-            this.lblHeader3.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblIncomeCaption.AutoSize = false;
+            this.lblIncomeCaption.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblIncomeCaption.Font = new System.Drawing.Font("微软雅黑", 17F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.lblIncomeCaption.ForeColor = System.Drawing.Color.FromArgb(109, 121, 151);
+            this.lblIncomeCaption.Location = new System.Drawing.Point(375, 3);
+            this.lblIncomeCaption.Name = "MhWZJZYsxj";
+            this.lblIncomeCaption.Size = new System.Drawing.Size(180, 44);
+            this.lblIncomeCaption.TabIndex = 3;
+            this.lblIncomeCaption.Text = "总收入:";
+            this.lblIncomeCaption.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            this.lblIncomeCaption.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblValue3
+            // lblIncomeAVG
             // 
-            this.lblValue3.AutoSize = false;
-            this.lblValue3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblValue3.Font = new System.Drawing.Font("微软雅黑", 20F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblValue3.ForeColor = System.Drawing.Color.FromArgb(20, 186, 137);
-            this.lblValue3.Location = new System.Drawing.Point(375, 53);
-            this.lblValue3.Name = "SEqZZ9cYh0";
-            this.lblValue3.Size = new System.Drawing.Size(180, 44);
-            this.lblValue3.TabIndex = 3;
-            this.lblValue3.Text = "关键字";
-            this.lblValue3.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblIncomeAVG.AutoSize = false;
+            this.lblIncomeAVG.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblIncomeAVG.Font = new System.Drawing.Font("微软雅黑", 20F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.lblIncomeAVG.ForeColor = System.Drawing.Color.FromArgb(20, 186, 137);
+            this.lblIncomeAVG.Location = new System.Drawing.Point(375, 53);
+            this.lblIncomeAVG.Name = "SEqZZ9cYh0";
+            this.lblIncomeAVG.Size = new System.Drawing.Size(180, 44);
+            this.lblIncomeAVG.TabIndex = 3;
+            this.lblIncomeAVG.Text = "关键字";
+            this.lblIncomeAVG.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblHeader2
+            // lblAccBalanceCaption
             // 
-            this.lblHeader2.AutoSize = false;
-            this.lblHeader2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblHeader2.Font = new System.Drawing.Font("微软雅黑", 17F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblHeader2.ForeColor = System.Drawing.Color.FromArgb(109, 121, 151);
-            this.lblHeader2.Location = new System.Drawing.Point(189, 3);
-            this.lblHeader2.Name = "rPhZrxmXSR";
-            this.lblHeader2.Size = new System.Drawing.Size(180, 44);
-            this.lblHeader2.TabIndex = 3;
-            this.lblHeader2.Text = "账户名";
-            this.lblHeader2.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
-            this.lblHeader2.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblAccBalanceCaption.AutoSize = false;
+            this.lblAccBalanceCaption.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblAccBalanceCaption.Font = new System.Drawing.Font("微软雅黑", 17F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.lblAccBalanceCaption.ForeColor = System.Drawing.Color.FromArgb(109, 121, 151);
+            this.lblAccBalanceCaption.Location = new System.Drawing.Point(189, 3);
+            this.lblAccBalanceCaption.Name = "rPhZrxmXSR";
+            this.lblAccBalanceCaption.Size = new System.Drawing.Size(180, 44);
+            this.lblAccBalanceCaption.TabIndex = 3;
+            this.lblAccBalanceCaption.Text = "账户余额";
+            this.lblAccBalanceCaption.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            this.lblAccBalanceCaption.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // lblValue2
+            // lblAccBalance
             // 
-            this.lblValue2.AutoSize = false;
-            this.lblValue2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblValue2.Font = new System.Drawing.Font("微软雅黑", 20F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
-            this.lblValue2.ForeColor = System.Drawing.Color.FromArgb(142, 82, 249);
-            this.lblValue2.Location = new System.Drawing.Point(189, 53);
-            this.lblValue2.Name = "HcmZ3VjLQj";
-            this.lblValue2.Size = new System.Drawing.Size(180, 44);
-            this.lblValue2.TabIndex = 3;
-            this.lblValue2.Text = "关键字";
-            this.lblValue2.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.lblAccBalance.AutoSize = false;
+            this.lblAccBalance.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblAccBalance.Font = new System.Drawing.Font("微软雅黑", 20F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
+            this.lblAccBalance.ForeColor = System.Drawing.Color.FromArgb(142, 82, 249);
+            this.lblAccBalance.Location = new System.Drawing.Point(189, 53);
+            this.lblAccBalance.Name = "HcmZ3VjLQj";
+            this.lblAccBalance.Size = new System.Drawing.Size(180, 44);
+            this.lblAccBalance.TabIndex = 3;
+            this.lblAccBalance.Text = "关键字";
+            this.lblAccBalance.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
-            // btnAdd
+            // btnAddAcc
             // 
-            this.btnAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnAdd.BaseColor = System.Drawing.Color.FromArgb(45, 48, 83);
-            this.btnAdd.ButtonBorderColor = System.Drawing.Color.FromArgb(52, 56, 93);
-            this.btnAdd.ButtonBorderWidth = 1;
-            this.btnAdd.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnAdd.Font = new System.Drawing.Font("微软雅黑", 16F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.btnAdd.ForeColor = System.Drawing.Color.White;
-            this.btnAdd.HoverColor = System.Drawing.Color.FromArgb(52, 56, 93);
-            this.btnAdd.HoverImage = null;
-            this.btnAdd.Image = global::SelnoVio.Base.Properties.Resources.NewAccount;
-            this.btnAdd.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnAdd.ImageOffset = new System.Drawing.Point(19, 0);
-            this.btnAdd.ImageSize = new System.Drawing.Size(22, 22);
-            this.btnAdd.Location = new System.Drawing.Point(672, 22);
-            this.btnAdd.Name = "oyIZTQ5kls";
-            this.btnAdd.NormalImage = null;
-            this.btnAdd.PressColor = System.Drawing.Color.FromArgb(44, 47, 82);
-            this.btnAdd.PressedImage = null;
-            this.btnAdd.Radius = 10;
-            this.btnAdd.ShowButtonBorder = true;
-            this.btnAdd.Size = new System.Drawing.Size(130, 38);
-            this.btnAdd.TabIndex = 13;
-            this.btnAdd.Text = "";
-            this.btnAdd.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.btnAdd.TextPadding = new System.Windows.Forms.Padding(24, 1, 0, 0);
-            this.btnAdd.ImageTextSpace = 0;
-            this.btnAdd.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            this.btnAddAcc.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAddAcc.BaseColor = System.Drawing.Color.FromArgb(45, 48, 83);
+            this.btnAddAcc.ButtonBorderColor = System.Drawing.Color.FromArgb(52, 56, 93);
+            this.btnAddAcc.ButtonBorderWidth = 1;
+            this.btnAddAcc.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnAddAcc.Font = new System.Drawing.Font("微软雅黑", 16F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.btnAddAcc.ForeColor = System.Drawing.Color.White;
+            this.btnAddAcc.HoverColor = System.Drawing.Color.FromArgb(52, 56, 93);
+            this.btnAddAcc.HoverImage = null;
+            this.btnAddAcc.Image = global::SelnoVio.Base.Properties.Resources.NewAccount;
+            this.btnAddAcc.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnAddAcc.ImageOffset = new System.Drawing.Point(19, 0);
+            this.btnAddAcc.ImageSize = new System.Drawing.Size(22, 22);
+            this.btnAddAcc.Location = new System.Drawing.Point(672, 22);
+            this.btnAddAcc.Name = "oyIZTQ5kls";
+            this.btnAddAcc.NormalImage = null;
+            this.btnAddAcc.PressColor = System.Drawing.Color.FromArgb(44, 47, 82);
+            this.btnAddAcc.PressedImage = null;
+            this.btnAddAcc.Radius = 10;
+            this.btnAddAcc.ShowButtonBorder = true;
+            this.btnAddAcc.Size = new System.Drawing.Size(130, 38);
+            this.btnAddAcc.TabIndex = 13;
+            this.btnAddAcc.Text = "新增账户";
+            this.btnAddAcc.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnAddAcc.ImageTextSpace = 0;
+            this.btnAddAcc.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            this.btnAddAcc.Click += new System.EventHandler(this.btnAddAcc_MouseDown);
             // 
-            // panelSeparator
+            // pnlContent
             // 
-            this.panelSeparator.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.panelSeparator.BackColor = System.Drawing.Color.FromArgb(42, 46, 58);
-            this.panelSeparator.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
-            this.panelSeparator.Location = new System.Drawing.Point(62, 80);
-            this.panelSeparator.Name = "F7lZ0efTxG";
-            this.panelSeparator.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("F7lZ0efTxG.BackgroundImage")));
-            this.panelSeparator.Size = new System.Drawing.Size(739, 1);
-            this.panelSeparator.TabIndex = 1;
-            this.panelSeparator.Text = "";
+            this.pnlContent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlContent.BackColor = System.Drawing.Color.FromArgb(42, 46, 58);
+            this.pnlContent.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.pnlContent.Location = new System.Drawing.Point(62, 80);
+            this.pnlContent.Name = "F7lZ0efTxG";
+            this.pnlContent.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("F7lZ0efTxG.BackgroundImage")));
+            this.pnlContent.Size = new System.Drawing.Size(739, 1);
+            this.pnlContent.TabIndex = 1;
+            this.pnlContent.Text = "";
             // 
             // lblTitle
             // 
@@ -685,25 +664,25 @@ namespace SelnoVio.Base.Forms
             this.lblTitle.Size = new System.Drawing.Size(103, 34);
             this.lblTitle.TabIndex = 1;
             this.lblTitle.TabStop = false;
-            this.lblTitle.Text = "账户类型";
+            this.lblTitle.Text = "账户管理";
             this.lblTitle.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // 
             // UCAccManage
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(28, 30, 36);
-            this.Controls.Add(this.panelMain);
+            this.Controls.Add(this.pnlAddAcc);
             this.Name = "UCAccManage";
             this.Size = new System.Drawing.Size(914, 743);
             this.Text = "";
             this.Load += new System.EventHandler(this.UCAccManage_Load);
-            this.contextMenuAccount.ResumeLayout(false);
-            this.panelMain.ResumeLayout(false);
-            this.panelGrid.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.dgvAccounts)).EndInit();
-            this.panelQuery.ResumeLayout(false);
-            this.panelQuery.PerformLayout();
-            this.tableSummary.ResumeLayout(false);
+            this.cmsAcc.ResumeLayout(false);
+            this.pnlAddAcc.ResumeLayout(false);
+            this.pnlGrid.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewEx1)).EndInit();
+            this.pnlTop.ResumeLayout(false);
+            this.pnlTop.PerformLayout();
+            this.tlpBalance.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }

@@ -31,7 +31,7 @@ namespace SelnoVio.Base.Forms
             // The account name is read from the second entry of SelectedCells, not from chkCell's
             // row, so it only matches the toggled account when that row's cells are the current
             // selection.
-            model.AccName = dgvAccounts.SelectedCells[1].Value.ToString();
+            model.AccName = dataGridViewEx1.SelectedCells[1].Value.ToString();
             model.Flag = DataConvEx.ToInt32(chkCell.Value);
             ICommon.g_assetAccDtlBLL.UpdateAssetAccFlag(model);
         }

@@ -34,13 +34,27 @@ namespace SelnoVio.Base.Forms
         public static UCAccManage GetSingtonInstance()
         {
             // The page is built on the first call and then reused, so its grid and labels keep
-            // their state between uses.
-            if (_s_instance == null)
+            // their state between uses; one that its host disposed is built anew.
+            if (_s_instance == null || _s_instance.IsDisposed)
             {
                 _s_instance = new UCAccManage();
             }
 
             return _s_instance;
+        }
+
+        public UCAccManage()
+        {
+            InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         #region  按钮拖动
@@ -87,6 +101,12 @@ namespace SelnoVio.Base.Forms
         private System.Windows.Forms.DataGridViewCheckBoxColumn colIsAllowAutoPay;
         private System.Windows.Forms.ToolStripMenuItem tsmiCopy;
 
+        // The four totals that LoadAccountTotals reads for the labels above the list.
+        private double beginBalanceTotal;
+        private double accountBalanceTotal;
+        private double incomeTotal;
+        private double payoutTotal;
+
 
         #region 窗体加载
         /// <summary>
@@ -112,16 +132,17 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private void RefreshAccList()
         {
-            string localAcc = ICommon.GetLocalAcc();
+            string localAcc = ICommon.GLocalAcc;
 
             // Each figure is shown with two decimals, e.g. 1234.5 becomes "1234.50".
-            this.lblNowBalance2.Text = ICommon.g_assetAccDtlBLL.GetEncAccBalance(localAcc).ToString("0.00");
-            this.lblAccBalance.Text = ICommon.g_assetAccDtlBLL.GetAccBalance(localAcc).ToString("0.00");
-            this.lblIncomeAVG.Text = ICommon.g_incomeTallyBLL.GetTradingBalance(localAcc, "").ToString("0.00");
-            this.lblPayTotal.Text = ICommon.g_payoutTallyBLL.GetTradingBalance(localAcc, "").ToString("0.00");
+            this.LoadAccountTotals(localAcc);
+            this.lblNowBalance2.Text = beginBalanceTotal.ToString("0.00");
+            this.lblAccBalance.Text = accountBalanceTotal.ToString("0.00");
+            this.lblIncomeAVG.Text = incomeTotal.ToString("0.00");
+            this.lblPayTotal.Text = payoutTotal.ToString("0.00");
 
             //表格赋值
-            this.dataGridViewEx1.DataSource = ICommon.g_assetAccDtlBLL.GetAccListByLocalAcc(localAcc);
+            this.dataGridViewEx1.DataSource = ICommon.g_assetAccDtlBLL.GetAssetAccInfo(localAcc);
 
             // Statuses load on a thread-pool thread after the grid is bound, so the totals and
             // list show without waiting. Each refresh starts another such task.
@@ -142,7 +163,7 @@ namespace SelnoVio.Base.Forms
         {
             FrmAddAcc frmAddAcc = new FrmAddAcc();
             // Registered before ShowDialog so the dialog can ask this page to reload its list.
-            frmAddAcc.FormReturnValueEventHandler += new ICommon.ActionEventHandler(this.RefreshAccList);//注册委托方法
+            frmAddAcc.ReloadAccData += new ICommon.ActionEventHandler(this.RefreshAccList);//注册委托方法
 
             frmAddAcc.ShowDialog();//弹出 添加账户
         }
@@ -184,11 +205,11 @@ namespace SelnoVio.Base.Forms
 
                     if (Convert.ToBoolean(chkCell.Value))
                     {
-                        SelnoVio.Base.Controls.UCMessageTip.ShowOK(this.Parent, "已开启自主转账", 1000, Control.MousePosition);
+                        SelnoVio.Base.Controls.UCMessageTip.ShowOK(this.Parent, "已开启自主转账", 1000, ICommon.SliderIsClick);
                     }
                     else
                     {
-                        SelnoVio.Base.Controls.UCMessageTip.ShowOK(this.Parent, "已关闭自主转账", 1000, Control.MousePosition);
+                        SelnoVio.Base.Controls.UCMessageTip.ShowOK(this.Parent, "已关闭自主转账", 1000, ICommon.SliderIsClick);
                     }
 
                     // The settings update runs on a thread-pool thread so the tip shows without
@@ -196,7 +217,7 @@ namespace SelnoVio.Base.Forms
                     Task.Run(new Action(delegate
                     {
                         #region 打开或者关闭自动支付后，自动更新账号配置文件
-                        UpdateAutoPayByLocalAcc(chkCell);
+                        SaveAccountFlag(chkCell);
                         #endregion
                     }));
                 }
@@ -213,7 +234,7 @@ namespace SelnoVio.Base.Forms
         private void msbtnOpenScallyWag_Click(object sender, EventArgs e)
         {
             Clipboard.SetText(this.dataGridViewEx1.CurrentCell.Value.ToString());
-            SelnoVio.Base.Controls.UCMessageTip.ShowOK(this.Parent, "silly", 1000, Control.MousePosition);
+            SelnoVio.Base.Controls.UCMessageTip.ShowOK(this.Parent, "silly", 1000, ICommon.SliderIsClick);
         }
 
         /// <summary>
@@ -240,7 +261,7 @@ namespace SelnoVio.Base.Forms
             String accNo = null;
             if (this.dataGridViewEx1.Rows.Count == 0)
             {
-                SelnoVio.Base.Controls.UCMessageTip.ShowInfo(this.Parent, string.Format("当前没有可删除的账户"), 1000, Control.MousePosition);
+                SelnoVio.Base.Controls.UCMessageTip.ShowInfo(this.Parent, string.Format("当前没有可删除的账户"), 1000, ICommon.SliderIsClick);
                 return;
             }
             else
@@ -253,20 +274,20 @@ namespace SelnoVio.Base.Forms
             // The default account is refused before the confirmation dialog is shown.
             if (accNo == "默认账户")
             {
-                SelnoVio.Base.Controls.UCMessageTip.ShowWarning(this.Parent, accNo + "为默认账户，不允许删除", 1000, Control.MousePosition);
+                SelnoVio.Base.Controls.UCMessageTip.ShowWarning(this.Parent, accNo + "为默认账户，不允许删除", 1000, ICommon.SliderIsClick);
                 return;
             }
 
             // Only Yes deletes; any other result leaves the account in place.
-            DialogResult res = MessageBoxEx.Show(confirmText, "系统提示");
+            DialogResult res = MsgBoxHelper.Question(confirmText, "系统提示");
             if (res == DialogResult.Yes)
             {
 
                 AssetAccDtlBLL accBLL = ICommon.g_assetAccDtlBLL;
                 AssetAccDtlModel accModel = new AssetAccDtlModel();
-                accModel.accNo = accNo;
-                accModel.localAcc = ICommon.GetLocalAcc();
-                if (accBLL.Delete(accModel))
+                accModel.AccName = accNo;
+                accModel.UserAcc = ICommon.GLocalAcc;
+                if (accBLL.DeleteAssetAccData(accModel))
                 {
                     // The grid reloads from the store before the settings entry is removed.
                     this.RefreshAccList();
@@ -279,11 +300,11 @@ namespace SelnoVio.Base.Forms
                     Properties.Settings.Default.Save();
                     #endregion
 
-                    SelnoVio.Base.Controls.UCMessageTip.ShowOK(this.Parent, string.Format("账户删除成功"), 1000, Control.MousePosition);
+                    SelnoVio.Base.Controls.UCMessageTip.ShowOK(this.Parent, string.Format("账户删除成功"), 1000, ICommon.SliderIsClick);
                 }
                 else
                 {
-                    SelnoVio.Base.Controls.UCMessageTip.ShowError(this.Parent, string.Format("账户删除失败"), 1000, Control.MousePosition);
+                    SelnoVio.Base.Controls.UCMessageTip.ShowError(this.Parent, string.Format("账户删除失败"), 1000, ICommon.SliderIsClick);
                 }
             }
         }
@@ -295,7 +316,7 @@ namespace SelnoVio.Base.Forms
         {
             if (this.dataGridViewEx1.Rows.Count == 0)
             {
-                SelnoVio.Base.Controls.UCMessageTip.ShowError(this.Parent, "当前没有账户", 1000, Control.MousePosition);
+                SelnoVio.Base.Controls.UCMessageTip.ShowError(this.Parent, "当前没有账户", 1000, ICommon.SliderIsClick);
                 return;
             }
             else if (this.dataGridViewEx1.Rows.Count > 0)
@@ -386,11 +407,45 @@ namespace SelnoVio.Base.Forms
             this.tsmiMoveDown.Enabled = rowCount > 0;
         }
 
+        /// <summary>
+        /// 修改账户: the account of the row, read afresh, in FrmAddAcc under its edit caption
+        /// </summary>
+        private void EditAcc(int rowIndex)
+        {
+            AssetAccDtlModel accModel = new AssetAccDtlModel();
+            accModel.UserAcc = ICommon.GLocalAcc;
+            accModel.AccName = this.dataGridViewEx1.Rows[rowIndex].Cells["ACC_NAME"].Value.ToString();
+            FrmAddAcc.AssetAccModel = ICommon.g_assetAccDtlBLL.GetAccInfo(accModel);
+            using (FrmAddAcc frmAddAcc = new FrmAddAcc())
+            {
+                frmAddAcc.Text = "修改资金账户";
+                frmAddAcc.ReloadAccData += new ICommon.ActionEventHandler(this.RefreshAccList);
+                frmAddAcc.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// 加载账户的自主转账状态: each row's box shows its account's flag
+        /// </summary>
+        private void LoadAccStatus(string localAcc)
+        {
+            this.Invoke(new Action(delegate
+            {
+                foreach (DataGridViewRow row in this.dataGridViewEx1.Rows)
+                {
+                    AssetAccDtlModel accModel = new AssetAccDtlModel();
+                    accModel.UserAcc = localAcc;
+                    accModel.AccName = row.Cells["ACC_NAME"].Value.ToString();
+                    row.Cells["isAllowAutoPay"].Value = ICommon.g_assetAccDtlBLL.GetAccInfo(accModel).Flag == 1;
+                }
+            }));
+        }
+
         private void dataGridViewEx1_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (this.dataGridViewEx1.Rows.Count == 0)
             {
-                SelnoVio.Base.Controls.UCMessageTip.ShowInfo(this.Parent, "当前没有账户", 1000, Control.MousePosition);
+                SelnoVio.Base.Controls.UCMessageTip.ShowInfo(this.Parent, "当前没有账户", 1000, ICommon.SliderIsClick);
                 return;
             }
 

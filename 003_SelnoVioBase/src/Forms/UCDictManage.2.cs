@@ -14,40 +14,40 @@ namespace SelnoVio.Base.Forms
 		/// </summary>
 		private void PayerSave_Click(object sender, EventArgs e)
 		{
-			string code = this.ll3SE2rcUt.Text.Trim();
+			string code = this.ucTextBox1.Text.Trim();
 			if (string.IsNullOrEmpty(code))
 			{
-				UCMessageTip.ShowInfo(this.FindForm(), "缴费人编码不能为空！", 1000, 30);
+				UCMessageTip.ShowInfo(this.FindForm(), "缴费人编码不能为空！", 1000, ICommon.SliderIsClick);
 				return;
 			}
-			if (this.mxtqYR1QdC)
+			if (this.isEdit)
 			{
 				string newCode = code;
 				// The grid row still holds the code being renamed, taken from column 1, while the
 				// text box holds the new one. This assumes a payer row is selected whenever edit
 				// mode is on.
-				string oldCode = ((DSkin.Controls.DSkinGridListRow)this.N6MSfHIe4S.SelectedItem).Cells[1].Value.ToString();
-				if (!ICommon.g_payerBLL.Update(newCode, oldCode, ICommon.sgcode))
+				string oldCode = ((DSkin.Controls.DSkinGridListRow)this.gridListEx1.SelectedItem).Cells[1].Value.ToString();
+				if (!ICommon.g_payerBLL.UpdatePayerData(newCode, oldCode, ICommon.GLocalAcc))
 				{
-					UCMessageTip.ShowError(this.FindForm(), "修改失败。", 1000, 30);
+					UCMessageTip.ShowError(this.FindForm(), "修改失败。", 1000, ICommon.SliderIsClick);
 					return;
 				}
-				UCMessageTip.ShowOK(this.FindForm(), "修改成功。", 1000, 30);
+				UCMessageTip.ShowOK(this.FindForm(), "修改成功。", 1000, ICommon.SliderIsClick);
 				// The flag is still true here, so this always picks the add image, which matches
 				// resetting the button back to add mode.
-				this.ia6SjfqsN6.Image = this.mxtqYR1QdC ? Properties.Resources.add : Properties.Resources.edit;
-				this.ia6SjfqsN6.Text = "增加";
-				this.mxtqYR1QdC = false;
-				this.ll3SE2rcUt.Text = string.Empty;
-				this.LoadPayer();
+				this.btnSave_CarType.Image = this.isEdit ? Properties.Resources.add : Properties.Resources.edit;
+				this.btnSave_CarType.Text = "增加";
+				this.isEdit = false;
+				this.ucTextBox1.Text = string.Empty;
+				this.BindCarTypeData();
 				return;
 			}
-			int result = ICommon.g_payerBLL.Add(code, ICommon.sgcode);
+			int result = ICommon.g_payerBLL.InsertPayerData(code, ICommon.GLocalAcc);
 			if (result > 0)
 			{
-				UCMessageTip.ShowOK(this.FindForm(), "增加成功。", 1000, 30);
-				this.ll3SE2rcUt.Text = string.Empty;
-				this.LoadPayer();
+				UCMessageTip.ShowOK(this.FindForm(), "增加成功。", 1000, ICommon.SliderIsClick);
+				this.ucTextBox1.Text = string.Empty;
+				this.BindCarTypeData();
 				return;
 			}
 			object detail = "";
@@ -58,119 +58,119 @@ namespace SelnoVio.Base.Forms
 				detail = Environment.NewLine + "缴费人编码已存在！";
 			}
 			string text = (string)detail;
-			UCMessageTip.ShowError(this.FindForm(), "增加失败。" + text, 1000, 30);
+			UCMessageTip.ShowError(this.FindForm(), "增加失败。" + text, 1000, ICommon.SliderIsClick);
 		}
 
 		private void SearchPayPro()
 		{
-			string keyword = this.XCIS7xBeXO.Text.Trim();
-			this.lV5SxkMBbZ.DataSource = ICommon.g_payproBLL.GetListByKeyword(keyword);
+			string keyword = this.ucSearchTextBox2.Text.Trim();
+			this.model_Out_grid.DataSource = ICommon.g_payproBLL.SearchClassPro(keyword);
 			// Search formats column 0 only when rows came back, whereas the Load methods always
 			// format it.
-			if (this.lV5SxkMBbZ.Rows.Count > 0)
+			if (this.model_Out_grid.Rows.Count > 0)
 			{
-				this.lV5SxkMBbZ.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
+				this.model_Out_grid.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
 				{
-					this.lV5SxkMBbZ.Columns[0]
+					this.model_Out_grid.Columns[0]
 				});
 			}
 		}
 
 		private void SearchRcvRo()
 		{
-			string keyword = this.xl7SHMGiTC.Text.Trim();
-			this.RyvSKjHjFZ.DataSource = ICommon.g_rcvroBLL.GetListByKeyword(keyword);
-			if (this.RyvSKjHjFZ.Rows.Count > 0)
+			string keyword = this.ucSearchTextBox1.Text.Trim();
+			this.model_In_grid.DataSource = ICommon.g_rcvroBLL.SearchClassPro(keyword);
+			if (this.model_In_grid.Rows.Count > 0)
 			{
-				this.RyvSKjHjFZ.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
+				this.model_In_grid.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
 				{
-					this.RyvSKjHjFZ.Columns[0]
+					this.model_In_grid.Columns[0]
 				});
 			}
 		}
 
 		private void SearchPayMode()
 		{
-			string keyword = this.T0kST1cfD7.Text.Trim();
-			this.qanSSiYo3n.DataSource = ICommon.g_payModeBLL.GetListByKeyword(keyword);
-			if (this.qanSSiYo3n.Rows.Count > 0)
+			string keyword = this.ucSearchTextBox4.Text.Trim();
+			this.model_Pay_grid.DataSource = ICommon.g_payModeBLL.SearchPayMode(keyword);
+			if (this.model_Pay_grid.Rows.Count > 0)
 			{
-				this.qanSSiYo3n.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
+				this.model_Pay_grid.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
 				{
-					this.qanSSiYo3n.Columns[0]
+					this.model_Pay_grid.Columns[0]
 				});
 			}
 		}
 
 		private void SearchPayer()
 		{
-			string keyword = this.PTDSqigtD2.Text.Trim();
-			this.N6MSfHIe4S.DataSource = ICommon.g_payerBLL.GetListByKeyword(keyword);
-			if (this.N6MSfHIe4S.Rows.Count > 0)
+			string keyword = this.ucSearchTextBox3.Text.Trim();
+			this.gridListEx1.DataSource = ICommon.g_payerBLL.SearchPayer(keyword);
+			if (this.gridListEx1.Rows.Count > 0)
 			{
-				this.N6MSfHIe4S.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
+				this.gridListEx1.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
 				{
-					this.N6MSfHIe4S.Columns[0]
+					this.gridListEx1.Columns[0]
 				});
 			}
 		}
 
-		private void LoadPayPro()
+		private void BindOutData()
 		{
-			this.lV5SxkMBbZ.DataSource = ICommon.g_payproBLL.GetList();
-			this.lV5SxkMBbZ.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
+			this.model_Out_grid.DataSource = ICommon.g_payproBLL.GetPayproData();
+			this.model_Out_grid.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
 			{
-				this.lV5SxkMBbZ.Columns[0]
+				this.model_Out_grid.Columns[0]
 			});
 		}
 
-		private void LoadRcvRo()
+		private void BindInData()
 		{
-			this.RyvSKjHjFZ.DataSource = ICommon.g_rcvroBLL.GetList();
-			this.RyvSKjHjFZ.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
+			this.model_In_grid.DataSource = ICommon.g_rcvroBLL.GetRcvproData();
+			this.model_In_grid.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
 			{
-				this.RyvSKjHjFZ.Columns[0]
+				this.model_In_grid.Columns[0]
 			});
 		}
 
-		private void LoadPayMode()
+		private void BindPayData()
 		{
-			this.qanSSiYo3n.DataSource = ICommon.g_payModeBLL.GetList();
-			this.qanSSiYo3n.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
+			this.model_Pay_grid.DataSource = ICommon.g_payModeBLL.GetPayModeName();
+			this.model_Pay_grid.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
 			{
-				this.qanSSiYo3n.Columns[0]
+				this.model_Pay_grid.Columns[0]
 			});
 		}
 
-		private void LoadPayer()
+		private void BindCarTypeData()
 		{
-			this.N6MSfHIe4S.DataSource = ICommon.g_payerBLL.GetList(ICommon.sgcode);
-			this.N6MSfHIe4S.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
+			this.gridListEx1.DataSource = ICommon.g_payerBLL.GetPayerData(ICommon.GLocalAcc);
+			this.gridListEx1.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
 			{
-				this.N6MSfHIe4S.Columns[0]
+				this.gridListEx1.Columns[0]
 			});
 		}
 
 		private void Refresh_Click(object sender, EventArgs e)
 		{
-			switch (this.QsGqFCmZNO.SelectedIndex)
+			switch (this.dSkinTabBar1.SelectedIndex)
 			{
 			case 0:
 				// This only repaints the grid from the data it already has. It does not fetch the
 				// list again.
-				this.lV5SxkMBbZ.Refresh();
+				this.model_Out_grid.Refresh();
 				break;
 			case 1:
-				this.RyvSKjHjFZ.Refresh();
+				this.model_In_grid.Refresh();
 				break;
 			case 2:
-				this.qanSSiYo3n.Refresh();
+				this.model_Pay_grid.Refresh();
 				break;
 			case 3:
-				this.N6MSfHIe4S.Refresh();
+				this.gridListEx1.Refresh();
 				break;
 			}
-			UCMessageTip.ShowOK(this.FindForm(), "刷新成功！", 1000, 30);
+			UCMessageTip.ShowOK(this.FindForm(), "刷新成功！", 1000, ICommon.SliderIsClick);
 		}
 
 		/// <summary>
@@ -179,19 +179,19 @@ namespace SelnoVio.Base.Forms
 		/// </summary>
 		private void Export_Click(object sender, EventArgs e)
 		{
-			switch (this.QsGqFCmZNO.SelectedIndex)
+			switch (this.dSkinTabBar1.SelectedIndex)
 			{
 			case 0:
-				this.ExportGrid(this.Gvkq5SJfHa, this.lV5SxkMBbZ);
+				this.ExportGrid(this.tabItem_Out, this.model_Out_grid);
 				break;
 			case 1:
-				this.ExportGrid(this.TAoqs7H2wI, this.RyvSKjHjFZ);
+				this.ExportGrid(this.tabItem_In, this.model_In_grid);
 				break;
 			case 2:
-				this.ExportGrid(this.hYpqB3OaaL, this.qanSSiYo3n);
+				this.ExportGrid(this.tabItem_Pay, this.model_Pay_grid);
 				break;
 			case 3:
-				this.ExportGrid(this.g5yqtJoGeR, this.N6MSfHIe4S);
+				this.ExportGrid(this.tabItem_CarType, this.gridListEx1);
 				break;
 			}
 		}
@@ -202,12 +202,15 @@ namespace SelnoVio.Base.Forms
 			string fileName = "导出_" + tabItem.Text + "_" + ExcelHelper.GetTimeStamp();
 			string title = "字典数据[" + tabItem.Text + "]";
 			// The grid's own column names replace the table's, so the sheet headers match what
-			// staff see. This renames columns on the bound table itself. It assumes the table has
-			// at least as many columns as the grid.
-			DataTable dt = gridList.DataSource as DataTable;
+			// staff see. They are set on a copy, by the column each grid column shows, so the
+			// grid keeps its binding.
+			DataTable dt = (gridList.DataSource as DataTable).Copy();
 			for (int i = 0; i < gridList.Columns.Count; i++)
 			{
-				dt.Columns[i].ColumnName = gridList.Columns[i].Name;
+				if (dt.Columns.Contains(gridList.Columns[i].DataPropertyName ?? ""))
+				{
+					dt.Columns[gridList.Columns[i].DataPropertyName].ColumnName = gridList.Columns[i].Name;
+				}
 			}
 			if (ExcelHelper.Export(fileName, dt, title))
 			{
@@ -218,53 +221,53 @@ namespace SelnoVio.Base.Forms
 		private void Delete_Click(object sender, EventArgs e)
 		{
 			// Only the first two tabs can delete. On any other tab the button does nothing.
-			if (this.QsGqFCmZNO.SelectedIndex == 0)
+			if (this.dSkinTabBar1.SelectedIndex == 0)
 			{
-				string code = ((DSkin.Controls.DSkinGridListRow)this.lV5SxkMBbZ.SelectedItem).Cells[1].Value.ToString();
+				string code = ((DSkin.Controls.DSkinGridListRow)this.model_Out_grid.SelectedItem).Cells[1].Value.ToString();
 				if (MessageBox.Show("确认删除[" + code + "]吗？" + Environment.NewLine + "删除后不能恢复。", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes)
 				{
 					return;
 				}
 				// The in-use check runs after the user confirms, so a code that is still
 				// referenced is refused before anything is deleted.
-				if (ICommon.g_payclassBLL.IsUsed(code))
+				if (ICommon.g_payclassBLL.PayPrimaryClassIsUsed(code))
 				{
 					MessageBox.Show("删除[" + code + "]已被系统引用，不能删除!", "提示");
 					return;
 				}
-				if (!ICommon.g_payclassBLL.Delete(code))
+				if (!ICommon.g_payclassBLL.DelPayPrimaryClass(code))
 				{
-					UCMessageTip.ShowError(this.FindForm(), "删除失败。", 1000, 30);
+					UCMessageTip.ShowError(this.FindForm(), "删除失败。", 1000, ICommon.SliderIsClick);
 					return;
 				}
 				// The detail fields are cleared so they no longer show the deleted entry before
 				// the list reloads.
-				this.k1JSDMDBoG.Text = string.Empty;
-				this.mPsSCeGPmV.Text = string.Empty;
-				this.LoadPayPro();
-				UCMessageTip.ShowOK(this.FindForm(), "删除成功。", 1000, 30);
+				this.txtName_Out.Text = string.Empty;
+				this.txtNumber_Out.Text = string.Empty;
+				this.BindOutData();
+				UCMessageTip.ShowOK(this.FindForm(), "删除成功。", 1000, ICommon.SliderIsClick);
 			}
-			else if (this.QsGqFCmZNO.SelectedIndex == 1)
+			else if (this.dSkinTabBar1.SelectedIndex == 1)
 			{
-				string code = ((DSkin.Controls.DSkinGridListRow)this.RyvSKjHjFZ.SelectedItem).Cells[1].Value.ToString();
+				string code = ((DSkin.Controls.DSkinGridListRow)this.model_In_grid.SelectedItem).Cells[1].Value.ToString();
 				if (MessageBox.Show("确认删除[" + code + "]吗？" + Environment.NewLine + "删除后不能恢复。", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes)
 				{
 					return;
 				}
-				if (ICommon.g_rcvclassBLL.IsUsed(code))
+				if (ICommon.g_rcvclassBLL.RcvPrimaryClassIsUsed(code))
 				{
 					MessageBox.Show("删除[" + code + "]已被系统引用，不能删除!", "提示");
 					return;
 				}
-				if (!ICommon.g_rcvclassBLL.Delete(code))
+				if (!ICommon.g_rcvclassBLL.DelRcvPrimaryClass(code))
 				{
-					UCMessageTip.ShowError(this.FindForm(), "删除失败。", 1000, 30);
+					UCMessageTip.ShowError(this.FindForm(), "删除失败。", 1000, ICommon.SliderIsClick);
 					return;
 				}
-				this.cL4qeAWRKZ.Text = string.Empty;
-				this.Oqkqol2usL.Text = string.Empty;
-				this.LoadRcvRo();
-				UCMessageTip.ShowOK(this.FindForm(), "删除成功。", 1000, 30);
+				this.txtName_In.Text = string.Empty;
+				this.txtNumber_In.Text = string.Empty;
+				this.BindInData();
+				UCMessageTip.ShowOK(this.FindForm(), "删除成功。", 1000, ICommon.SliderIsClick);
 			}
 		}
 	}

@@ -13,49 +13,49 @@ namespace SelnoVio.Base.Forms {
         /// into edit mode. Tabs are matched by SelectedIndex 0 to 3; any other index does nothing.
         /// </summary>
         private void GridList_MouseDown(object sender, DSkinGridListMouseEventArgs e) {
-            if ((this.QsGqFCmZNO.SelectedIndex == 0)) {
+            if ((this.dSkinTabBar1.SelectedIndex == 0)) {
                 // Skipped on an empty list, because SelectedItem would have no row to cast and
                 // read cells from.
-                if ((this.lV5SxkMBbZ.Rows.Count > 0)) {
+                if ((this.model_Out_grid.Rows.Count > 0)) {
                     // The colour is chosen before the flag below is set: DodgerBlue only when a
                     // row was already loaded and the button's Tag converts to true, otherwise
                     // Orange. Reversing the order would make the first click read the new flag.
-                    this.ijBSyJoHjv.BaseColor = (this.mxtqYR1QdC && Convert.ToBoolean(this.ijBSyJoHjv.Tag)) ? Color.DodgerBlue : Color.Orange;
-                    this.ijBSyJoHjv.Text = "";
-                    this.mxtqYR1QdC = true;
+                    this.btnSave_Out.BaseColor = (this.isEdit && Convert.ToBoolean(this.btnSave_Out.Tag)) ? Color.DodgerBlue : Color.Orange;
+                    this.btnSave_Out.Text = "";
+                    this.isEdit = true;
                     // Cells[1] and Cells[2] are read with ToString, so a null cell value throws
                     // here.
-                    this.k1JSDMDBoG.Text = ((DSkinGridListRow)(this.lV5SxkMBbZ.SelectedItem)).Cells[1].Value.ToString();
-                    this.mPsSCeGPmV.Text = ((DSkinGridListRow)(this.lV5SxkMBbZ.SelectedItem)).Cells[2].Value.ToString();
+                    this.txtName_Out.Text = ((DSkinGridListRow)(this.model_Out_grid.SelectedItem)).Cells[1].Value.ToString();
+                    this.txtNumber_Out.Text = ((DSkinGridListRow)(this.model_Out_grid.SelectedItem)).Cells[2].Value.ToString();
                 }
             }
             else {
-                if ((this.QsGqFCmZNO.SelectedIndex == 1)) {
-                    if ((this.RyvSKjHjFZ.Rows.Count > 0)) {
-                        this.QK7qzaGnR1.BaseColor = (this.mxtqYR1QdC && Convert.ToBoolean(this.QK7qzaGnR1.Tag)) ? Color.DodgerBlue : Color.Orange;
-                        this.QK7qzaGnR1.Text = "";
-                        this.mxtqYR1QdC = true;
-                        this.cL4qeAWRKZ.Text = ((DSkinGridListRow)(this.RyvSKjHjFZ.SelectedItem)).Cells[1].Value.ToString();
-                        this.Oqkqol2usL.Text = ((DSkinGridListRow)(this.RyvSKjHjFZ.SelectedItem)).Cells[2].Value.ToString();
+                if ((this.dSkinTabBar1.SelectedIndex == 1)) {
+                    if ((this.model_In_grid.Rows.Count > 0)) {
+                        this.btnSave_In.BaseColor = (this.isEdit && Convert.ToBoolean(this.btnSave_In.Tag)) ? Color.DodgerBlue : Color.Orange;
+                        this.btnSave_In.Text = "";
+                        this.isEdit = true;
+                        this.txtName_In.Text = ((DSkinGridListRow)(this.model_In_grid.SelectedItem)).Cells[1].Value.ToString();
+                        this.txtNumber_In.Text = ((DSkinGridListRow)(this.model_In_grid.SelectedItem)).Cells[2].Value.ToString();
                     }
                 }
                 else {
-                    if ((this.QsGqFCmZNO.SelectedIndex == 2)) {
-                        if ((this.qanSSiYo3n.Rows.Count > 0)) {
-                            this.LCASLn6MQa.BaseColor = (this.mxtqYR1QdC && Convert.ToBoolean(this.LCASLn6MQa.Tag)) ? Color.DodgerBlue : Color.Orange;
-                            this.LCASLn6MQa.Text = "";
-                            this.mxtqYR1QdC = true;
+                    if ((this.dSkinTabBar1.SelectedIndex == 2)) {
+                        if ((this.model_Pay_grid.Rows.Count > 0)) {
+                            this.btnSave_Pay.BaseColor = (this.isEdit && Convert.ToBoolean(this.btnSave_Pay.Tag)) ? Color.DodgerBlue : Color.Orange;
+                            this.btnSave_Pay.Text = "";
+                            this.isEdit = true;
                             // Tabs 2 and 3 fill only one box, from Cells[1].
-                            this.rokSYn62Mq.Text = ((DSkinGridListRow)(this.qanSSiYo3n.SelectedItem)).Cells[1].Value.ToString();
+                            this.txtName_Pay.Text = ((DSkinGridListRow)(this.model_Pay_grid.SelectedItem)).Cells[1].Value.ToString();
                         }
                     }
                     else {
-                        if ((this.QsGqFCmZNO.SelectedIndex == 3)) {
-                            if ((this.N6MSfHIe4S.Rows.Count > 0)) {
-                                this.ia6SjfqsN6.BaseColor = (this.mxtqYR1QdC && Convert.ToBoolean(this.ia6SjfqsN6.Tag)) ? Color.DodgerBlue : Color.Orange;
-                                this.ia6SjfqsN6.Text = "";
-                                this.mxtqYR1QdC = true;
-                                this.ll3SE2rcUt.Text = ((DSkinGridListRow)(this.N6MSfHIe4S.SelectedItem)).Cells[1].Value.ToString();
+                        if ((this.dSkinTabBar1.SelectedIndex == 3)) {
+                            if ((this.gridListEx1.Rows.Count > 0)) {
+                                this.btnSave_CarType.BaseColor = (this.isEdit && Convert.ToBoolean(this.btnSave_CarType.Tag)) ? Color.DodgerBlue : Color.Orange;
+                                this.btnSave_CarType.Text = "";
+                                this.isEdit = true;
+                                this.ucTextBox1.Text = ((DSkinGridListRow)(this.gridListEx1.SelectedItem)).Cells[1].Value.ToString();
                             }
                         }
                     }
@@ -69,17 +69,17 @@ namespace SelnoVio.Base.Forms {
         /// </summary>
         private void TypeMenu_Opening(object sender, CancelEventArgs e) {
             int count = 0;
-            if ((this.QsGqFCmZNO.SelectedIndex == 0)) {
-                count = this.lV5SxkMBbZ.Rows.Count;
+            if ((this.dSkinTabBar1.SelectedIndex == 0)) {
+                count = this.model_Out_grid.Rows.Count;
             }
             else {
-                if ((this.QsGqFCmZNO.SelectedIndex == 1)) {
-                    count = this.RyvSKjHjFZ.Rows.Count;
+                if ((this.dSkinTabBar1.SelectedIndex == 1)) {
+                    count = this.model_In_grid.Rows.Count;
                 }
             }
-            this.tWsqpwJVPC.Enabled = (count > 0);
-            this.YfNqA13sKF.Enabled = (count > 0);
-            this.DhrqZ6yV1s.Enabled = (count > 0);
+            this.toolStripMenuItem1.Enabled = (count > 0);
+            this.toolStripMenuItem2.Enabled = (count > 0);
+            this.toolStripMenuItem3.Enabled = (count > 0);
         }
         
         /// <summary>
@@ -87,43 +87,43 @@ namespace SelnoVio.Base.Forms {
         /// </summary>
         private void ItemMenu_Opening(object sender, CancelEventArgs e) {
             int count = 0;
-            if ((this.QsGqFCmZNO.SelectedIndex == 2)) {
-                count = this.qanSSiYo3n.Rows.Count;
+            if ((this.dSkinTabBar1.SelectedIndex == 2)) {
+                count = this.model_Pay_grid.Rows.Count;
             }
             else {
-                if ((this.QsGqFCmZNO.SelectedIndex == 3)) {
-                    count = this.N6MSfHIe4S.Rows.Count;
+                if ((this.dSkinTabBar1.SelectedIndex == 3)) {
+                    count = this.gridListEx1.Rows.Count;
                 }
             }
-            this.AvFqcp9PAJ.Enabled = (count > 0);
-            this.Qi7qRuB9Ut.Enabled = (count > 0);
-            this.SwhqMeHBH1.Enabled = (count > 0);
+            this.toolStripMenuItem8.Enabled = (count > 0);
+            this.toolStripMenuItem9.Enabled = (count > 0);
+            this.toolStripMenuItem10.Enabled = (count > 0);
         }
         
         private void TabBar_SelectedIndexChanged(object sender, System.EventArgs e) {
             // Clears the edit flag first, so the next row click on the new tab colours its button
             // Orange.
-            this.mxtqYR1QdC = false;
-            this.k1JSDMDBoG.Text = string.Empty;
-            this.mPsSCeGPmV.Text = string.Empty;
-            this.cL4qeAWRKZ.Text = string.Empty;
-            this.Oqkqol2usL.Text = string.Empty;
-            this.rokSYn62Mq.Text = string.Empty;
-            this.ll3SE2rcUt.Text = string.Empty;
-            this.ijBSyJoHjv.Text = "";
-            this.ijBSyJoHjv.BaseColor = Color.DodgerBlue;
-            this.QK7qzaGnR1.Text = "";
-            this.QK7qzaGnR1.BaseColor = Color.DodgerBlue;
-            this.LCASLn6MQa.Text = "";
-            this.LCASLn6MQa.BaseColor = Color.DodgerBlue;
-            this.ia6SjfqsN6.Text = "";
-            this.ia6SjfqsN6.BaseColor = Color.DodgerBlue;
+            this.isEdit = false;
+            this.txtName_Out.Text = string.Empty;
+            this.txtNumber_Out.Text = string.Empty;
+            this.txtName_In.Text = string.Empty;
+            this.txtNumber_In.Text = string.Empty;
+            this.txtName_Pay.Text = string.Empty;
+            this.ucTextBox1.Text = string.Empty;
+            this.btnSave_Out.Text = "";
+            this.btnSave_Out.BaseColor = Color.DodgerBlue;
+            this.btnSave_In.Text = "";
+            this.btnSave_In.BaseColor = Color.DodgerBlue;
+            this.btnSave_Pay.Text = "";
+            this.btnSave_Pay.BaseColor = Color.DodgerBlue;
+            this.btnSave_CarType.Text = "";
+            this.btnSave_CarType.BaseColor = Color.DodgerBlue;
         }
         
         protected override void Dispose(bool disposing) {
             // The field is disposed only on an explicit Dispose and only when it was created.
-            if ((disposing && (this.njdqLIbi8V != null))) {
-                this.njdqLIbi8V.Dispose();
+            if ((disposing && (this.components != null))) {
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -30,7 +30,7 @@ namespace SelnoVio.Base.Forms
                 // list stays as shown and only the message appears.
                 if (ICommon.g_payproBLL.BatchImportPayDict(content))
                 {
-                    LoadPayproDict();
+                    BindOutData();
                 }
                 else
                 {
@@ -46,7 +46,7 @@ namespace SelnoVio.Base.Forms
                 string content = FileEx.ReadFromFile(filename);
                 if (ICommon.g_rcvroBLL.BatchImportRcvDict(content))
                 {
-                    LoadRcvroDict();
+                    BindInData();
                 }
                 else
                 {
@@ -62,7 +62,7 @@ namespace SelnoVio.Base.Forms
                 string content = FileEx.ReadFromFile(filename);
                 if (ICommon.g_payModeBLL.BatchImportPayModeDict(content))
                 {
-                    LoadPayModeDict();
+                    BindPayData();
                 }
                 else
                 {
@@ -80,7 +80,7 @@ namespace SelnoVio.Base.Forms
                 // account from ICommon.GLocalAcc.
                 if (ICommon.g_payerBLL.BatchImportPayerDict(content, ICommon.GLocalAcc))
                 {
-                    LoadPayerDict();
+                    BindCarTypeData();
                 }
                 else
                 {
