@@ -173,7 +173,8 @@ namespace SelnoVio.Common
                         //百分数特殊处理
                         if (col.ColumnName.Contains("Percent"))
                         {
-                            newRow[col.ColumnName] = row[col.ColumnName].ToDouble().ToString("0.00%");
+                            // A percent that the query already wrote as text, e.g. "33.33%", is kept.
+                            newRow[col.ColumnName] = row[col.ColumnName] is string ? row[col.ColumnName] : row[col.ColumnName].ToDouble().ToString("0.00%");
                         }
                         else if (col.ColumnName.Contains("Image") && IsStrPercent)
                         {

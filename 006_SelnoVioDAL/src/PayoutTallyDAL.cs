@@ -682,15 +682,15 @@ namespace SelnoVio.DAL
         /// <returns></returns>
         public DataTable GetYesterdayPayTotalAmt(PayoutTallyModel payoutModel)
         {
-            // The date is matched with equality, not a range. Only rows whose payDateTime1 is
-            // exactly that day followed by " 00:00:00" are summed and counted. When nothing
-            // matches, the single row holds a NULL sum and a count of 0.
-            string cmdText = @"select sum(payAmt1) as payTotalAmount, count(1) as payCount from payout_tally where userAcc=@userAcc and payDateTime1=@payDateTime1";
+            // The rows of the day PayDateTime1 (yyyy-MM-dd), from its start to 23:59:59, as the
+            // entry screen stores the time of day. When nothing matches, the single row holds a
+            // NULL sum and a count of 0.
+            string cmdText = @"select sum(payAmt1) as payTotalAmount, count(1) as payCount from payout_tally where userAcc=@userAcc and payDateTime1 between @payDateTime1 and @payDateTime1 || ' 23:59:59'";
 
             var paras = new SQLiteParameter[]  
             {
                  new SQLiteParameter("@userAcc", payoutModel.UserAcc),
-                 new SQLiteParameter("@payDateTime1", payoutModel.PayDateTime1 + " 00:00:00"),
+                 new SQLiteParameter("@payDateTime1", payoutModel.PayDateTime1),
             };
            
             return SQLiteHelper.ExecuteQuery(cmdText, paras);

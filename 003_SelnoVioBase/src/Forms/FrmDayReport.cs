@@ -37,6 +37,11 @@ namespace SelnoVio.Base.Forms
 
         #region 2.唯一实例/构造方法
 
+        public FrmDayReport()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 取得唯一实例
         /// </summary>
@@ -77,7 +82,8 @@ namespace SelnoVio.Base.Forms
             DateTime dateTime = DateTime.Now;
             // AddDays crosses month and year bounds, e.g. 1 March gives 28 or 29 February.
             dateTime = dateTime.AddDays(-1.0);
-            string yesterday = dateTime.ToString(GetString(9142));
+            // Yesterday as yyyy-MM-dd, the head of what the entry screens store.
+            string yesterday = DateTimeEx.GetTodayDate().Substring(0, 10);
 
             PayoutTallyModel payoutTallyModel = new PayoutTallyModel();
             payoutTallyModel.UserAcc = ICommon.GLocalAcc;
@@ -102,14 +108,14 @@ namespace SelnoVio.Base.Forms
 
             // The month comes from today, not yesterday. On the 1st, yesterday's entries fall in
             // the previous month and are not in this total.
-            dateTime = DateTime.Now;
-            string yearMonth = dateTime.ToString(GetString(13546));
+            // Months as the entry screens store them: yyyyMM for expenses, yyyy-MM for incomes.
+            string yearMonth = DateTimeEx.GetCurrDate();
             // The models are reused, so they still carry UserAcc and yesterday's date.
-            payoutTallyModel.PayYearMonth = yearMonth;
-            incomeTallyModel.RcvYearMonth = yearMonth;
+            payoutTallyModel.PayYearMonth = StringEx.GetNumber(yearMonth, 8);
             num = ICommon.g_payoutTallyBLL.GetPayMonthAnalyTotalAmt(payoutTallyModel);
             string text3 = num.ToString(GetString(13516));
-            num3 = ICommon.g_incomeTallyBLL.GetRcvMonthAnalyTotalAmt(incomeTallyModel);
+            // The month's income of every source (GetRcvMonthAnalyTotalAmt counts one source).
+            num3 = ICommon.g_incomeTallyBLL.GetIncomeTotalAmt(ICommon.GLocalAcc, yearMonth.Substring(0, 7));
             string text4 = num3.ToString(GetString(13516));
             lblMonthTotal.Text = GetString(13562) + text3 + GetString(13574) + text4;
         }
