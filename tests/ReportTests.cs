@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using DSkin.Controls;
 using SelnoVio.Base;
 using SelnoVio.Base.Controls;
@@ -60,13 +61,117 @@ namespace SelnoVio.Tests
             return Ui.Field<System.Windows.Forms.Control>(screen, label).Text;
         }
 
+        private static string[][] Rows(GridListEx grid)
+        {
+            return grid.DataSource.Rows.Cast<DataRow>().Select(r => r.ItemArray.Select(v => v.ToString()).ToArray()).ToArray();
+        }
+
+        [Fact]
+        public void The_quick_query_gives_the_years_months_and_the_months_days_with_totals_and_charts()
+        {
+            int year = DateTime.Now.Year - 1;
+            var query = Ui.Shown(UCQuickQuery.GetSingtonInstance());
+            // Nothing recorded in the chosen year yet: empty grids and a total of 0.
+            Ui.Field<UCDatePage>(query, "textBoxPayoutTime").SelectedYear = year;
+            Application.DoEvents();
+            Ui.Press(query, "textQueryProduct_Click", false);
+            Assert.Empty(Ui.Field<GridListEx>(query, "gridListWages").DataSource.Rows);
+
+            Pay(new DateTime(year, 3, 2, 12, 30, 0), 12.5);
+            Pay(new DateTime(year, 3, 2, 18, 0, 0), 7.5);
+            Pay(new DateTime(year, 3, 9, 8, 0, 0), 20);
+            Pay(new DateTime(year, 5, 1, 8, 0, 0), 60);
+            Receive(new DateTime(year, 3, 5, 9, 0, 0), 300);
+            Receive(new DateTime(year, 4, 5, 9, 0, 0), 100);
+
+            Ui.Press(query, "textQueryProduct_Click", false);
+            Assert.Equal(new[] { new[] { year + "03", "40", "40.00%" }, new[] { year + "05", "60", "60.00%" } }, Rows(Ui.Field<GridListEx>(query, "gridListWages")));
+            var chart = Ui.Field<ChartEx>(query, "chartTallyWages");
+            Assert.Equal(new[] { 40.0, 60.0 }, chart.Series[0].Points.Select(p => p.YValues[0]));
+
+            Ui.Field<UCDatePage>(query, "textBoxIncomeTime").SelectedYear = year;
+            Ui.Press(query, "textQueryIncome_Click", false);
+            Assert.Equal(new[] { new[] { year + "-04", "100", "25.00%" }, new[] { year + "-03", "300", "75.00%" } }, Rows(Ui.Field<GridListEx>(query, "gridListTongji")));
+            Assert.Equal(2, Ui.Field<ChartEx>(query, "chartIncomeTongji").Series[0].Points.Count);
+
+            var payMonth = Ui.Field<UCDatePage>(query, "textBoxWagesTime");
+            payMonth.SelectedYear = year;
+            payMonth.SetMonth(3);
+            Ui.Press(query, "RunFirstQuery_Click", false);
+            Assert.Equal(new[] { new[] { year + "-03-02", "20", "2" }, new[] { year + "-03-09", "20", "1" } }, Rows(Ui.Field<GridListEx>(query, "gridListWagesTrend")));
+            Assert.Equal("40", Text(query, "labelEx2"));
+            var rcvMonth = Ui.Field<UCDatePage>(query, "textBoxIncomeTrendTime");
+            rcvMonth.SelectedYear = year;
+            rcvMonth.SetMonth(3);
+            Ui.Press(query, "RunSecondQuery_Click", false);
+            Assert.Equal(new[] { new[] { year + "-03-05", "300", "1" } }, Rows(Ui.Field<GridListEx>(query, "gridListIncomeTrend")));
+            Assert.Equal("300", Text(query, "labelEx1"));
+        }
+
+        /// <summary>Runs open, which asks for a file in a save dialog, and cancels it.</summary>
+        internal static void Cancel(Action open)
+        {
+            Ui.Modal(open, f => f.GetType().FullName.Contains("CommonDialog"), f => { });
+        }
+
+        /// <summary>Runs open, which asks for a file in a save dialog, and saves under the offered name in folder.</summary>
+        internal static void SaveAs(string folder, Action open)
+        {
+            Ui.Modal(open, f => f.GetType().FullName.Contains("CommonDialog"), f =>
+            {
+                Func<Control, Control[]> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x))).ToArray();
+                ComboBox name = all(f).OfType<ComboBox>().First(c => c.Text.Length > 0 && !c.Text.Contains("|") && !c.Text.Contains("*"));
+                name.Text = System.IO.Path.Combine(folder, name.Text);
+                all(f).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            }, DialogResult.OK);
+        }
+
+        [Fact]
+        public void The_quick_query_copies_a_row_exports_the_grid_and_saves_the_chart_unless_the_dialog_is_cancelled()
+        {
+            int year = DateTime.Now.Year - 2;
+            Pay(new DateTime(year, 6, 2, 12, 30, 0), 25);
+            var query = Ui.Shown(UCQuickQuery.GetSingtonInstance());
+            Ui.Field<UCDatePage>(query, "textBoxPayoutTime").SelectedYear = year;
+            Application.DoEvents();
+            Ui.Press(query, "textQueryProduct_Click", false);
+            var grid = Ui.Field<GridListEx>(query, "gridListWages");
+            PayoutTests.Select(grid, 0, year + "06");
+
+            Ui.Press(query, "CopyWagesMenuItem_Click");
+            // The share, a text with "%", is left out of the copy.
+            Assert.Equal(year + "0625", System.Windows.Forms.Clipboard.GetText());
+
+            string folder = System.IO.Path.GetDirectoryName(TestDatabase.File);
+            Func<string, string[]> files = pattern => System.IO.Directory.GetFiles(folder, year + "年*" + pattern);
+            Cancel(() => Ui.Press(query, "ExportWagesMenuItem_Click", false));
+            Cancel(() => Ui.Press(query, "SavePayoutChart_Click", false));
+            Assert.Empty(files("*"));
+
+            SaveAs(folder, () => Ui.Press(query, "ExportWagesMenuItem_Click"));
+            string csv = files("*").Single();
+            Assert.Contains("'" + year + "06'|'25'|'100.00%'|", System.IO.File.ReadAllLines(csv));
+            System.IO.File.Delete(csv);
+
+            SaveAs(folder, () => Ui.Press(query, "SavePayoutChart_Click"));
+            string png = files("*").Single();
+            using (var image = System.Drawing.Image.FromFile(png))
+            {
+                Assert.Equal(System.Drawing.Imaging.ImageFormat.Png.Guid, image.RawFormat.Guid);
+            }
+            System.IO.File.Delete(png);
+        }
+
         [Fact]
         public void The_day_report_shows_this_months_expense_and_income_and_dont_show_again_turns_it_off()
         {
             bool enabled = Settings.Default.EnableDayReport;
             try
             {
+                // Saved too: the report's Load upgrades the settings from the saved file.
                 Settings.Default.EnableDayReport = true;
+                Settings.Default.Save();
                 // A user with no records yet: nothing yesterday, nothing this month.
                 var empty = Ui.Shown(FrmDayReport.GetSingtonInstance());
                 Assert.Equal("0", Text(empty, "lblYesterdayPay"));
@@ -88,7 +193,6 @@ namespace SelnoVio.Tests
                 Assert.False(Ui.Field<CheckBoxEx>(report, "chkNotShow").Checked);
 
                 Ui.Field<CheckBoxEx>(report, "chkNotShow").Checked = true;
-                Settings.Default.Reload();
                 Assert.False(Settings.Default.EnableDayReport);
             }
             finally

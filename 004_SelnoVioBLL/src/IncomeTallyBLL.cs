@@ -72,6 +72,15 @@ namespace SelnoVio.BLL
             incomeModel.RcvDays = DateTime.DaysInMonth(incomeModel.RcvYear, incomeModel.RcvMonth);
             return (DataTable)dal.GetIncomeStatsData(incomeModel,IsStrPercent).GetNewDataTable(IsStrPercent);
         }
+        /// <summary>
+        /// 快速查询: the incomes of the month QueryIncomeTrendTime, grouped as IncomeType says
+        /// </summary>
+        public DataTable GetIncomeTrend(IncomeTallyModel incomeModel)
+        {
+            // The month as UCIncome stores it, yyyy-MM: "2023年03" gives "2023-03".
+            incomeModel.RcvYearMonth = StringEx.GetNumber(incomeModel.QueryIncomeTrendTime, 8).Insert(4, "-");
+            return dal.GetIncomeTrend(incomeModel);
+        }
         public DataTable GetRcvMonthAnalyData(IncomeTallyModel incomeModel, bool IsStrPercent = false)
         {
             // Same rule as the stats query: RcvDays is recomputed from RcvYear and RcvMonth, e.g.

@@ -149,6 +149,16 @@ namespace SelnoVio.BLL
         }
 
         /// <summary>
+        /// 快速查询: the expenses of the month QueryPayoutTime, grouped as PayoutType says
+        /// </summary>
+        public DataTable GetPayoutTrend(PayoutTallyModel payModel)
+        {
+            // The month as UCPayout stores it, yyyyMM: "2023年03" gives "202303".
+            payModel.PayYearMonth = StringEx.GetNumber(payModel.QueryPayoutTime, 8);
+            return dalPayoutTally.GetPayoutTrend(payModel);
+        }
+
+        /// <summary>
         /// 获取花费统计表当月收支分析数据
         /// </summary>
         public DataTable GetPayMonthAnalyData(PayoutTallyModel payModel, bool IsStrPercent = false)

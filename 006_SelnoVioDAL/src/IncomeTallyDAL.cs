@@ -431,6 +431,23 @@ namespace SelnoVio.DAL
             return SQLiteHelper.ExecuteQuery(sql_Str, pars);
         }
         #endregion
+        #region 快速查询收入趋势
+        /// <summary>
+        /// 快速查询: the month's incomes by the first IncomeType characters of their date
+        /// </summary>
+        public DataTable GetIncomeTrend(IncomeTallyModel incomeModel)
+        {
+            string sql_Str = @"SELECT substr(rcvDateTime,1,@len) AS rcvDate, SUM(rcvAmt1) AS rcvAmt, COUNT(1) AS rcvCount
+                                FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth=@rcvYearMonth GROUP BY rcvDate ORDER BY rcvDate;";
+
+            SQLiteParameter[] pars = new SQLiteParameter[]{
+                new SQLiteParameter("@len", incomeModel.IncomeType),
+                new SQLiteParameter("@rcvYearMonth", incomeModel.RcvYearMonth),
+                new SQLiteParameter("@userAcc", incomeModel.UserAcc)
+            };
+            return SQLiteHelper.ExecuteQuery(sql_Str, pars);
+        }
+        #endregion
         #region 查询应收账款月份统计数据
         /// <summary>
         /// 查询应收账款月份统计数据

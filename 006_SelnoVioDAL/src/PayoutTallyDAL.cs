@@ -410,17 +410,20 @@ namespace SelnoVio.DAL
         /// <returns></returns>
         public DataTable GetPayOutStatsData(PayoutTallyModel payModel, bool IsStrPercent=false)
         {
-            string cmdText = "select";
+            // Each month matching PayYearMonth (a LIKE pattern such as "2023%", or one month) with
+            // its total and its share of them all: a text such as "33.33%" with IsStrPercent, as
+            // the income statistics give it, else a fraction.
+            string cmdText = "select payYearMonth, sum(payAmt1) as payTotalAmount,";
             if (IsStrPercent)
             {
-                cmdText = string.Concat(cmdText, " sum(payAmt1) as payTotalAmount");
+                cmdText = string.Concat(cmdText, " IIF(sum(payAmt1)<=0,'',printf('%.2f',sum(payAmt1)/(select sum(payAmt1) from payout_tally where userAcc=@userAcc and payYearMonth like @payYearMonth)*100) || '%') as payPercent");
             }
             else
             {
-                cmdText = string.Concat(cmdText, " sum(payAmt1) as payTotalAmount");
+                cmdText = string.Concat(cmdText, " sum(payAmt1)/(select sum(payAmt1) from payout_tally where userAcc=@userAcc and payYearMonth like @payYearMonth) as payPercent");
             }
             cmdText = string.Concat(cmdText, @" from payout_tally
-                              where payYearMonth = @payYearMonth and userAcc=@userAcc order by payTotalAmount desc");
+                              where payYearMonth like @payYearMonth and userAcc=@userAcc group by payYearMonth order by payYearMonth");
             
             var paras = new SQLiteParameter[]  
             {
@@ -431,6 +434,23 @@ namespace SelnoVio.DAL
             };
          
             return SQLiteHelper.ExecuteQuery(cmdText, paras);  
+        }
+        /// <summary>
+        /// 快速查询: the month's expenses by the first PayoutType characters of their date
+        /// </summary>
+        public DataTable GetPayoutTrend(PayoutTallyModel payModel)
+        {
+            string cmdText = @"select substr(payDateTime1,1,@len) as payDate, sum(payAmt1) as payTotalAmount, count(1) as payCount
+                              from payout_tally where userAcc=@userAcc and payYearMonth=@payYearMonth group by payDate order by payDate";
+
+            var paras = new SQLiteParameter[]
+            {
+                 new SQLiteParameter("@len", payModel.PayoutType),
+                 new SQLiteParameter("@payYearMonth", payModel.PayYearMonth),
+                 new SQLiteParameter("@userAcc",payModel.UserAcc)
+            };
+
+            return SQLiteHelper.ExecuteQuery(cmdText, paras);
         }
         /// <summary>
         /// 按天统计分析

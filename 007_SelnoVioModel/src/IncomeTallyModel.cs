@@ -75,5 +75,11 @@ namespace SelnoVio.Model
         public int PageSize { get; set; }
 
         public int PageIndex { get; set; }
+
+        /// <summary>快速查询的统计方式: how many leading characters of the date make one group (10 a day)</summary>
+        public int IncomeType { get; set; }
+
+        /// <summary>快速查询的年月, as the date page shows it (e.g. "2023年03")</summary>
+        public string QueryIncomeTrendTime { get; set; }
     }
 }

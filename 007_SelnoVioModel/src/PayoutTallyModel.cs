@@ -218,6 +218,14 @@ namespace SelnoVio.Model
             get { return _PageIndex; }
             set { _PageIndex = value; }
         }
+        /// <summary>
+        /// 快速查询的统计方式: how many leading characters of the date make one group (10 a day)
+        /// </summary>
+        public int PayoutType { get; set; }
+        /// <summary>
+        /// 快速查询的年月, as the date page shows it (e.g. "2023年03")
+        /// </summary>
+        public string QueryPayoutTime { get; set; }
         #endregion Model
     }
 }

@@ -83,7 +83,9 @@ namespace SelnoVio.Base.Controls
             get { return this.cmbYear.Text.Replace("年", "").ToInt32(); }
             // The value must match an item built by BindYears, such as "2023年", or nothing is
             // selected.
-            set { this.cmbYear.SelectedValue = value.ToString() + "年"; }
+            // The combo lists plain strings without a ValueMember, where SelectedValue cannot be
+            // set, so the item itself is selected.
+            set { this.cmbYear.SelectedItem = value.ToString() + "年"; }
         }
 
         /// <summary>
@@ -100,6 +102,24 @@ namespace SelnoVio.Base.Controls
                 // zero-padded to two digits.
                 return string.Format("{0}年{1}", this.SelectedYear, this.SelectedMonth.ToString().PadLeft(2, '0'));
             }
+        }
+
+        /// <summary>
+        /// 当前选择的年月, as SelectedYearMonth gives it (e.g. "2023年03")
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public override string Text
+        {
+            get { return this.SelectedYearMonth; }
+            set { base.Text = value; }
+        }
+
+        /// <summary>
+        /// 设置选中的月份
+        /// </summary>
+        public void SetMonth(int month)
+        {
+            this.CurrentSelectedMonth = month;
         }
 
         /// <summary>

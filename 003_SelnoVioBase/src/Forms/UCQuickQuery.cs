@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DSkin.Controls;
@@ -318,8 +319,8 @@ namespace SelnoVio.Base.Forms
 			// the grid state from the start.
 			ToolStripMenuItem10.Text = (QuerySetting.WagesGridEnabled ? GetText(65158) : GetText(65146));
 			ToolStripMenuItem6.Text = (QuerySetting.TongjiGridEnabled ? GetText(65158) : GetText(65146));
-			gridListWages.BindingEx(QuerySetting.WagesGridEnabled);
-			gridListTongji.BindingEx(QuerySetting.TongjiGridEnabled);
+			gridListWages.Visible = QuerySetting.WagesGridEnabled;
+			gridListTongji.Visible = QuerySetting.TongjiGridEnabled;
 			// The month must be set before the trend binds below, because they read these boxes'
 			// Text as the query time.
 			textBoxWagesTime.SetMonth(DateTime.Now.Month);
@@ -337,10 +338,11 @@ namespace SelnoVio.Base.Forms
 		{
 			PayoutTallyModel bindData = new PayoutTallyModel
 			{
+				UserAcc = ICommon.GLocalAcc,
 				PayoutType = GetDefaultQueryType(),
 				QueryPayoutTime = textBoxWagesTime.Text
 			};
-			gridListWagesTrend.BindingEx(ICommon.g_payoutTallyBLL.GetPayoutTrend(bindData));
+			gridListWagesTrend.DataSource = ICommon.g_payoutTallyBLL.GetPayoutTrend(bindData);
 			// The format is applied again after each rebind.
 			gridListWagesTrend.SetGridListFormat(null);
 		}
@@ -349,10 +351,11 @@ namespace SelnoVio.Base.Forms
 		{
 			IncomeTallyModel bindData = new IncomeTallyModel
 			{
+				UserAcc = ICommon.GLocalAcc,
 				IncomeType = GetDefaultQueryType(),
 				QueryIncomeTrendTime = textBoxIncomeTrendTime.Text
 			};
-			gridListIncomeTrend.BindingEx(ICommon.g_incomeTallyBLL.GetIncomeTrend(bindData));
+			gridListIncomeTrend.DataSource = ICommon.g_incomeTallyBLL.GetIncomeTrend(bindData);
 			gridListIncomeTrend.SetGridListFormat(null);
 		}
 
@@ -402,7 +405,7 @@ namespace SelnoVio.Base.Forms
 
 		private void CopyWagesTrendMenuItem_Click(object sender, EventArgs e)
 		{
-			gridListWagesTrend.CopyToClipboard();
+			gridListWagesTrend.SetTextToClipboard();
 			// The tip is shown on Parent rather than on this control, with the same text and
 			// duration used by all four copy handlers.
 			UCMessageTip.ShowOK(Parent, GetText(8030), 1000, GetTipLocation());
@@ -410,20 +413,421 @@ namespace SelnoVio.Base.Forms
 
 		private void CopyIncomeTrendMenuItem_Click(object sender, EventArgs e)
 		{
-			gridListIncomeTrend.CopyToClipboard();
+			gridListIncomeTrend.SetTextToClipboard();
 			UCMessageTip.ShowOK(Parent, GetText(8030), 1000, GetTipLocation());
 		}
 
 		private void CopyWagesMenuItem_Click(object sender, EventArgs e)
 		{
-			gridListWages.CopyToClipboard();
+			gridListWages.SetTextToClipboard();
 			UCMessageTip.ShowOK(Parent, GetText(8030), 1000, GetTipLocation());
 		}
 
 		private void CopyTongjiMenuItem_Click(object sender, EventArgs e)
 		{
-			gridListTongji.CopyToClipboard();
+			gridListTongji.SetTextToClipboard();
 			UCMessageTip.ShowOK(Parent, GetText(8030), 1000, GetTipLocation());
 		}
+
+		public UCQuickQuery()
+		{
+			InitializeComponent();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private static string GetText(int id)
+		{
+			return pA5466ugwnrWXurYmk.XBkEqMQ2FrLrExebvR.bGKUWPViCY(id);
+		}
+
+		/// <summary>
+		/// Gives the host form the accept button, so that Enter inside this control does not
+		/// trigger the form's own default button.
+		/// </summary>
+		private void AttachParentForm(Form form, IButtonControl acceptButton)
+		{
+			form.AcceptButton = acceptButton;
+		}
+
+		/// <summary>
+		/// The trends group the month's entries by their day: the first 10 characters of the
+		/// stored date (yyyy-MM-dd).
+		/// </summary>
+		private int GetDefaultQueryType()
+		{
+			return 10;
+		}
+
+		private bool GetTipLocation()
+		{
+			return ICommon.SliderIsClick;
+		}
+
+		/// <summary>
+		/// 支出统计: each month of the chosen year with its total and share, in the grid and the chart
+		/// </summary>
+		private void BindTallyWages()
+		{
+			PayoutTallyModel model = new PayoutTallyModel();
+			model.UserAcc = ICommon.GLocalAcc;
+			model.PayYearMonth = textBoxPayoutTime.SelectedYear + "%";
+			model.PayYear = textBoxPayoutTime.SelectedYear;
+			model.PayMonth = textBoxPayoutTime.SelectedMonth;
+			// The same model is queried twice: true gives the grid the share as text, false gives
+			// the chart numbers.
+			gridListWages.DataSource = ICommon.g_payoutTallyBLL.GetPayOutStatsData(model, true);
+			gridListWages.SetGridListFormat(null);
+			chartTallyWages.Series[0].Points.Clear();
+			chartTallyWages.Series[0].Points.DataBind(ICommon.g_payoutTallyBLL.GetPayOutStatsData(model, false).DefaultView, "payYearMonth", "payTotalAmount", null);
+		}
+
+		/// <summary>
+		/// 收入统计: each month of the chosen year with its total and share, in the grid and the chart
+		/// </summary>
+		private void BindIncomeTongji()
+		{
+			IncomeTallyModel model = new IncomeTallyModel();
+			model.UserAcc = ICommon.GLocalAcc;
+			model.RcvYearMonth = textBoxIncomeTime.SelectedYear + "-%";
+			model.RcvYear = textBoxIncomeTime.SelectedYear;
+			model.RcvMonth = textBoxIncomeTime.SelectedMonth;
+			gridListTongji.DataSource = ICommon.g_incomeTallyBLL.GetIncomeStatsData(model, true);
+			gridListTongji.SetGridListFormat(null);
+			chartIncomeTongji.Series[0].Points.Clear();
+			chartIncomeTongji.Series[0].Points.DataBind(ICommon.g_incomeTallyBLL.GetIncomeStatsData(model, false).DefaultView, "rcvYearMonth", "rcvAmt", null);
+		}
+
+		private void textQueryProduct_Click(object sender, EventArgs e)
+		{
+			BindTallyWages();
+		}
+
+		private void textQueryIncome_Click(object sender, EventArgs e)
+		{
+			BindIncomeTongji();
+		}
+
+		private void RunFirstQuery_Click(object sender, EventArgs e)
+		{
+			BindWagesTrend();
+		}
+
+		private void RunSecondQuery_Click(object sender, EventArgs e)
+		{
+			BindIncomeTrend();
+		}
+
+		/// <summary>
+		/// The month's expense total, asked of the tally logic rather than summed from the rows.
+		/// </summary>
+		private void PayoutGrid_DataLoaded(object sender, EventArgs e)
+		{
+			double total = ICommon.g_payoutTallyBLL.GetPayoutTotalAmt(ICommon.GLocalAcc, StringEx.GetNumber(textBoxWagesTime.Text, 8));
+			labelEx2.Text = total.ToString(GetText(22));
+		}
+
+		private void IncomeGrid_DataLoaded(object sender, EventArgs e)
+		{
+			double total = ICommon.g_incomeTallyBLL.GetIncomeTotalAmt(ICommon.GLocalAcc, StringEx.GetNumber(textBoxIncomeTrendTime.Text, 8).Insert(4, "-"));
+			labelEx1.Text = total.ToString(GetText(22));
+		}
+
+		/// <summary>
+		/// 导出支出统计表格
+		/// </summary>
+		private void ExportWagesMenuItem_Click(object sender, EventArgs e)
+		{
+			ExportGrid(gridListWages, textBoxPayoutTime.Text, GetText(65190), GetText(65258), GetText(65302));
+		}
+
+		/// <summary>
+		/// 导出收入统计表格
+		/// </summary>
+		private void ExportTongjiMenuItem_Click(object sender, EventArgs e)
+		{
+			ExportGrid(gridListTongji, textBoxIncomeTime.Text, GetText(65328), GetText(65358), GetText(65402));
+		}
+
+		private void ExportGrid(GridListEx grid, string date, string name, string titleSuffix, string tip)
+		{
+			// The file name is built from the date filter's value plus the current time, so
+			// repeated exports of the same filter get distinct names.
+			string fileName = date + name + DateTime.Now.ToLongDateTimeString3();
+			string title = GetText(65220) + date + titleSuffix;
+			// The file headers follow the grid's columns by position.
+			DataTable table = grid.DataSource;
+			for (int i = 0; i < grid.Columns.Count; i++)
+			{
+				table.Columns[i].ColumnName = grid.Columns[i].HeaderText;
+			}
+			if (CSVHelper.CSVWrite(fileName, table, title))
+			{
+				UCMessageTip.ShowOK(Parent, tip, 1000, GetTipLocation());
+			}
+		}
+
+		private void SavePayoutChart_Click(object sender, EventArgs e)
+		{
+			SaveChart(chartTallyWages, textBoxPayoutTime.Text + GetText(65814));
+		}
+
+		private void SaveIncomeChart_Click(object sender, EventArgs e)
+		{
+			SaveChart(chartIncomeTongji, textBoxIncomeTime.Text + GetText(65834));
+		}
+
+		private void SaveChart(ChartEx chart, string name)
+		{
+			string fileName = name + DateTime.Now.ToLongDateTimeString3();
+			// A cancelled dialog writes nothing and shows no tip.
+			if (!FileEx.SaveDialog(ref fileName, GetText(54098), GetText(54134)))
+			{
+				return;
+			}
+			// The image is always saved as PNG, whatever extension the user types.
+			chart.SaveImage(fileName, ChartImageFormat.Png);
+			UCMessageTip.ShowOK(Parent, GetText(54146), 1000, GetTipLocation());
+		}
+
+		/// <summary>
+		/// The palette named by the probe's Tag; the item of items with that Tag is checked.
+		/// </summary>
+		private ChartColorPalette GetCheckedPalette(ToolStripMenuItem item, ToolStripItemCollection items)
+		{
+			ChartColorPalette palette;
+			Enum.TryParse(item.Tag as string, out palette);
+			CheckByTag(item, items);
+			return palette;
+		}
+
+		/// <summary>
+		/// The chart type named by the probe's Tag, a pie when it names none; the item of items
+		/// with that Tag is checked.
+		/// </summary>
+		private SeriesChartType GetCheckedChartType(ToolStripMenuItem item, ToolStripItemCollection items)
+		{
+			SeriesChartType chartType;
+			if (!Enum.TryParse(item.Tag as string, out chartType))
+			{
+				chartType = SeriesChartType.Pie;
+			}
+			CheckByTag(item, items);
+			return chartType;
+		}
+
+		private static void CheckByTag(ToolStripMenuItem item, ToolStripItemCollection items)
+		{
+			foreach (ToolStripItem menuItem in items)
+			{
+				ToolStripMenuItem check = menuItem as ToolStripMenuItem;
+				if (check != null)
+				{
+					check.Checked = check.Tag != null && check.Tag.Equals(item.Tag);
+				}
+			}
+		}
+		private void InitializeComponent()
+		{
+			components = new Container();
+			tabBar1 = new TabBarEx();
+			dSkinTabItem1 = new DSkinTabItem();
+			dSkinTabItem2 = new DSkinTabItem();
+			dSkinTabItem3 = new DSkinTabItem();
+			tabControl1 = new TabControlEx();
+			dSkinTabPage1 = new DSkinTabPage();
+			dSkinTabPage2 = new DSkinTabPage();
+			dSkinTabPage3 = new DSkinTabPage();
+			textBoxPayoutTime = new UCDatePage();
+			textBoxIncomeTime = new UCDatePage();
+			textBoxWagesTime = new UCDatePage();
+			textBoxIncomeTrendTime = new UCDatePage();
+			textQueryProduct = new DSkinButton();
+			textQueryIncome = new DSkinButton();
+			textQueryTallyWages = new DSkinButton();
+			textQueryIncomeTrend = new DSkinButton();
+			gridListWages = new GridListEx();
+			gridListTongji = new GridListEx();
+			gridListWagesTrend = new GridListEx();
+			gridListIncomeTrend = new GridListEx();
+			chartTallyWages = new ChartEx();
+			chartIncomeTongji = new ChartEx();
+			labelEx1 = new LabelEx();
+			labelEx2 = new LabelEx();
+			contextMenuStrip1 = new ContextMenuStripEx();
+			contextMenuStrip2 = new ContextMenuStripEx();
+			contextMenuStrip3 = new ContextMenuStripEx();
+			contextMenuStrip4 = new ContextMenuStripEx();
+			ContextMenuStrip5 = new ContextMenuStripEx();
+			ContextMenuStrip6 = new ContextMenuStripEx();
+			ToolStripMenuItem1 = new ToolStripMenuItem();
+			ToolStripMenuItem2 = new ToolStripMenuItem();
+			ToolStripMenuItem3 = new ToolStripMenuItem();
+			ToolStripMenuItem4 = new ToolStripMenuItem();
+			ToolStripMenuItem5 = new ToolStripMenuItem();
+			ToolStripMenuItem6 = new ToolStripMenuItem();
+			ToolStripMenuItem7 = new ToolStripMenuItem();
+			ToolStripMenuItem10 = new ToolStripMenuItem();
+			ToolStripMenuItem30 = new ToolStripMenuItem();
+			ToolStripMenuItem32 = new ToolStripMenuItem();
+			ToolStripMenuItem40 = new ToolStripMenuItem();
+			ToolStripMenuItem41 = new ToolStripMenuItem();
+			ToolStripMenuItem42 = new ToolStripMenuItem();
+			ToolStripMenuItem43 = new ToolStripMenuItem();
+			ToolStripMenuItem44 = new ToolStripMenuItem();
+			ToolStripMenuItem45 = new ToolStripMenuItem();
+			tabControl1.SuspendLayout();
+			SuspendLayout();
+			// The bar's items switch the pages of tabControl1.
+			tabBar1.Dock = DockStyle.Top;
+			tabBar1.Size = new Size(1227, 40);
+			tabBar1.Items.Add(dSkinTabItem1);
+			tabBar1.Items.Add(dSkinTabItem2);
+			tabBar1.Items.Add(dSkinTabItem3);
+			tabBar1.TabControl = tabControl1;
+			tabBar1.ItemClick += tabBar1_ItemClick;
+			dSkinTabItem1.TabPage = dSkinTabPage1;
+			dSkinTabItem2.TabPage = dSkinTabPage2;
+			dSkinTabItem3.TabPage = dSkinTabPage3;
+			tabControl1.Dock = DockStyle.Fill;
+			tabControl1.Controls.Add(dSkinTabPage1);
+			tabControl1.Controls.Add(dSkinTabPage2);
+			tabControl1.Controls.Add(dSkinTabPage3);
+			// Page 1: the year's expenses by month, grid and chart.
+			dSkinTabPage1.BackColor = Color.FromArgb(33, 35, 41);
+			dSkinTabPage1.Controls.Add(textBoxPayoutTime);
+			dSkinTabPage1.Controls.Add(textQueryProduct);
+			dSkinTabPage1.Controls.Add(gridListWages);
+			dSkinTabPage1.Controls.Add(chartTallyWages);
+			// Page 2: the year's incomes by month, grid and chart.
+			dSkinTabPage2.BackColor = Color.FromArgb(33, 35, 41);
+			dSkinTabPage2.Controls.Add(textBoxIncomeTime);
+			dSkinTabPage2.Controls.Add(textQueryIncome);
+			dSkinTabPage2.Controls.Add(gridListTongji);
+			dSkinTabPage2.Controls.Add(chartIncomeTongji);
+			// Page 3: the month's expenses and incomes by day, with the month's totals.
+			dSkinTabPage3.BackColor = Color.FromArgb(33, 35, 41);
+			dSkinTabPage3.Controls.Add(textBoxWagesTime);
+			dSkinTabPage3.Controls.Add(textQueryTallyWages);
+			dSkinTabPage3.Controls.Add(labelEx2);
+			dSkinTabPage3.Controls.Add(gridListWagesTrend);
+			dSkinTabPage3.Controls.Add(textBoxIncomeTrendTime);
+			dSkinTabPage3.Controls.Add(textQueryIncomeTrend);
+			dSkinTabPage3.Controls.Add(labelEx1);
+			dSkinTabPage3.Controls.Add(gridListIncomeTrend);
+			PlaceQuery(textBoxPayoutTime, textQueryProduct, 0, textQueryProduct_Click);
+			PlaceQuery(textBoxIncomeTime, textQueryIncome, 0, textQueryIncome_Click);
+			PlaceQuery(textBoxWagesTime, textQueryTallyWages, 0, RunFirstQuery_Click);
+			PlaceQuery(textBoxIncomeTrendTime, textQueryIncomeTrend, 345, RunSecondQuery_Click);
+			// The columns are the queries' own, by the names they give them.
+			AddColumns(gridListWages, "payYearMonth", "payTotalAmount", "payPercent");
+			AddColumns(gridListTongji, "rcvYearMonth", "rcvAmt", "rcvPercent");
+			AddColumns(gridListWagesTrend, "payDate", "payTotalAmount", "payCount");
+			AddColumns(gridListIncomeTrend, "rcvDate", "rcvAmt", "rcvCount");
+			gridListWages.Location = new Point(5, 90);
+			gridListWages.Size = new Size(500, 560);
+			gridListWages.ContextMenuStrip = contextMenuStrip1;
+			gridListTongji.Location = new Point(5, 90);
+			gridListTongji.Size = new Size(500, 560);
+			gridListTongji.ContextMenuStrip = contextMenuStrip2;
+			chartTallyWages.Location = new Point(515, 90);
+			chartTallyWages.Size = new Size(690, 560);
+			chartTallyWages.ContextMenuStrip = contextMenuStrip3;
+			chartTallyWages.ChartAreas.Add(new ChartArea());
+			chartTallyWages.Series.Add(new Series());
+			chartIncomeTongji.Location = new Point(515, 90);
+			chartIncomeTongji.Size = new Size(690, 560);
+			chartIncomeTongji.ContextMenuStrip = contextMenuStrip4;
+			chartIncomeTongji.ChartAreas.Add(new ChartArea());
+			chartIncomeTongji.Series.Add(new Series());
+			labelEx2.Location = new Point(5, 50);
+			labelEx2.Size = new Size(700, 30);
+			labelEx2.ForeColor = Color.FromArgb(151, 176, 199);
+			labelEx1.Location = new Point(5, 390);
+			labelEx1.Size = new Size(700, 30);
+			labelEx1.ForeColor = Color.FromArgb(151, 176, 199);
+			gridListWagesTrend.Location = new Point(5, 90);
+			gridListWagesTrend.Size = new Size(1200, 250);
+			gridListWagesTrend.ContextMenuStrip = ContextMenuStrip5;
+			gridListWagesTrend.DataSourceChanged += PayoutGrid_DataLoaded;
+			gridListIncomeTrend.Location = new Point(5, 430);
+			gridListIncomeTrend.Size = new Size(1200, 250);
+			gridListIncomeTrend.ContextMenuStrip = ContextMenuStrip6;
+			gridListIncomeTrend.DataSourceChanged += IncomeGrid_DataLoaded;
+			// Grid menus: copy and export; chart menus: type, palette, zoom and save as image.
+			contextMenuStrip1.Items.AddRange(new ToolStripItem[] { ToolStripMenuItem2, ToolStripMenuItem5 });
+			contextMenuStrip2.Items.AddRange(new ToolStripItem[] { ToolStripMenuItem4, ToolStripMenuItem7 });
+			contextMenuStrip3.Items.AddRange(new ToolStripItem[] { ToolStripMenuItem32, ToolStripMenuItem30, ToolStripMenuItem40, ToolStripMenuItem41 });
+			contextMenuStrip4.Items.AddRange(new ToolStripItem[] { ToolStripMenuItem3, ToolStripMenuItem44, ToolStripMenuItem1, ToolStripMenuItem42 });
+			ContextMenuStrip5.Items.Add(ToolStripMenuItem43);
+			ContextMenuStrip6.Items.Add(ToolStripMenuItem45);
+			ToolStripMenuItem2.Click += CopyWagesMenuItem_Click;
+			ToolStripMenuItem5.Click += ExportWagesMenuItem_Click;
+			ToolStripMenuItem4.Click += CopyTongjiMenuItem_Click;
+			ToolStripMenuItem7.Click += ExportTongjiMenuItem_Click;
+			ToolStripMenuItem41.Click += SavePayoutChart_Click;
+			ToolStripMenuItem42.Click += SaveIncomeChart_Click;
+			ToolStripMenuItem43.Click += CopyWagesTrendMenuItem_Click;
+			ToolStripMenuItem45.Click += CopyIncomeTrendMenuItem_Click;
+			AutoScaleMode = AutoScaleMode.None;
+			BackColor = Color.FromArgb(33, 35, 41);
+			Controls.Add(tabControl1);
+			Controls.Add(tabBar1);
+			Name = "UCQuickQuery";
+			Size = new Size(1227, 733);
+			Load += UCQuickQuery_Load;
+			tabControl1.ResumeLayout(false);
+			ResumeLayout(false);
+		}
+
+		private static void AddColumns(GridListEx grid, params string[] fields)
+		{
+			foreach (string field in fields)
+			{
+				grid.Columns.Add(new DSkinGridListColumn { Name = field, DataPropertyName = field, Width = 160 });
+			}
+		}
+
+		/// <summary>A date page and its query button in a row of a page, at y.</summary>
+		private static void PlaceQuery(UCDatePage date, DSkinButton query, int y, EventHandler click)
+		{
+			// Each date page starts on this month.
+			date.SetMonth(DateTime.Now.Month);
+			date.Location = new Point(5, y + 5);
+			date.Size = new Size(700, 38);
+			query.Location = new Point(715, y + 7);
+			query.Size = new Size(80, 34);
+			query.Click += click;
+		}
+	}
+
+	/// <summary>
+	/// The quick query's choices of grids and charts: grids shown, chart palettes and types (the
+	/// names of ChartColorPalette and SeriesChartType values) and zoom, for this run of the program.
+	/// </summary>
+	internal static class QuerySetting
+	{
+		public static bool WagesGridEnabled { get; set; } = true;
+
+		public static bool TongjiGridEnabled { get; set; } = true;
+
+		public static string IncomeChartPalette { get; set; } = "BrightPastel";
+
+		public static string WagesChartPalette { get; set; } = "BrightPastel";
+
+		public static string IncomeChartType { get; set; } = "Column";
+
+		public static string WagesChartType { get; set; } = "Column";
+
+		public static bool IncomeChartZoomable { get; set; }
+
+		public static bool WagesChartZoomable { get; set; }
 	}
 }
