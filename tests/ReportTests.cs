@@ -164,6 +164,44 @@ namespace SelnoVio.Tests
         }
 
         [Fact]
+        public void The_expense_report_gives_the_years_and_the_months_figures_and_copies_and_exports_them()
+        {
+            int year = DateTime.Now.Year - 3;
+            var report = Ui.Shown(UCPayoutStatis.GetSingtonInstance());
+            var date = Ui.Field<UCDatePage>(report, "dtpDate");
+            date.SelectedYear = year;
+            Application.DoEvents();
+            // A year with nothing recorded: no rows, the no-data button and zero figures.
+            Assert.Empty(Ui.Field<GridListEx>(report, "dtgPayoutTally").DataSource.Rows);
+            Assert.True(Ui.Field<DSkinButton>(report, "btnExc").Visible);
+            Assert.Equal("0", Text(report, "lblPayout"));
+
+            Pay(new DateTime(year, 3, 2, 12, 0, 0), 12.5, "餐饮", "钱包");
+            Pay(new DateTime(year, 3, 9, 8, 0, 0), 7.5, "餐饮", "钱包");
+            Pay(new DateTime(year, 3, 9, 9, 0, 0), 30, "交通", "银行卡");
+            Pay(new DateTime(year, 7, 1, 8, 0, 0), 50, "餐饮", "钱包");
+            Ui.Press(report, "Summary_Click", false);
+            var grid = Ui.Field<GridListEx>(report, "dtgPayoutTally");
+            Assert.Equal(new[] { new[] { "交通", "银行卡", "30" }, new[] { "餐饮", "钱包", "70" } }, Rows(grid).OrderBy(r => r[2].Length).ThenBy(r => r[2]).ToArray());
+            Assert.Equal(new[] { "100", "1", "2", "4" }, new[] { "lblPayout", "lblPayoutPerson", "lblPayoutBy", "lblPayoutCount" }.Select(l => Text(report, l)));
+
+            date.SetMonth(3);
+            Ui.Press(report, "Detail_Click", false);
+            Assert.Equal(new[] { "50", "1", "2", "3" }, new[] { "lblPayout", "lblPayoutPerson", "lblPayoutBy", "lblPayoutCount" }.Select(l => Text(report, l)));
+            Assert.Equal(2, grid.DataSource.Rows.Count);
+
+            PayoutTests.Select(grid, 0, "交通");
+            Ui.Press(report, "miFirst_Click");
+            Assert.Equal("交通银行卡30", Clipboard.GetText());
+
+            string folder = System.IO.Path.GetDirectoryName(TestDatabase.File);
+            Ui.Answer(DialogResult.OK, () => SaveAs(folder, () => Ui.Press(report, "miExcel_Click", false)));
+            string csv = System.IO.Directory.GetFiles(folder, year + "年03*").Single();
+            Assert.Contains("'交通'|'银行卡'|'30'|", System.IO.File.ReadAllLines(csv));
+            System.IO.File.Delete(csv);
+        }
+
+        [Fact]
         public void The_day_report_shows_this_months_expense_and_income_and_dont_show_again_turns_it_off()
         {
             bool enabled = Settings.Default.EnableDayReport;

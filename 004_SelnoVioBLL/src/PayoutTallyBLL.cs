@@ -149,6 +149,23 @@ namespace SelnoVio.BLL
         }
 
         /// <summary>
+        /// 支出报表: the year PayYear's total and numbers of classes, payers, accounts and entries
+        /// </summary>
+        public DataTable Statis(PayoutTallyModel payModel)
+        {
+            return dalPayoutTally.GetPayStatisData(payModel, false);
+        }
+
+        /// <summary>
+        /// 支出报表: the same figures for the month PayYearMonth, after its month and year
+        /// </summary>
+        public DataTable Page(PayoutTallyModel payModel, bool byMonth)
+        {
+            payModel.PayYear = StringEx.GetNumber(payModel.PayYearMonth, 4).ToInt32();
+            return dalPayoutTally.GetPayStatisData(payModel, byMonth);
+        }
+
+        /// <summary>
         /// 快速查询: the expenses of the month QueryPayoutTime, grouped as PayoutType says
         /// </summary>
         public DataTable GetPayoutTrend(PayoutTallyModel payModel)

@@ -436,6 +436,27 @@ namespace SelnoVio.DAL
             return SQLiteHelper.ExecuteQuery(cmdText, paras);  
         }
         /// <summary>
+        /// 支出报表的汇总: one row for the year PayYear, or with byMonth for the month
+        /// PayYearMonth: payYearMonth and payYear (with byMonth), the total, and the numbers of
+        /// classes, payers and accounts used and of entries.
+        /// </summary>
+        public DataTable GetPayStatisData(PayoutTallyModel payModel, bool byMonth)
+        {
+            string cmdText = string.Concat("select ", byMonth ? "@payYearMonth as payYearMonth, @payYear as payYear, " : "",
+                @"ifnull(sum(payAmt1),0) as payTotalAmount, count(distinct payClass) as classCount, count(distinct payer) as payerCount,
+                count(distinct payAccName) as accCount, count(1) as payCount from payout_tally where userAcc=@userAcc and ",
+                byMonth ? "payYearMonth=@payYearMonth" : "substr(payYearMonth,1,4)=@payYear");
+
+            var paras = new SQLiteParameter[]
+            {
+                 new SQLiteParameter("@payYear", string.Format("{0}", payModel.PayYear)),
+                 new SQLiteParameter("@payYearMonth", payModel.PayYearMonth),
+                 new SQLiteParameter("@userAcc",payModel.UserAcc)
+            };
+
+            return SQLiteHelper.ExecuteQuery(cmdText, paras);
+        }
+        /// <summary>
         /// 快速查询: the month's expenses by the first PayoutType characters of their date
         /// </summary>
         public DataTable GetPayoutTrend(PayoutTallyModel payModel)

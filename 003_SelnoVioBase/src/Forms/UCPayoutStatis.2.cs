@@ -52,8 +52,9 @@ namespace SelnoVio.Base.Forms
         public static UCPayoutStatis GetSingtonInstance()
         {
             // Created on first request. Later calls return the same control, so its view and
-            // figures carry over between visits.
-            if (_Instance == null)
+            // figures carry over between visits; a disposed one cannot be shown again and is
+            // replaced.
+            if (_Instance == null || _Instance.IsDisposed)
                 _Instance = new UCPayoutStatis();
 
             return _Instance;
@@ -86,11 +87,12 @@ namespace SelnoVio.Base.Forms
                 // replace and changes nothing.
                 this.ReplaceTitleColor((string)PXVaJhumy1opstaPry1a(52996), (string)PXVaJhumy1opstaPry1a(53002));
 
-                this.dtpDate.ReloadYear(false);
+                // The year alone: no month is marked.
+                this.dtpDate.DefaultSelectedMonth = false;
 
                 PayoutTallyModel model = new PayoutTallyModel();
-                model.StyleType = CPath.GetStyle();
-                model.Year = this.dtpDate.GetYear();
+                model.UserAcc = ICommon.GLocalAcc;
+                model.PayYear = this.dtpDate.SelectedYear;
 
                 DataTable dataSource = (DataTable)ICommon.g_payoutTallyBLL.Statis(model);
                 // With no rows the labels keep their previous text until the grid binding resets
@@ -108,13 +110,13 @@ namespace SelnoVio.Base.Forms
 
                 // The grid is bound after the totals are written, so with an empty list the reset
                 // in dtgPayoutTally_DataSourceChanged is the last write to the four labels.
-                this.dtgPayoutTally.DataSource = ICommon.g_payoutTallyBLL.StatisList(model);
+                this.dtgPayoutTally.DataSource = ICommon.g_payoutTallyBLL.GetPayDtlTallyDataByYear(model);
 
                 this.dtgPayoutTally.SetGridListFormat(null);
             }
             catch (Exception ex)
             {
-                LogHelper.Error(ex.Message, ex);
+                LogHelper.WriteLog(ex.Message, ex);
                 // Logged and rethrown so the caller still sees the failure. DetailBind has no such
                 // wrapper.
                 throw;
@@ -128,11 +130,12 @@ namespace SelnoVio.Base.Forms
         {
             this.ReplaceTitleColor((string)PXVaJhumy1opstaPry1a(53002), (string)PXVaJhumy1opstaPry1a(52996));
 
-            this.dtpDate.ReloadYear(true);
+            this.dtpDate.DefaultSelectedMonth = true;
 
             PayoutTallyModel model = new PayoutTallyModel();
-            model.StyleType = CPath.GetStyle();
-            model.Supplier = this.dtpDate.GetPayoutUnit();
+            model.UserAcc = ICommon.GLocalAcc;
+            // The month as UCPayout stores it, yyyyMM.
+            model.PayYearMonth = StringEx.GetNumber(this.dtpDate.SelectedYearMonth, 8);
 
             DataTable dataSource = (DataTable)ICommon.g_payoutTallyBLL.Page(model, true);
             if (dataSource.Rows.Count > 0)
@@ -143,7 +146,7 @@ namespace SelnoVio.Base.Forms
                 this.lblPayoutCount.Text = dataSource.Rows[0][6].ToString();
             }
 
-            this.dtgPayoutTally.DataSource = ICommon.g_payoutTallyBLL.PageList(model);
+            this.dtgPayoutTally.DataSource = ICommon.g_payoutTallyBLL.GetPayDtlTallyInfo(model);
 
             this.dtgPayoutTally.SetGridListFormat(null);
         }
@@ -155,6 +158,12 @@ namespace SelnoVio.Base.Forms
         /// <param name="newColor">新颜色</param>
         private void ReplaceTitleColor(string oldColor, string newColor)
         {
+            // The hidden lookups give no words to swap.
+            if (string.IsNullOrEmpty(oldColor))
+            {
+                return;
+            }
+
             this.lblPayoutTitle.Text = this.lblPayoutTitle.Text.Replace(oldColor, newColor);
 
             this.lblPayoutPersonTitle.Text = this.lblPayoutPersonTitle.Text.Replace(oldColor, newColor);
@@ -184,7 +193,7 @@ namespace SelnoVio.Base.Forms
             if (rowsCount == 0)
             {
                 // An empty grid shows the same formatted value in all four labels.
-                double d = StyleHandler.GetDoubleValue((string)PXVaJhumy1opstaPry1a(38674));
+                double d = DataConvEx.ToDouble((string)PXVaJhumy1opstaPry1a(38674));
 
                 string text = d.ToString((string)PXVaJhumy1opstaPry1a(22));
 
@@ -217,9 +226,9 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private void miFirst_Click(object sender, EventArgs e)
         {
-            this.dtgPayoutTally.MoveToFirstCell();
+            this.dtgPayoutTally.SetTextToClipboard();
 
-            UCMessageTip.ShowOK((Control)this.GetContainerControl(), (string)PXVaJhumy1opstaPry1a(8030), 1000, CPath.GetF1());
+            UCMessageTip.ShowOK((Control)this.GetContainerControl(), (string)PXVaJhumy1opstaPry1a(8030), 1000, ICommon.SliderIsClick);
         }
 
         /// <summary>
@@ -235,32 +244,26 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private void miExcel_Click(object sender, EventArgs e)
         {
-            string unit = (string)this.dtpDate.GetPayoutUnit();
+            string unit = this.dtpDate.SelectedYearMonth;
 
-            string now = CCommon.GetNowString();
+            string now = DateTime.Now.ToLongDateTimeString3();
 
             string fileName = string.Concat(unit, (string)PXVaJhumy1opstaPry1a(55460), now);
 
             string title = string.Concat((string)PXVaJhumy1opstaPry1a(53034), unit, (string)PXVaJhumy1opstaPry1a(55486));
 
-            // Works on a copy, so removing and renaming columns leaves the table bound to the grid
-            // untouched.
+            // Works on a copy, so renaming columns leaves the table bound to the grid untouched.
             DataTable dataTable = (this.dtgPayoutTally.DataSource as DataTable).Copy();
 
-            // The renaming loop pairs columns by position, so it relies on the copy's remaining
-            // columns following the grid's column order once these two are removed.
-            dataTable.Columns.Remove((string)PXVaJhumy1opstaPry1a(14098));
-
-            dataTable.Columns.Remove((string)PXVaJhumy1opstaPry1a(14144));
-
-            // The bound stops at Count - 1, so the grid's last column keeps its own name: with 6
-            // grid columns only indexes 0 to 4 are renamed.
+            // The renaming loop pairs columns by position, so it relies on the copy's columns
+            // following the grid's column order. The bound stops at Count - 1, so the grid's last
+            // column keeps its own name.
             for (int index = 0; index < this.dtgPayoutTally.Columns.Count - 1; index++)
             {
                 dataTable.Columns[index].ColumnName = this.dtgPayoutTally.Columns[index].HeaderText;
             }
 
-            if (ExportHelper.ExportExcel(fileName, dataTable, title))
+            if (CSVHelper.CSVWrite(fileName, dataTable, title))
             {
                 MessageBox.Show((string)PXVaJhumy1opstaPry1a(55526), (string)PXVaJhumy1opstaPry1a(14620));
             }
@@ -281,11 +284,21 @@ namespace SelnoVio.Base.Forms
         {
             LabelEx label = sender as LabelEx;
 
-            double d = StyleHandler.GetDoubleValue(label.Text);
+            double d = DataConvEx.ToDouble(label.Text);
 
             // Each Text assignment recolours its label: negatives are red, zero and positives
             // blue-grey.
             label.ForeColor = d < 0d ? Color.FromArgb(248, 56, 30) : Color.FromArgb(151, 176, 199);
+        }
+
+        public UCPayoutStatis()
+        {
+            InitializeComponent();
+        }
+
+        private static object PXVaJhumy1opstaPry1a(int id)
+        {
+            return pA5466ugwnrWXurYmk.XBkEqMQ2FrLrExebvR.bGKUWPViCY(id);
         }
 
         protected override void Dispose(bool disposing)
@@ -296,6 +309,115 @@ namespace SelnoVio.Base.Forms
             }
 
             base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// The layout of UCPayoutStatis.Designer.cs under this piece's names: the year or month on
+        /// top with four figures under it, and the grid with its menu (copy, refresh, export).
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.lblTitle = new LabelEx();
+            this.pnlTop = new DSkinPanelEx();
+            this.dtpDate = new UCDatePage();
+            this.tableLayoutPanelEx1 = new TableLayoutPanelEx();
+            this.pnlPayout = new DSkinPanelEx();
+            this.lblPayout = new LabelEx();
+            this.lblPayoutTitle = new LabelEx();
+            this.pnlPayoutPerson = new DSkinPanelEx();
+            this.lblPayoutPerson = new LabelEx();
+            this.lblPayoutPersonTitle = new LabelEx();
+            this.pnlPayoutBy = new DSkinPanelEx();
+            this.lblPayoutBy = new LabelEx();
+            this.lblPayoutByTitle = new LabelEx();
+            this.pnlPayoutCount = new DSkinPanelEx();
+            this.lblPayoutCount = new LabelEx();
+            this.lblPayoutCountTitle = new LabelEx();
+            this.dtgPayoutTally = new GridListEx();
+            this.cmsPageList = new ContextMenuStripEx();
+            this.miFirst = new ToolStripMenuItem();
+            this.miRefresh = new ToolStripMenuItem();
+            this.miExcel = new ToolStripMenuItem();
+            this.btnExc = new DSkinButton();
+            this.pnlTop.SuspendLayout();
+            this.tableLayoutPanelEx1.SuspendLayout();
+            this.SuspendLayout();
+            this.lblTitle.Anchor = AnchorStyles.Top;
+            this.lblTitle.ForeColor = Color.FromArgb(151, 176, 199);
+            this.lblTitle.Location = new Point(535, 0);
+            this.lblTitle.Size = new Size(157, 35);
+            this.pnlTop.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.pnlTop.BackColor = Color.FromArgb(33, 35, 41);
+            this.pnlTop.Controls.Add(this.dtpDate);
+            this.pnlTop.Controls.Add(this.tableLayoutPanelEx1);
+            this.pnlTop.Location = new Point(1, 59);
+            this.pnlTop.Size = new Size(1224, 98);
+            this.dtpDate.Location = new Point(7, 7);
+            this.dtpDate.Size = new Size(1210, 38);
+            this.dtpDate.SelectedValueChanged += this.Dtp_Changed;
+            this.dtpDate.ButtonMonthMouseClick += this.Detail_Click;
+            this.tableLayoutPanelEx1.ColumnCount = 4;
+            this.tableLayoutPanelEx1.RowCount = 1;
+            this.tableLayoutPanelEx1.Dock = DockStyle.Bottom;
+            this.tableLayoutPanelEx1.Size = new Size(1224, 47);
+            int column = 0;
+            foreach (DSkinPanelEx panel in new[] { this.pnlPayout, this.pnlPayoutPerson, this.pnlPayoutBy, this.pnlPayoutCount })
+            {
+                this.tableLayoutPanelEx1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25f));
+                this.tableLayoutPanelEx1.Controls.Add(panel, column++, 0);
+                panel.Dock = DockStyle.Fill;
+                panel.Margin = new Padding(0);
+            }
+            this.AddFigure(this.pnlPayout, this.lblPayout, this.lblPayoutTitle);
+            this.AddFigure(this.pnlPayoutPerson, this.lblPayoutPerson, this.lblPayoutPersonTitle);
+            this.AddFigure(this.pnlPayoutBy, this.lblPayoutBy, this.lblPayoutByTitle);
+            this.AddFigure(this.pnlPayoutCount, this.lblPayoutCount, this.lblPayoutCountTitle);
+            // The columns are the queries' own, by the names they give them.
+            foreach (string field in new[] { "payClass", "payAccName", "payTotalAmount" })
+            {
+                this.dtgPayoutTally.Columns.Add(new DSkinGridListColumn { Name = field, DataPropertyName = field, Width = 200 });
+            }
+            this.dtgPayoutTally.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.dtgPayoutTally.ContextMenuStrip = this.cmsPageList;
+            this.dtgPayoutTally.Location = new Point(1, 163);
+            this.dtgPayoutTally.Size = new Size(1224, 570);
+            this.dtgPayoutTally.DataSourceChanged += this.dtgPayoutTally_DataSourceChanged;
+            this.cmsPageList.Items.AddRange(new ToolStripItem[] { this.miFirst, this.miRefresh, this.miExcel });
+            this.cmsPageList.Opening += this.cmsPageList_Opening;
+            this.miFirst.ShortcutKeys = Keys.C | Keys.Control;
+            this.miFirst.Click += this.miFirst_Click;
+            this.miRefresh.ShortcutKeys = Keys.R | Keys.Control;
+            this.miRefresh.Click += this.Summary_Click;
+            this.miExcel.Click += this.miExcel_Click;
+            this.btnExc.Anchor = AnchorStyles.None;
+            this.btnExc.Location = new Point(563, 411);
+            this.btnExc.Size = new Size(101, 50);
+            this.AutoScaleMode = AutoScaleMode.None;
+            this.BackColor = Color.FromArgb(33, 35, 41);
+            this.Controls.Add(this.btnExc);
+            this.Controls.Add(this.dtgPayoutTally);
+            this.Controls.Add(this.pnlTop);
+            this.Controls.Add(this.lblTitle);
+            this.Name = "UCPayoutStatis";
+            this.Size = new Size(1227, 733);
+            this.Load += this.UCPayoutStatis_Load;
+            this.tableLayoutPanelEx1.ResumeLayout(false);
+            this.pnlTop.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>A figure: its value filling the panel, its caption on the left.</summary>
+        private void AddFigure(DSkinPanelEx panel, LabelEx value, LabelEx caption)
+        {
+            value.Dock = DockStyle.Fill;
+            value.ForeColor = Color.FromArgb(151, 176, 199);
+            value.TextAlign = ContentAlignment.MiddleLeft;
+            value.TextChanged += this.lblValue_TextChanged;
+            caption.Dock = DockStyle.Left;
+            caption.Size = new Size(74, 44);
+            panel.Controls.Add(value);
+            panel.Controls.Add(caption);
         }
     }
 }
