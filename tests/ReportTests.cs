@@ -202,6 +202,46 @@ namespace SelnoVio.Tests
         }
 
         [Fact]
+        public void The_income_report_sets_each_months_incomes_against_its_expenses_by_year_and_month_and_exports_them()
+        {
+            int year = DateTime.Now.Year - 4;
+            Receive(new DateTime(year, 3, 5, 9, 0, 0), 300, "奖金");
+            Receive(new DateTime(year, 3, 20, 9, 0, 0), 100, "利息");
+            Pay(new DateTime(year, 3, 2, 12, 0, 0), 40);
+            Pay(new DateTime(year, 5, 1, 8, 0, 0), 60);
+            string[] figures = { "lblSumIncome", "lblPayoutSumIncome", "lblSumOperatingIncomes", "lblSumOperatingPayout" };
+            var report = Ui.Shown(UCIncomeStatis.GetSingtonInstance());
+            var date = Ui.Field<UCDatePage>(report, "DatePage");
+            date.SelectedYear = year;
+            Application.DoEvents();
+            var grid = Ui.Field<GridListEx>(report, "gListIncomeStatisticsMatch");
+            Assert.Equal(new[] { "400", "100", "2", "2" }, figures.Select(l => Text(report, l)));
+            Assert.Equal(new[] { new[] { "1", account, year + "-03", "400", "40", "360" }, new[] { "2", account, year + "-05", "0", "60", "-60" } }, Rows(grid));
+
+            date.SetMonth(3);
+            Ui.Press(report, "BtnMonth_Click", false);
+            Assert.Equal(new[] { "400", "40", "2", "1" }, figures.Select(l => Text(report, l)));
+            Assert.Single(grid.DataSource.Rows);
+
+            // A month with nothing recorded: the no-data button and zero figures.
+            date.SetMonth(4);
+            Ui.Press(report, "BtnMonth_Click", false);
+            Assert.True(Ui.Field<DSkinButton>(report, "btnNoData").Visible);
+            Assert.Equal(new[] { "0.00", "0.00", "0.00", "0.00" }, figures.Select(l => Text(report, l)));
+
+            Ui.Press(report, "BtnYear_Click", false);
+            string folder = System.IO.Path.GetDirectoryName(TestDatabase.File);
+            Ui.Answer(DialogResult.OK, () => SaveAs(folder, () => Ui.Press(report, "BtnDownLoad_Click", false)));
+            string xls = System.IO.Directory.GetFiles(folder, year + "*.xls").Single();
+            using (var stream = System.IO.File.OpenRead(xls))
+            {
+                var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0);
+                Assert.Contains(Enumerable.Range(0, sheet.LastRowNum + 1), r => sheet.GetRow(r)?.GetCell(0)?.ToString() == year + "-05" && sheet.GetRow(r).GetCell(3).ToString() == "-60.00");
+            }
+            System.IO.File.Delete(xls);
+        }
+
+        [Fact]
         public void The_day_report_shows_this_months_expense_and_income_and_dont_show_again_turns_it_off()
         {
             bool enabled = Settings.Default.EnableDayReport;

@@ -73,6 +73,14 @@ namespace SelnoVio.BLL
             return (DataTable)dal.GetIncomeStatsData(incomeModel,IsStrPercent).GetNewDataTable(IsStrPercent);
         }
         /// <summary>
+        /// 收入报表: each month of RcvYearMonth (yyyy-MM or yyyy) with its incomes and expenses
+        /// </summary>
+        public DataTable GetIncomePayoutMatchStatistics(IncomeTallyModel incomeModel)
+        {
+            return dal.GetIncomePayoutMatchStatistics(incomeModel);
+        }
+
+        /// <summary>
         /// 快速查询: the incomes of the month QueryIncomeTrendTime, grouped as IncomeType says
         /// </summary>
         public DataTable GetIncomeTrend(IncomeTallyModel incomeModel)

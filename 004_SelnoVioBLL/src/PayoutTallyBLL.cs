@@ -149,6 +149,15 @@ namespace SelnoVio.BLL
         }
 
         /// <summary>
+        /// 收入报表: the income and expense totals and counts of the month PayYearMonth (yyyy-MM),
+        /// or with byYear of the year
+        /// </summary>
+        public DataTable GetIncomePayoutStatistics(PayoutTallyModel payModel, bool byYear = false)
+        {
+            return dalPayoutTally.GetIncomePayoutStatistics(payModel, byYear);
+        }
+
+        /// <summary>
         /// 支出报表: the year PayYear's total and numbers of classes, payers, accounts and entries
         /// </summary>
         public DataTable Statis(PayoutTallyModel payModel)

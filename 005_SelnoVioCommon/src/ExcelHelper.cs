@@ -362,6 +362,20 @@ namespace SelnoVio.Common
             return dataSet;
         }
         /// <summary>
+        /// DataTable导出到Excel文件, at a path that the user picks with fileName offered; false
+        /// when the dialog is cancelled
+        /// </summary>
+        public static bool DataTableToExcel(string fileName, DataTable dt, string title)
+        {
+            if (!FileEx.SaveDialog(ref fileName, "Excel(*.xls)|*.xls", "xls"))
+            {
+                return false;
+            }
+            TableToXls(dt, "", title, fileName);
+            return true;
+        }
+
+        /// <summary>
         /// DataTable导出到Excel文件
         /// </summary>
         /// <param name="dtSource">源DataTable</param>

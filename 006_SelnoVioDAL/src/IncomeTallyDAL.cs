@@ -431,6 +431,28 @@ namespace SelnoVio.DAL
             return SQLiteHelper.ExecuteQuery(sql_Str, pars);
         }
         #endregion
+        #region 收入报表收支对照
+        /// <summary>
+        /// 收入报表: each month of the period RcvYearMonth (yyyy-MM or yyyy) that has incomes or
+        /// expenses, with both totals and their difference.
+        /// </summary>
+        public DataTable GetIncomePayoutMatchStatistics(IncomeTallyModel incomeModel)
+        {
+            string sql_Str = @"SELECT ROW_NUMBER() OVER (ORDER BY ym) AS id, @userAcc AS userAcc, ym AS rcvYearMonth, rcvAmt, payAmt, rcvAmt - payAmt AS balance FROM (
+                                SELECT ym, (SELECT IFNULL(SUM(rcvAmt1),0) FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth=ym) AS rcvAmt,
+                                (SELECT IFNULL(SUM(payAmt1),0) FROM payout_tally WHERE userAcc=@userAcc AND payYearMonth=REPLACE(ym,'-','')) AS payAmt FROM (
+                                SELECT rcvYearMonth AS ym FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth LIKE @period || '%'
+                                UNION SELECT substr(payYearMonth,1,4) || '-' || substr(payYearMonth,5,2) FROM payout_tally WHERE userAcc=@userAcc AND payYearMonth LIKE @payPeriod || '%'))
+                                ORDER BY ym;";
+
+            SQLiteParameter[] pars = new SQLiteParameter[]{
+                new SQLiteParameter("@period", incomeModel.RcvYearMonth),
+                new SQLiteParameter("@payPeriod", StringEx.GetNumber(incomeModel.RcvYearMonth, 7)),
+                new SQLiteParameter("@userAcc", incomeModel.UserAcc)
+            };
+            return SQLiteHelper.ExecuteQuery(sql_Str, pars);
+        }
+        #endregion
         #region 快速查询收入趋势
         /// <summary>
         /// 快速查询: the month's incomes by the first IncomeType characters of their date

@@ -436,6 +436,28 @@ namespace SelnoVio.DAL
             return SQLiteHelper.ExecuteQuery(cmdText, paras);  
         }
         /// <summary>
+        /// 收入报表的汇总: the period PayYearMonth (yyyy-MM, or yyyy with byYear, then followed by
+        /// its first and last month), its income and expense totals, and its numbers of incomes
+        /// and of expenses.
+        /// </summary>
+        public DataTable GetIncomePayoutStatistics(PayoutTallyModel payModel, bool byYear)
+        {
+            string cmdText = string.Concat("select @period as period, ", byYear ? "@period || '-01' as periodStart, @period || '-12' as periodEnd, " : "",
+                @"(select ifnull(sum(rcvAmt1),0) from income_tally where userAcc=@userAcc and rcvYearMonth like @period || '%') as rcvAmt,
+                (select ifnull(sum(payAmt1),0) from payout_tally where userAcc=@userAcc and payYearMonth like @payPeriod || '%') as payAmt,
+                (select count(1) from income_tally where userAcc=@userAcc and rcvYearMonth like @period || '%') as rcvCount,
+                (select count(1) from payout_tally where userAcc=@userAcc and payYearMonth like @payPeriod || '%') as payCount");
+
+            var paras = new SQLiteParameter[]
+            {
+                 new SQLiteParameter("@period", payModel.PayYearMonth),
+                 new SQLiteParameter("@payPeriod", StringEx.GetNumber(payModel.PayYearMonth, 7)),
+                 new SQLiteParameter("@userAcc",payModel.UserAcc)
+            };
+
+            return SQLiteHelper.ExecuteQuery(cmdText, paras);
+        }
+        /// <summary>
         /// 支出报表的汇总: one row for the year PayYear, or with byMonth for the month
         /// PayYearMonth: payYearMonth and payYear (with byMonth), the total, and the numbers of
         /// classes, payers and accounts used and of entries.

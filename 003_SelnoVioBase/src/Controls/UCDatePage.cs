@@ -115,6 +115,25 @@ namespace SelnoVio.Base.Controls
         }
 
         /// <summary>
+        /// 是否按年查询 (no month marked)
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public bool IsYear
+        {
+            get { return !this.DefaultSelectedMonth; }
+            set { this.DefaultSelectedMonth = !value; }
+        }
+
+        /// <summary>
+        /// 查询的起始年月: the year (yyyy) when IsYear, else the year and month (yyyy-MM)
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public string InputDataStart
+        {
+            get { return this.IsYear ? this.SelectedYear.ToString() : this.SelectedYear + "-" + this.SelectedMonth.ToString("00"); }
+        }
+
+        /// <summary>
         /// 设置选中的月份
         /// </summary>
         public void SetMonth(int month)

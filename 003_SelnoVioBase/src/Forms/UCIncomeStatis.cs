@@ -114,11 +114,11 @@ namespace SelnoVio.Base.Forms
                 DatePage.IsYear = false;
 
                 IncomeTallyModel incomeTallyModel = new IncomeTallyModel();
-                incomeTallyModel.CommId = CApplication.CommId;
-                incomeTallyModel.DateStart = DatePage.InputDataStart;
+                incomeTallyModel.UserAcc = ICommon.GLocalAcc;
+                incomeTallyModel.RcvYearMonth = DatePage.InputDataStart;
                 PayoutTallyModel payoutTallyModel = new PayoutTallyModel();
-                payoutTallyModel.CommId = CApplication.CommId;
-                payoutTallyModel.DateStart = DatePage.InputDataStart;
+                payoutTallyModel.UserAcc = ICommon.GLocalAcc;
+                payoutTallyModel.PayYearMonth = DatePage.InputDataStart;
                 DataTable dtIncomePayout = ICommon.g_payoutTallyBLL.GetIncomePayoutStatistics(payoutTallyModel);
 
                 if (dtIncomePayout.Rows.Count > 0)
@@ -132,7 +132,7 @@ namespace SelnoVio.Base.Forms
                     lblSumOperatingPayout.Text = dtIncomePayout.Rows[0][4].ToString();
                 }
 
-                gListIncomeStatisticsMatch.SetDataSource(ICommon.g_incomeTallyBLL.GetIncomePayoutMatchStatistics(incomeTallyModel));
+                gListIncomeStatisticsMatch.DataSource = ICommon.g_incomeTallyBLL.GetIncomePayoutMatchStatistics(incomeTallyModel);
                 gListIncomeStatisticsMatch.SetGridListFormat(null);
             }
             catch (Exception ex)
@@ -152,8 +152,8 @@ namespace SelnoVio.Base.Forms
             DatePage.IsYear = true;
 
             PayoutTallyModel payoutTallyModel = new PayoutTallyModel();
-            payoutTallyModel.CommId = CApplication.CommId;
-            payoutTallyModel.DateStart = DatePage.InputDataStart;
+            payoutTallyModel.UserAcc = ICommon.GLocalAcc;
+            payoutTallyModel.PayYearMonth = DatePage.InputDataStart;
             DataTable dtIncomePayout = ICommon.g_payoutTallyBLL.GetIncomePayoutStatistics(payoutTallyModel, true);
 
             if (dtIncomePayout.Rows.Count > 0)
@@ -167,9 +167,9 @@ namespace SelnoVio.Base.Forms
             }
 
             IncomeTallyModel incomeTallyModel = new IncomeTallyModel();
-            incomeTallyModel.CommId = CApplication.CommId;
-            incomeTallyModel.DateStart = DatePage.InputDataStart;
-            gListIncomeStatisticsMatch.SetDataSource(ICommon.g_incomeTallyBLL.GetIncomePayoutMatchStatistics(incomeTallyModel));
+            incomeTallyModel.UserAcc = ICommon.GLocalAcc;
+            incomeTallyModel.RcvYearMonth = DatePage.InputDataStart;
+            gListIncomeStatisticsMatch.DataSource = ICommon.g_incomeTallyBLL.GetIncomePayoutMatchStatistics(incomeTallyModel);
             gListIncomeStatisticsMatch.SetGridListFormat(null);
         }
 
@@ -226,7 +226,7 @@ namespace SelnoVio.Base.Forms
         private void tsmiRefresh_Click(object sender, EventArgs e)
         {
             this.gListIncomeStatisticsMatch.Refresh();
-            UCMessageTip.ShowOK(this.FindForm(), Constant.REFRESH_SUCCESS, 1000, this.FindForm());
+            UCMessageTip.ShowOK(this.FindForm(), Constant.REFRESH_SUCCESS, 1000, ICommon.SliderIsClick);
            
         }
         
@@ -261,7 +261,7 @@ namespace SelnoVio.Base.Forms
         private void BtnDownLoad_Click(object sender, EventArgs e)
         {
             string date = DatePage.InputDataStart;
-            string timeStamp = Tool.GetTimeStamp();
+            string timeStamp = DateTime.Now.ToLongDateTimeString3();
             // The timestamp keeps repeated exports of the same period from sharing a file name.
             string fileName = date + Constant.INCOMEIEXPENDITURE + timeStamp;
             string title = Constant.INCOMEPAYOUTBALANCESTATEMENT + date + Constant.TITLE_SUFFIX;
@@ -283,7 +283,7 @@ namespace SelnoVio.Base.Forms
             // The success message appears only when the export reports success.
             if (ExcelHelper.DataTableToExcel(fileName, dt, title))
             {
-                MessageBoxEx.Show(Constant.EXPORT_SUCCESS, Constant.PROMPTING);
+                MsgBoxHelper.Show(Constant.EXPORT_SUCCESS, Constant.PROMPTING);
             }
         }
 
@@ -300,5 +300,60 @@ namespace SelnoVio.Base.Forms
             base.Dispose(disposing);
         }
 
+        public UCIncomeStatis()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The layout of the expense report (UCPayoutStatis) under this screen's names: the year or
+        /// month on top with four figures under it, and the grid with its menu.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.lblTitle = new LabelEx();
+            this.pnlTop = new DSkinPanelEx();
+            this.DatePage = new UCDatePage();
+            this.tlpSummary = new TableLayoutPanelEx();
+            this.pnlSumIncome = new DSkinPanelEx();
+            this.lblSumIncome = new LabelEx();
+            this.lblSumIncomeTitle = new LabelEx();
+            this.pnlPayoutSumIncome = new DSkinPanelEx();
+            this.lblPayoutSumIncome = new LabelEx();
+            this.lblPayoutSumIncomeTitle = new LabelEx();
+            this.pnlSumOperatingIncomes = new DSkinPanelEx();
+            this.lblSumOperatingIncomes = new LabelEx();
+            this.lblSumOperatingIncomesTitle = new LabelEx();
+            this.pnlSumOperatingPayout = new DSkinPanelEx();
+            this.lblSumOperatingPayout = new LabelEx();
+            this.lblSumOperatingPayoutTitle = new LabelEx();
+            this.gListIncomeStatisticsMatch = new GridListEx();
+            this.cmRightSystemStyle = new ContextMenuStripEx();
+            this.tsmiDetail = new ToolStripMenuItem();
+            this.tsmiRefresh = new ToolStripMenuItem();
+            this.tsmiExport = new ToolStripMenuItem();
+            this.btnNoData = new DSkinButton();
+            this.SuspendLayout();
+            // It starts on this month.
+            this.DatePage.SetMonth(DateTime.Now.Month);
+            // The row number and the user that the query gives are not shown.
+            UCPayoutStatis.LayoutReport(this, this.lblTitle, this.pnlTop, this.DatePage, this.tlpSummary,
+                new[] { this.pnlSumIncome, this.pnlPayoutSumIncome, this.pnlSumOperatingIncomes, this.pnlSumOperatingPayout },
+                new[] { this.lblSumIncome, this.lblPayoutSumIncome, this.lblSumOperatingIncomes, this.lblSumOperatingPayout },
+                new[] { this.lblSumIncomeTitle, this.lblPayoutSumIncomeTitle, this.lblSumOperatingIncomesTitle, this.lblSumOperatingPayoutTitle },
+                this.SetLabelColor, this.gListIncomeStatisticsMatch, new[] { "rcvYearMonth", "rcvAmt", "payAmt", "balance" },
+                this.cmRightSystemStyle, new ToolStripItem[] { this.tsmiDetail, this.tsmiRefresh, this.tsmiExport }, this.btnNoData);
+            this.DatePage.ButtonMonthMouseClick += this.BtnMonth_Click;
+            this.DatePage.SelectedValueChanged += this.BtnYear_Click;
+            this.gListIncomeStatisticsMatch.DataSourceChanged += this.gListIncomeStatisticsMatch_SelectionChanged;
+            this.cmRightSystemStyle.Opening += this.CmRightSystemStyle_VisibleChanged;
+            this.tsmiDetail.Click += this.BtnQuery_Click;
+            this.tsmiRefresh.Click += this.tsmiRefresh_Click;
+            this.tsmiExport.Click += this.BtnDownLoad_Click;
+            this.Name = "UCIncomeStatis";
+            this.HandleCreated += this.UCIncomeStatis_HandleCreated;
+            this.ResumeLayout(false);
+        }
     }
 }

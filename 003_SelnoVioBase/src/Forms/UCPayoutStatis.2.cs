@@ -340,84 +340,87 @@ namespace SelnoVio.Base.Forms
             this.miRefresh = new ToolStripMenuItem();
             this.miExcel = new ToolStripMenuItem();
             this.btnExc = new DSkinButton();
-            this.pnlTop.SuspendLayout();
-            this.tableLayoutPanelEx1.SuspendLayout();
             this.SuspendLayout();
-            this.lblTitle.Anchor = AnchorStyles.Top;
-            this.lblTitle.ForeColor = Color.FromArgb(151, 176, 199);
-            this.lblTitle.Location = new Point(535, 0);
-            this.lblTitle.Size = new Size(157, 35);
-            this.pnlTop.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.pnlTop.BackColor = Color.FromArgb(33, 35, 41);
-            this.pnlTop.Controls.Add(this.dtpDate);
-            this.pnlTop.Controls.Add(this.tableLayoutPanelEx1);
-            this.pnlTop.Location = new Point(1, 59);
-            this.pnlTop.Size = new Size(1224, 98);
-            this.dtpDate.Location = new Point(7, 7);
-            this.dtpDate.Size = new Size(1210, 38);
+            LayoutReport(this, this.lblTitle, this.pnlTop, this.dtpDate, this.tableLayoutPanelEx1,
+                new[] { this.pnlPayout, this.pnlPayoutPerson, this.pnlPayoutBy, this.pnlPayoutCount },
+                new[] { this.lblPayout, this.lblPayoutPerson, this.lblPayoutBy, this.lblPayoutCount },
+                new[] { this.lblPayoutTitle, this.lblPayoutPersonTitle, this.lblPayoutByTitle, this.lblPayoutCountTitle },
+                this.lblValue_TextChanged, this.dtgPayoutTally, new[] { "payClass", "payAccName", "payTotalAmount" },
+                this.cmsPageList, new ToolStripItem[] { this.miFirst, this.miRefresh, this.miExcel }, this.btnExc);
             this.dtpDate.SelectedValueChanged += this.Dtp_Changed;
             this.dtpDate.ButtonMonthMouseClick += this.Detail_Click;
-            this.tableLayoutPanelEx1.ColumnCount = 4;
-            this.tableLayoutPanelEx1.RowCount = 1;
-            this.tableLayoutPanelEx1.Dock = DockStyle.Bottom;
-            this.tableLayoutPanelEx1.Size = new Size(1224, 47);
-            int column = 0;
-            foreach (DSkinPanelEx panel in new[] { this.pnlPayout, this.pnlPayoutPerson, this.pnlPayoutBy, this.pnlPayoutCount })
-            {
-                this.tableLayoutPanelEx1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25f));
-                this.tableLayoutPanelEx1.Controls.Add(panel, column++, 0);
-                panel.Dock = DockStyle.Fill;
-                panel.Margin = new Padding(0);
-            }
-            this.AddFigure(this.pnlPayout, this.lblPayout, this.lblPayoutTitle);
-            this.AddFigure(this.pnlPayoutPerson, this.lblPayoutPerson, this.lblPayoutPersonTitle);
-            this.AddFigure(this.pnlPayoutBy, this.lblPayoutBy, this.lblPayoutByTitle);
-            this.AddFigure(this.pnlPayoutCount, this.lblPayoutCount, this.lblPayoutCountTitle);
-            // The columns are the queries' own, by the names they give them.
-            foreach (string field in new[] { "payClass", "payAccName", "payTotalAmount" })
-            {
-                this.dtgPayoutTally.Columns.Add(new DSkinGridListColumn { Name = field, DataPropertyName = field, Width = 200 });
-            }
-            this.dtgPayoutTally.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.dtgPayoutTally.ContextMenuStrip = this.cmsPageList;
-            this.dtgPayoutTally.Location = new Point(1, 163);
-            this.dtgPayoutTally.Size = new Size(1224, 570);
             this.dtgPayoutTally.DataSourceChanged += this.dtgPayoutTally_DataSourceChanged;
-            this.cmsPageList.Items.AddRange(new ToolStripItem[] { this.miFirst, this.miRefresh, this.miExcel });
             this.cmsPageList.Opening += this.cmsPageList_Opening;
             this.miFirst.ShortcutKeys = Keys.C | Keys.Control;
             this.miFirst.Click += this.miFirst_Click;
             this.miRefresh.ShortcutKeys = Keys.R | Keys.Control;
             this.miRefresh.Click += this.Summary_Click;
             this.miExcel.Click += this.miExcel_Click;
-            this.btnExc.Anchor = AnchorStyles.None;
-            this.btnExc.Location = new Point(563, 411);
-            this.btnExc.Size = new Size(101, 50);
-            this.AutoScaleMode = AutoScaleMode.None;
-            this.BackColor = Color.FromArgb(33, 35, 41);
-            this.Controls.Add(this.btnExc);
-            this.Controls.Add(this.dtgPayoutTally);
-            this.Controls.Add(this.pnlTop);
-            this.Controls.Add(this.lblTitle);
             this.Name = "UCPayoutStatis";
-            this.Size = new Size(1227, 733);
             this.Load += this.UCPayoutStatis_Load;
-            this.tableLayoutPanelEx1.ResumeLayout(false);
-            this.pnlTop.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
-        /// <summary>A figure: its value filling the panel, its caption on the left.</summary>
-        private void AddFigure(DSkinPanelEx panel, LabelEx value, LabelEx caption)
+        /// <summary>
+        /// Lays a report screen out: the date page on top with four figures (value and caption)
+        /// under it, the grid with the columns that its query gives and its menu, and the no-data
+        /// button. The income report (UCIncomeStatis) has the same layout.
+        /// </summary>
+        internal static void LayoutReport(UserControl screen, LabelEx title, DSkinPanelEx top, UCDatePage date, TableLayoutPanelEx figures,
+            DSkinPanelEx[] panels, LabelEx[] values, LabelEx[] captions, EventHandler valueChanged,
+            GridListEx grid, string[] fields, ContextMenuStripEx menu, ToolStripItem[] items, DSkinButton noData)
         {
-            value.Dock = DockStyle.Fill;
-            value.ForeColor = Color.FromArgb(151, 176, 199);
-            value.TextAlign = ContentAlignment.MiddleLeft;
-            value.TextChanged += this.lblValue_TextChanged;
-            caption.Dock = DockStyle.Left;
-            caption.Size = new Size(74, 44);
-            panel.Controls.Add(value);
-            panel.Controls.Add(caption);
+            title.Anchor = AnchorStyles.Top;
+            title.ForeColor = Color.FromArgb(151, 176, 199);
+            title.Location = new Point(535, 0);
+            title.Size = new Size(157, 35);
+            top.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            top.BackColor = Color.FromArgb(33, 35, 41);
+            top.Controls.Add(date);
+            top.Controls.Add(figures);
+            top.Location = new Point(1, 59);
+            top.Size = new Size(1224, 98);
+            date.Location = new Point(7, 7);
+            date.Size = new Size(1210, 38);
+            figures.ColumnCount = 4;
+            figures.RowCount = 1;
+            figures.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
+            figures.Dock = DockStyle.Bottom;
+            figures.Size = new Size(1224, 47);
+            for (int i = 0; i < panels.Length; i++)
+            {
+                figures.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25f));
+                figures.Controls.Add(panels[i], i, 0);
+                panels[i].Dock = DockStyle.Fill;
+                panels[i].Margin = new Padding(0);
+                values[i].Dock = DockStyle.Fill;
+                values[i].ForeColor = Color.FromArgb(151, 176, 199);
+                values[i].TextAlign = ContentAlignment.MiddleLeft;
+                values[i].TextChanged += valueChanged;
+                captions[i].Dock = DockStyle.Left;
+                captions[i].Size = new Size(74, 44);
+                panels[i].Controls.Add(values[i]);
+                panels[i].Controls.Add(captions[i]);
+            }
+            // The columns are the query's own, by the names it gives them.
+            foreach (string field in fields)
+            {
+                grid.Columns.Add(new DSkinGridListColumn { Name = field, DataPropertyName = field, Width = 200 });
+            }
+            grid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            grid.ContextMenuStrip = menu;
+            grid.Location = new Point(1, 163);
+            grid.Size = new Size(1224, 570);
+            menu.Items.AddRange(items);
+            noData.Anchor = AnchorStyles.None;
+            noData.Location = new Point(563, 411);
+            noData.Size = new Size(101, 50);
+            screen.BackColor = Color.FromArgb(33, 35, 41);
+            screen.Controls.Add(noData);
+            screen.Controls.Add(grid);
+            screen.Controls.Add(top);
+            screen.Controls.Add(title);
+            screen.Size = new Size(1227, 733);
         }
     }
 }
