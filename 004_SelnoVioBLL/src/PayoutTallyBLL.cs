@@ -149,6 +149,42 @@ namespace SelnoVio.BLL
         }
 
         /// <summary>
+        /// 收入报表: the income and expense totals and counts of the month PayYearMonth (yyyy-MM),
+        /// or with byYear of the year
+        /// </summary>
+        public DataTable GetIncomePayoutStatistics(PayoutTallyModel payModel, bool byYear = false)
+        {
+            return dalPayoutTally.GetIncomePayoutStatistics(payModel, byYear);
+        }
+
+        /// <summary>
+        /// 支出报表: the year PayYear's total and numbers of classes, payers, accounts and entries
+        /// </summary>
+        public DataTable Statis(PayoutTallyModel payModel)
+        {
+            return dalPayoutTally.GetPayStatisData(payModel, false);
+        }
+
+        /// <summary>
+        /// 支出报表: the same figures for the month PayYearMonth, after its month and year
+        /// </summary>
+        public DataTable Page(PayoutTallyModel payModel, bool byMonth)
+        {
+            payModel.PayYear = StringEx.GetNumber(payModel.PayYearMonth, 4).ToInt32();
+            return dalPayoutTally.GetPayStatisData(payModel, byMonth);
+        }
+
+        /// <summary>
+        /// 快速查询: the expenses of the month QueryPayoutTime, grouped as PayoutType says
+        /// </summary>
+        public DataTable GetPayoutTrend(PayoutTallyModel payModel)
+        {
+            // The month as UCPayout stores it, yyyyMM: "2023年03" gives "202303".
+            payModel.PayYearMonth = StringEx.GetNumber(payModel.QueryPayoutTime, 8);
+            return dalPayoutTally.GetPayoutTrend(payModel);
+        }
+
+        /// <summary>
         /// 获取花费统计表当月收支分析数据
         /// </summary>
         public DataTable GetPayMonthAnalyData(PayoutTallyModel payModel, bool IsStrPercent = false)

@@ -410,17 +410,20 @@ namespace SelnoVio.DAL
         /// <returns></returns>
         public DataTable GetPayOutStatsData(PayoutTallyModel payModel, bool IsStrPercent=false)
         {
-            string cmdText = "select";
+            // Each month matching PayYearMonth (a LIKE pattern such as "2023%", or one month) with
+            // its total and its share of them all: a text such as "33.33%" with IsStrPercent, as
+            // the income statistics give it, else a fraction.
+            string cmdText = "select payYearMonth, sum(payAmt1) as payTotalAmount,";
             if (IsStrPercent)
             {
-                cmdText = string.Concat(cmdText, " sum(payAmt1) as payTotalAmount");
+                cmdText = string.Concat(cmdText, " IIF(sum(payAmt1)<=0,'',printf('%.2f',sum(payAmt1)/(select sum(payAmt1) from payout_tally where userAcc=@userAcc and payYearMonth like @payYearMonth)*100) || '%') as payPercent");
             }
             else
             {
-                cmdText = string.Concat(cmdText, " sum(payAmt1) as payTotalAmount");
+                cmdText = string.Concat(cmdText, " sum(payAmt1)/(select sum(payAmt1) from payout_tally where userAcc=@userAcc and payYearMonth like @payYearMonth) as payPercent");
             }
             cmdText = string.Concat(cmdText, @" from payout_tally
-                              where payYearMonth = @payYearMonth and userAcc=@userAcc order by payTotalAmount desc");
+                              where payYearMonth like @payYearMonth and userAcc=@userAcc group by payYearMonth order by payYearMonth");
             
             var paras = new SQLiteParameter[]  
             {
@@ -431,6 +434,66 @@ namespace SelnoVio.DAL
             };
          
             return SQLiteHelper.ExecuteQuery(cmdText, paras);  
+        }
+        /// <summary>
+        /// 收入报表的汇总: the period PayYearMonth (yyyy-MM, or yyyy with byYear, then followed by
+        /// its first and last month), its income and expense totals, and its numbers of incomes
+        /// and of expenses.
+        /// </summary>
+        public DataTable GetIncomePayoutStatistics(PayoutTallyModel payModel, bool byYear)
+        {
+            string cmdText = string.Concat("select @period as period, ", byYear ? "@period || '-01' as periodStart, @period || '-12' as periodEnd, " : "",
+                @"(select ifnull(sum(rcvAmt1),0) from income_tally where userAcc=@userAcc and rcvYearMonth like @period || '%') as rcvAmt,
+                (select ifnull(sum(payAmt1),0) from payout_tally where userAcc=@userAcc and payYearMonth like @payPeriod || '%') as payAmt,
+                (select count(1) from income_tally where userAcc=@userAcc and rcvYearMonth like @period || '%') as rcvCount,
+                (select count(1) from payout_tally where userAcc=@userAcc and payYearMonth like @payPeriod || '%') as payCount");
+
+            var paras = new SQLiteParameter[]
+            {
+                 new SQLiteParameter("@period", payModel.PayYearMonth),
+                 new SQLiteParameter("@payPeriod", StringEx.GetNumber(payModel.PayYearMonth, 7)),
+                 new SQLiteParameter("@userAcc",payModel.UserAcc)
+            };
+
+            return SQLiteHelper.ExecuteQuery(cmdText, paras);
+        }
+        /// <summary>
+        /// 支出报表的汇总: one row for the year PayYear, or with byMonth for the month
+        /// PayYearMonth: payYearMonth and payYear (with byMonth), the total, and the numbers of
+        /// classes, payers and accounts used and of entries.
+        /// </summary>
+        public DataTable GetPayStatisData(PayoutTallyModel payModel, bool byMonth)
+        {
+            string cmdText = string.Concat("select ", byMonth ? "@payYearMonth as payYearMonth, @payYear as payYear, " : "",
+                @"ifnull(sum(payAmt1),0) as payTotalAmount, count(distinct payClass) as classCount, count(distinct payer) as payerCount,
+                count(distinct payAccName) as accCount, count(1) as payCount from payout_tally where userAcc=@userAcc and ",
+                byMonth ? "payYearMonth=@payYearMonth" : "substr(payYearMonth,1,4)=@payYear");
+
+            var paras = new SQLiteParameter[]
+            {
+                 new SQLiteParameter("@payYear", string.Format("{0}", payModel.PayYear)),
+                 new SQLiteParameter("@payYearMonth", payModel.PayYearMonth),
+                 new SQLiteParameter("@userAcc",payModel.UserAcc)
+            };
+
+            return SQLiteHelper.ExecuteQuery(cmdText, paras);
+        }
+        /// <summary>
+        /// 快速查询: the month's expenses by the first PayoutType characters of their date
+        /// </summary>
+        public DataTable GetPayoutTrend(PayoutTallyModel payModel)
+        {
+            string cmdText = @"select substr(payDateTime1,1,@len) as payDate, sum(payAmt1) as payTotalAmount, count(1) as payCount
+                              from payout_tally where userAcc=@userAcc and payYearMonth=@payYearMonth group by payDate order by payDate";
+
+            var paras = new SQLiteParameter[]
+            {
+                 new SQLiteParameter("@len", payModel.PayoutType),
+                 new SQLiteParameter("@payYearMonth", payModel.PayYearMonth),
+                 new SQLiteParameter("@userAcc",payModel.UserAcc)
+            };
+
+            return SQLiteHelper.ExecuteQuery(cmdText, paras);
         }
         /// <summary>
         /// 按天统计分析
@@ -682,15 +745,15 @@ namespace SelnoVio.DAL
         /// <returns></returns>
         public DataTable GetYesterdayPayTotalAmt(PayoutTallyModel payoutModel)
         {
-            // The date is matched with equality, not a range. Only rows whose payDateTime1 is
-            // exactly that day followed by " 00:00:00" are summed and counted. When nothing
-            // matches, the single row holds a NULL sum and a count of 0.
-            string cmdText = @"select sum(payAmt1) as payTotalAmount, count(1) as payCount from payout_tally where userAcc=@userAcc and payDateTime1=@payDateTime1";
+            // The rows of the day PayDateTime1 (yyyy-MM-dd), from its start to 23:59:59, as the
+            // entry screen stores the time of day. When nothing matches, the single row holds a
+            // NULL sum and a count of 0.
+            string cmdText = @"select sum(payAmt1) as payTotalAmount, count(1) as payCount from payout_tally where userAcc=@userAcc and payDateTime1 between @payDateTime1 and @payDateTime1 || ' 23:59:59'";
 
             var paras = new SQLiteParameter[]  
             {
                  new SQLiteParameter("@userAcc", payoutModel.UserAcc),
-                 new SQLiteParameter("@payDateTime1", payoutModel.PayDateTime1 + " 00:00:00"),
+                 new SQLiteParameter("@payDateTime1", payoutModel.PayDateTime1),
             };
            
             return SQLiteHelper.ExecuteQuery(cmdText, paras);

@@ -1,0 +1,300 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DSkin.Controls;
+using SelnoVio.Base;
+using SelnoVio.Base.Controls;
+using SelnoVio.Base.Forms;
+using SelnoVio.Common;
+using SelnoVio.Common.Properties;
+using SelnoVio.Model;
+using Xunit;
+
+namespace SelnoVio.Tests
+{
+    /// <summary>
+    /// The daily report, the quick query and the expense and income reports, through the screens'
+    /// own handlers, on records stored as UCPayout and UCIncome store them.
+    /// </summary>
+    public class ReportTests : IDisposable
+    {
+        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly string account;
+
+        public ReportTests()
+        {
+            account = "r" + tag;
+            IncomeTests.SignIn(account, "人" + tag);
+        }
+
+        public void Dispose()
+        {
+            Ui.CloseAll();
+        }
+
+        /// <summary>An expense as UCPayout stores it: the picker's text and its yyyyMM month.</summary>
+        private void Pay(DateTime when, double amount, string payClass = "餐饮", string accName = "钱包")
+        {
+            string time = when.ToString("yyyy-MM-dd HH:mm:ss");
+            Assert.True(ICommon.g_payoutTallyBLL.RegPayoutTally(new PayoutTallyModel
+            {
+                UserAcc = account, PayBillNo = ICommon.g_payoutTallyBLL.GenPayoutBillNo(), PayDateTime1 = time, PayClass = payClass,
+                PayPro = "午餐", PayAccName = accName, PayAmt1 = amount, PayMode = "现金", Payer = "人" + tag,
+                PayYearMonth = StringEx.GetNumber(time, 8), PayRemark = "", PayImage = ""
+            }));
+        }
+
+        /// <summary>An income as UCIncome stores it: the picker's text, its yyyy-MM month and the source.</summary>
+        private void Receive(DateTime when, double amount, string source = "奖金")
+        {
+            string time = when.ToString("yyyy-MM-dd HH:mm:ss");
+            Assert.True(ICommon.g_incomeTallyBLL.RegIncomeTally(new IncomeTallyModel
+            {
+                UserAcc = account, RcvBillNo = ICommon.g_incomeTallyBLL.GenIncomeBillNo(), RcvDateTime1 = time, RcvClass = "工资",
+                RcvPro = source, RcvAccName = "工资卡", RcvAmt1 = amount, RcvYearMonth = time.Substring(0, 7), RcvRemark = ""
+            }));
+        }
+
+        private static string Text(object screen, string label)
+        {
+            return Ui.Field<System.Windows.Forms.Control>(screen, label).Text;
+        }
+
+        private static string[][] Rows(GridListEx grid)
+        {
+            return grid.DataSource.Rows.Cast<DataRow>().Select(r => r.ItemArray.Select(v => v.ToString()).ToArray()).ToArray();
+        }
+
+        [Fact]
+        public void The_quick_query_gives_the_years_months_and_the_months_days_with_totals_and_charts()
+        {
+            int year = DateTime.Now.Year - 1;
+            var query = Ui.Shown(UCQuickQuery.GetSingtonInstance());
+            // Nothing recorded in the chosen year yet: empty grids and a total of 0.
+            Ui.Field<UCDatePage>(query, "textBoxPayoutTime").SelectedYear = year;
+            Application.DoEvents();
+            Ui.Press(query, "textQueryProduct_Click", false);
+            Assert.Empty(Ui.Field<GridListEx>(query, "gridListWages").DataSource.Rows);
+
+            Pay(new DateTime(year, 3, 2, 12, 30, 0), 12.5);
+            Pay(new DateTime(year, 3, 2, 18, 0, 0), 7.5);
+            Pay(new DateTime(year, 3, 9, 8, 0, 0), 20);
+            Pay(new DateTime(year, 5, 1, 8, 0, 0), 60);
+            Receive(new DateTime(year, 3, 5, 9, 0, 0), 300);
+            Receive(new DateTime(year, 4, 5, 9, 0, 0), 100);
+
+            Ui.Press(query, "textQueryProduct_Click", false);
+            Assert.Equal(new[] { new[] { year + "03", "40", "40.00%" }, new[] { year + "05", "60", "60.00%" } }, Rows(Ui.Field<GridListEx>(query, "gridListWages")));
+            var chart = Ui.Field<ChartEx>(query, "chartTallyWages");
+            Assert.Equal(new[] { 40.0, 60.0 }, chart.Series[0].Points.Select(p => p.YValues[0]));
+
+            Ui.Field<UCDatePage>(query, "textBoxIncomeTime").SelectedYear = year;
+            Ui.Press(query, "textQueryIncome_Click", false);
+            Assert.Equal(new[] { new[] { year + "-04", "100", "25.00%" }, new[] { year + "-03", "300", "75.00%" } }, Rows(Ui.Field<GridListEx>(query, "gridListTongji")));
+            Assert.Equal(2, Ui.Field<ChartEx>(query, "chartIncomeTongji").Series[0].Points.Count);
+
+            var payMonth = Ui.Field<UCDatePage>(query, "textBoxWagesTime");
+            payMonth.SelectedYear = year;
+            payMonth.SetMonth(3);
+            Ui.Press(query, "RunFirstQuery_Click", false);
+            Assert.Equal(new[] { new[] { year + "-03-02", "20", "2" }, new[] { year + "-03-09", "20", "1" } }, Rows(Ui.Field<GridListEx>(query, "gridListWagesTrend")));
+            Assert.Equal("40", Text(query, "labelEx2"));
+            var rcvMonth = Ui.Field<UCDatePage>(query, "textBoxIncomeTrendTime");
+            rcvMonth.SelectedYear = year;
+            rcvMonth.SetMonth(3);
+            Ui.Press(query, "RunSecondQuery_Click", false);
+            Assert.Equal(new[] { new[] { year + "-03-05", "300", "1" } }, Rows(Ui.Field<GridListEx>(query, "gridListIncomeTrend")));
+            Assert.Equal("300", Text(query, "labelEx1"));
+        }
+
+        /// <summary>Runs open, which asks for a file in a save dialog, and cancels it.</summary>
+        internal static void Cancel(Action open)
+        {
+            Ui.Modal(open, f => f.GetType().FullName.Contains("CommonDialog"), f => { });
+        }
+
+        /// <summary>Runs open, which asks for a file in a save dialog, and saves under the offered name in folder.</summary>
+        internal static void SaveAs(string folder, Action open)
+        {
+            Ui.Modal(open, f => f.GetType().FullName.Contains("CommonDialog"), f =>
+            {
+                Func<Control, Control[]> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x))).ToArray();
+                ComboBox name = all(f).OfType<ComboBox>().First(c => c.Text.Length > 0 && !c.Text.Contains("|") && !c.Text.Contains("*"));
+                name.Text = System.IO.Path.Combine(folder, name.Text);
+                all(f).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            }, DialogResult.OK);
+        }
+
+        [Fact]
+        public void The_quick_query_copies_a_row_exports_the_grid_and_saves_the_chart_unless_the_dialog_is_cancelled()
+        {
+            int year = DateTime.Now.Year - 2;
+            Pay(new DateTime(year, 6, 2, 12, 30, 0), 25);
+            var query = Ui.Shown(UCQuickQuery.GetSingtonInstance());
+            Ui.Field<UCDatePage>(query, "textBoxPayoutTime").SelectedYear = year;
+            Application.DoEvents();
+            Ui.Press(query, "textQueryProduct_Click", false);
+            var grid = Ui.Field<GridListEx>(query, "gridListWages");
+            PayoutTests.Select(grid, 0, year + "06");
+
+            Ui.Press(query, "CopyWagesMenuItem_Click");
+            // The share, a text with "%", is left out of the copy.
+            Assert.Equal(year + "0625", System.Windows.Forms.Clipboard.GetText());
+
+            string folder = System.IO.Path.GetDirectoryName(TestDatabase.File);
+            Func<string, string[]> files = pattern => System.IO.Directory.GetFiles(folder, year + "年*" + pattern);
+            Cancel(() => Ui.Press(query, "ExportWagesMenuItem_Click", false));
+            Cancel(() => Ui.Press(query, "SavePayoutChart_Click", false));
+            Assert.Empty(files("*"));
+
+            SaveAs(folder, () => Ui.Press(query, "ExportWagesMenuItem_Click"));
+            string csv = files("*").Single();
+            Assert.Contains("'" + year + "06'|'25'|'100.00%'|", System.IO.File.ReadAllLines(csv));
+            System.IO.File.Delete(csv);
+
+            SaveAs(folder, () => Ui.Press(query, "SavePayoutChart_Click"));
+            string png = files("*").Single();
+            using (var image = System.Drawing.Image.FromFile(png))
+            {
+                Assert.Equal(System.Drawing.Imaging.ImageFormat.Png.Guid, image.RawFormat.Guid);
+            }
+            System.IO.File.Delete(png);
+        }
+
+        [Fact]
+        public void The_expense_report_gives_the_years_and_the_months_figures_and_copies_and_exports_them()
+        {
+            int year = DateTime.Now.Year - 3;
+            var report = Ui.Shown(UCPayoutStatis.GetSingtonInstance());
+            var date = Ui.Field<UCDatePage>(report, "dtpDate");
+            date.SelectedYear = year;
+            Application.DoEvents();
+            // A year with nothing recorded: no rows, the no-data button and zero figures.
+            Assert.Empty(Ui.Field<GridListEx>(report, "dtgPayoutTally").DataSource.Rows);
+            Assert.True(Ui.Field<DSkinButton>(report, "btnExc").Visible);
+            Assert.Equal("0", Text(report, "lblPayout"));
+
+            Pay(new DateTime(year, 3, 2, 12, 0, 0), 12.5, "餐饮", "钱包");
+            Pay(new DateTime(year, 3, 9, 8, 0, 0), 7.5, "餐饮", "钱包");
+            Pay(new DateTime(year, 3, 9, 9, 0, 0), 30, "交通", "银行卡");
+            Pay(new DateTime(year, 7, 1, 8, 0, 0), 50, "餐饮", "钱包");
+            Ui.Press(report, "Summary_Click", false);
+            var grid = Ui.Field<GridListEx>(report, "dtgPayoutTally");
+            Assert.Equal(new[] { new[] { "交通", "银行卡", "30" }, new[] { "餐饮", "钱包", "70" } }, Rows(grid).OrderBy(r => r[2].Length).ThenBy(r => r[2]).ToArray());
+            Assert.Equal(new[] { "100", "1", "2", "4" }, new[] { "lblPayout", "lblPayoutPerson", "lblPayoutBy", "lblPayoutCount" }.Select(l => Text(report, l)));
+
+            date.SetMonth(3);
+            Ui.Press(report, "Detail_Click", false);
+            Assert.Equal(new[] { "50", "1", "2", "3" }, new[] { "lblPayout", "lblPayoutPerson", "lblPayoutBy", "lblPayoutCount" }.Select(l => Text(report, l)));
+            Assert.Equal(2, grid.DataSource.Rows.Count);
+
+            PayoutTests.Select(grid, 0, "交通");
+            Ui.Press(report, "miFirst_Click");
+            Assert.Equal("交通银行卡30", Clipboard.GetText());
+
+            string folder = System.IO.Path.GetDirectoryName(TestDatabase.File);
+            Ui.Answer(DialogResult.OK, () => SaveAs(folder, () => Ui.Press(report, "miExcel_Click", false)));
+            string csv = System.IO.Directory.GetFiles(folder, year + "年03*").Single();
+            Assert.Contains("'交通'|'银行卡'|'30'|", System.IO.File.ReadAllLines(csv));
+            System.IO.File.Delete(csv);
+        }
+
+        [Fact]
+        public void The_income_report_sets_each_months_incomes_against_its_expenses_by_year_and_month_and_exports_them()
+        {
+            int year = DateTime.Now.Year - 4;
+            Receive(new DateTime(year, 3, 5, 9, 0, 0), 300, "奖金");
+            Receive(new DateTime(year, 3, 20, 9, 0, 0), 100, "利息");
+            Pay(new DateTime(year, 3, 2, 12, 0, 0), 40);
+            Pay(new DateTime(year, 5, 1, 8, 0, 0), 60);
+            string[] figures = { "lblSumIncome", "lblPayoutSumIncome", "lblSumOperatingIncomes", "lblSumOperatingPayout" };
+            var report = Ui.Shown(UCIncomeStatis.GetSingtonInstance());
+            var date = Ui.Field<UCDatePage>(report, "DatePage");
+            date.SelectedYear = year;
+            Application.DoEvents();
+            var grid = Ui.Field<GridListEx>(report, "gListIncomeStatisticsMatch");
+            Assert.Equal(new[] { "400", "100", "2", "2" }, figures.Select(l => Text(report, l)));
+            Assert.Equal(new[] { new[] { "1", account, year + "-03", "400", "40", "360" }, new[] { "2", account, year + "-05", "0", "60", "-60" } }, Rows(grid));
+
+            date.SetMonth(3);
+            Ui.Press(report, "BtnMonth_Click", false);
+            Assert.Equal(new[] { "400", "40", "2", "1" }, figures.Select(l => Text(report, l)));
+            Assert.Single(grid.DataSource.Rows);
+
+            // A month with nothing recorded: the no-data button and zero figures.
+            date.SetMonth(4);
+            Ui.Press(report, "BtnMonth_Click", false);
+            Assert.True(Ui.Field<DSkinButton>(report, "btnNoData").Visible);
+            Assert.Equal(new[] { "0.00", "0.00", "0.00", "0.00" }, figures.Select(l => Text(report, l)));
+
+            Ui.Press(report, "BtnYear_Click", false);
+            string folder = System.IO.Path.GetDirectoryName(TestDatabase.File);
+            Ui.Answer(DialogResult.OK, () => SaveAs(folder, () => Ui.Press(report, "BtnDownLoad_Click", false)));
+            string xls = System.IO.Directory.GetFiles(folder, year + "*.xls").Single();
+            using (var stream = System.IO.File.OpenRead(xls))
+            {
+                var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0);
+                Assert.Contains(Enumerable.Range(0, sheet.LastRowNum + 1), r => sheet.GetRow(r)?.GetCell(0)?.ToString() == year + "-05" && sheet.GetRow(r).GetCell(3).ToString() == "-60.00");
+            }
+            System.IO.File.Delete(xls);
+        }
+
+        [Fact]
+        public void The_day_report_shows_this_months_expense_and_income_and_dont_show_again_turns_it_off()
+        {
+            bool enabled = Settings.Default.EnableDayReport;
+            try
+            {
+                // Saved too: the report's Load upgrades the settings from the saved file.
+                Settings.Default.EnableDayReport = true;
+                Settings.Default.Save();
+                // A user with no records yet: nothing yesterday, nothing this month.
+                var empty = Ui.Shown(FrmDayReport.GetSingtonInstance());
+                Assert.Equal("0", Text(empty, "lblYesterdayPay"));
+                Assert.Equal("0", Text(empty, "lblYesterdayRcv"));
+                Assert.Equal("00", Text(empty, "lblMonthTotal"));
+                empty.Close();
+
+                DateTime now = DateTime.Now, yesterday = now.AddDays(-1);
+                Pay(yesterday.Date.AddHours(12.5), 12.5);
+                Pay(now, 30);
+                Pay(now.AddMonths(-2), 1000);
+                Receive(yesterday.Date.AddHours(9), 300, "奖金");
+                Receive(now, 50, "利息");
+                bool sameMonth = yesterday.Month == now.Month;
+
+                var report = Ui.Shown(FrmDayReport.GetSingtonInstance());
+                // Every source of income counts; the hidden lookups leave the labels' own text out.
+                Assert.Equal((sameMonth ? 42.5 : 30).ToString() + (sameMonth ? 350 : 50), Text(report, "lblMonthTotal"));
+                Assert.False(Ui.Field<CheckBoxEx>(report, "chkNotShow").Checked);
+
+                Ui.Field<CheckBoxEx>(report, "chkNotShow").Checked = true;
+                Assert.False(Settings.Default.EnableDayReport);
+            }
+            finally
+            {
+                Settings.Default.EnableDayReport = enabled;
+                Settings.Default.Save();
+            }
+        }
+
+        [Fact]
+        public void Yesterdays_totals_count_the_entries_of_the_whole_day_as_the_entry_screens_store_them()
+        {
+            DateTime yesterday = DateTime.Now.AddDays(-1).Date;
+            Pay(yesterday.AddHours(12.5), 12.5);
+            Pay(yesterday.AddHours(23.9), 7.5);
+            Pay(yesterday.AddDays(1), 100);
+            Receive(yesterday.AddHours(9), 300);
+            string day = yesterday.ToString("yyyy-MM-dd");
+
+            DataRow pay = ICommon.g_payoutTallyBLL.GetYesterdayPayTotalAmt(new PayoutTallyModel { UserAcc = account, PayDateTime1 = day }).Rows[0];
+            Assert.Equal(20.0, pay[0]);
+            Assert.Equal(2L, pay[1]);
+            DataRow rcv = ICommon.g_incomeTallyBLL.GetYesterdayRcvTotalAmt(new IncomeTallyModel { UserAcc = account, RcvDateTime1 = day }).Rows[0];
+            Assert.Equal(300.0, rcv[0]);
+        }
+    }
+}
