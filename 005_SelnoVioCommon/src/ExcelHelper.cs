@@ -218,6 +218,7 @@ namespace SelnoVio.Common
 
             int firstRowNum = workSheet.FirstRowNum;
             int lastRowNum = workSheet.LastRowNum;
+            int dataRowNum = lastRowNum + 1;
 
             // The sheet's first row is skipped, matching the title row that CreateExcelByDataTable
             // writes. The next non-null row supplies the column names.
@@ -237,13 +238,14 @@ namespace SelnoVio.Common
 
                         table.Columns.Add(cell.StringCellValue);
                     }
+                    dataRowNum = i + 1;
                     break;
                 }
             }
 
-            // Cells are stored by their sheet column index j. The data cells must therefore line
-            // up with the header positions.
-            for (int i = firstRowNum + 1; i <= lastRowNum; i++)
+            // The data rows follow the header row. Cells are stored by their sheet column index j.
+            // The data cells must therefore line up with the header positions.
+            for (int i = dataRowNum; i <= lastRowNum; i++)
             {
                 IRow row = workSheet.GetRow(i);
                 DataRow dataRow = table.NewRow();

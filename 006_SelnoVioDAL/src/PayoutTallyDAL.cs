@@ -11,7 +11,7 @@ using System.Data.SQLite;
 namespace SelnoVio.DAL
 {
     /// <summary>
-    /// Spending entries of one user in payout_tally, with account balances in income_flow_account.
+    /// Spending entries of one user in payout_tally, with account balances in asset_account_dtl.
     /// Every query is limited to a userAcc except the image lookup by bill number.
     /// </summary>
     public class PayoutTallyDAL
@@ -232,9 +232,12 @@ namespace SelnoVio.DAL
         /// <returns></returns>
         public int DeletePayoutTallyData(PayoutTallyModel payModel)
         {
-            // A row is removed only when payId, userAcc and payBillNo all match. The return value
-            // is the number of rows deleted, which is 0 when nothing matched.
-            string cmdText = @"delete from payout_tally where payId = @payId and userAcc = @userAcc and payBillNo=@payBillNo";
+            // A row is removed only when its id (PayId), userAcc and payBillNo all match, and its
+            // amount goes back to the balance of its account in the same transaction. The return
+            // value is the number of rows changed, which is 0 when nothing matched.
+            string cmdText = @"delete from payout_tally where id = @payId and userAcc = @userAcc and payBillNo=@payBillNo";
+            string cmdRestore = @"update asset_account_dtl set ACC_AMORT=ACC_AMORT+(select payAmt1 from payout_tally where id = @payId and userAcc = @userAcc and payBillNo=@payBillNo)
+                                  where USER_ACC = @userAcc and ACC_NAME in (select payId from payout_tally where id = @payId and userAcc = @userAcc and payBillNo=@payBillNo)";
             var paras = new SQLiteParameter[]
             {
                  new SQLiteParameter("@payId",payModel.PayId),
@@ -242,7 +245,7 @@ namespace SelnoVio.DAL
                  new SQLiteParameter("@payBillNo",payModel.PayBillNo)                 
             };
 
-            return SQLiteHelper.ExecuteNonQuery(cmdText, paras);
+            return SQLiteHelper.ExecuteTrans(new List<CommandInfo> { new CommandInfo { CommandText = cmdRestore, Paras = paras }, new CommandInfo { CommandText = cmdText, Paras = paras } });
         }
 
         #region 按时间范围条件 支出查询
@@ -263,7 +266,7 @@ namespace SelnoVio.DAL
 
             #region 拼sql语句
 
-            cmdText = @"select id,userAcc,payBillNo,payClass,payAccName,payAmt1,payMode,payer,payerTel,payPhoto,payYearMonth,payRemark,registerTime ,IFNULL(payImage,'')
+            cmdText = @"select id,userAcc,payBillNo,payDateTime1,payClass,payPro,payAccName,payAmt1,payMode,payer,payerTel,payPhoto,payYearMonth,payRemark,registerTime ,IFNULL(payImage,'')
                          from payout_tally where userAcc =@userAcc"; 
 
             // 与上一个查询条件相And
@@ -334,6 +337,8 @@ namespace SelnoVio.DAL
                 cmdText = string.Concat(cmdText, " order by payBillNo desc");
             }
 
+            // The page: PageSize rows after the PageIndex pages before it.
+            cmdText = string.Concat(cmdText, " limit @limit1 offset @limit2");
             cmdParams.Add(new SQLiteParameter("@limit1", payModel.PageSize));
             cmdParams.Add(new SQLiteParameter("@limit2", payModel.PageIndex * payModel.PageSize));
 
@@ -351,8 +356,8 @@ namespace SelnoVio.DAL
 
             #region 拼sql语句
             // An entry is found by userAcc plus payBillNo, so bill numbers have to be unique per
-            // user. payDateTime1 is not changed by this update.
-            string cmdText2 = @"update payout_tally set payClass=@payClass,payAccName=@payAccName,payPro=@payPro,payId=@payId,
+            // user.
+            string cmdText2 = @"update payout_tally set payDateTime1=@payDateTime1,payClass=@payClass,payAccName=@payAccName,payPro=@payPro,payId=@payId,
                                payAmt1=@payAmt1,payMode=@payMode,payer=@payer,payYearMonth=@payYearMonth,payRemark=@payRemark,payImage=@payImage where userAcc = @userAcc and payBillNo=@payBillNo;";
             string cmdText3="";
             #endregion
@@ -376,8 +381,9 @@ namespace SelnoVio.DAL
                  new SQLiteParameter("@payImage",payModel.PayImage)
             };
             #region 拼sql语句
-            // The balance step in the edit deducts PayAmt2, not PayAmt1. The callers have to set
-            // PayAmt2 to the amount that should come off the account.
+            // The balance step in the edit gives PayAmt2, not PayAmt1, back to the account's
+            // ACC_AMORT (the balance GetAccBal reads). The callers set PayAmt2 to the old amount
+            // less the new one.
             var paras2 = new DbParameter[] 
             {
                  new SQLiteParameter("@payAmt1",payModel.PayAmt2),                                                
@@ -385,7 +391,7 @@ namespace SelnoVio.DAL
                  new SQLiteParameter("@payId",payModel.PayAccName.Split('(')[0]) //消费账户里(){}包含帐户编号 只取编号数字
             };
             //拼sql语句
-            cmdText3 = @"update income_flow_account set prevBalance=prevBalance-@payAmt1 where userAcc = @userAcc and accId = @payId;";
+            cmdText3 = @"update asset_account_dtl set ACC_AMORT=ACC_AMORT+@payAmt1 where USER_ACC = @userAcc and ACC_NAME = @payId;";
             #endregion
 
             #endregion

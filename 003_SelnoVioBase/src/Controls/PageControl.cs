@@ -195,6 +195,13 @@ namespace SelnoVio.Base.Controls
         public delegate void BindDataSource(out int totalCount);
 
         public event BindDataSource DataSourceEvent;
+
+        /// <summary>
+        /// DataSourceEvent under the names its callers use
+        /// </summary>
+        public event BindDataSource BindSource { add { DataSourceEvent += value; } remove { DataSourceEvent -= value; } }
+
+        public event BindDataSource OnBindDataTotal { add { DataSourceEvent += value; } remove { DataSourceEvent -= value; } }
         #endregion
 
         #region 构造函数
@@ -329,6 +336,20 @@ namespace SelnoVio.Base.Controls
             PageCount = TotalCount % PageSize == 0 ? TotalCount / PageSize : (TotalCount / PageSize + 1);
             // The page shown is PageIndex plus one, against the PageCount just worked out.
             CurrPageCount = string.Format("当前页：{0}/共{1}页", PageIndex + 1, PageCount);
+        }
+
+
+        /// <summary>
+        /// CalculatePage under the names its callers use
+        /// </summary>
+        public void Bind()
+        {
+            CalculatePage();
+        }
+
+        public void BindData()
+        {
+            CalculatePage();
         }
 
         #endregion

@@ -7,6 +7,11 @@ using System.Windows.Forms;
 
 namespace SelnoVio.Base.Forms
 {
+    /// <summary>
+    /// 把选择的列显示状态交给父窗口
+    /// </summary>
+    public delegate void SetDataColumnStatCallback(ColumnsModel columnsModel);
+
     public partial class FrmFilter : FrmBase
     {
         /// <summary>
@@ -36,6 +41,14 @@ namespace SelnoVio.Base.Forms
         public FrmFilter()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The dialog on the caller's column states, which confirming changes in place.
+        /// </summary>
+        public FrmFilter(ColumnsModel columnModel) : this()
+        {
+            ColumnModel = columnModel;
         }
 
         private void FrmFilter_Load(object sender, EventArgs e)

@@ -56,7 +56,7 @@ namespace SelnoVio.Base.Forms
             string title;
             // Transfer and Borrow bills use a different dialog title from the other bill types.
             // The file itself is not checked here.
-            if (ICommon.g_import_setting.billType == BillType.Transfer || ICommon.g_import_setting.billType == BillType.Borrow)
+            if (BillType == BillType.Transfer || BillType == BillType.Borrow)
             {
                 title = Lang.File_Title_Transfer;
             }
@@ -84,7 +84,7 @@ namespace SelnoVio.Base.Forms
                 UCMessageTip.ShowInfo(this, Lang.Import_Info, 1000, false);
                 return;
             }
-            if (UCMessageBox.ShowQuestion(Lang.Stop_Import, Lang.Tip) != DialogResult.Yes)
+            if (MsgBoxHelper.Question(Lang.Stop_Import, Lang.Tip) != DialogResult.Yes)
             {
                 return;
             }
@@ -123,58 +123,65 @@ namespace SelnoVio.Base.Forms
                     //查找支出类型
                     string class_name = Lang.Default_Pay_Class;
                     string pro_name = row[1].ToString();
+                    // A row without an item or with an amount that is no number is reported, not
+                    // stored; it is reported by its number among the expense rows.
+                    double money;
+                    if (pro_name.Trim() == "" || !double.TryParse(row[5].ToString(), out money))
+                    {
+                        skipped.Add(string.Format("\r\n第{0}行：{1} , 格式不正确。", i + 1, pro_name));
+                        bgwImport.ReportProgress((i + 1) * 100 / n, sender);
+                        continue;
+                    }
                     // Both calls run before the record is built, so the class and item it names
                     // are ensured first. Their results are not used.
-                    ICommon.g_payclassBLL.GetIsExit(class_name);
-                    ICommon.g_payproBLL.GetIsExit(class_name, pro_name);
+                    ICommon.g_payclassBLL.InsertPayclassData(class_name);
+                    ICommon.g_payproBLL.InsertPayProData(class_name, pro_name);
 
                     //账户明细
                     AssetAccDtlModel assetAccDtlModel = new AssetAccDtlModel();
-                    assetAccDtlModel.user = ICommon.g_account;
-                    assetAccDtlModel.asset_uuid = Lang.Default_Account;
-                    assetAccDtlModel.money_uuid = "";
-                    assetAccDtlModel.money = 0d;
-                    assetAccDtlModel.total = 0d;
-                    assetAccDtlModel.notes = Lang.Line1;
-                    assetAccDtlModel.type = Lang.Asset_Type;
-                    assetAccDtlModel.checkflag = 1; //是否可取
-                    // Every payout row adds a zero-money entry to the default account. This
-                    // happens before the balance is read and even if the record insert later
-                    // fails.
-                    ICommon.g_assetAccDtlBLL.Insert(assetAccDtlModel);
+                    assetAccDtlModel.UserAcc = ICommon.GLocalAcc;
+                    assetAccDtlModel.AccName = Lang.Default_Account;
+                    assetAccDtlModel.Acccount = "";
+                    assetAccDtlModel.BgnAmt = 0d;
+                    assetAccDtlModel.AccBal = 0d;
+                    assetAccDtlModel.Remark = Lang.Line1;
+                    assetAccDtlModel.CurrType = Lang.Asset_Type;
+                    assetAccDtlModel.Flag = 1; //是否可取
+                    // Every payout row ensures a zero-money default account. This happens before
+                    // the balance is read; an account that exists already is left as it is.
+                    ICommon.g_assetAccDtlBLL.InsertAssetAccData(assetAccDtlModel);
 
                     //查找账户
-                    string payMode = GetModelByValue(row[6].ToString(), 0, new char[] { '&' });
-                    ICommon.g_payModeBLL.GetIsExit(payMode);
+                    string payMode = row[6].ToString().SplitEx(0, new char[] { '&' });
+                    ICommon.g_payModeBLL.InsertPayModeData(payMode);
 
                     //查找金额
                     string account = Lang.Default_Account;
                     AssetAccDtlModel accountModel = new AssetAccDtlModel();
-                    accountModel.asset_uuid = account;
-                    accountModel.user = ICommon.g_account;
+                    accountModel.AccName = account;
+                    accountModel.UserAcc = ICommon.GLocalAcc;
                     // The balance is taken from the default account, not from the pay mode in
                     // row[6]. It is read before this record is inserted.
-                    double balance = DoubleHelper.GetDoubleValue(ICommon.g_assetAccDtlBLL.GetMoneyByAccountUUID(accountModel));
+                    double balance = ICommon.g_assetAccDtlBLL.GetAccBal(accountModel);
 
                     //支出类
                     PayoutTallyModel payoutTallyModel = new PayoutTallyModel();
-                    payoutTallyModel.uuid = ICommon.g_payoutTallyBLL.GetNewUUID();
-                    payoutTallyModel.user = ICommon.g_account;
-                    payoutTallyModel.date = Convert.ToString(row[0]);
-                    payoutTallyModel.cost_class = class_name;
-                    payoutTallyModel.pay_pro = pro_name;
-                    payoutTallyModel.pay_mode = Lang.Default_Account;
-                    payoutTallyModel.balance = balance;
-                    payoutTallyModel.money = DoubleHelper.GetDoubleValue(row[5]);
-                    payoutTallyModel.method = GetModelByValue(row[6].ToString(), 0, new char[] { '&' });
-                    payoutTallyModel.create_time = DateTime.Now;
+                    payoutTallyModel.PayBillNo = ICommon.g_payoutTallyBLL.GenPayoutBillNo();
+                    payoutTallyModel.UserAcc = ICommon.GLocalAcc;
+                    payoutTallyModel.PayDateTime1 = Convert.ToString(row[0]);
+                    payoutTallyModel.PayClass = class_name;
+                    payoutTallyModel.PayPro = pro_name;
+                    payoutTallyModel.PayAccName = Lang.Default_Account;
+                    payoutTallyModel.PayAccbal = balance;
+                    payoutTallyModel.PayAmt1 = money;
+                    payoutTallyModel.PayMode = payMode;
                     // Convert.ToDateTime throws if row[0] is not a date. That ends the worker's
                     // DoWork, and the entries already added for this row remain.
-                    payoutTallyModel.month = Convert.ToDateTime(row[0]).ToString(Lang.Date_Format);
-                    payoutTallyModel.note = row[3].ToString();
+                    payoutTallyModel.PayYearMonth = Convert.ToDateTime(row[0]).ToString(Lang.Date_Format);
+                    payoutTallyModel.PayRemark = row[3].ToString();
                     // Only successful inserts are counted, so the result can be lower than the row
                     // count.
-                    if (ICommon.g_payoutTallyBLL.Insert(payoutTallyModel))
+                    if (ICommon.g_payoutTallyBLL.RegPayoutTally(payoutTallyModel))
                     {
                         count++;
                     }
@@ -210,51 +217,50 @@ namespace SelnoVio.Base.Forms
                     //查找收入类型与收款单位
                     string class_name = Lang.Default_Rcv_Class;
                     string ro_name = row[1].ToString();
-                    ICommon.g_rcvclassBLL.GetIsExit(class_name);
-                    ICommon.g_rcvroBLL.GetIsExit(class_name, ro_name);
+                    ICommon.g_rcvclassBLL.InsertRcvclassData(class_name);
+                    ICommon.g_rcvroBLL.InsertRcvProData(class_name, ro_name);
 
                     //账户明细
                     AssetAccDtlModel assetAccDtlModel = new AssetAccDtlModel();
-                    assetAccDtlModel.user = ICommon.g_account;
-                    assetAccDtlModel.asset_uuid = Lang.Default_Account;
-                    assetAccDtlModel.money_uuid = "";
-                    assetAccDtlModel.money = 0d;
-                    assetAccDtlModel.total = 0d;
-                    assetAccDtlModel.notes = Lang.Line1;
-                    assetAccDtlModel.type = Lang.Asset_Type;
-                    assetAccDtlModel.checkflag = 1; //是否可取
+                    assetAccDtlModel.UserAcc = ICommon.GLocalAcc;
+                    assetAccDtlModel.AccName = Lang.Default_Account;
+                    assetAccDtlModel.Acccount = "";
+                    assetAccDtlModel.BgnAmt = 0d;
+                    assetAccDtlModel.AccBal = 0d;
+                    assetAccDtlModel.Remark = Lang.Line1;
+                    assetAccDtlModel.CurrType = Lang.Asset_Type;
+                    assetAccDtlModel.Flag = 1; //是否可取
                     // As with payouts, each income row adds a zero-money entry to the default
                     // account before the balance is read.
-                    ICommon.g_assetAccDtlBLL.Insert(assetAccDtlModel);
+                    ICommon.g_assetAccDtlBLL.InsertAssetAccData(assetAccDtlModel);
 
                     //查找账户
-                    string payMode = GetModelByValue(row[6].ToString(), 0, new char[] { '&' });
-                    ICommon.g_payModeBLL.GetIsExit(payMode);
+                    string payMode = row[6].ToString().SplitEx(0, new char[] { '&' });
+                    ICommon.g_payModeBLL.InsertPayModeData(payMode);
 
                     //查找金额
                     string account = Lang.Default_Account;
                     AssetAccDtlModel accountModel = new AssetAccDtlModel();
-                    accountModel.asset_uuid = account;
-                    accountModel.user = ICommon.g_account;
-                    double balance = DoubleHelper.GetDoubleValue(ICommon.g_assetAccDtlBLL.GetMoneyByAccountUUID(accountModel));
+                    accountModel.AccName = account;
+                    accountModel.UserAcc = ICommon.GLocalAcc;
+                    double balance = ICommon.g_assetAccDtlBLL.GetAccBal(accountModel);
 
                     //收入类
                     IncomeTallyModel incomeTallyModel = new IncomeTallyModel();
-                    incomeTallyModel.uuid = ICommon.g_incomeTallyBLL.GetNewUUID();
-                    incomeTallyModel.user = ICommon.g_account;
-                    incomeTallyModel.date = Convert.ToString(row[0]);
-                    incomeTallyModel.cost_class = class_name;
-                    incomeTallyModel.rcv_ro = ro_name;
-                    incomeTallyModel.account = Lang.Default_Account;
-                    incomeTallyModel.balance = balance;
-                    incomeTallyModel.money = DoubleHelper.GetDoubleValue(row[5]);
-                    incomeTallyModel.method = GetModelByValue(row[6].ToString(), 0, new char[] { '&' });
-                    incomeTallyModel.create_time = DateTime.Now;
+                    incomeTallyModel.RcvBillNo = ICommon.g_incomeTallyBLL.GenIncomeBillNo();
+                    incomeTallyModel.UserAcc = ICommon.GLocalAcc;
+                    incomeTallyModel.RcvDateTime1 = Convert.ToString(row[0]);
+                    incomeTallyModel.RcvClass = class_name;
+                    incomeTallyModel.RcvPro = ro_name;
+                    incomeTallyModel.RcvAccName = Lang.Default_Account;
+                    incomeTallyModel.RcvAccbal = balance;
+                    incomeTallyModel.RcvAmt1 = DataConvEx.ToDouble(row[5]);
+                    incomeTallyModel.RcvMode = payMode;
                     // A row whose date cannot be converted throws here, after its account entry
                     // has already been inserted.
-                    incomeTallyModel.month = Convert.ToDateTime(row[0]).ToString(Lang.Date_Format);
-                    incomeTallyModel.note = row[3].ToString();
-                    if (ICommon.g_incomeTallyBLL.Insert(incomeTallyModel))
+                    incomeTallyModel.RcvYearMonth = Convert.ToDateTime(row[0]).ToString(Lang.Date_Format);
+                    incomeTallyModel.RcvRemark = row[3].ToString();
+                    if (ICommon.g_incomeTallyBLL.RegIncomeTally(incomeTallyModel))
                     {
                         count++;
                     }

@@ -17,9 +17,9 @@ namespace SelnoVio.Base.Forms
         {
             // Managed components are released only on an explicit Dispose; finalizer calls pass
             // false and skip them.
-            if (disposing && (DTYjoirZTR != null))
+            if (disposing && (components != null))
             {
-                DTYjoirZTR.Dispose();
+                components.Dispose();
             }
             // Always chain to the base so the form's own handles are freed too.
             base.Dispose(disposing);

@@ -42,7 +42,6 @@ namespace SelnoVio.Base.Forms
 		private UCTextBox txtMoney;
 		private DSkinButton btnSave;
 		private DSkinButton btnClose;
-		private UCTextBox txtHandler;
 		private UCRichTextBox txtRemark;
 		private DSkinLabel dSkinLabel3;
 		private DSkinLabel dSkinLabel4;
@@ -73,30 +72,27 @@ namespace SelnoVio.Base.Forms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void LoadPayoutData()
 		{
-			this.dtpPayDate.Value = Convert.ToDateTime(PayoutModel.PayDate);
-			this.txtPayoutNo.Text = PayoutModel.PayoutNo;
+			this.dtpPayDate.Value = Convert.ToDateTime(PayoutModel.PayDateTime1);
+			this.txtPayoutNo.Text = PayoutModel.PayBillNo;
 			this.cmbPayClass.SelectedValue = PayoutModel.PayClass;
 			this.cmbPayPro.SelectedValue = PayoutModel.PayPro;
-			this.cmbAccount.SelectedValue = PayoutModel.AccName;
+			this.cmbAccount.SelectedValue = PayoutModel.PayAccName;
 			// Only the text before the first '(' is the account name, so "Cash(12)" gives "Cash".
 			// Text with no '(' is used whole.
-			string accName = PayoutModel.AccName.Split(new char[]
+			string accName = PayoutModel.PayAccName.Split(new char[]
 			{
 				'('
 			})[0];
 			AssetAccDtlModel assetAccDtlModel = new AssetAccDtlModel();
 			assetAccDtlModel.AccName = accName;
-			assetAccDtlModel.UserId = ICommon.g_userId;
-			this.txtBalance.Text = ICommon.g_assetAccDtlBLL.GetBalance(assetAccDtlModel).ToString(GetString(13516));
-			this.txtMoney.Text = PayoutModel.Money.ToString(GetString(13516));
+			assetAccDtlModel.UserAcc = ICommon.GLocalAcc;
+			this.txtBalance.Text = ICommon.g_assetAccDtlBLL.GetAccBal(assetAccDtlModel).ToString(GetString(13516));
+			this.txtMoney.Text = PayoutModel.PayAmt1.ToString(GetString(13516));
 			this.cmbPayMode.SelectedValue = PayoutModel.PayMode;
 			this.cmbPayer.SelectedValue = PayoutModel.Payer;
-			this.txtHandler.Text = PayoutModel.Handler;
-			this.txtRemark.Text = PayoutModel.Remark;
-			this.upPicture.BeforeUpload += new ICommon.ActionEventHandler(this.SetPictureName);
-			this.upPicture.FileName = Path.GetFileName(PayoutModel.ImagePath);
-			this.upPicture.ImagePath = PayoutModel.ImagePath;
-			this.upPicture.ImageName = PayoutModel.ImageName;
+			this.txtRemark.Text = PayoutModel.PayRemark;
+			this.upPicture.GetImageNameEventHandler += new ICommon.ActionEventHandler(this.SetPictureName);
+			this.upPicture.SelectImage = ICommon.GetImageFromFile(PayoutModel.PayImage);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -104,22 +100,22 @@ namespace SelnoVio.Base.Forms
 		{
 			// This is read when the upload starts, so the picture takes the payout number showing
 			// at that moment.
-			this.upPicture.PictureName = this.txtPayoutNo.Text;
+			this.upPicture.ImageName = this.txtPayoutNo.Text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void BindComboBoxes()
 		{
-			this.txtPayoutNo.Text = ICommon.g_payoutTallyBLL.GetNewPayoutNo();
-			this.cmbPayClass.DataSource = ICommon.g_payclassBLL.GetList();
+			this.txtPayoutNo.Text = ICommon.g_payoutTallyBLL.GenPayoutBillNo();
+			this.cmbPayClass.DataSource = ICommon.g_payclassBLL.GetPayclassName();
 			this.cmbPayClass.SelectedIndex = -1;
-			this.cmbPayPro.DataSource = ICommon.g_payproBLL.GetList();
+			this.cmbPayPro.DataSource = ICommon.g_payproBLL.GetPayproName();
 			this.cmbPayPro.SelectedIndex = -1;
-			this.cmbAccount.DataSource = ICommon.g_accTypeBLL.GetList(ICommon.g_userId);
+			this.cmbAccount.DataSource = ICommon.g_accTypeBLL.GetAccName(ICommon.GLocalAcc);
 			this.cmbAccount.SelectedIndex = -1;
-			this.cmbPayMode.DataSource = ICommon.g_payModeBLL.GetList();
+			this.cmbPayMode.DataSource = ICommon.g_payModeBLL.GetPayModeName();
 			this.cmbPayMode.SelectedIndex = -1;
-			this.cmbPayer.DataSource = ICommon.g_payerBLL.GetList(ICommon.g_userId);
+			this.cmbPayer.DataSource = ICommon.g_payerBLL.GetPayerData(ICommon.GLocalAcc);
 			this.cmbPayer.SelectedIndex = -1;
 		}
 
@@ -132,15 +128,15 @@ namespace SelnoVio.Base.Forms
 			})[0];
 			AssetAccDtlModel model = new AssetAccDtlModel();
 			model.AccName = accName;
-			model.UserId = ICommon.g_userId;
-			this.txtBalance.Text = ICommon.g_assetAccDtlBLL.GetBalance(model).ToString(GetString(13516));
+			model.UserAcc = ICommon.GLocalAcc;
+			this.txtBalance.Text = ICommon.g_assetAccDtlBLL.GetAccBal(model).ToString(GetString(13516));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void cmbPayClass_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string payClass = this.cmbPayClass.Text.Trim();
-			this.cmbPayPro.DataSource = ICommon.g_payproBLL.GetListByClass(payClass);
+			this.cmbPayPro.DataSource = ICommon.g_payproBLL.GetPayproInfo(payClass);
 			// A change of class reloads the projects and selects the first one.
 			this.cmbPayPro.SelectedIndex = 0;
 		}
@@ -198,48 +194,44 @@ namespace SelnoVio.Base.Forms
 				UCMessageTip.ShowInfo(this, GetString(30620), 1000, false);
 				return;
 			}
-			string handler = this.txtHandler.Text.Trim();
-			if (string.IsNullOrEmpty(handler))
-			{
-				UCMessageTip.ShowInfo(this, GetString(30638), 1000, false);
-				return;
-			}
 			AssetAccDtlModel assetAccDtlModel = new AssetAccDtlModel();
-			// The balance change uses the amount saved before this edit, not the amount in
-			// txtMoney. It runs before the entry itself is saved.
-			assetAccDtlModel.Money = PayoutModel.Money;
-			assetAccDtlModel.NewAccName = accName;
-			assetAccDtlModel.OldAccName = PayoutModel.AccName.Split(new char[]
+			// The amount saved before this edit moves from the old account to the new one (the
+			// same account when it is unchanged); the save then takes the difference of the new
+			// amount off the new account. It runs before the entry itself is saved.
+			assetAccDtlModel.TsfAmt = PayoutModel.PayAmt1;
+			assetAccDtlModel.TsfOutAccName = accName;
+			assetAccDtlModel.TsfInAccName = PayoutModel.PayAccName.Split(new char[]
 			{
 				'('
 			})[0];
-			assetAccDtlModel.UserId = ICommon.g_userId;
+			assetAccDtlModel.UserAcc = ICommon.GLocalAcc;
 			// If the balance update fails, a message is shown and the entry is still saved.
-			if (!ICommon.g_assetAccDtlBLL.UpdateBalance(assetAccDtlModel))
+			if (!ICommon.g_assetAccDtlBLL.UpdateTransferData(assetAccDtlModel))
 			{
 				MessageBox.Show(GetString(30658));
 			}
 			PayoutTallyModel payoutTallyModel = new PayoutTallyModel();
-			payoutTallyModel.Id = PayoutModel.Id;
-			payoutTallyModel.PayoutNo = payoutNo;
-			payoutTallyModel.UserId = ICommon.g_userId;
-			payoutTallyModel.PayDate = this.dtpPayDate.Text;
+			payoutTallyModel.PayId = PayoutModel.PayId;
+			payoutTallyModel.PayBillNo = payoutNo;
+			payoutTallyModel.UserAcc = ICommon.GLocalAcc;
+			payoutTallyModel.PayDateTime1 = this.dtpPayDate.Text;
+			payoutTallyModel.PayYearMonth = StringEx.GetNumber(this.dtpPayDate.Text, 8);
 			payoutTallyModel.PayClass = payClass;
 			payoutTallyModel.PayPro = payPro;
-			payoutTallyModel.AccName = accName;
-			// The checks above only test for empty text. Convert.ToDecimal throws when the text is
+			payoutTallyModel.PayAccName = accName;
+			// The checks above only test for empty text. Convert.ToDouble throws when the text is
 			// not a number.
-			payoutTallyModel.Balance = Convert.ToDecimal(balance);
-			payoutTallyModel.Money = Convert.ToDecimal(money);
-			// Old amount minus edited amount: 100.00 saved and 80.00 entered gives 20.00. The
-			// result is negative when the amount goes up.
-			payoutTallyModel.MoneyDiff = PayoutModel.Money - Convert.ToDecimal(money);
+			payoutTallyModel.PayAccbal = Convert.ToDouble(balance);
+			payoutTallyModel.PayAmt1 = Convert.ToDouble(money);
+			// Old amount minus edited amount: 100.00 saved and 80.00 entered gives 20.00, which the
+			// account gets back. The result is negative when the amount goes up.
+			payoutTallyModel.PayAmt2 = PayoutModel.PayAmt1 - Convert.ToDouble(money);
 			payoutTallyModel.PayMode = payMode;
 			payoutTallyModel.Payer = payer;
-			payoutTallyModel.Handler = handler;
-			payoutTallyModel.Remark = this.txtRemark.Text.Trim();
-			payoutTallyModel.ImagePath = Path.Combine(this.upPicture.FolderPath, this.upPicture.FileName);
-			if (ICommon.g_payoutTallyBLL.Update(payoutTallyModel))
+			payoutTallyModel.PayRemark = this.txtRemark.Text.Trim();
+			// The picture stays as saved unless another one was chosen, which clears GImageIsSaved.
+			payoutTallyModel.PayImage = ICommon.GImageIsSaved ? PayoutModel.PayImage : this.upPicture.ImagePath + this.upPicture.ImageName;
+			if (ICommon.g_payoutTallyBLL.UpdatePayoutTallyData(payoutTallyModel))
 			{
 				ICommon.GImageIsSaved = true;
 				// The event is raised without a null check, so a handler must be attached before

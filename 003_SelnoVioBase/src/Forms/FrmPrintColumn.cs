@@ -34,6 +34,11 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private DSkin.Controls.DSkinButton btnReset;
 
+        public FrmPrintColumn()
+        {
+            InitializeComponent();
+        }
+
         void FrmPrintColumn_Load(object sender, EventArgs e)
         {
             // Runs on Load, after InitializeComponent, so the table's names and states replace the

@@ -152,20 +152,16 @@ namespace SelnoVio.Base.Forms
             // explicitly, so they read like normal input fields.
             nudHeaderHeight.TextBox.BackColor = SystemColors.Window;
             nudHorizontalOffset.TextBox.BackColor = SystemColors.Window;
-            nudDefaultWidth.TextBox.BackColor = SystemColors.Window;
             nudVerticalOffset.TextBox.BackColor = SystemColors.Window;
             nudTitleHeight.TextBox.BackColor = SystemColors.Window;
             nudRowHeight.TextBox.BackColor = SystemColors.Window;
             nudFooterHeight.TextBox.BackColor = SystemColors.Window;
-            nudGridlineWidth.TextBox.BackColor = SystemColors.Window;
             nudHeaderHeight.TextBox.ForeColor = SystemColors.WindowText;
             nudHorizontalOffset.TextBox.ForeColor = SystemColors.WindowText;
-            nudDefaultWidth.TextBox.ForeColor = SystemColors.WindowText;
             nudVerticalOffset.TextBox.ForeColor = SystemColors.WindowText;
             nudTitleHeight.TextBox.ForeColor = SystemColors.WindowText;
             nudRowHeight.TextBox.ForeColor = SystemColors.WindowText;
             nudFooterHeight.TextBox.ForeColor = SystemColors.WindowText;
-            nudGridlineWidth.TextBox.ForeColor = SystemColors.WindowText;
         }
 
         /// <summary>
@@ -175,6 +171,20 @@ namespace SelnoVio.Base.Forms
         /// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
         private void FrmPrinter_Load(object sender, EventArgs e)
         {
+            //获取打印机的清单
+            foreach (string printerName in PrinterSettings.InstalledPrinters)
+            {
+                cbPrinter.Items.Add(printerName);
+            }
+            // Paper names come from the settings of a fresh document; entries with no name are
+            // skipped so the list holds no blank items.
+            foreach (PaperSize ps in GetPrintDocument().PrinterSettings.PaperSizes)
+            {
+                if (!string.IsNullOrEmpty(ps.PaperName))
+                    cbPaperSize.Items.Add(ps.ToString());
+            }
+            cbPrinter.SelectedIndex = cbPrinter.Items.Count > 0 ? 0 : -1;
+            cbPaperSize.SelectedIndex = cbPaperSize.Items.Count > 0 ? 0 : -1;
             // The paper size is resolved before the document is built, because it is passed into
             // the table layout.
             CurrentDocument = GetPrintDocument(GetPaperSize());
@@ -240,32 +250,25 @@ namespace SelnoVio.Base.Forms
         {
             // A new table and document are built on every call, so each preview or print reflects
             // the current values of the controls.
-            PrinterTable printTable = new PrinterTable() { ShowGridline = true };
+            // Every row of the table is printed, one copy unless the printer is told otherwise.
+            PrinterTable printTable = new PrinterTable() { PrintGridLine = true, PrintAllRows = true, CopyCount = 1 };
             // Convert.ToInt32 on a decimal rounds half to even, so 2.5 becomes 2 and 3.5 becomes
             // 4.
-            printTable.HorizontalOffset = Convert.ToInt32(nudHorizontalOffset.Value);
-            printTable.VerticalOffset = Convert.ToInt32(nudVerticalOffset.Value);
-            printTable.HeaderHeight = Convert.ToInt32(nudHeaderHeight.Value);
-            printTable.DefaultWidth = Convert.ToInt32(nudDefaultWidth.Value);
-            printTable.FootHeight = Convert.ToInt32(nudFooterHeight.Value);
-            printTable.FootWidth = Convert.ToInt32(nudFooterHeight.Value);
-            printTable.ReportTitle = txtReportTitle.Text;
-            printTable.TitleHeight = Convert.ToInt32(nudTitleHeight.Value);
+            // The offsets are the left and top margins.
+            printTable.TabLeft = Convert.ToInt32(nudHorizontalOffset.Value);
+            printTable.TabTop = Convert.ToInt32(nudVerticalOffset.Value);
+            printTable.HeadHeight = Convert.ToInt32(nudHeaderHeight.Value);
+            printTable.PageSize = Convert.ToInt32(nudFooterHeight.Value);
+            printTable.PrintTitle = txtReportTitle.Text;
+            printTable.TextHeight = Convert.ToInt32(nudTitleHeight.Value);
             printTable.ShowTitle = cbShowTitle.Checked;
-            printTable.ShowPageNumber = cbShowPageNumber.Checked;
-            printTable.ShowPrintDate = cbShowPrintDate.Checked;
-            printTable.RowHeight = Convert.ToInt32(nudRowHeight.Value);
+            printTable.ShowPage = cbShowPageNumber.Checked;
+            printTable.ShowTime = cbShowPrintDate.Checked;
+            printTable.DataHeight = Convert.ToInt32(nudRowHeight.Value);
             printTable.Landscape = cbLandscape.Checked;
-            printTable.GridlinColor = gridlineColor;
-            // Single keeps a fractional gridline width such as 0.5, which the integer settings
-            // above would lose.
-            printTable.GridlineWidth = Convert.ToSingle(nudGridlineWidth.Value);
-            printTable.AcrossPageRepeat = cbAcrossPageRepeat.Checked;
-            printTable.SetPaperSize(ps);
-            printTable.ShowColumnName = cbShowColumnName.Checked;
-            printTable.CellTextFormat = SelectedMoneyFormat;
-            printTable.RowAlternatingBackColor = cbRowAlternatingColor.Checked;
-            PrintDocument printDoc = printTable.GetPrintDocument(DataTab);
+            printTable.PaperSizeType = ps;
+            printTable.MoneyFormat = SelectedMoneyFormat;
+            PrintDocument printDoc = printTable.GetDocument(DataTab);
             // Print_Page runs for every page rendered, in preview and in real printing alike,
             // which is what drives the page label.
             printDoc.PrintPage += new PrintPageEventHandler(Print_Page);
@@ -297,7 +300,7 @@ namespace SelnoVio.Base.Forms
             // thread that owns it.
             if (toolStrip1.InvokeRequired)
             {
-                Invoke(new SysEntrust<object>(Sleep), temp);
+                Invoke(new Action<object>(Sleep), temp);
                 return;
             }
             tsslblPageNumberDisplay.Text = string.Format("显示页数{0}至{1}", StartPage, LastPageIndex);

@@ -363,7 +363,7 @@ namespace SelnoVio.Base.Forms
                     float sgCellTop = iTop;
                     float sgCellWidth = DataConvEx.ToInt32(_arlHeaderText[iIndex]);
                     float sgCellHeight = _hiRowHeight;
-                    if (((Type)_arlColumns[iIndex]).Name.Equals("DataGridViewLinkCell") && dcCell.Value != null)
+                    if (dcCell.Value != null)
                     {
                         string sgValue = dcCell.Value.ToString();
                         if (dciOwner.HeaderText.Contains("MONEY_COLUMN_KEYWORD"))

@@ -9,7 +9,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.Drawing.Drawing2D;
 using Newtonsoft.Json;
-using static SelnoVio.Base.Forms.PublicHelper;
 using DSkin.Common;
 
 

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using SelnoVio.Base.Controls; //UserControlEx
@@ -38,7 +40,7 @@ namespace SelnoVio.Base.Forms {
         /// <summary>
         /// 表格列显示状态类
         /// </summary>
-        private readonly ColumnsModel columnsState;
+        private readonly ColumnsModel columnsState = new ColumnsModel { TagFlag = "" };
         /// <summary>
         /// 获取查询类的默认高度
         /// </summary>
@@ -113,7 +115,7 @@ namespace SelnoVio.Base.Forms {
             //记录查询面板的默认高度
             dSrcHei = gbQuery.Height;
 
-            pageControl.PageSize = Convert.ToInt32((object)pageControl.PageSizeItem);
+            pageControl.PageSize = Convert.ToInt32((object)pageControl.PageDisplayNum);
             pageControl.PageIndex = 0;
             // The handler is subscribed before Bind, so Bind can ask it for the record count and
             // the first page.
@@ -131,7 +133,7 @@ namespace SelnoVio.Base.Forms {
         {
             // The record count covers the whole ledger in g_AccBookInfo. The same handler also
             // loads the rows of the current page.
-            recordCount = ICommon.g_payoutTallyBLL.GetRecordCount(ICommon.g_AccBookInfo);
+            recordCount = ICommon.g_payoutTallyBLL.GetPageTotalCount(ICommon.GLocalAcc);
             LoadData();
         }
 
@@ -142,7 +144,7 @@ namespace SelnoVio.Base.Forms {
         /// <param name="e"></param>
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            pageControl.PageSize = Convert.ToInt32((object)pageControl.PageSizeItem);
+            pageControl.PageSize = Convert.ToInt32((object)pageControl.PageDisplayNum);
             // Each search starts again from the first page, so an old page index cannot point past
             // the end of a shorter result.
             pageControl.PageIndex = 0;
@@ -196,17 +198,17 @@ namespace SelnoVio.Base.Forms {
         {
             // Grid columns 1 to 11 map one to one onto the ColumnsModel flags, and column 0 is
             // never toggled. This mapping must stay in the same order as in GetColumnsState.
-            this.gridList.Columns[1].Visible = s.Indt;
-            this.gridList.Columns[2].Visible = s.HMColum;
-            this.gridList.Columns[3].Visible = s.MCColum;
-            this.gridList.Columns[4].Visible = s.Zeich;
-            this.gridList.Columns[5].Visible = s.Payknt;
-            this.gridList.Columns[6].Visible = s.Account;
-            this.gridList.Columns[7].Visible = s.TimeColum;
-            this.gridList.Columns[8].Visible = s.PayMode;
-            this.gridList.Columns[9].Visible = s.Product;
-            this.gridList.Columns[10].Visible = s.Amount;
-            this.gridList.Columns[11].Visible = s.Memo;
+            this.gridList.Columns[1].Visible = s.BillNoVisible;
+            this.gridList.Columns[2].Visible = s.DatetimeVisible;
+            this.gridList.Columns[3].Visible = s.ClassVisible;
+            this.gridList.Columns[4].Visible = s.ProVisible;
+            this.gridList.Columns[5].Visible = s.AccVisible;
+            this.gridList.Columns[6].Visible = s.AmtVisible;
+            this.gridList.Columns[7].Visible = s.TypeVisible;
+            this.gridList.Columns[8].Visible = s.PayerVisible;
+            this.gridList.Columns[9].Visible = s.MonthVisible;
+            this.gridList.Columns[10].Visible = s.RemarkVisible;
+            this.gridList.Columns[11].Visible = s.BillImageVisible;
         }
 
         /// <summary>
@@ -214,20 +216,17 @@ namespace SelnoVio.Base.Forms {
         /// </summary>
         private void GetColumnsState()
         {
-            columnsState.Indt = this.gridList.Columns[1].Visible;
-            columnsState.HMColum = this.gridList.Columns[2].Visible;
-            columnsState.MCColum = this.gridList.Columns[3].Visible;
-            columnsState.Zeich = this.gridList.Columns[4].Visible;
-            columnsState.Payknt = this.gridList.Columns[5].Visible;
-            columnsState.Account = this.gridList.Columns[6].Visible;
-            columnsState.TimeColum = this.gridList.Columns[7].Visible;
-            columnsState.PayMode = this.gridList.Columns[8].Visible;
-            columnsState.Product = this.gridList.Columns[9].Visible;
-            columnsState.Amount = this.gridList.Columns[10].Visible;
-            columnsState.Memo = this.gridList.Columns[11].Visible;
-            // The icon colour is also recorded. At click time it is the hover colour set in
-            // MouseMove.
-            columnsState.IconColor = iconColumns.ForeColor.ToString();
+            columnsState.BillNoVisible = this.gridList.Columns[1].Visible;
+            columnsState.DatetimeVisible = this.gridList.Columns[2].Visible;
+            columnsState.ClassVisible = this.gridList.Columns[3].Visible;
+            columnsState.ProVisible = this.gridList.Columns[4].Visible;
+            columnsState.AccVisible = this.gridList.Columns[5].Visible;
+            columnsState.AmtVisible = this.gridList.Columns[6].Visible;
+            columnsState.TypeVisible = this.gridList.Columns[7].Visible;
+            columnsState.PayerVisible = this.gridList.Columns[8].Visible;
+            columnsState.MonthVisible = this.gridList.Columns[9].Visible;
+            columnsState.RemarkVisible = this.gridList.Columns[10].Visible;
+            columnsState.BillImageVisible = this.gridList.Columns[11].Visible;
         }
 
         /// <summary>
@@ -239,15 +238,15 @@ namespace SelnoVio.Base.Forms {
         {
             // Up means the panel is open, so it collapses. Otherwise it expands back to the height
             // recorded in Load.
-            if (shrinkButton.Direction == ShrinkButton.ButtonDirections.Up)
+            if (shrinkButton.ButtonDirection == ShrinkButton.ButtonDirections.Up)
             {
                 //关闭
-                new ControlEffect().Collapse(gbQuery, 3, false);
+                new ControlEffect().CloseEffect(gbQuery, 3, false);
             }
             else
             {
                 //打开
-                new ControlEffect().Expand(gbQuery, dSrcHei, 3, false);
+                new ControlEffect().OpenEffect(gbQuery, dSrcHei, 3, false);
             }
         }
 
@@ -266,12 +265,6 @@ namespace SelnoVio.Base.Forms {
             menuItem2.Enabled = (selLen > 0);
             menuItem4.Enabled = (selLen > 0);
             menuItem6.Enabled = (selLen > 0);
-            foreach (ToolStripMenuItem item in contextMenu.Items)
-            {
-                // The text colour is reapplied on every opening so the menu follows the current
-                // skin colour.
-                item.ForeColor = ColorTranslator.FromHtml(ICommon.SkinForeColor);
-            }
         }
 
         /// <summary>
@@ -283,7 +276,7 @@ namespace SelnoVio.Base.Forms {
         {
             // Pending cell edits are committed before the confirmation tip is shown.
             this.gridList.EndEdit();
-            UCMessageTip.ShowOK((Control)this.Parent, "交易记录登记成功", 1000, ICommon.TipPosition);
+            UCMessageTip.ShowOK((Control)this.Parent, "交易记录登记成功", 1000);
         }
         #endregion
 
@@ -307,24 +300,24 @@ namespace SelnoVio.Base.Forms {
 
             #region 下拉框数据源
             //商品类型
-            cmbPayClass.DataSource = ICommon.g_payclassBLL.GetList();
+            cmbPayClass.DataSource = ICommon.g_payclassBLL.GetPayclassName();
             // After binding, the selection is cleared so no filter value appears chosen at start.
             cmbPayClass.SelectedIndex = -1;
 
             //支出项目
-            cmbPayPro.DataSource = ICommon.g_payproBLL.GetList();
+            cmbPayPro.DataSource = ICommon.g_payproBLL.GetPayproName();
             cmbPayPro.SelectedIndex = -1;
 
             //账户
-            cmbAccType.DataSource = ICommon.g_accTypeBLL.GetList(ICommon.g_AccBookInfo);
+            cmbAccType.DataSource = ICommon.g_accTypeBLL.GetAccName(ICommon.GLocalAcc);
             cmbAccType.SelectedIndex = -1;
 
             //支付方式
-            cmbPayMode.DataSource = ICommon.g_payModeBLL.GetList();
+            cmbPayMode.DataSource = ICommon.g_payModeBLL.GetPayModeName();
             cmbPayMode.SelectedIndex = -1;
 
             //交易对方
-            cmbPayer.DataSource = ICommon.g_payerBLL.GetList(ICommon.g_AccBookInfo);
+            cmbPayer.DataSource = ICommon.g_payerBLL.GetPayerData(ICommon.GLocalAcc);
             cmbPayer.SelectedIndex = -1;
             #endregion
 
@@ -340,9 +333,8 @@ namespace SelnoVio.Base.Forms {
             }
             // The summary shows the total amount of the whole ledger, passed with an empty second
             // argument, not only the total of the current page.
-            pageControl.SummaryText = string.Format("{0}",
-                    (object)ICommon.g_payoutTallyBLL.GetTotalAmount(ICommon.g_AccBookInfo, ""));
-            pageControl.BorderColor = Color.FromArgb(151, 176, 199);
+            pageControl.PageAttachText = string.Format("{0}",
+                    (object)ICommon.g_payoutTallyBLL.GetPayoutTotalAmt(ICommon.GLocalAcc, ""));
             #endregion
         }
 
@@ -353,12 +345,219 @@ namespace SelnoVio.Base.Forms {
         {
             PayoutTallyModel queryStr = new PayoutTallyModel();
 
-            queryStr.BookPayName = ICommon.g_AccBookInfo;
+            queryStr.UserAcc = ICommon.GLocalAcc;
             // The query carries the ledger name and the paging state of pageControl.
             queryStr.PageIndex = pageControl.PageIndex;
             queryStr.PageSize = pageControl.PageSize;
-            gridList.DataSource = ICommon.g_payoutTallyBLL.Load(queryStr);
+            // The ticked conditions of the query panel narrow the query.
+            if (checkBox1.Checked)
+            {
+                queryStr.PayDateTime1 = dtpStart.Value.ToString("yyyy-MM-dd HH:mm:ss");
+                queryStr.PayDateTime2 = dtpEnd.Value.ToString("yyyy-MM-dd HH:mm:ss");
+            }
+            queryStr.PayClass = checkBox2.Checked ? cmbPayClass.Text : "";
+            queryStr.PayAccName = checkBox3.Checked ? cmbAccType.Text : "";
+            queryStr.PayPro = checkBox4.Checked ? cmbPayPro.Text : "";
+            if (checkBox5.Checked)
+            {
+                queryStr.PayAmt1 = DataConvEx.ToDouble(textBox1.Text);
+                queryStr.PayAmt2 = DataConvEx.ToDouble(textBox2.Text);
+            }
+            queryStr.PayMode = checkBox6.Checked ? cmbPayMode.Text : "";
+            queryStr.Payer = checkBox7.Checked ? cmbPayer.Text : "";
+            queryStr.PayRemark = checkBox8.Checked ? textBox3.Text : "";
+            gridList.DataSource = ICommon.g_payoutTallyBLL.QueryPayoutTallyData(queryStr);
             this.gridList.SetGridListFormat(null);  //加载表格样式
+        }
+        #endregion
+
+        #region 编辑、删除、导出、打印、导入 (the handlers of the other build, UCPayoutDtl.2.cs, under this build's names)
+        /// <summary>
+        /// 删除选择项
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btn_del_Click(object sender, EventArgs e)
+        {
+            if (gridList.SelectedItem == null)
+            {
+                UCMessageTip.ShowInfo(this, Lang.SSeclectRow, 1000);
+                return;
+            }
+
+            // Cell 1 holds the bill number shown in the confirmation prompt; cell 0 holds the id.
+            string billNo = gridList.SelectedItem.Cells[1].Value.ToString();
+
+            if (MsgBoxHelper.Question(string.Format(Lang.SDelParam, billNo), MyPublicForms.TitleMsg) != DialogResult.Yes)
+            {
+                return;
+            }
+
+            PayoutTallyModel tally = new PayoutTallyModel() { PayId = DataConvEx.ToInt32(gridList.SelectedItem.Cells[0].Value) };
+            tally.UserAcc = ICommon.GLocalAcc;
+            tally.PayBillNo = billNo;
+            if (ICommon.g_payoutTallyBLL.DeletePayoutTallyData(tally))
+            {
+                pageControl.Bind();
+                UCMessageTip.ShowOK(this, UITipSchema.s_CommonDeleteSuccess, 1000);
+            }
+            else
+            {
+                UCMessageTip.ShowError(this, UITipSchema.s_CommonDeleteFailure, 1000);
+            }
+        }
+
+        /// <summary>
+        /// 编辑
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btn_edit_Click(object sender, EventArgs e)
+        {
+            EditSelected();
+        }
+
+        private void EditSelected()
+        {
+            if (gridList.SelectedItem == null)
+            {
+                UCMessageTip.ShowInfo(this, Lang.SSeclectRow, 1000);
+                return;
+            }
+
+            // The static model on FrmPayoutEdit is filled in before the form is created, so the
+            // edit form reads the selected row from it.
+            DSkinGridListRow row = gridList.SelectedItem;
+            PayoutTallyModel tally = new PayoutTallyModel();
+            tally.PayId = DataConvEx.ToInt32(row.Cells[0].Value);
+            tally.PayBillNo = row.Cells[1].Value.ToString();
+            tally.PayDateTime1 = row.Cells[2].Value.ToString();
+            tally.PayClass = row.Cells[3].Value.ToString();
+            tally.PayPro = Convert.ToString(row.Cells[4].Value);
+            tally.PayAccName = row.Cells[5].Value.ToString();
+            tally.PayAmt1 = DataConvEx.ToDouble(row.Cells[6].Value);
+            tally.PayMode = row.Cells[7].Value.ToString();
+            tally.Payer = row.Cells[8].Value.ToString();
+            tally.PayYearMonth = row.Cells[9].Value.ToString();
+            tally.PayRemark = Convert.ToString(row.Cells[10].Value);
+            tally.PayImage = ICommon.g_payoutTallyBLL.GetRemarkImage(tally.PayBillNo);
+            FrmPayoutEdit.PayoutModel = tally;
+
+            FrmPayoutEdit frm = new FrmPayoutEdit();
+            try
+            {
+                // The list reloads after a save in the edit form.
+                frm.RefreshPayoutTallyData += new ICommon.ActionEventHandler(pageControl.Bind);
+                frm.ShowDialog();
+            }
+            finally
+            {
+                frm.Dispose();
+            }
+        }
+
+        private void dgv_data_CellContentDoubleClick(object sender, DSkinGridListMouseEventArgs e)
+        {
+            EditSelected();
+        }
+
+        /// <summary>
+        /// 表格中显示的列及其数据, 以列标题为列名
+        /// </summary>
+        private DataTable GetShownTable()
+        {
+            List<DSkinGridListColumn> shown = new List<DSkinGridListColumn>();
+            foreach (DSkinGridListColumn column in gridList.Columns)
+            {
+                // The key column and the picture column are left out.
+                if (column.Visible && column.DataPropertyName != "id" && gridList.DataSource.Columns[column.DataPropertyName].DataType != typeof(Image))
+                {
+                    shown.Add(column);
+                }
+            }
+            DataTable dt = new DataView(gridList.DataSource).ToTable(false, shown.ConvertAll(c => c.DataPropertyName).ToArray());
+            for (int start = 0; start < shown.Count; start++)
+            {
+                dt.Columns[start].ColumnName = shown[start].HeaderText;
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// 导出
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btn_export_Click(object sender, EventArgs e)
+        {
+            string filename = string.Format(Lang.SPayoutDtlFileName, DateTime.Now);
+            if (!FileEx.SaveDialog(ref filename, Lang.SExcelFile, "xls"))
+            {
+                return;
+            }
+            DataTable dt = null;
+            try
+            {
+                dt = GetShownTable();
+                // Export runs under the loading dialog; the table is disposed in finally only
+                // after ShowDialog returns.
+                FrmLoading.ShowDialog(delegate ()
+                {
+                    ExcelHelper.TableToXls(dt, "", "支出查询", filename);
+                }, null, Lang.SExporting);
+            }
+            finally
+            {
+                if (dt != null)
+                {
+                    dt.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 打印
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btn_print_Click(object sender, EventArgs e)
+        {
+            // Printing takes the grid's shown columns, named as the export names them.
+            DataGridView dgvPrint = new DataGridView { BindingContext = new BindingContext(), AllowUserToAddRows = false, DataSource = GetShownTable() };
+            try
+            {
+                // The printer form is kept in a field, while the print grid is disposed in finally
+                // after the form closes.
+                printer = FrmPrinter.GetSingtonInstance();
+                printer.DataTab = dgvPrint;
+                printer.ShowDialog();
+            }
+            finally
+            {
+                dgvPrint.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 导入
+        /// </summary>
+        /// <param name="s"></param>
+        /// <param name="e"></param>
+        private void btn_inexpayout_Click(object s, EventArgs e)
+        {
+            // BillType is a static setting on FrmImport and must be set before the form is built.
+            FrmImport.BillType = BillType.PayOut;
+            FrmImport frm = new FrmImport();
+            try
+            {
+                // Reloads the list after a successful import.
+                frm.RefreshData += new ICommon.ActionEventHandler(pageControl.Bind);
+                frm.ShowDialog();
+            }
+            finally
+            {
+                frm.Dispose();
+            }
         }
         #endregion
     }
