@@ -63,7 +63,8 @@ namespace SelnoVio.Base.Forms
             Field(dSkinLabel2, "单号：", txtPayoutNo, 50);
             txtPayoutNo.ReadOnly = true;
             Field(dSkinLabel3, "账务类型：", cmbPayClass, 90, "PAYCLASS_NAME");
-            cmbPayClass.SelectedIndexChanged += cmbPayClass_SelectedIndexChanged;
+            // Only a class the user picks reloads the items; loading the record sets both.
+            cmbPayClass.SelectionChangeCommitted += cmbPayClass_SelectedIndexChanged;
             Field(dSkinLabel4, "账务项目：", cmbPayPro, 130, "PAYPROKIND");
             Field(dSkinLabel5, "账户：", cmbAccount, 170, "ACC_NAME");
             cmbAccount.SelectedIndexChanged += cmbAccount_SelectedIndexChanged;

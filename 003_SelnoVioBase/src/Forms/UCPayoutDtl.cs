@@ -27,8 +27,8 @@ namespace SelnoVio.Base.Forms {
         public static UCPayoutDtl GetSingtonInstance()
         {
             // The instance is created on first call and reused afterwards, so filters, page and
-            // column settings persist between uses.
-            if (_instance == null)
+            // column settings persist between uses; a disposed one is replaced.
+            if (_instance == null || _instance.IsDisposed)
             {
                 _instance = new UCPayoutDtl();
             }
@@ -115,7 +115,7 @@ namespace SelnoVio.Base.Forms {
             //记录查询面板的默认高度
             dSrcHei = gbQuery.Height;
 
-            pageControl.PageSize = Convert.ToInt32((object)pageControl.PageDisplayNum);
+            pageControl.PageSize = Convert.ToInt32((object)pageControl.PageSize);
             pageControl.PageIndex = 0;
             // The handler is subscribed before Bind, so Bind can ask it for the record count and
             // the first page.
@@ -144,7 +144,7 @@ namespace SelnoVio.Base.Forms {
         /// <param name="e"></param>
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            pageControl.PageSize = Convert.ToInt32((object)pageControl.PageDisplayNum);
+            pageControl.PageSize = Convert.ToInt32((object)pageControl.PageSize);
             // Each search starts again from the first page, so an old page index cannot point past
             // the end of a shorter result.
             pageControl.PageIndex = 0;
@@ -495,24 +495,13 @@ namespace SelnoVio.Base.Forms {
             {
                 return;
             }
-            DataTable dt = null;
-            try
+            DataTable dt = GetShownTable();
+            // Export runs under the loading dialog, which covers this screen while the file is
+            // written on a worker thread.
+            FrmLoading.ShowDialog(delegate ()
             {
-                dt = GetShownTable();
-                // Export runs under the loading dialog; the table is disposed in finally only
-                // after ShowDialog returns.
-                FrmLoading.ShowDialog(delegate ()
-                {
-                    ExcelHelper.TableToXls(dt, "", "支出查询", filename);
-                }, null, Lang.SExporting);
-            }
-            finally
-            {
-                if (dt != null)
-                {
-                    dt.Dispose();
-                }
-            }
+                ExcelHelper.TableToXls(dt, "", "支出查询", filename);
+            }, this, Lang.SExporting);
         }
 
         /// <summary>

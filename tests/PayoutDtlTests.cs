@@ -1,0 +1,286 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DSkin.Controls;
+using SelnoVio.Base;
+using SelnoVio.Base.Controls;
+using SelnoVio.Base.Forms;
+using SelnoVio.Common;
+using SelnoVio.Model;
+using Xunit;
+
+namespace SelnoVio.Tests
+{
+    /// <summary>
+    /// Query, edit, delete, filter, export, import and print expenses on UCPayoutDtl, through the
+    /// screens' own handlers, on records saved the way UCPayout saves them.
+    /// </summary>
+    public class PayoutDtlTests : IDisposable
+    {
+        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly string account;
+
+        public PayoutDtlTests()
+        {
+            TestDatabase.Ready();
+            UCMessageTip.AllowFloating = false;
+            account = "q" + tag;
+            Assert.True(ICommon.g_userBLL.InsertUser(new UserModel { Account = account, UserName = "人" + tag, Password = "", UserStat = User.Enable }));
+            ICommon.g_cookie.SetCookie(Config.localAcc, account, true);
+            foreach (string name in new[] { "钱包" + tag, "银行卡" + tag })
+            {
+                Assert.True(ICommon.g_assetAccDtlBLL.InsertAssetAccData(new AssetAccDtlModel { UserAcc = account, AccName = name, Acccount = "", BgnAmt = 500, AccBal = 500, CurrType = "人民币", Remark = "" }));
+            }
+            Assert.True(ICommon.g_payclassBLL.InsertPayclassData("餐饮" + tag));
+            Assert.True(ICommon.g_payproBLL.InsertPayProData("餐饮" + tag, "午餐" + tag));
+            Assert.True(ICommon.g_payclassBLL.InsertPayclassData("交通" + tag));
+            Assert.True(ICommon.g_payproBLL.InsertPayProData("交通" + tag, "地铁" + tag));
+            Assert.True(ICommon.g_payModeBLL.InsertPayModeData("现金" + tag) > 0);
+            Assert.True(ICommon.g_payerBLL.InsertPayerData("商店" + tag, account) > 0);
+        }
+
+        public void Dispose()
+        {
+            Ui.CloseAll();
+        }
+
+        /// <summary>Saves an expense as UCPayout does, from the wallet.</summary>
+        private void Record(string date, string payClass, string payPro, double amount, string remark = "")
+        {
+            Assert.True(ICommon.g_payoutTallyBLL.RegPayoutTally(new PayoutTallyModel
+            {
+                UserAcc = account, PayBillNo = ICommon.g_payoutTallyBLL.GenPayoutBillNo(), PayDateTime1 = date, PayClass = payClass + tag, PayPro = payPro + tag,
+                PayAccName = "钱包" + tag, PayAmt1 = amount, PayMode = "现金" + tag, Payer = "商店" + tag, PayYearMonth = StringEx.GetNumber(date, 8), PayRemark = remark, PayImage = ""
+            }));
+        }
+
+        private double Balance(string name)
+        {
+            return ICommon.g_assetAccDtlBLL.GetAccBal(new AssetAccDtlModel { UserAcc = account, AccName = name + tag });
+        }
+
+        private static GridListEx Grid(UCPayoutDtl screen)
+        {
+            return Ui.Field<GridListEx>(screen, "gridList");
+        }
+
+        private static string[] Column(UCPayoutDtl screen, int cell)
+        {
+            return Grid(screen).Rows.Cast<DSkinGridListRow>().Select(r => Convert.ToString(r.Cells[cell].Value)).ToArray();
+        }
+
+        private static void Select(UCPayoutDtl screen, string billNo)
+        {
+            Grid(screen).SelectedItem = Grid(screen).Rows.Cast<DSkinGridListRow>().Single(r => billNo.Equals(r.Cells[1].Value));
+        }
+
+        private string[] BillNos()
+        {
+            return ICommon.g_payoutTallyBLL.GetPayoutTallyAllData(account).Rows.Cast<DataRow>().OrderBy(r => r["payAmt1"]).Select(r => r["payBillNo"].ToString()).ToArray();
+        }
+
+        private static UCPayoutDtl Screen()
+        {
+            return Ui.Shown(UCPayoutDtl.GetSingtonInstance());
+        }
+
+        [Fact]
+        public void The_grid_shows_the_saved_expenses_and_the_total_and_narrows_to_the_ticked_conditions()
+        {
+            Record("2031-03-15 12:30:00", "餐饮", "午餐", 120, "同事聚餐");
+            Record("2031-03-20 08:00:00", "交通", "地铁", 5);
+            Record("2031-04-01 12:00:00", "餐饮", "午餐", 30);
+            UCPayoutDtl screen = Screen();
+            Assert.Equal(new[] { "120", "30", "5" }, Column(screen, 6).OrderByDescending(double.Parse).ToArray());
+            Assert.Equal("155", Ui.Field<PageControl>(screen, "pageControl").PageAttachText);
+
+            // A class is chosen but its box is left unticked: the query ignores it.
+            Ui.Field<ComboBoxEx>(screen, "cmbPayClass").SelectedValue = "交通" + tag;
+            Ui.Call(screen, "btnSearch_Click", null, EventArgs.Empty);
+            Assert.Equal(3, Grid(screen).Rows.Count);
+
+            Ui.Field<CheckBoxEx>(screen, "checkBox1").Checked = true;
+            Ui.Field<DatetimePickerEx>(screen, "dtpStart").Value = new DateTime(2031, 3, 1);
+            Ui.Field<DatetimePickerEx>(screen, "dtpEnd").Value = new DateTime(2031, 3, 31, 23, 59, 59);
+            Ui.Call(screen, "btnSearch_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "2031-03-15 12:30:00", "2031-03-20 08:00:00" }, Column(screen, 2).OrderBy(d => d).ToArray());
+
+            Ui.Field<CheckBoxEx>(screen, "checkBox2").Checked = true;
+            Ui.Call(screen, "btnSearch_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "地铁" + tag }, Column(screen, 4));
+        }
+
+        [Fact]
+        public void The_pager_counts_the_records_and_shows_one_page_of_them_at_a_time()
+        {
+            for (int i = 1; i <= 45; i++)
+            {
+                Record(string.Format("2031-05-{0:00} 09:{1:00}:00", i % 28 + 1, i), "交通", "地铁", i);
+            }
+            UCPayoutDtl screen = Screen();
+            var pager = Ui.Field<PageControl>(screen, "pageControl");
+            Assert.Equal(40, Grid(screen).Rows.Count);
+            Assert.Equal(45, pager.TotalCount);
+            Assert.Equal(2, pager.PageCount);
+
+            pager.PageIndex = 1;
+            pager.Bind();
+            Assert.Equal(5, Grid(screen).Rows.Count);
+            Assert.Equal("当前页：2/共2页", pager.CurrPageCount);
+        }
+
+        [Fact]
+        public void An_edit_refuses_an_empty_amount_then_saves_and_moves_the_amount_between_the_account_balances()
+        {
+            Record("2031-03-15 12:30:00", "餐饮", "午餐", 120);
+            string billNo = BillNos().Single();
+            Assert.Equal(380, Balance("钱包"));
+            UCPayoutDtl screen = Screen();
+            Select(screen, billNo);
+            Ui.Modal(() => Ui.Call(screen, "btn_edit_Click", null, EventArgs.Empty), f => f is FrmPayoutEdit, f =>
+            {
+                Assert.Equal("120", Ui.Field<UCTextBox>(f, "txtMoney").Text);
+                Assert.Equal("午餐" + tag, Ui.Field<ComboBoxEx>(f, "cmbPayPro").Text);
+                Ui.Field<UCTextBox>(f, "txtMoney").Text = "";
+                Ui.Press(f, "btnSave_Click");
+                Assert.Equal(380, Balance("钱包"));
+
+                Ui.Field<ComboBoxEx>(f, "cmbPayClass").SelectedValue = "交通" + tag;
+                Ui.Call(f, "cmbPayClass_SelectedIndexChanged", null, EventArgs.Empty);
+                Ui.Field<ComboBoxEx>(f, "cmbAccount").SelectedValue = "银行卡" + tag;
+                Ui.Field<UCTextBox>(f, "txtMoney").Text = "100";
+                Ui.Field<DatetimePickerEx>(f, "dtpPayDate").Value = new DateTime(2031, 4, 2, 9, 0, 0);
+                Ui.Answer(DialogResult.OK, () => Ui.Press(f, "btnSave_Click", false));
+            });
+            DataRow row = ICommon.g_payoutTallyBLL.GetPayoutTallyAllData(account).Rows.Cast<DataRow>().Single();
+            Assert.Equal("交通" + tag, row["payClass"]);
+            Assert.Equal("地铁" + tag, row["payPro"]);
+            Assert.Equal(100.0, row["payAmt1"]);
+            Assert.Equal("203104", row["payYearMonth"]);
+            Assert.Equal(500, Balance("钱包"));
+            Assert.Equal(400, Balance("银行卡"));
+            Assert.Equal(new[] { "100" }, Column(screen, 6));
+        }
+
+        [Fact]
+        public void A_delete_refuses_without_a_selection_then_asks_removes_the_record_and_gives_its_amount_back()
+        {
+            Record("2031-03-15 12:30:00", "餐饮", "午餐", 120);
+            Record("2031-03-16 12:30:00", "餐饮", "午餐", 30);
+            UCPayoutDtl screen = Screen();
+            Assert.Equal(350, Balance("钱包"));
+            Grid(screen).SelectedItem = null;
+            Ui.Press(screen, "btn_del_Click");
+            Assert.Equal(2, BillNos().Length);
+
+            string billNo = BillNos()[1];
+            Select(screen, billNo);
+            Ui.Answer(DialogResult.No, () => Ui.Press(screen, "btn_del_Click", false));
+            Assert.Equal(2, BillNos().Length);
+            Ui.Answer(DialogResult.Yes, () => Ui.Press(screen, "btn_del_Click"));
+            Assert.DoesNotContain(billNo, BillNos());
+            Assert.DoesNotContain(billNo, Column(screen, 1));
+            Assert.Equal(470, Balance("钱包"));
+        }
+
+        [Fact]
+        public void Columns_hidden_in_the_filter_stay_hidden_until_shown_again_and_a_cancel_changes_nothing()
+        {
+            Record("2031-03-15 12:30:00", "餐饮", "午餐", 120);
+            UCPayoutDtl screen = Screen();
+            Func<bool> amountShown = () => Grid(screen).Columns[6].Visible;
+            Action<Action<FrmFilter>, DialogResult> filter = (work, close) => Ui.Modal(
+                () => Ui.Call(screen, "iconColumns_MouseClick", null, null), f => f is FrmFilter, f => work((FrmFilter)f), close);
+
+            filter(f => Ui.Field<CheckBoxEx>(f, "ckbAmt").Checked = false, DialogResult.Cancel);
+            Assert.True(amountShown());
+
+            filter(f =>
+            {
+                Assert.True(Ui.Field<CheckBoxEx>(f, "ckbAmt").Checked);
+                Ui.Field<CheckBoxEx>(f, "ckbAmt").Checked = false;
+                Ui.Call(f, "btnConfirm_Click", null, EventArgs.Empty);
+            }, DialogResult.OK);
+            Assert.False(amountShown());
+            Assert.True(Grid(screen).Columns[5].Visible);
+            Ui.Call(screen, "btnSearch_Click", null, EventArgs.Empty);
+            Assert.False(amountShown());
+
+            filter(f =>
+            {
+                Assert.False(Ui.Field<CheckBoxEx>(f, "ckbAmt").Checked);
+                Ui.Call(f, "btnSelectAll_Click", null, EventArgs.Empty);
+                Ui.Call(f, "btnConfirm_Click", null, EventArgs.Empty);
+            }, DialogResult.OK);
+            Assert.True(amountShown());
+        }
+
+        /// <summary>Runs the message loop until done holds, ten seconds at most.</summary>
+        private static void Pump(Func<bool> done)
+        {
+            var waited = System.Diagnostics.Stopwatch.StartNew();
+            while (!done() && waited.ElapsedMilliseconds < 10000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        private static bool Attempt(Action action)
+        {
+            try
+            {
+                action();
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        private static bool IsFileDialog(Form form)
+        {
+            return form.GetType().DeclaringType == typeof(CommonDialog);
+        }
+
+        /// <summary>Works the file dialog that the handler opens: types the file name and accepts.</summary>
+        private static void ChooseFile(Action open, string file)
+        {
+            Ui.Modal(open, IsFileDialog, f =>
+            {
+                Descendants(f).OfType<ComboBox>().First(c => c.Text.EndsWith(".xls") || c.Text == "").Text = file;
+                Descendants(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            }, DialogResult.OK);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        [Fact]
+        public void The_grid_exports_to_an_Excel_file_that_reads_back_with_its_rows_and_a_cancelled_dialog_writes_nothing()
+        {
+            Record("2031-03-15 12:30:00", "餐饮", "午餐", 120, "同事聚餐");
+            Record("2031-03-20 08:00:00", "交通", "地铁", 5);
+            UCPayoutDtl screen = Screen();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "export" + tag + ".xls");
+            Ui.Modal(() => Ui.Call(screen, "btn_export_Click", null, EventArgs.Empty), IsFileDialog, f => { });
+            Assert.False(System.IO.File.Exists(file));
+
+            ChooseFile(() => Ui.Call(screen, "btn_export_Click", null, EventArgs.Empty), file);
+            // The file is written on a worker thread while the loading dialog covers the screen.
+            DataTable read = null;
+            Pump(() => Attempt(() => read = ExcelHelper.ReadExcelToDataTable(file, "")));
+            Assert.NotNull(read);
+            Assert.Equal(new[] { "单据流水号", "登记日时间", "支出类别", "支出项目", "支出科目", "支出金额", "支付方式", "经办人", "年月", "备注" },
+                read.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray());
+            Assert.Equal(Column(screen, 1).OrderBy(b => b), read.Rows.Cast<DataRow>().Select(r => r["单据流水号"].ToString()).OrderBy(b => b));
+            DataRow lunch = read.Rows.Cast<DataRow>().Single(r => r["支出金额"].ToString() == "120");
+            Assert.Equal(new[] { "2031-03-15 12:30:00", "餐饮" + tag, "午餐" + tag, "钱包" + tag, "现金" + tag, "商店" + tag, "203103", "同事聚餐" },
+                new[] { "登记日时间", "支出类别", "支出项目", "支出科目", "支付方式", "经办人", "年月", "备注" }.Select(c => lunch[c].ToString()));
+        }
+    }
+}
