@@ -282,5 +282,55 @@ namespace SelnoVio.Tests
             Assert.Equal(new[] { "2031-03-15 12:30:00", "餐饮" + tag, "午餐" + tag, "钱包" + tag, "现金" + tag, "商店" + tag, "203103", "同事聚餐" },
                 new[] { "登记日时间", "支出类别", "支出项目", "支出科目", "支付方式", "经办人", "年月", "备注" }.Select(c => lunch[c].ToString()));
         }
+
+        [Fact]
+        public void The_import_asks_for_a_file_then_stores_the_template_rows_and_reports_those_without_an_item_or_a_good_amount()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "import" + tag + ".xls");
+            var sheet = new DataTable();
+            foreach (string column in new[] { "日期", "项目", "账户", "备注", "流水类型", "金额", "支付方式" })
+            {
+                sheet.Columns.Add(column);
+            }
+            sheet.Rows.Add("2031-06-01 10:00:00", "早餐" + tag, "", "包子", "支出", "12.5", "微信" + tag + "&零钱");
+            sheet.Rows.Add("2031-06-02 10:00:00", "", "", "", "支出", "8", "现金" + tag);
+            sheet.Rows.Add("2031-06-03 10:00:00", "午餐" + tag, "", "", "支出", "abc", "现金" + tag);
+            sheet.Rows.Add("2031-06-04 10:00:00", "工资" + tag, "", "", "收入", "9000", "现金" + tag);
+            ExcelHelper.TableToXls(sheet, "", "支出导入", file);
+
+            UCPayoutDtl screen = Screen();
+            Ui.Modal(() => Ui.Call(screen, "btn_inexpayout_Click", null, EventArgs.Empty), f => f is FrmImport, f =>
+            {
+                Ui.Press(f, "StartImport");
+                ChooseFile(() => Ui.Call(f, "FrmImportSetting", null, EventArgs.Empty), file);
+                Assert.Equal(file, Ui.Field<UCTextBox>(f, "tbxFile").Text);
+                Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "StartImport", null, EventArgs.Empty));
+                Pump(() => !Ui.Field<System.ComponentModel.BackgroundWorker>(f, "bgwImport").IsBusy && Ui.Field<LabelEx>(f, "lblProgress").Text.Contains("完成"));
+                string progress = Ui.Field<LabelEx>(f, "lblProgress").Text;
+                Assert.Contains("共1行", progress);
+                Assert.Contains("第2行： , 格式不正确。", progress);
+                Assert.Contains("第3行：午餐" + tag + " , 格式不正确。", progress);
+            });
+            DataRow row = ICommon.g_payoutTallyBLL.GetPayoutTallyAllData(account).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "默认", "早餐" + tag, 12.5, "微信" + tag, "默认账户", "203106", "包子" },
+                new[] { "payClass", "payPro", "payAmt1", "payMode", "payAccName", "payYearMonth", "payRemark" }.Select(c => row[c]));
+            Assert.Equal(new[] { "早餐" + tag }, Column(screen, 4));
+        }
+
+        [Fact]
+        public void The_printer_previews_the_rows_of_the_grid()
+        {
+            // The form needs an installed printer: CUPS-PDF stands in for it (see README).
+            Record("2031-03-15 12:30:00", "餐饮", "午餐", 120, "同事聚餐" + tag);
+            Record("2031-03-20 08:00:00", "交通", "地铁", 5);
+            UCPayoutDtl screen = Screen();
+            Ui.Modal(() => Ui.Call(screen, "btn_print_Click", null, EventArgs.Empty), f => f is FrmPrinter, f =>
+            {
+                var printer = (FrmPrinter)f;
+                Assert.Equal(new[] { "5", "120" }, printer.DataTab.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["支出金额"].Value.ToString()).OrderBy(a => a.Length));
+                Assert.NotNull(Ui.Field<PrintPreviewControl>(f, "printPreviewControl1").Document);
+
+            });
+        }
     }
 }
