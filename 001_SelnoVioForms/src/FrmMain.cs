@@ -560,7 +560,7 @@ namespace SelnoVio.Forms
                 // are turned away before anything is run.
                 if (!EnvEx.IsGreaterWin10())
                 {
-                    MsgBoxHelper.Info("当前非Windows10以上系统！", "提示");
+                    MsgBoxHelper.MsgBoxInfo("当前非Windows10以上系统！", "提示");
                     return;
                 }
 
@@ -596,7 +596,7 @@ namespace SelnoVio.Forms
                         p.Close();
                     }
 
-                    MsgBoxHelper.Info("恭喜！Windows聚焦锁屏壁纸提取成功！\r已保存到桌面【锁屏壁纸】文件夹", "提示");
+                    MsgBoxHelper.MsgBoxInfo("恭喜！Windows聚焦锁屏壁纸提取成功！\r已保存到桌面【锁屏壁纸】文件夹", "提示");
                 }
             }
             catch (Exception ex)
@@ -856,7 +856,7 @@ namespace SelnoVio.Forms
             //上下午问候
             tsrlblWelcomeMsg.Text = Greetings() ?? "";
             //动态显示当前时间和日期
-            tsrlblDateTime.Text = "今天是" + DateTimeEx.GetCurrentDateTime();
+            tsrlblDateTime.Text = "今天是" + DateTimeEx.GetDateTime();
         }
         #endregion 定时器
 
@@ -959,11 +959,11 @@ namespace SelnoVio.Forms
                         // A submenu is shown when its switch is missing or true, and only if the
                         // role has an enabled row whose model_name equals the submenu text
                         // exactly.
-                        if (settingValue.IsEmpty() || settingValue.ToBool())
+                        if (settingValue.IsEmpty() || settingValue.ToBoolean())
                         {
                             for (int i = 0; i < roleModel.Rows.Count; i++)
                             {
-                                bool modelStat = roleModel.Rows[i]["model_stat"].ToBool();
+                                bool modelStat = roleModel.Rows[i]["model_stat"].ToBoolean();
                                 string modelName = roleModel.Rows[i]["model_name"].ToString();
                                 if (modelStat && modelName.Equals(sub))
                                 {
@@ -1049,9 +1049,9 @@ namespace SelnoVio.Forms
 
         private void MainHotKey_HotKeyTrigger(object sender, HotKeyEventArgs e)
         {
-            // The key string is built as modifiers followed by the key. It has to match the format
-            // in which the hotkey settings are stored for any branch below to fire.
-            string key = string.Format("{0}{1}", ICommon.GetModifiers(e), e.Key);
+            // The key string is built as modifiers, '+' and the key, the format in which the hotkey
+            // settings are stored (e.g. "Ctrl+Alt+K"), so that the branches below can fire.
+            string key = string.Format("{0}+{1}", ICommon.GetModifiers(e), e.Key);
 
             if (Common.Properties.Settings.Default.ShowHideHotKey.Equals(key) && ICommon.MainShowHideHotKey.Enabled)
             {
@@ -1119,9 +1119,9 @@ namespace SelnoVio.Forms
                     new ControlEffect().CloseEffect(pnlLefTcontainer, 3, true);
                 }
             }
-            else if (htkOpenSidebarKey.Equals(key) && ICommon.MainOpenSidebarHotKey.Enabled && btnLeftSlider.ButtonDirection != ShrinkButton.ButtonDirections.Rigth && pnlLefTcontainer.Width == 0)
+            else if (htkOpenSidebarKey.Equals(key) && ICommon.MainOpenSidebarHotKey.Enabled && btnLeftSlider.ButtonDirection != ShrinkButton.ButtonDirections.Right && pnlLefTcontainer.Width == 0)
             {
-                btnLeftSlider.SetIcoDirection(ShrinkButton.ButtonDirections.Rigth);
+                btnLeftSlider.SetIcoDirection(ShrinkButton.ButtonDirections.Right);
                 new ControlEffect().OpenEffect(pnlLefTcontainer, pnlWidth, 3, true);
             }
         }
@@ -1177,7 +1177,7 @@ namespace SelnoVio.Forms
             var model = new WebDAVModel();
             if (!webdavAccount.IsEmpty() && !webdavPwd.IsEmpty())
             {
-                model = new WebDAVModel() { ServerAcc = webdavAccount, AppPasswd = webdavPwd };
+                model = new WebDAVModel() { ServerUrl = ICommon.g_config.WebDAVFolder, ServerAcc = webdavAccount, AppPasswd = webdavPwd };
                 ICommon.CommDataTable = new WebDAVHelper(model).GetCloudFileList();
             }
 
@@ -1188,7 +1188,7 @@ namespace SelnoVio.Forms
                 ICommon.g_dbInitBLL.VacuumSQLite();
                 string fileName = ICommon.ZipBackupFiles();
                 model.LocalFile = fileName;
-                model.ServerFile = fileName;
+                model.ServerFile = System.IO.Path.GetFileName(fileName);
                 var upload = new WebDAVHelper(model);
                 // The cached cloud file list is refreshed only after a successful upload. On
                 // failure the list read above is kept and the failure is logged.

@@ -58,20 +58,20 @@ namespace SelnoVioUpdate
 		private void Update_Load(object sender, EventArgs e)
 		{
 			this.GetNewVersion();
-			if (Update.VerModel.ServerVision > Update.VerModel.LocalVersion)
+			if (VerModel.ServerVision > VerModel.LocalVersion)
 			{
 				this.btnUpdate.Enabled = true;
 				this.btnUpdate.Skin = this.btnEnableSkin;
-				this.lblVersionNo.Text = string.Format("小白兔记账最新{0}版本来了！", Update.VerModel.ServerVision);
-				this.lblVersionMsg.Text = string.Format("您目前使用的版本为{0}版本，新版本更新日志如下：", Update.VerModel.LocalVersion);
-				this.txtUpdateLog.Text = Update.VerModel.UpdateLog;
+				this.lblVersionNo.Text = string.Format("小白兔记账最新{0}版本来了！", VerModel.ServerVision);
+				this.lblVersionMsg.Text = string.Format("您目前使用的版本为{0}版本，新版本更新日志如下：", VerModel.LocalVersion);
+				this.txtUpdateLog.Text = VerModel.UpdateLog;
 				this.txtUpdateLog.ForeColor = UIStyle.IsDarkTheme ? UIDark.ForeColor : UIColourful.ForeColor;
 			}
 			else
 			{
 				this.btnUpdate.Enabled = false;
 				this.btnUpdate.Skin = UIStyle.IsDarkTheme ? this.btnDisableDarkSkin : this.btnDisableColourfulSkin;
-				this.lblVersionNo.Text = string.Format("当前版本{0}", Update.VerModel.LocalVersion);
+				this.lblVersionNo.Text = string.Format("当前版本{0}", VerModel.LocalVersion);
 				this.lblVersionMsg.Text = "当前版本已是最新版本";
 				this.txtUpdateLog.Text = "暂无更新";
 				this.txtUpdateLog.ForeColor = UIStyle.IsDarkTheme ? UIDark.ButtonDisableForeColor : UIColourful.ButtonDisableForeColor;
@@ -82,7 +82,7 @@ namespace SelnoVioUpdate
 		private void UpdateTheme(bool IsDarkTheme)
 		{
 			UIThemeSkin.SetFormSkinColor(this, IsDarkTheme);
-			var flag = Update.VerModel.ServerVision > Update.VerModel.LocalVersion;
+			var flag = VerModel.ServerVision > VerModel.LocalVersion;
 			this.btnUpdate.Enabled = flag;
 			this.btnUpdate.Skin = flag ? this.btnEnableSkin : IsDarkTheme ? this.btnDisableDarkSkin : this.btnDisableColourfulSkin;
 			this.txtUpdateLog.ForeColor = flag ? IsDarkTheme ? UIDark.ForeColor : UIColourful.ForeColor : IsDarkTheme ? UIDark.ButtonDisableForeColor : UIColourful.ButtonDisableForeColor;
@@ -97,8 +97,8 @@ namespace SelnoVioUpdate
 				UIStyle.ThemeColor = color;
 				UIColourful.BaseColor = color;
 				UIDark.BaseColor = color;
-				this.DarkTheme = m.LParam.ToInt32().ToBool();
-				this.UpdateSelfTheme(m.LParam.ToInt32().ToBool());
+				this.DarkTheme = m.LParam.ToInt32().ToBoolean();
+				this.UpdateSelfTheme(m.LParam.ToInt32().ToBoolean());
 			}
 			base.WndProc(ref m);
 		}
@@ -106,7 +106,7 @@ namespace SelnoVioUpdate
 		public void GetNewVersion()
 		{
 			var github = new GitHubModel();
-			var getJson = new HttpHelper().GetDataFromApi(github.ReleasesApi, github.AccessToken);
+			var getJson = new HttpHelper().GetDataFromApi(github.ReleasesUrl, github.Access_token);
 			var jsonObj = JsonConvert.DeserializeObject(getJson) as JObject;
 			if (jsonObj != null)
 			{
@@ -152,7 +152,7 @@ namespace SelnoVioUpdate
 				client.DownloadProgressChanged += this.Client_DownloadProgressChanged;
 				client.DownloadFileCompleted += this.Client_DownloadFileCompleted;
 				this.startTime = DateTime.Now;
-				client.DownloadFileAsync(new Uri(Update.VerModel.DownloadUrl), LastPath);
+				client.DownloadFileAsync(new Uri(VerModel.DownloadUrl), LastPath);
 			}
 		}
 

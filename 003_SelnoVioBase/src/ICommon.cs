@@ -258,7 +258,7 @@ namespace SelnoVio.Base
         {
             #region 普通员工
             //关于,刷新,批量删除  
-            string[] UserMenu = { "msi_About", "msi_Reflush", "msi_Closed", "msi_BatchDelete", "msi_ExplorerDbLocation", "msi_Lock" };
+            string[] UserMenu = { "tsmiAbout", "msi_Reflush", "msi_Closed", "msi_BatchDelete", "msi_ExplorerDbLocation", "tsmiUnlock" };
             #endregion
 
             #region 隐藏操作
@@ -267,10 +267,10 @@ namespace SelnoVio.Base
             foreach (var item in cms.Items)
             {
                 ToolStripMenuItem tsi = (ToolStripMenuItem)item;
-                // msi_Lock is handled before the UserMenu check because it is also in that list.
-                // It has the opposite rule: it shows only while locked, while the others hide
-                // while locked.
-                if (tsi.Name.Equals("msi_Lock"))
+                // The main window's tray items (tsmi*) are named here. tsmiUnlock is handled before
+                // the UserMenu check because it is also in that list. It has the opposite rule: it
+                // shows only while locked, while the others hide while locked.
+                if (tsi.Name.Equals("tsmiUnlock"))
                 {
                     tsi.Visible = ICommon.GMainFormIsLocked;
 
@@ -669,6 +669,23 @@ namespace SelnoVio.Base
             dt.DefaultView.Sort = "最后修改时间 DESC";
             return dt.DefaultView.ToTable();
         }
+
+        /// <summary>
+        /// 压缩数据库: zips the database file into a cloud backup file (GenCloudFileName, as .zip)
+        /// in the temporary folder, and returns that file's full path
+        /// </summary>
+        public static string ZipBackupFiles()
+        {
+            string zipFile = Path.Combine(Path.GetTempPath(), Path.ChangeExtension(GenCloudFileName, ".zip"));
+            FileEx.Delete(zipFile);
+            using (ICSharpCode.SharpZipLib.Zip.ZipFile zip = ICSharpCode.SharpZipLib.Zip.ZipFile.Create(zipFile))
+            {
+                zip.BeginUpdate();
+                zip.Add(DBFileName, Path.GetFileName(DBFileName));
+                zip.CommitUpdate();
+            }
+            return zipFile;
+        }
         #endregion
 
         #region 主窗体设置动画、获得每日一言
@@ -837,6 +854,13 @@ namespace SelnoVio.Base
             return ICommon.UpdateApp;
         }
 
+        /// <summary>
+        /// 启动更新程序 (the one FindUpdateApp found beside the program)
+        /// </summary>
+        public static void StartUpdateApp()
+        {
+            System.Diagnostics.Process.Start(Path.Combine(Application.StartupPath, UpdateApp));
+        }
         #endregion
 
         #region 软件注册校验方法集
@@ -877,6 +901,31 @@ namespace SelnoVio.Base
             // empty array.
             return FileEx.ToDataTable(RegistCodeData, new List<string>() { "注册码", "创建日期", }).Select("注册码='" + (registCode ?? string.Empty).Replace("'", "''") + "'");
         }
+
+        /// <summary>
+        /// 注册码属性 (expiry_date, status) from the licence server. Issue 20 writes the lookup;
+        /// until then nothing is found, so the start goes on unchanged.
+        /// </summary>
+        public static JProperty GetRegistCodeProperty(string registCode)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// 注册码是否到期 (issue 20 writes the rule; GetRegistCodeProperty finds nothing until then)
+        /// </summary>
+        public static bool IsExpired(int status, string expiryDate)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// 同步注册码状态到网络端 (issue 20; GetRegistCodeProperty finds nothing until then)
+        /// </summary>
+        public static bool UpdateRegistCodeState(string registCode, KeyState state)
+        {
+            throw new NotImplementedException();
+        }
         #endregion
 
         #region 激活码检验方法集
@@ -910,6 +959,40 @@ namespace SelnoVio.Base
         public static bool GetActiveState()
         {
             return GetActiveData().ActiveState == ActiveStates.Actived;//获取到激活码状态，toolStrip的Enabled属性用
+        }
+        #endregion
+
+        #region 主窗体大小
+        /// <summary>
+        /// 主窗体的设计尺寸
+        /// </summary>
+        private static readonly Size MainFormSize = new Size(1307, 800);
+
+        /// <summary>
+        /// 屏幕缩放比例 (1 at 96 dpi)
+        /// </summary>
+        public static float GetDpiScale(Control control)
+        {
+            using (Graphics graphics = control.CreateGraphics())
+            {
+                return graphics.DpiX / 96f;
+            }
+        }
+
+        /// <summary>
+        /// 主窗体大小: the designed size at this scale, within the working area
+        /// </summary>
+        public static Size CalculateOptimalSize(float dpi, Rectangle workingArea)
+        {
+            return new Size(Math.Min((int)(MainFormSize.Width * dpi), workingArea.Width), Math.Min((int)(MainFormSize.Height * dpi), workingArea.Height));
+        }
+
+        /// <summary>
+        /// 主窗体最小尺寸: three quarters of the designed size at this scale, within the working area
+        /// </summary>
+        public static Size CalculateMinSize(float dpi, Rectangle workingArea)
+        {
+            return CalculateOptimalSize(dpi * 0.75f, workingArea);
         }
         #endregion
 

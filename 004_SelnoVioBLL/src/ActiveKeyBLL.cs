@@ -26,6 +26,12 @@ namespace SelnoVio.BLL
             return flag || flag1;
         }
 
+        /*删除激活信息 (issue 20 writes it: FrmMain's start reaches it only once ICommon.GetRegistCodeProperty finds a code)*/
+        public bool DeleteActiveInfo()
+        {
+            throw new NotImplementedException();
+        }
+
         /*获取激活状态和激活嘛*/
         public ActiveKeyModel GetActiveData(string registCode, bool cond = true)
         {

@@ -131,7 +131,8 @@ namespace SelnoVio.Common.Properties
         }
 
         [UserScopedSetting]
-        [DefaultSettingValue("")]
+        // The default theme, dark in 46, 49, 55, each value DES-encrypted as FrmSkin saves them.
+        [DefaultSettingValue("{\"ThemeType\":\"R8NMtJOUDzE=\",\"ThemeColor\":\"3n9X6F635oM=\"}")]
         public string ThemeSkin
         {
             get { return (string)this["ThemeSkin"]; }

@@ -60,6 +60,25 @@ namespace SelnoVio.Common
         }
         #endregion
 
+        #region 字节大小转换扩展
+
+        /// <summary>
+        /// 字节数显示为 B、KB、MB 或 GB, e.g. 1536 gives "1.5 KB"
+        /// </summary>
+        public static string FormatByteSize(this object oValue)
+        {
+            double size = oValue.ToDouble();
+            string[] units = { "B", "KB", "MB", "GB" };
+            int unit = 0;
+            while (size >= 1024 && unit < units.Length - 1)
+            {
+                size /= 1024;
+                unit++;
+            }
+            return size.ToString("0.##") + " " + units[unit];
+        }
+        #endregion
+
         #region double转换扩展
 
         /// <summary>

@@ -69,5 +69,13 @@ namespace SelnoVio.Common
         {
             return (str?.ToString() ?? string.Empty).Split(separator, StringSplitOptions.None);
         }
+
+        /// <summary>
+        /// 遮盖注册码和激活码 (issue 20 writes it: FrmActive shows codes only once activated)
+        /// </summary>
+        public static string MaskKey(this string key)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -35,6 +35,11 @@ namespace SelnoVio.Base.Controls
         [Description("单击头像按钮时发生")]
         public event EventHandler PicSysBtnAvatarClick;
 
+        public UCSystemButtons()
+        {
+            MDT_InitUCSystemButton();
+        }
+
         /// <summary>
         /// 当窗体加载时发生
         /// </summary>
@@ -170,5 +175,18 @@ namespace SelnoVio.Base.Controls
         [Category("UCSystemButtons属性")]
         [Description("设置按钮上显示红点消息提醒")]
         public bool ShowRedDotNotice { get => DuiPieItem.Visible; set => DuiPieItem.Visible = value; }
+        /// <summary>
+        /// 红点消息提醒的颜色
+        /// </summary>
+        public Color RedDotColor { get => DuiPieItem.EllipseColor; set => DuiPieItem.EllipseColor = value; }
+        /// <summary>
+        /// 头像边框的颜色
+        /// </summary>
+        public Color AvatarBorderlColor { get => PicAvatar.DuiBackgroundRender.BorderColor; set => PicAvatar.DuiBackgroundRender.BorderColor = value; }
+        /// <summary>
+        /// 快捷提示的字型和标题字型
+        /// </summary>
+        public Font ToolTipFont { get => DSTip.Font; set => DSTip.Font = value; }
+        public Font ToolTipTitleFont { get => DSTip.TitleFont; set => DSTip.TitleFont = value; }
     }
 }

@@ -50,6 +50,14 @@ namespace SelnoVio.Base.Forms
         }
 
         /// <summary>
+        /// The main window's tray menu is passed as well, so that locking shows its 解锁 item.
+        /// </summary>
+        public UCMenuBoard(Form baseForm, NotifyIcon closeNotifyIcon, ContextMenuStripEx contextMenu) : this(baseForm, closeNotifyIcon)
+        {
+            contextMenuCloseNotifyIcon = contextMenu;
+        }
+
+        /// <summary>
         /// 加载时显示新版本标记
         /// </summary>
         private void UCMenuBoard_Load(object sender, EventArgs e)
@@ -139,7 +147,8 @@ namespace SelnoVio.Base.Forms
                 return;
             CloseNotifyIcon.Icon = SelnoVio.Base.Properties.Resources.mH32;
             ICommon.GMainFormIsLocked = true;
-            CloseNotifyIcon.Text += "-【已锁定】";
+            // The main window's unlock removes this exact text, as after its own lock button.
+            CloseNotifyIcon.Text += "\n状态: 正处于锁定状态";
             ICommon.SetMenuItemVisible(ref contextMenuCloseNotifyIcon);
         }
         /// <summary>

@@ -116,9 +116,9 @@ namespace SelnoVio.Base.NavMenu
                 m_MenuHomePageSelected = value;
                 for (int i = 0; i < this.Items.Count; i++)
                 {
-                    // Only entries whose MenuTag is "HomePage" are touched. Every entry in Items
+                    // Only entries whose MenuTag is "TAG_HOME_PAGE" are touched. Every entry in Items
                     // is assumed to be a NavBarMenuItem.
-                    if ((this.Items[i] as NavBarMenuItem).MenuTag.Equals("HomePage"))
+                    if ((this.Items[i] as NavBarMenuItem).MenuTag.Equals("TAG_HOME_PAGE"))
                     {
                         (this.Items[i] as NavBarMenuItem).IsSelect = m_MenuHomePageSelected;
                         // When selected, fill, border and hover all use the same colour, so

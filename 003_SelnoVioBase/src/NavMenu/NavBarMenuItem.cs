@@ -164,7 +164,7 @@ namespace SelnoVio.Base.NavMenu
 		{
 			get
 			{
-				// Tag must not be null. This getter and the "P01" checks call ToString on it.
+				// Tag must not be null. This getter and the home-page checks call ToString on it.
 				return this.menuTitle.Tag.ToString();
 			}
 			set
@@ -521,8 +521,8 @@ namespace SelnoVio.Base.NavMenu
 			{
 				return;
 			}
-			// The host's home-page flag is true only when this title's Tag is "P01".
-			this.HostMenuList.MenuHomePageSelected = this.menuTitle.Tag.ToString().Equals("P01");
+			// The host's home-page flag is true only when this title's Tag is "TAG_HOME_PAGE".
+			this.HostMenuList.MenuHomePageSelected = this.menuTitle.Tag.ToString().Equals("TAG_HOME_PAGE");
 			for (int i = 0; i < this.HostMenuList.Items.Count; i++)
 			{
 				NavBarMenuItem item = this.HostMenuList.Items[i] as NavBarMenuItem;
@@ -560,9 +560,9 @@ namespace SelnoVio.Base.NavMenu
 					MenuItemType = MenuItemType.MenuItem
 				});
 			}
-			// This runs after the IsSelect check. An item tagged "P01" gets the hover look even
+			// This runs after the IsSelect check. An item tagged "TAG_HOME_PAGE" gets the hover look even
 			// while selected, as long as the host's home-page flag is false.
-			if (!this.HostMenuList.MenuHomePageSelected && this.menuTitle.Tag.ToString().Equals("P01"))
+			if (!this.HostMenuList.MenuHomePageSelected && this.menuTitle.Tag.ToString().Equals("TAG_HOME_PAGE"))
 			{
 				this.menuTitle.ForeColor = this.FontHoverColor;
 				this.menuTitle.BaseColor = this.menuTitle.HoverColor = this.menuTitle.PressColor = Color.FromArgb(0x2e, 0x31, 0x37);
@@ -587,9 +587,9 @@ namespace SelnoVio.Base.NavMenu
 					MenuItemType = MenuItemType.MenuItem
 				});
 			}
-			// Mirrors the hover case above: a "P01" item goes back to a transparent background
+			// Mirrors the hover case above: a "TAG_HOME_PAGE" item goes back to a transparent background
 			// even while selected.
-			if (!this.HostMenuList.MenuHomePageSelected && this.menuTitle.Tag.ToString().Equals("P01"))
+			if (!this.HostMenuList.MenuHomePageSelected && this.menuTitle.Tag.ToString().Equals("TAG_HOME_PAGE"))
 			{
 				this.menuTitle.ForeColor = this.FontNormalColor;
 				this.menuTitle.BaseColor = this.menuTitle.HoverColor = this.menuTitle.PressColor = Color.Transparent;
