@@ -146,6 +146,8 @@ namespace SelnoVio.Tests
             {
                 Open(admin, entry.Key);
                 Assert.Equal(entry.Value, Screen(admin).GetType().Name);
+                // Home disposes the screen, so that the next visit, or the next user, gets it afresh.
+                Ui.Call(admin, "PicLeftTopLogo_Click", null, EventArgs.Empty);
             }
         }
 

@@ -15,11 +15,12 @@ namespace SelnoVio.Base.Forms
     {
         private static SelnoVio.Base.Forms.UCBudgetSet _ucbudgetset = null;
         /// <summary>
-        /// This returns one shared instance that is created on first use.
+        /// This returns one shared instance that is created on first use, and again once the main
+        /// window's home page has disposed it.
         /// </summary>
         public static UCBudgetSet GetSingtonInstance()
         {
-            if (_ucbudgetset == null)
+            if (_ucbudgetset == null || _ucbudgetset.IsDisposed)
             {
                 _ucbudgetset = new UCBudgetSet();
             }

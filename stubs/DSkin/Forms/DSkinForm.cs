@@ -261,6 +261,12 @@ namespace DSkin.Forms
             {
                 UpdateSystemButtons();
                 HookWholeMove(e.Control);
+                // DSkin docks controls below the caption, where here they fill from the top: a
+                // control placed in the caption stays above them.
+                if (e.Control.Dock == DockStyle.None && e.Control.Top < CaptionHeight)
+                {
+                    e.Control.BringToFront();
+                }
             }
         }
 
