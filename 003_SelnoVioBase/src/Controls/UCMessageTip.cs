@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -118,9 +119,12 @@ namespace SelnoVio.Base.Controls
                 basePoint = new Point(Screen.PrimaryScreen.Bounds.Width / 2 + offset, Screen.PrimaryScreen.WorkingArea.Height / 2);
             }
 
-            // Each tip gets its own thread-pool thread and its own modal loop, so the caller's
-            // thread returns at once and several tips can be open together.
-            ThreadPool.QueueUserWorkItem(new WaitCallback((obj) =>
+            // The tip is made and shown on the thread of the window it belongs to, which runs its
+            // timer and fades. It is shown without a modal loop, so the caller goes on at once and
+            // several tips can be open together. (A window on a pool thread of its own, drawing
+            // beside the main one, corrupts Mono's shared window and drawing state.)
+            Control ui = owner as Control ?? Application.OpenForms.Cast<Form>().FirstOrDefault();
+            Action show = () =>
             {
                 UCMessageTipForm tip = new UCMessageTipForm();
                 tip.Text = message;
@@ -131,10 +135,16 @@ namespace SelnoVio.Base.Controls
                 tip.allowFloating = AllowFloating;
                 tip.tipBackColor = tipBackColor;
                 tip.basePoint = basePoint;
-                // ShowDialog runs this thread's message loop until the form closes. The timer, the
-                // fade loops and the MoveUp calls are all handled on this loop.
-                tip.ShowDialog();
-            }));
+                tip.Show();
+            };
+            if (ui != null && ui.InvokeRequired)
+            {
+                ui.BeginInvoke(show);
+            }
+            else
+            {
+                show();
+            }
         }
 
         /// <summary>

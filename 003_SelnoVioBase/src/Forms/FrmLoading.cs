@@ -114,12 +114,11 @@ namespace SelnoVio.Base.Forms
                 }
                 finally
                 {
-                    if (_instance != null && !_instance.IsDisposed)
-                    {
-                        // Runs whether the action succeeded or threw, so the overlay always closes
-                        // when the work ends.
-                        CloseDialog(true, control);
-                    }
+                    // Runs whether the action succeeded or threw, so the overlay always closes
+                    // when the work ends. The overlay is looked up on the UI thread, after the
+                    // queued ShowDialog: looking here would build a new form on this thread when
+                    // the UI thread has not yet shown it.
+                    CloseDialog(true, control);
                 }
             });
             task.Start();
