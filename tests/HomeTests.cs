@@ -58,8 +58,6 @@ namespace SelnoVio.Tests
                 CommonSettings.Default.DisplayAcctList = "{}";
                 Ui.Press(f, "btn_ok_Click", false);
             }, DialogResult.OK);
-            // Waits for the tip that the save shows.
-            Ui.Press(home, "GridPayoutChanged");
             Assert.Equal("银行卡" + tag, Text(home, "DuiLabelAccTwoName"));
             Assert.Equal("300.00", Text(home, "lbAccTwoBal"));
 

@@ -89,13 +89,11 @@ namespace SelnoVio.Tests
             try
             {
                 directory.Text = "";
-                Ui.Answer(DialogResult.OK);
-                Ui.Call(centre, "btnAutoBackupBillNow_Click", null, EventArgs.Empty);
+                Ui.Answer(DialogResult.OK, () => Ui.Call(centre, "btnAutoBackupBillNow_Click", null, EventArgs.Empty));
                 Assert.Equal(3, Directory.GetFiles(folder).Length);
 
                 directory.Text = folder;
-                Ui.Answer(DialogResult.OK);
-                Ui.Call(centre, "btnAutoBackupBillNow_Click", null, EventArgs.Empty);
+                Ui.Answer(DialogResult.OK, () => Ui.Call(centre, "btnAutoBackupBillNow_Click", null, EventArgs.Empty));
                 string[] kept = Directory.GetFiles(folder);
                 Assert.Equal(2, kept.Length);
                 string backup = Assert.Single(kept, f => !Path.GetFileName(f).StartsWith("old"));

@@ -29,13 +29,6 @@ namespace SelnoVio.Tests
             Ui.CloseAll();
         }
 
-        /// <summary>Runs a handler that works behind the loading overlay, and waits until it is done.</summary>
-        private static void PressAndWait(Form form, string handler)
-        {
-            Ui.Press(form, handler);
-            Ui.WaitWhile(() => Application.OpenForms.OfType<FrmLoading>().Any() || Application.OpenForms.Cast<Form>().Any(f => f.InvokeRequired), 20000);
-        }
-
         private static string NewPayMode()
         {
             string name = "方式" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -58,8 +51,7 @@ namespace SelnoVio.Tests
                 Ui.Field<UCTextBox>(settings, "txtWebDavUser").Text = WebDavServer.User;
                 Ui.Field<UCTextBox>(settings, "txtWebDavPassword").Text = "wrong";
                 Ui.Press(settings, "btnTest_Click");
-                Ui.Answer(DialogResult.Yes);
-                PressAndWait(settings, "btnCopy_Click");
+                Ui.Answer(DialogResult.Yes, () => Ui.Press(settings, "btnCopy_Click"));
                 Assert.False(Directory.Exists(server.Backups) && Directory.GetFiles(server.Backups).Any());
 
                 Ui.Field<UCTextBox>(settings, "txtWebDavPassword").Text = WebDavServer.Password;
@@ -70,20 +62,17 @@ namespace SelnoVio.Tests
                 Assert.Equal(WebDavServer.Password, DESHelper.Decrypt(Settings.Default.WebDAVPassWord));
                 Assert.True(ICommon.IsWebDAVEnabled());
 
-                Ui.Answer(DialogResult.Yes);
-                PressAndWait(settings, "btnCopy_Click");
+                Ui.Answer(DialogResult.Yes, () => Ui.Press(settings, "btnCopy_Click"));
                 string backup = Assert.Single(Directory.GetFiles(server.Backups));
                 Assert.Equal(ICommon.GenCloudFileName, Path.GetFileName(backup));
                 var grid = Ui.Field<GridListEx>(settings, "gridWebDavFiles");
                 Assert.Equal(Path.GetFileName(backup), Assert.Single(grid.Rows).Cells[0].Value);
 
                 string added = NewPayMode();
-                Ui.Answer(DialogResult.Yes);
-                Ui.Press(settings, "btnRestore_Click");
+                Ui.Answer(DialogResult.Yes, () => Ui.Press(settings, "btnRestore_Click"));
                 Assert.False(PayModeExists(added));
 
-                Ui.Answer(DialogResult.Yes);
-                PressAndWait(settings, "btnDelete_Click");
+                Ui.Answer(DialogResult.Yes, () => Ui.Press(settings, "btnDelete_Click"));
                 Assert.Empty(Directory.GetFiles(server.Backups));
                 Assert.Empty(grid.Rows);
             }
@@ -106,8 +95,7 @@ namespace SelnoVio.Tests
                 Ui.Field<UCTextBox>(settings, "txtWebDavUser").Text = WebDavServer.User;
                 Ui.Field<UCTextBox>(settings, "txtWebDavPassword").Text = WebDavServer.Password;
                 Ui.Press(settings, "btnTest_Click");
-                Ui.Answer(DialogResult.Yes);
-                PressAndWait(settings, "btnCopy_Click");
+                Ui.Answer(DialogResult.Yes, () => Ui.Press(settings, "btnCopy_Click"));
 
                 string[] kept = Directory.GetFiles(server.Backups).Select(Path.GetFileName).OrderBy(n => n).ToArray();
                 Assert.Equal(new[] { ICommon.GenCloudFileName, "old1.db", "old2.db", "old3.db", "old4.db" }.OrderBy(n => n), kept);
@@ -124,11 +112,9 @@ namespace SelnoVio.Tests
             Assert.True(File.Exists(Path.Combine(Settings.Default.BackupDirectory, newest)));
 
             string added = NewPayMode();
-            Ui.Answer(DialogResult.No);
-            Ui.Press(settings, "btnRestoreFile_Click", false);
+            Ui.Answer(DialogResult.No, () => Ui.Press(settings, "btnRestoreFile_Click", false));
             Assert.True(PayModeExists(added));
-            Ui.Answer(DialogResult.Yes);
-            Ui.Press(settings, "btnRestoreFile_Click");
+            Ui.Answer(DialogResult.Yes, () => Ui.Press(settings, "btnRestoreFile_Click"));
             Assert.False(PayModeExists(added));
         }
 

@@ -53,17 +53,14 @@ namespace SelnoVio.Tests
             Assert.Equal(2, grid.Rows.Count);
 
             string csv = Path.Combine(Path.GetDirectoryName(TestDatabase.File), account + ".csv");
-            Ui.Answer(DialogResult.OK, csv);
-            Ui.Press(log, "btnExportLog_Click");
+            Ui.ChooseFile(() => Ui.Press(log, "btnExportLog_Click"), csv);
             string[] lines = File.ReadAllLines(csv);
             Assert.StartsWith("'用户账号'|'登录时间'|'日志类型'|'日志内容'|", lines[0]);
             Assert.Equal(3, lines.Length);
 
-            Ui.Answer(DialogResult.No);
-            Ui.Press(log, "btnDelete_Click", false);
+            Ui.Answer(DialogResult.No, () => Ui.Press(log, "btnDelete_Click", false));
             Assert.Equal(2, grid.Rows.Count);
-            Ui.Answer(DialogResult.Yes);
-            Ui.Press(log, "btnDelete_Click", false);
+            Ui.Answer(DialogResult.Yes, () => Ui.Press(log, "btnDelete_Click", false));
             Assert.Empty(grid.Rows);
             Assert.Empty(new SysLogBLL().GetSysLogInfo(new SysLogModel { UserAcc = account }).Rows);
         }

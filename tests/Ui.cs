@@ -40,21 +40,15 @@ namespace SelnoVio.Tests
         }
 
         /// <summary>
-        /// Runs a window's handler as a click would; where the handler shows a tip, on a thread
-        /// of its own, waits until the tip has come and gone.
+        /// Runs a window's handler as a click would; showsTip tells whether the handler tells the
+        /// user with a tip, which shows on this thread before the handler returns.
         /// </summary>
         public static void Press(Control screen, string handler, bool showsTip = true, EventArgs e = null)
         {
+            Func<Form[]> tips = () => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "UCMessageTipForm").ToArray();
+            Form[] before = tips();
             Call(screen, handler, null, e ?? System.EventArgs.Empty);
-            AwaitTip(showsTip);
-        }
-
-        /// <summary>Where a tip shows, waits until it has come and gone.</summary>
-        public static void AwaitTip(bool showsTip = true)
-        {
-            Func<bool> tipOpen = () => Application.OpenForms.Cast<Form>().Any(f => f.InvokeRequired);
-            WaitWhile(() => showsTip && !tipOpen(), 3000);
-            WaitWhile(tipOpen, 10000);
+            Xunit.Assert.Equal(showsTip, tips().Except(before).Any());
         }
 
         public static void WaitWhile(Func<bool> condition, int milliseconds)
@@ -68,12 +62,13 @@ namespace SelnoVio.Tests
         }
 
         /// <summary>
-        /// Runs open, which shows modal windows and waits for them; each window of this thread that
-        /// isWindow accepts gets work run on it once it is up, and is then closed with the result.
+        /// Runs open, which shows modal windows and waits for them; each new window of this thread
+        /// that isWindow accepts gets work run on it once it is up, and is then closed with the
+        /// result, unless work closed it.
         /// </summary>
         public static void Modal(Action open, Func<Form, bool> isWindow, Action<Form> work, DialogResult close = DialogResult.Cancel)
         {
-            var done = new System.Collections.Generic.HashSet<Form>();
+            var done = new System.Collections.Generic.HashSet<Form>(Application.OpenForms.Cast<Form>());
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -81,7 +76,10 @@ namespace SelnoVio.Tests
                 if (window != null && done.Add(window))
                 {
                     work(window);
-                    window.DialogResult = close;
+                    if (window.DialogResult == DialogResult.None)
+                    {
+                        window.DialogResult = close;
+                    }
                 }
             };
             timer.Start();
@@ -93,6 +91,12 @@ namespace SelnoVio.Tests
             {
                 timer.Dispose();
             }
+        }
+
+        /// <summary>Runs open, which shows a modal window; once it is up, hands it to onShown, which is to close it.</summary>
+        public static void Modal(Action open, Action<Form> onShown)
+        {
+            Modal(open, f => f.Modal, onShown);
         }
 
         /// <summary>Runs open, which asks or tells in message boxes, and answers each box.</summary>
@@ -101,71 +105,23 @@ namespace SelnoVio.Tests
             Modal(open, f => f.GetType().DeclaringType == typeof(MessageBox), f => { }, answer);
         }
 
-        /// <summary>The answers that no box has taken yet; a test's end drops them.</summary>
-        private static readonly System.Collections.Generic.List<Timer> waiting = new System.Collections.Generic.List<Timer>();
+        /// <summary>Runs open, which asks for a file in a file dialog, and chooses file there.</summary>
+        public static void ChooseFile(Action open, string file)
+        {
+            Modal(open, f => f.GetType().DeclaringType == typeof(CommonDialog), f =>
+            {
+                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            }, DialogResult.OK);
+        }
 
         /// <summary>Closes the windows a test opened.</summary>
         public static void CloseAll()
         {
-            waiting.ForEach(timer => timer.Dispose());
-            waiting.Clear();
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
             {
                 form.Dispose();
             }
-        }
-
-        /// <summary>
-        /// Runs what opens a modal window (a dialog or a message box); once that window shows,
-        /// hands it to onShown, which is to close it.
-        /// </summary>
-        public static void Modal(Action open, Action<Form> onShown)
-        {
-            var before = Application.OpenForms.Cast<Form>().ToList();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form shown = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !before.Contains(f) && f.GetType().Name != "UCMessageTipForm");
-                if (shown != null)
-                {
-                    timer.Stop();
-                    onShown(shown);
-                }
-            };
-            timer.Start();
-            try
-            {
-                open();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-
-        /// <summary>
-        /// Answers the next modal box as a user would: a message box with the button of the given
-        /// result, a save dialog by typing the given file name and saving.
-        /// </summary>
-        public static void Answer(DialogResult result, string fileName = null)
-        {
-            var timer = new Timer { Interval = 50 };
-            waiting.Add(timer);
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !f.InvokeRequired && f.Modal);
-                if (box == null)
-                {
-                    return;
-                }
-                timer.Dispose();
-                if (fileName != null)
-                {
-                    box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
-                }
-                box.Controls.OfType<Button>().First(b => b.Text == (fileName != null ? "Save" : result.ToString())).PerformClick();
-            };
-            timer.Start();
         }
 
         public static void Click(Control control)

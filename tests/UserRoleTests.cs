@@ -165,12 +165,10 @@ namespace SelnoVio.Tests
 
             Search(manage, "管理员");
             ClickCell(manage, "role_name", "管理员", "btnDelete");
-            Ui.AwaitTip();
             Assert.Equal(1, roles.GetRoleData("管理员").Rows.Count);
 
             Search(manage, role);
             Ui.Modal(() => ClickCell(manage, "role_name", role, "btnDelete"), f => f.DialogResult = DialogResult.Yes);
-            Ui.AwaitTip();
             Assert.Equal(0, roles.GetRoleData(role).Rows.Count);
             Assert.Equal(0, roles.GetRoleModel(role).Rows.Count);
         }
@@ -271,7 +269,6 @@ namespace SelnoVio.Tests
             Ui.Modal(() => ClickCell(manage, "User_Account", account, "btnDelete"), f => f.DialogResult = DialogResult.No);
             Assert.True(ICommon.g_userBLL.IsExistUser(account));
             Ui.Modal(() => ClickCell(manage, "User_Account", account, "btnDelete"), f => f.DialogResult = DialogResult.Yes);
-            Ui.AwaitTip();
             Assert.False(ICommon.g_userBLL.IsExistUser(account));
         }
 
