@@ -1,6 +1,9 @@
 using System;
 using System.Data;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DSkin.Controls;
 using SelnoVio.Base;
@@ -216,17 +219,6 @@ namespace SelnoVio.Tests
             Assert.True(amountShown());
         }
 
-        /// <summary>Runs the message loop until done holds, ten seconds at most.</summary>
-        private static void Pump(Func<bool> done)
-        {
-            var waited = System.Diagnostics.Stopwatch.StartNew();
-            while (!done() && waited.ElapsedMilliseconds < 10000)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
         private static bool Attempt(Action action)
         {
             try
@@ -240,26 +232,6 @@ namespace SelnoVio.Tests
             }
         }
 
-        private static bool IsFileDialog(Form form)
-        {
-            return form.GetType().DeclaringType == typeof(CommonDialog);
-        }
-
-        /// <summary>Works the file dialog that the handler opens: types the file name and accepts.</summary>
-        private static void ChooseFile(Action open, string file)
-        {
-            Ui.Modal(open, IsFileDialog, f =>
-            {
-                Descendants(f).OfType<ComboBox>().First(c => c.Text.EndsWith(".xls") || c.Text == "").Text = file;
-                Descendants(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-            }, DialogResult.OK);
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
-        }
-
         [Fact]
         public void The_grid_exports_to_an_Excel_file_that_reads_back_with_its_rows_and_a_cancelled_dialog_writes_nothing()
         {
@@ -267,13 +239,13 @@ namespace SelnoVio.Tests
             Record("2031-03-20 08:00:00", "交通", "地铁", 5);
             UCPayoutDtl screen = Screen();
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "export" + tag + ".xls");
-            Ui.Modal(() => Ui.Call(screen, "btn_export_Click", null, EventArgs.Empty), IsFileDialog, f => { });
+            Ui.Modal(() => Ui.Call(screen, "btn_export_Click", null, EventArgs.Empty), f => f.GetType().DeclaringType == typeof(CommonDialog), f => { });
             Assert.False(System.IO.File.Exists(file));
 
-            ChooseFile(() => Ui.Call(screen, "btn_export_Click", null, EventArgs.Empty), file);
+            Ui.ChooseFile(() => Ui.Call(screen, "btn_export_Click", null, EventArgs.Empty), file);
             // The file is written on a worker thread while the loading dialog covers the screen.
             DataTable read = null;
-            Pump(() => Attempt(() => read = ExcelHelper.ReadExcelToDataTable(file, "")));
+            Ui.WaitWhile(() => !Attempt(() => read = ExcelHelper.ReadExcelToDataTable(file, "")), 10000);
             Assert.NotNull(read);
             Assert.Equal(new[] { "单据流水号", "登记日时间", "支出类别", "支出项目", "支出科目", "支出金额", "支付方式", "经办人", "年月", "备注" },
                 read.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray());
@@ -302,10 +274,10 @@ namespace SelnoVio.Tests
             Ui.Modal(() => Ui.Call(screen, "btn_inexpayout_Click", null, EventArgs.Empty), f => f is FrmImport, f =>
             {
                 Ui.Press(f, "StartImport");
-                ChooseFile(() => Ui.Call(f, "FrmImportSetting", null, EventArgs.Empty), file);
+                Ui.ChooseFile(() => Ui.Call(f, "FrmImportSetting", null, EventArgs.Empty), file);
                 Assert.Equal(file, Ui.Field<UCTextBox>(f, "tbxFile").Text);
                 Ui.Answer(DialogResult.Yes, () => Ui.Call(f, "StartImport", null, EventArgs.Empty));
-                Pump(() => !Ui.Field<System.ComponentModel.BackgroundWorker>(f, "bgwImport").IsBusy && Ui.Field<LabelEx>(f, "lblProgress").Text.Contains("完成"));
+                Ui.WaitWhile(() => Ui.Field<System.ComponentModel.BackgroundWorker>(f, "bgwImport").IsBusy || !Ui.Field<LabelEx>(f, "lblProgress").Text.Contains("完成"), 10000);
                 string progress = Ui.Field<LabelEx>(f, "lblProgress").Text;
                 Assert.Contains("共1行", progress);
                 Assert.Contains("第2行： , 格式不正确。", progress);
@@ -317,20 +289,60 @@ namespace SelnoVio.Tests
             Assert.Equal(new[] { "早餐" + tag }, Column(screen, 4));
         }
 
-        [Fact]
-        public void The_printer_previews_the_rows_of_the_grid()
+        /// <summary>The rectangles that a PDF's pages stroke, the cells of a printed table.</summary>
+        private static int Rectangles(string pdf)
         {
-            // The form needs an installed printer: CUPS-PDF stands in for it (see README).
+            var latin1 = System.Text.Encoding.GetEncoding(28591);
+            int count = 0;
+            foreach (Match stream in Regex.Matches(latin1.GetString(File.ReadAllBytes(pdf)), "stream\r?\n(.*?)endstream", RegexOptions.Singleline))
+            {
+                byte[] data = latin1.GetBytes(stream.Groups[1].Value);
+                // The page streams are deflated, past the two bytes of the zlib header.
+                using (var reader = new StreamReader(new DeflateStream(new MemoryStream(data, 2, data.Length - 2), CompressionMode.Decompress), latin1))
+                {
+                    string content = "";
+                    Attempt(() => content = reader.ReadToEnd());
+                    count += Regex.Matches(content, @"\bre\s+S\b").Count;
+                }
+            }
+            return count;
+        }
+
+        [Fact]
+        public void The_printer_previews_the_rows_of_the_grid_and_prints_them_in_the_chosen_columns()
+        {
+            // The form needs an installed printer: tests/run sets up CUPS-PDF's, which writes each
+            // job as a PDF into ~/PDF (see README).
             Record("2031-03-15 12:30:00", "餐饮", "午餐", 120, "同事聚餐" + tag);
             Record("2031-03-20 08:00:00", "交通", "地铁", 5);
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+            Directory.CreateDirectory(folder);
+            string[] before = Directory.GetFiles(folder);
             UCPayoutDtl screen = Screen();
             Ui.Modal(() => Ui.Call(screen, "btn_print_Click", null, EventArgs.Empty), f => f is FrmPrinter, f =>
             {
                 var printer = (FrmPrinter)f;
                 Assert.Equal(new[] { "5", "120" }, printer.DataTab.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["支出金额"].Value.ToString()).OrderBy(a => a.Length));
-                Assert.NotNull(Ui.Field<PrintPreviewControl>(f, "printPreviewControl1").Document);
+                var preview = Ui.Field<PrintPreviewControl>(f, "printPreviewControl1");
+                var shown = preview.Document;
+                Assert.NotNull(shown);
 
+                Ui.Modal(() => Ui.Call(f, "btnColumns_Click", null, EventArgs.Empty), c => c is FrmPrintColumn, c =>
+                {
+                    Assert.Equal("登记日时间", Ui.Field<CheckBoxEx>(c, "checkBoxEx1").Text);
+                    Ui.Field<CheckBoxEx>(c, "checkBoxEx1").Checked = false;
+                    Ui.Call(c, "BtnOK_Click", null, EventArgs.Empty);
+                });
+                Assert.False(printer.DataTab.Columns["登记日时间"].Visible);
+                Assert.Equal(9, printer.DataTab.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible));
+                Assert.NotSame(shown, preview.Document);
+                Ui.Call(f, "BntnBntExit_ClickDel", null, EventArgs.Empty);
             });
+            // CUPS-PDF writes the job a moment later: a table of the header and the two rows, in
+            // the nine chosen columns.
+            string pdf = null;
+            Ui.WaitWhile(() => (pdf = Directory.GetFiles(folder).Except(before).FirstOrDefault()) == null || !File.ReadAllText(pdf).TrimEnd().EndsWith("%%EOF"), 15000);
+            Assert.Equal(3 * 9, Rectangles(pdf));
         }
     }
 }
