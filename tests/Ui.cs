@@ -12,6 +12,17 @@ namespace SelnoVio.Tests
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
+        /// <summary>
+        /// The first exception that a handler threw in the message loop. Unhandled, Mono prints it
+        /// and calls Application.Exit, which disposes every window, those of later tests' too.
+        /// </summary>
+        private static Exception thrown;
+
+        static Ui()
+        {
+            Application.ThreadException += (s, e) => thrown = thrown ?? e.Exception;
+        }
+
         public static object Call(object target, string method, params object[] args)
         {
             return target.GetType().GetMethod(method, Any).Invoke(target, args);
@@ -115,12 +126,18 @@ namespace SelnoVio.Tests
             }, DialogResult.OK);
         }
 
-        /// <summary>Closes the windows a test opened.</summary>
+        /// <summary>Closes the windows a test opened; fails the test if one of its handlers threw.</summary>
         public static void CloseAll()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
             {
                 form.Dispose();
+            }
+            Exception e = thrown;
+            thrown = null;
+            if (e != null)
+            {
+                throw new InvalidOperationException("a handler threw", e);
             }
         }
 
