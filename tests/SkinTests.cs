@@ -17,6 +17,11 @@ namespace SelnoVio.Tests
     /// </summary>
     public class SkinTests : IDisposable
     {
+        public SkinTests()
+        {
+            TestDatabase.Ready();
+        }
+
         public void Dispose()
         {
             Ui.CloseAll();
