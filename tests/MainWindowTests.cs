@@ -117,6 +117,7 @@ namespace SelnoVio.Tests
             Assert.True(ICommon.g_roleBLL.SetRoleModelMap(ICommon.g_roleBLL.GetRoleId(role), new Dictionary<int, int> { { 9, 1 }, { 10, 1 }, { 13, 0 } }));
             // The settings switch 收入报表 off for everyone.
             Settings.Default.NavMenuSubItems = DESHelper.Encrypt("{\"收入报表\":\"False\"}");
+            Settings.Default.Save();
             try
             {
                 var main = Start(role);
@@ -129,6 +130,7 @@ namespace SelnoVio.Tests
             finally
             {
                 Settings.Default.NavMenuSubItems = "";
+                Settings.Default.Save();
             }
 
             var admin = Start();
@@ -269,6 +271,8 @@ namespace SelnoVio.Tests
             string lockKey = Settings.Default.LockHotKey, foldKey = Settings.Default.CloseSidebarHotKey;
             Settings.Default.LockHotKey = "Ctrl+Alt+L";
             Settings.Default.CloseSidebarHotKey = "Ctrl+Alt+Left";
+            // Saved, as the settings centre saves them: the start reloads the saved settings.
+            Settings.Default.Save();
             try
             {
                 var main = Start();
@@ -288,6 +292,7 @@ namespace SelnoVio.Tests
             {
                 Settings.Default.LockHotKey = lockKey;
                 Settings.Default.CloseSidebarHotKey = foldKey;
+                Settings.Default.Save();
             }
         }
 
@@ -298,6 +303,7 @@ namespace SelnoVio.Tests
             // under a window manager (Xvfb has none), so closing is what runs here.
             var main = Start();
             Settings.Default.CloseSystray = true;
+            Settings.Default.Save();
             try
             {
                 main.Close();
@@ -308,6 +314,7 @@ namespace SelnoVio.Tests
             finally
             {
                 Settings.Default.CloseSystray = false;
+                Settings.Default.Save();
             }
             // Without the setting, closing closes.
             main.Close();
@@ -372,6 +379,7 @@ namespace SelnoVio.Tests
         {
             Settings.Default.EnableDayReport = true;
             Settings.Default.AutoBackupFile = true;
+            Settings.Default.Save();
             var main = Start();
             string account = ICommon.GLocalAcc;
             Assert.NotNull(Shown<FrmDayReport>());
@@ -383,6 +391,7 @@ namespace SelnoVio.Tests
 
             // Without the setting, no report.
             Settings.Default.EnableDayReport = false;
+            Settings.Default.Save();
             try
             {
                 Start();
@@ -391,6 +400,7 @@ namespace SelnoVio.Tests
             finally
             {
                 Settings.Default.EnableDayReport = true;
+                Settings.Default.Save();
             }
         }
     }
