@@ -248,15 +248,17 @@ namespace SelnoVio.DAL
         public int DeleteIncomeTallyData(IncomeTallyModel incomeModel)
         {
             // All three keys must match, so an entry is removed only when its id, owner and bill
-            // number agree.
+            // number agree; its amount leaves the balance of its account in the same transaction.
             string sql_Str = @"DELETE FROM [income_tally] WHERE id=@id AND userAcc=@userAcc AND rcvBillNo=@rcvBillNo;";
+            string sql_bal = @"UPDATE asset_account_dtl SET ACC_AMORT=ACC_AMORT-(SELECT rcvAmt1 FROM income_tally WHERE id=@id AND userAcc=@userAcc AND rcvBillNo=@rcvBillNo)
+                               WHERE USER_ACC=@userAcc AND ACC_NAME IN (SELECT rcvAccName FROM income_tally WHERE id=@id AND userAcc=@userAcc AND rcvBillNo=@rcvBillNo);";
             SQLiteParameter[] paras = new SQLiteParameter[]{
                 new SQLiteParameter("@id",incomeModel.RcvId),
                 new SQLiteParameter("@userAcc",incomeModel.UserAcc),
                 new SQLiteParameter("@rcvBillNo",incomeModel.RcvBillNo)
             };
 
-            return SQLiteHelper.ExecuteNonQuery(sql_Str, paras);
+            return SQLiteHelper.ExecuteTrans(new List<CommandInfo> { new CommandInfo { CommandText = sql_bal, Paras = paras }, new CommandInfo { CommandText = sql_Str, Paras = paras } });
         }
         #endregion
         #region 更新收益台账数据
@@ -302,9 +304,14 @@ namespace SelnoVio.DAL
                 new SQLiteParameter("@rcvCo", incomeModel.RcvAccName.Split('(')[0])
             };
 
+            // The balance step of the edit: RcvAmt2 (the new amount less the old one) is added to
+            // the balance of the account received into, matched on the name before '('.
+            string sql_bal = @"UPDATE asset_account_dtl SET ACC_AMORT=ACC_AMORT+@rcvAmt1 WHERE USER_ACC=@userAcc AND ACC_NAME=@rcvCo;";
+
             List<CommandInfo> sqllist = new List<CommandInfo>();
             sqllist.Add(new CommandInfo { CommandText = sqlstr, Paras = paras });
             sqllist.Add(new CommandInfo { CommandText = sql_str, Paras = rcv_paras });
+            sqllist.Add(new CommandInfo { CommandText = sql_bal, Paras = rcv_paras });
             return SQLiteHelper.ExecuteTrans(sqllist);
         }
         #endregion

@@ -22,6 +22,14 @@ namespace SelnoVio.Base.Controls
 			this.item1.Text = Environment.NewLine;
 		}
 
+		/// <summary>
+		/// The menu of a designer layout, released with the layout's components.
+		/// </summary>
+		public ContextMenuStripEx(IContainer container) : this()
+		{
+			container.Add(this);
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (this.components != null))

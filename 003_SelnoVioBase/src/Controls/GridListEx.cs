@@ -3,7 +3,9 @@
 using DSkin.Controls;
 using DSkin.DirectUI;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -124,6 +126,28 @@ namespace SelnoVio.Base.Controls
             }
             // Trim removes white space from both ends of the joined text.
             Clipboard.SetText(text.Trim());
+        }
+
+        /// <summary>
+        /// 表格中显示的列及其数据, 以列标题为列名
+        /// </summary>
+        public DataTable GetShownTable()
+        {
+            List<DSkinGridListColumn> shown = new List<DSkinGridListColumn>();
+            foreach (DSkinGridListColumn column in Columns)
+            {
+                // The key column and the picture column are left out.
+                if (column.Visible && column.DataPropertyName != "id" && DataSource.Columns[column.DataPropertyName].DataType != typeof(Image))
+                {
+                    shown.Add(column);
+                }
+            }
+            DataTable dt = new DataView(DataSource).ToTable(false, shown.ConvertAll(c => c.DataPropertyName).ToArray());
+            for (int start = 0; start < shown.Count; start++)
+            {
+                dt.Columns[start].ColumnName = shown[start].HeaderText;
+            }
+            return dt;
         }
         #endregion
 

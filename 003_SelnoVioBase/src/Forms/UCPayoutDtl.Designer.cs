@@ -158,14 +158,14 @@ namespace SelnoVio.Base.Forms
             ResumeLayout(false);
         }
 
-        private static void Condition(CheckBoxEx box, string text, int x, int y)
+        internal static void Condition(CheckBoxEx box, string text, int x, int y)
         {
             box.Location = new Point(x, y);
             box.Size = new Size(100, 26);
             box.Text = text;
         }
 
-        private static void Combo(ComboBoxEx combo, string member, int x, int y)
+        internal static void Combo(ComboBoxEx combo, string member, int x, int y)
         {
             combo.DisplayMember = member;
             combo.ValueMember = member;
@@ -173,12 +173,12 @@ namespace SelnoVio.Base.Forms
             combo.Size = new Size(140, 30);
         }
 
-        private static DSkinGridListColumn Column(string field, string name, bool visible = true)
+        internal static DSkinGridListColumn Column(string field, string name, bool visible = true)
         {
             return new DSkinGridListColumn { DataPropertyName = field, Name = name, Visible = visible, Width = 110 };
         }
 
-        private static void MenuItem(ToolStripMenuItem item, string text, System.EventHandler click)
+        internal static void MenuItem(ToolStripMenuItem item, string text, System.EventHandler click)
         {
             item.Text = text;
             item.Click += click;

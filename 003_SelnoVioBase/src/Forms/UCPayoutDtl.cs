@@ -466,21 +466,7 @@ namespace SelnoVio.Base.Forms {
         /// </summary>
         private DataTable GetShownTable()
         {
-            List<DSkinGridListColumn> shown = new List<DSkinGridListColumn>();
-            foreach (DSkinGridListColumn column in gridList.Columns)
-            {
-                // The key column and the picture column are left out.
-                if (column.Visible && column.DataPropertyName != "id" && gridList.DataSource.Columns[column.DataPropertyName].DataType != typeof(Image))
-                {
-                    shown.Add(column);
-                }
-            }
-            DataTable dt = new DataView(gridList.DataSource).ToTable(false, shown.ConvertAll(c => c.DataPropertyName).ToArray());
-            for (int start = 0; start < shown.Count; start++)
-            {
-                dt.Columns[start].ColumnName = shown[start].HeaderText;
-            }
-            return dt;
+            return gridList.GetShownTable();
         }
 
         /// <summary>

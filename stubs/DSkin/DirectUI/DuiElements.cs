@@ -136,6 +136,11 @@ namespace DSkin.DirectUI
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
+            // With AutoSize the label is as wide as its text.
+            if (AutoSize)
+            {
+                Width = TextRenderer.MeasureText(Text, Font).Width + TextInnerPadding.Horizontal;
+            }
             Invalidate();
         }
 

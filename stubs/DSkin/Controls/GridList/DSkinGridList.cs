@@ -117,6 +117,14 @@ namespace DSkin.Controls
             {
                 dataSource = value;
                 pageIndex = 1;
+                // A list given no columns of its own shows the table's fields, under their names.
+                if (Columns.Count == 0 && value != null)
+                {
+                    foreach (DataColumn column in value.Columns)
+                    {
+                        Columns.Add(new DSkinGridListColumn { DataPropertyName = column.ColumnName, Name = column.ColumnName });
+                    }
+                }
                 Bind();
                 DataSourceChanged?.Invoke(this, EventArgs.Empty);
             }
