@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using DSkin.Controls;
 using SelnoVio.Base;
 using SelnoVio.Base.Controls;
 using SelnoVio.Base.Forms;
@@ -12,7 +16,8 @@ using static SelnoVio.Tests.PayoutTests;
 namespace SelnoVio.Tests
 {
     /// <summary>
-    /// Move an amount between two accounts on UCTransfer, through the screen's own handlers.
+    /// Move an amount between two accounts on UCTransfer, and list the transfers on UCTransferDtl,
+    /// through the screens' own handlers.
     /// </summary>
     public class TransferTests : IDisposable
     {
@@ -71,6 +76,75 @@ namespace SelnoVio.Tests
             Assert.Equal(220.0, Balance("银行卡" + tag));
             Assert.Equal("", Combo(transfer, "cobOutAcc").Text);
             Assert.Equal("", Ui.Field<UCTextBox>(transfer, "ucTsfMoney").Text);
+        }
+
+        /// <summary>Saves a transfer out of the wallet as UCTransfer does, with its name as remark.</summary>
+        private void Transfer(string name, DateTime when)
+        {
+            Assert.True(ICommon.g_transferBLL.InsertTransferData(new TransferModel
+            {
+                TsfDatetime = when.ToString("yyyy-MM-dd HH:mm:ss"), TsfOutAccname = "钱包" + tag, TsfInAccname = "银行卡" + tag, TsfAmt = 10, TsfRemark = name
+            }));
+        }
+
+        /// <summary>The remarks of this test's transfers that the list shows.</summary>
+        private string[] Listed(UCTransferDtl screen)
+        {
+            var grid = Ui.Field<GridListEx>(screen, "gridTransferDtl");
+            Func<string, int> cell = name => grid.Columns.IndexOf(grid.Columns.Single(c => c.Name == name));
+            return grid.Rows.Cast<DSkinGridListRow>().Where(r => ("钱包" + tag).Equals(r.Cells[cell("TSF_OUT_ACCNAME")].Value))
+                .Select(r => r.Cells[cell("TSF_REMARK")].Value.ToString()).OrderBy(n => n).ToArray();
+        }
+
+        [Fact]
+        public void The_range_buttons_and_a_custom_range_list_the_transfers_of_their_period()
+        {
+            DateTime now = DateTime.Now;
+            DateTime month = now.Date.AddDays(1 - now.Day);
+            Transfer("a本月", month);
+            Transfer("b上月", month.AddMonths(-1).AddHours(12));
+            Transfer("c两月前", now.AddMonths(-2));
+            Transfer("d五月前", now.AddMonths(-5));
+            Transfer("e十一月前", now.AddMonths(-11));
+            Transfer("f两年前", now.AddYears(-2));
+            // Opened as FrmMain opens it, with this month's transfers.
+            var screen = Ui.Shown(UCTransferDtl.GetSingtonInstance());
+            Assert.Equal(new[] { "a本月" }, Listed(screen));
+
+            var expected = new Dictionary<string, string[]>
+            {
+                { "btnLastMonth", new[] { "b上月" } },
+                { "btnLast3Months", new[] { "a本月", "b上月", "c两月前" } },
+                { "btnLast6Months", new[] { "a本月", "b上月", "c两月前", "d五月前" } },
+                { "btnLastYear", new[] { "a本月", "b上月", "c两月前", "d五月前", "e十一月前" } },
+                { "btnThisMonth", new[] { "a本月" } },
+            };
+            foreach (var range in expected)
+            {
+                Ui.Call(screen, "TimeRange_Click", Ui.Field<DSkinButton>(screen, range.Key), EventArgs.Empty);
+                Assert.Equal(range.Value, Listed(screen));
+            }
+
+            Ui.Field<DatetimePickerEx>(screen, "dtpBegin").Value = now.AddYears(-2).Date;
+            Ui.Field<DatetimePickerEx>(screen, "dtpEnd").Value = now.AddYears(-2).Date;
+            Ui.Call(screen, "Query_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "f两年前" }, Listed(screen));
+        }
+
+        [Fact]
+        public void The_listed_transfers_export_to_an_Excel_file_unless_the_dialog_is_cancelled()
+        {
+            Transfer("存钱" + tag, DateTime.Now.Date.AddDays(1 - DateTime.Now.Day));
+            var screen = Ui.Shown(UCTransferDtl.GetSingtonInstance());
+            string file = Path.Combine(Path.GetDirectoryName(TestDatabase.File), "transfer" + tag + ".xls");
+            Ui.Answer(DialogResult.Cancel);
+            Ui.Press(screen, "ExportToFile", false);
+            Assert.False(File.Exists(file));
+
+            Ui.Answer(DialogResult.OK, file);
+            Ui.Press(screen, "ExportToFile");
+            DataRow row = SelnoVio.Common.ExcelHelper.ReadExcelToDataTable(file, "").Rows.Cast<DataRow>().Single(r => r["TSF_REMARK"].Equals("存钱" + tag));
+            Assert.Equal(new[] { "钱包" + tag, "银行卡" + tag, "10" }, new[] { "TSF_OUT_ACCNAME", "TSF_IN_ACCNAME", "TSF_AMT" }.Select(c => row[c].ToString()));
         }
     }
 }

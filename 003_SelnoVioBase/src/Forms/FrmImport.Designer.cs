@@ -133,6 +133,23 @@ namespace SelnoVio.Base.Forms
             return rows;
         }
 
+        /// <summary>
+        /// A row without an item or with an amount that is no number is reported, not stored; it
+        /// is reported by its number among the rows of its kind.
+        /// </summary>
+        private bool IsBadRow(DataRow row, int i, int n, object sender, out double money)
+        {
+            string name = row[1].ToString();
+            money = 0d;
+            if (name.Trim() != "" && double.TryParse(row[5].ToString(), out money))
+            {
+                return false;
+            }
+            skipped.Add(string.Format("\r\n第{0}行：{1} , 格式不正确。", i + 1, name));
+            bgwImport.ReportProgress((i + 1) * 100 / n, sender);
+            return true;
+        }
+
         private void bgwImport_DoWork(object sender, DoWorkEventArgs e)
         {
             bool flag = false;

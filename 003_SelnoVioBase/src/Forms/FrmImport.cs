@@ -123,13 +123,9 @@ namespace SelnoVio.Base.Forms
                     //查找支出类型
                     string class_name = Lang.Default_Pay_Class;
                     string pro_name = row[1].ToString();
-                    // A row without an item or with an amount that is no number is reported, not
-                    // stored; it is reported by its number among the expense rows.
                     double money;
-                    if (pro_name.Trim() == "" || !double.TryParse(row[5].ToString(), out money))
+                    if (IsBadRow(row, i, n, sender, out money))
                     {
-                        skipped.Add(string.Format("\r\n第{0}行：{1} , 格式不正确。", i + 1, pro_name));
-                        bgwImport.ReportProgress((i + 1) * 100 / n, sender);
                         continue;
                     }
                     // Both calls run before the record is built, so the class and item it names
@@ -217,6 +213,11 @@ namespace SelnoVio.Base.Forms
                     //查找收入类型与收款单位
                     string class_name = Lang.Default_Rcv_Class;
                     string ro_name = row[1].ToString();
+                    double money;
+                    if (IsBadRow(row, i, n, sender, out money))
+                    {
+                        continue;
+                    }
                     ICommon.g_rcvclassBLL.InsertRcvclassData(class_name);
                     ICommon.g_rcvroBLL.InsertRcvProData(class_name, ro_name);
 
@@ -254,11 +255,11 @@ namespace SelnoVio.Base.Forms
                     incomeTallyModel.RcvPro = ro_name;
                     incomeTallyModel.RcvAccName = Lang.Default_Account;
                     incomeTallyModel.RcvAccbal = balance;
-                    incomeTallyModel.RcvAmt1 = DataConvEx.ToDouble(row[5]);
+                    incomeTallyModel.RcvAmt1 = money;
                     incomeTallyModel.RcvMode = payMode;
                     // A row whose date cannot be converted throws here, after its account entry
-                    // has already been inserted.
-                    incomeTallyModel.RcvYearMonth = Convert.ToDateTime(row[0]).ToString(Lang.Date_Format);
+                    // has already been inserted. The month is stored as UCIncome stores it.
+                    incomeTallyModel.RcvYearMonth = Convert.ToDateTime(row[0]).ToString(Lang.Rcv_Date_Format);
                     incomeTallyModel.RcvRemark = row[3].ToString();
                     if (ICommon.g_incomeTallyBLL.RegIncomeTally(incomeTallyModel))
                     {

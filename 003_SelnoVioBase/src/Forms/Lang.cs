@@ -44,5 +44,16 @@ namespace SelnoVio.Base.Forms
 
         /// <summary>The year and month of a record, as UCPayout stores them (yyyyMM).</summary>
         internal const string Date_Format = "yyyyMM";
+
+        /// <summary>The year and month of an income, as UCIncome stores them (yyyy-MM).</summary>
+        internal const string Rcv_Date_Format = "yyyy-MM";
+    }
+
+    /// <summary>
+    /// 转账记录的提示文字
+    /// </summary>
+    internal static class ResText
+    {
+        internal const string 显示设置已成功保存 = "显示设置已成功保存";
     }
 }

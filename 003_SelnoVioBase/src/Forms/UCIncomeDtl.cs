@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DSkin.Controls;
@@ -96,10 +97,6 @@ namespace SelnoVio.Base.Forms
 
         private void UCIncomeDtl_Load(object sender, EventArgs e)
         {
-            // The close-button effect needs a Form parent. When hosted in another container it is
-            // skipped.
-            if (this.Parent is Form)
-                UiEffect.InitControl_1(this.Parent as Form, btnClose);//初始化特效
             // The height is captured on Load, before any collapse, so expanding can restore the
             // designed height.
             _FilterAreaHeight = groupBoxEx1.Height;
@@ -120,11 +117,11 @@ namespace SelnoVio.Base.Forms
             if (btnDown.ButtonDirection == ShrinkButton.ButtonDirections.Up)
             {
                 // Collapsing shrinks the filter area to 3 pixels rather than hiding it.
-                UiEffect.ControlSlideTo(new ControlEffect(), groupBoxEx1, 3, false);
+                new ControlEffect().CloseEffect(groupBoxEx1, 3, false);
             }
             else
             {
-                UiEffect.ControlSlideTo(new ControlEffect(), groupBoxEx1, _FilterAreaHeight, 3, false);
+                new ControlEffect().OpenEffect(groupBoxEx1, _FilterAreaHeight, 3, false);
             }
         }
 
@@ -137,7 +134,7 @@ namespace SelnoVio.Base.Forms
         {
             // The total is the user's full record count. The handler also reloads the current
             // page's rows.
-            total = ICommon.g_incomeTallyBLL.GetRecordCount(UserContext.GetUserID());
+            total = ICommon.g_incomeTallyBLL.GetPageTotalCount(ICommon.GLocalAcc);
             BindGridList();
         }
 
@@ -145,11 +142,28 @@ namespace SelnoVio.Base.Forms
         private void BindGridList()
         {
             IncomeTallyModel model = new IncomeTallyModel();
-            model.Fk_stID = UserContext.GetUserID();
+            model.UserAcc = ICommon.GLocalAcc;
             // PageIndex is zero-based; search and the first load both reset it to 0.
             model.PageIndex = pageControl1.PageIndex;
             model.PageSize = pageControl1.PageSize;
-            gridList.DataSource = ICommon.g_incomeTallyBLL.GetAllEntity(model);
+            // The ticked conditions of the query panel narrow the query.
+            if (checkBoxEx1.Checked)
+            {
+                model.RcvDateTime1 = dtpBegin.Value.ToString("yyyy-MM-dd HH:mm:ss");
+                model.RcvDateTime2 = dtpEnd.Value.ToString("yyyy-MM-dd HH:mm:ss");
+            }
+            model.RcvClass = checkBoxEx2.Checked ? cbxRcvroClass.Text : "";
+            model.RcvAccName = checkBoxEx3.Checked ? cbxAccType.Text : "";
+            model.RcvPro = checkBoxEx4.Checked ? cbxRcvType.Text : "";
+            if (checkBoxEx5.Checked)
+            {
+                model.RcvAmt1 = DataConvEx.ToDouble(ucTextBox1.Text);
+                model.RcvAmt2 = DataConvEx.ToDouble(ucTextBox2.Text);
+            }
+            model.RcvMode = checkBoxEx6.Checked ? cbxPayMode.Text : "";
+            model.Payee = checkBoxEx7.Checked ? cbxPayer.Text : "";
+            model.RcvRemark = checkBoxEx8.Checked ? ucTextBox3.Text : "";
+            gridList.DataSource = ICommon.g_incomeTallyBLL.QueryIncomeTallyData(model);
             gridList.SetGridListFormat(null);
         }
 
@@ -191,7 +205,7 @@ namespace SelnoVio.Base.Forms
         {
             // This only repaints the grid. It does not requery the data before showing the tip.
             gridList.Refresh();
-            UCMessageTip.ShowOK(this.Parent, "刷新成功", 1000, MessageTip.locationEnum.TC);
+            UCMessageTip.ShowOK(this.Parent, "刷新成功", 1000);
         }
 
         #endregion
@@ -219,20 +233,20 @@ namespace SelnoVio.Base.Forms
         {
             // Indexes 1 to 11 must follow the grid's column order, and column 0 takes no filter.
             // FrmFilter_SetDataColumnStatCallback uses the same mapping, so both must change
-            // together.
-            InitParam.vouNo = gridList.Columns[1].FilterInfo;
-            InitParam.callNo = gridList.Columns[2].FilterInfo;
-            InitParam.payer = gridList.Columns[3].FilterInfo;
-            InitParam.summary = gridList.Columns[4].FilterInfo;
-            InitParam.rcvroName = gridList.Columns[5].FilterInfo;
-            InitParam.amount = gridList.Columns[6].FilterInfo;
-            InitParam.payType = gridList.Columns[7].FilterInfo;
-            InitParam.rcvroRcvType = gridList.Columns[8].FilterInfo;
-            InitParam.rcvroSubj = gridList.Columns[9].FilterInfo;
-            InitParam.remark = gridList.Columns[10].FilterInfo;
-            InitParam.operName = gridList.Columns[11].FilterInfo;
+            // together. The filter dialog chooses the columns shown.
+            InitParam.BillNoVisible = gridList.Columns[1].Visible;
+            InitParam.DatetimeVisible = gridList.Columns[2].Visible;
+            InitParam.ClassVisible = gridList.Columns[3].Visible;
+            InitParam.ProVisible = gridList.Columns[4].Visible;
+            InitParam.AccVisible = gridList.Columns[5].Visible;
+            InitParam.AmtVisible = gridList.Columns[6].Visible;
+            InitParam.TypeVisible = gridList.Columns[7].Visible;
+            InitParam.PayerVisible = gridList.Columns[8].Visible;
+            InitParam.MonthVisible = gridList.Columns[9].Visible;
+            InitParam.RemarkVisible = gridList.Columns[10].Visible;
+            InitParam.BillImageVisible = gridList.Columns[11].Visible;
             // Tag must be set before the filter icon is clicked, or ToString throws.
-            InitParam.accNo = iconFilter.Tag.ToString();
+            InitParam.TagFlag = iconFilter.Tag.ToString();
         }
 
         #endregion
@@ -244,17 +258,17 @@ namespace SelnoVio.Base.Forms
         {
             // Writes the dialog's choices back to the same column indexes that InitFilterParam
             // reads from.
-            gridList.Columns[1].FilterInfo = iParam.vouNo;
-            gridList.Columns[2].FilterInfo = iParam.callNo;
-            gridList.Columns[3].FilterInfo = iParam.payer;
-            gridList.Columns[4].FilterInfo = iParam.summary;
-            gridList.Columns[5].FilterInfo = iParam.rcvroName;
-            gridList.Columns[6].FilterInfo = iParam.amount;
-            gridList.Columns[7].FilterInfo = iParam.payType;
-            gridList.Columns[8].FilterInfo = iParam.rcvroRcvType;
-            gridList.Columns[9].FilterInfo = iParam.rcvroSubj;
-            gridList.Columns[10].FilterInfo = iParam.remark;
-            gridList.Columns[11].FilterInfo = iParam.operName;
+            gridList.Columns[1].Visible = iParam.BillNoVisible;
+            gridList.Columns[2].Visible = iParam.DatetimeVisible;
+            gridList.Columns[3].Visible = iParam.ClassVisible;
+            gridList.Columns[4].Visible = iParam.ProVisible;
+            gridList.Columns[5].Visible = iParam.AccVisible;
+            gridList.Columns[6].Visible = iParam.AmtVisible;
+            gridList.Columns[7].Visible = iParam.TypeVisible;
+            gridList.Columns[8].Visible = iParam.PayerVisible;
+            gridList.Columns[9].Visible = iParam.MonthVisible;
+            gridList.Columns[10].Visible = iParam.RemarkVisible;
+            gridList.Columns[11].Visible = iParam.BillImageVisible;
         }
 
         #endregion
@@ -263,7 +277,7 @@ namespace SelnoVio.Base.Forms
         private void Filter_Click(object sender, DuiMouseEventArgs e)
         {
             FrmFilter frmFilter = new FrmFilter(InitParam);//创建筛选器面板
-            frmFilter.SetDataColumnStatCallback += new SetDataColumnStatCallback(FrmFilter_SetDataColumnStatCallback);//设置各列被点击筛选后，筛选条件的绑定逻辑
+            frmFilter.SetDataColumnStat += new SetDataColumnStatCallback(FrmFilter_SetDataColumnStatCallback);//设置各列被点击筛选后，筛选条件的绑定逻辑
             // The current column filters are read into InitParam before the dialog opens, so it
             // starts from what is already applied.
             InitFilterParam();
@@ -283,17 +297,17 @@ namespace SelnoVio.Base.Forms
             dtpBegin.Value = d1.AddDays(1 - d1.Day).Date;
             dtpEnd.Value = d1.AddDays(1 - d1.Day).Date.AddMonths(1).AddSeconds(-1);
 
-            cbxRcvroClass.DataSource = ICommon.g_rcvclassBLL.GetAllDistinctItems();//收款单位类型
+            cbxRcvroClass.DataSource = ICommon.g_rcvclassBLL.GetRcvclassName();//收款单位类型
             // Assigning a DataSource selects the first item, so -1 leaves each dropdown empty
             // until the user picks a value.
             cbxRcvroClass.SelectedIndex = -1;
-            cbxRcvType.DataSource = ICommon.g_rcvroBLL.GetDistinctRcvTypeItem();//收款原因
+            cbxRcvType.DataSource = ICommon.g_rcvroBLL.GetRcvroName();//收款原因
             cbxRcvType.SelectedIndex = -1;
-            cbxAccType.DataSource = ICommon.g_accTypeBLL.GetAllDistinctItems(UserContext.GetUserID());//账户
+            cbxAccType.DataSource = ICommon.g_accTypeBLL.GetAccName(ICommon.GLocalAcc);//账户
             cbxAccType.SelectedIndex = -1;
-            cbxPayMode.DataSource = ICommon.g_payModeBLL.GetAllDistinctItems();//银行
+            cbxPayMode.DataSource = ICommon.g_payModeBLL.GetPayModeName();//银行
             cbxPayMode.SelectedIndex = -1;
-            cbxPayer.DataSource = ICommon.g_payerBLL.GetAllDistinctItems(UserContext.GetUserID());//付款人
+            cbxPayer.DataSource = ICommon.g_payerBLL.GetPayerData(ICommon.GLocalAcc);//付款人
             cbxPayer.SelectedIndex = -1;
 
             BindGridList();
@@ -305,10 +319,11 @@ namespace SelnoVio.Base.Forms
             {
                 btnResult.Text = "暂无数据";
             }
-            // Placeholders "-" stand for page and row counts until paging fills them in.
-            pageControl1.Text = string.Format("结果集:当前页(-: -) 共-条 合计{0}",
-                ICommon.g_incomeTallyBLL.GetAllDistinctItems(UserContext.GetUserID(), ""));
-            pageControl1.ForeColor = Color.FromArgb(151, 176, 199);
+            // Placeholders "-" stand for page and row counts until paging fills them in. The total
+            // is the amount of all the user's incomes, shown as the pager's attached text.
+            pageControl1.PageAttachText = string.Format("结果集:当前页(-: -) 共-条 合计{0}",
+                ICommon.g_incomeTallyBLL.GetIncomeTotalAmt(ICommon.GLocalAcc, ""));
+            pageControl1.PageAttachTextForeColor = Color.FromArgb(151, 176, 199);
         }
 
         #endregion
@@ -316,6 +331,172 @@ namespace SelnoVio.Base.Forms
         #region 打印处理
 
         private FrmPrinter printer;
+
+        #endregion
+
+        #region 编辑、删除、导出、打印、导入 (the handlers of the other build, UCIncomeDtl.2.cs, under this build's names)
+
+        /// <summary>
+        /// 修改入账明细
+        /// </summary>
+        private void EditButton_Click(object sender, EventArgs e)
+        {
+            this.EditSelected();
+        }
+
+        /// <summary>
+        /// The row acted on: with a single row the first row is used even if nothing is selected;
+        /// with more rows the selected one, so a selection is required then.
+        /// </summary>
+        private DSkinGridListRow SelectedRow()
+        {
+            return gridList.Rows.Count == 1 ? gridList.Rows[0] : gridList.SelectedItem;
+        }
+
+        private void EditSelected()
+        {
+            DSkinGridListRow row = SelectedRow();
+            if (row == null)
+            {
+                UCMessageTip.ShowInfo(this, "请先选择需要修改的入账明细！", 1000);
+                return;
+            }
+
+            // The static model on FrmIncomeEdit is filled from the row's cells before the form is
+            // created, so the edit form reads the selected record from it.
+            IncomeTallyModel model = new IncomeTallyModel();
+            model.RcvId = DataConvEx.ToInt32(row.Cells[0].Value);
+            model.RcvBillNo = Convert.ToString(row.Cells[1].Value);
+            model.RcvDateTime1 = Convert.ToString(row.Cells[2].Value);
+            model.RcvClass = Convert.ToString(row.Cells[3].Value);
+            model.RcvPro = Convert.ToString(row.Cells[4].Value);
+            model.RcvAccName = Convert.ToString(row.Cells[5].Value);
+            model.RcvAmt1 = DataConvEx.ToDouble(row.Cells[6].Value);
+            model.RcvMode = Convert.ToString(row.Cells[7].Value);
+            model.Payee = Convert.ToString(row.Cells[8].Value);
+            model.RcvYearMonth = Convert.ToString(row.Cells[9].Value);
+            model.RcvRemark = Convert.ToString(row.Cells[10].Value);
+            model.UserAcc = ICommon.GLocalAcc;
+            model.RcvImage = ICommon.g_incomeTallyBLL.GetRemarkImage(model.RcvBillNo);
+            FrmIncomeEdit.IncomeModel = model;
+
+            using (FrmIncomeEdit edit = new FrmIncomeEdit())
+            {
+                // The list reloads after a save in the edit form.
+                edit.RefreshIncomeTallyData += new ICommon.ActionEventHandler(pageControl1.BindData);
+                edit.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// 双击入账明细
+        /// </summary>
+        private void GridList_DoubleClick(object sender, DSkinGridListMouseEventArgs e)
+        {
+            this.EditSelected();
+        }
+
+        /// <summary>
+        ///删除在入账明细
+        /// </summary>
+        private void DeleteButton_Click(object sender, EventArgs e)
+        {
+            DSkinGridListRow row = SelectedRow();
+            if (row == null)
+            {
+                UCMessageTip.ShowInfo(this, "没有可删除的入账明细！", 1000);
+                return;
+            }
+
+            if (DialogResult.Yes != MessageBox.Show(string.Concat("你确定 【 ", row.Cells[1].Value.ToString(), " 】 明细删除吗？"), "删除提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+                return;
+
+            var model = new IncomeTallyModel();
+
+            // The first cell holds the record id and the second its bill number.
+            model.RcvId = int.Parse(row.Cells[0].Value.ToString());
+
+            model.UserAcc = ICommon.GLocalAcc;
+
+            model.RcvBillNo = row.Cells[1].Value.ToString();
+
+            if (ICommon.g_incomeTallyBLL.DeleteIncomeTallyData(model))
+            {
+                // The list is reloaded only after a successful delete; on failure the grid is left
+                // as it was.
+                pageControl1.BindData();
+
+                UCMessageTip.ShowOK(this, "删除明细成功", 1000);
+            }
+            else
+            {
+                UCMessageTip.ShowError(this, "删除明细失败", 1000);
+            }
+        }
+
+        /// <summary>
+        /// 导出到 excel
+        /// </summary>
+        private void ExportButton_Click(object sender, EventArgs e)
+        {
+            string filename = string.Concat("入账明细_", DateTime.Now.ToString("yyyyMMdd"));
+
+            //如果没有数据
+            if (gridList.DataSource == null) return;
+
+            string filter = "Excel 2003文件(*.xls)|*.xls|所有文件(*.*)|*.*";
+
+            // The file name is passed by reference, so after the dialog it holds the path the user
+            // picked.
+            if (FileEx.SaveDialog(ref filename, filter, "xls"))
+            {
+                // The grid's shown columns, with their headers as column names.
+                DataTable dt = gridList.GetShownTable();
+                FrmLoading.ShowDialog(() =>
+                                        {
+                                            ExcelHelper.TableToXls(dt, "", "入账明细", filename);
+                                        },
+                                     this,
+                                     "正在导出Excel 文档，请稍后...");
+            }
+        }
+
+        /// <summary>
+        /// 打印入账明细记录
+        /// </summary>
+        private void PrintButton_Click(object sender, EventArgs e)
+        {
+            // The printer takes the grid's shown columns, named as the export names them.
+            DataTable dt = gridList.GetShownTable();
+            dt.TableName = "入账明细";
+            DataGridView dgvPrint = new DataGridView { BindingContext = new BindingContext(), AllowUserToAddRows = false, DataSource = dt };
+            try
+            {
+                // The printer is kept in a field; the print grid is disposed after the form closes.
+                this.printer = FrmPrinter.GetSingtonInstance();
+                this.printer.DataTab = dgvPrint;
+                this.printer.ShowDialog();
+            }
+            finally
+            {
+                dgvPrint.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 导入 (the expense query's income import, UCPayoutDtl.2.cs)
+        /// </summary>
+        private void btn_inexincome_Click(object s, EventArgs e)
+        {
+            // BillType is a static setting on FrmImport and must be set before the form is built.
+            FrmImport.BillType = BillType.Income;
+            using (FrmImport frm = new FrmImport())
+            {
+                // Reloads the list after a successful import.
+                frm.RefreshData += new ICommon.ActionEventHandler(pageControl1.BindData);
+                frm.ShowDialog();
+            }
+        }
 
         #endregion
 

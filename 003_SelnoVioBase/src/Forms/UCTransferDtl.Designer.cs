@@ -52,7 +52,7 @@ namespace SelnoVio.Base.Forms
             this.gridTransferDtl.RowMenuStrip = this.cmsRow;
             this.gridTransferDtl.Size = new System.Drawing.Size(998, 568);
             this.gridTransferDtl.TabIndex = 0;
-            this.gridTransferDtl.RowDataBinding += new System.EventHandler(this.ExportToFile);
+            this.gridTransferDtl.RowDataBinding += new System.EventHandler(this.UpdateAllButton);
             // 
             // cmsRow
             // 
@@ -70,7 +70,7 @@ namespace SelnoVio.Base.Forms
             this.tsmiOnShelf.Name = "tsmiOnShelf";
             this.tsmiOnShelf.Size = new System.Drawing.Size(99, 26);
             this.tsmiOnShelf.Text = "上架";
-            this.tsmiOnShelf.Click += new System.EventHandler(this.TimeRange_Click);
+            this.tsmiOnShelf.Click += new System.EventHandler(this.Refresh_Click);
             // 
             // tsmiOffShelf
             // 
@@ -84,7 +84,7 @@ namespace SelnoVio.Base.Forms
             this.tsmiExport.Name = "tsmiExport";
             this.tsmiExport.Size = new System.Drawing.Size(99, 26);
             this.tsmiExport.Text = "导出";
-            this.tsmiExport.Click += new System.EventHandler(this.Refresh_Click);
+            this.tsmiExport.Click += new System.EventHandler(this.ExportToFile);
             // 
             // btnThisMonth
             // 
@@ -150,7 +150,7 @@ namespace SelnoVio.Base.Forms
             // lblTransferTime
             // 
             this.lblTransferTime.AutoSize = true;
-            this.lblTransferTime.Location = new System.Drawing.Point(280, 18);
+            this.lblTransferTime.Location = new System.Drawing.Point(593, 18);
             this.lblTransferTime.Name = "lblTransferTime";
             this.lblTransferTime.Size = new System.Drawing.Size(73, 17);
             this.lblTransferTime.TabIndex = 0;
@@ -160,24 +160,26 @@ namespace SelnoVio.Base.Forms
             // 
             this.dtpBegin.ColorSkin = DSkin.Skin.DateTimeColorSkin.FollowSkin;
             this.dtpBegin.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.dtpBegin.Location = new System.Drawing.Point(436, 12);
+            this.dtpBegin.Location = new System.Drawing.Point(121, 12);
             this.dtpBegin.Name = "dtpBegin";
             this.dtpBegin.Size = new System.Drawing.Size(150, 23);
             this.dtpBegin.TabIndex = 2;
+            this.dtpBegin.ValueChanged += new System.EventHandler(this.RestoreQueryButton);
             // 
             // dtpEnd
             // 
             this.dtpEnd.ColorSkin = DSkin.Skin.DateTimeColorSkin.FollowSkin;
             this.dtpEnd.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.dtpEnd.Location = new System.Drawing.Point(121, 12);
+            this.dtpEnd.Location = new System.Drawing.Point(436, 12);
             this.dtpEnd.Name = "dtpEnd";
             this.dtpEnd.Size = new System.Drawing.Size(150, 23);
             this.dtpEnd.TabIndex = 1;
+            this.dtpEnd.ValueChanged += new System.EventHandler(this.RestoreQueryButton);
             // 
             // lblTo
             // 
             this.lblTo.AutoSize = true;
-            this.lblTo.Location = new System.Drawing.Point(593, 18);
+            this.lblTo.Location = new System.Drawing.Point(280, 18);
             this.lblTo.Name = "lblTo";
             this.lblTo.Size = new System.Drawing.Size(17, 17);
             this.lblTo.TabIndex = 0;
@@ -244,6 +246,7 @@ namespace SelnoVio.Base.Forms
             this.Controls.Add(this.grpFilter);
             this.Name = "UCTransferDtl";
             this.Size = new System.Drawing.Size(998, 613);
+            this.Load += new System.EventHandler(this.Reload_Click);
             this.cmsRow.ResumeLayout(false);
             this.grpFilter.ResumeLayout(false);
             this.grpFilter.PerformLayout();

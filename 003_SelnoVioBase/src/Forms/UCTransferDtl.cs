@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using SelnoVio.Base.Controls;
 using SelnoVio.Model;
+using SelnoVio.Common;
 using DSkin.Controls;
 
 namespace SelnoVio.Base.Forms
@@ -61,19 +62,20 @@ namespace SelnoVio.Base.Forms
         {
             // Clear the period buttons first so only one shows the selected skin.
             ResetButtonSkins();
-            btnLastMonth.Skin = skinSelected;
+            // The default range is this month, so its button is the one shown selected.
+            btnThisMonth.Skin = skinSelected;
             // The query button stays disabled with the busy skin until RestoreQueryButton
             // re-enables it.
             btnQuery.Skin = skinQueryBusy;
             btnQuery.Enabled = false;
 
             var now = DateTime.Now;
-            // AddDays(1 - Day) moves to the first of the current month and keeps the time of day.
-            // On the 17th at 14:30, it adds -16 days and gives the 1st at 14:30.
-            string CreateTimeBegin = now.AddDays(1 - now.Day).ToString(); //创建时间起始
-            string CreateTimeEnd = now.ToString();   //创建时间结束
+            // From the first of the current month at 00:00:00 until now, in the form the transfers
+            // are stored in (yyyy-MM-dd HH:mm:ss), which compares as text.
+            string CreateTimeBegin = now.Date.AddDays(1 - now.Day).ToLongDateTimeString4(); //创建时间起始
+            string CreateTimeEnd = now.ToLongDateTimeString4();   //创建时间结束
 
-            GridListHelper.SetDgvDataSource(gridTransferDtl, ICommon.g_transferBLL.GetDataList(CreateTimeBegin, CreateTimeEnd));
+            GridListHelper.SetDgvDataSource(gridTransferDtl, ICommon.g_transferBLL.GetTransferDtlDataByCond(CreateTimeBegin, CreateTimeEnd));
             gridTransferDtl.SetGridListFormat(null);
         }
         #endregion
@@ -118,32 +120,33 @@ namespace SelnoVio.Base.Forms
             string CreateTimeEnd = string.Empty;   //创建时间结束
             var now = DateTime.Now;
             // The button text must match a case label exactly. Otherwise both bounds stay empty
-            // when passed to GetDataList.
-            switch ((sender as DSkinButton).TextZX())
+            // when passed to GetTransferDtlDataByCond. The bounds take the stored form of the
+            // transfer times (yyyy-MM-dd HH:mm:ss), which compares as text.
+            switch ((sender as DSkinButton).Text)
             {
                 case "上月":
-                    CreateTimeBegin = now.ToString("yyyy-MM-dd 00:00:00");
-                    CreateTimeEnd = now.ToString("yyyy-MM-dd 23:59:59");
+                    CreateTimeBegin = now.AddMonths(-1).ToString("yyyy-MM-01 00:00:00");
+                    CreateTimeEnd = now.AddDays(-now.Day).ToString("yyyy-MM-dd 23:59:59");
                     break;
                 case "本月":
-                    CreateTimeBegin = now.AddDays(1 - now.Day).ToString();
-                    CreateTimeEnd = now.ToString();
+                    CreateTimeBegin = now.Date.AddDays(1 - now.Day).ToLongDateTimeString4();
+                    CreateTimeEnd = now.ToLongDateTimeString4();
                     break;
                 case "近3月":
-                    CreateTimeBegin = now.AddMonths(-3).ToString();
-                    CreateTimeEnd = now.ToString();
+                    CreateTimeBegin = now.AddMonths(-3).ToLongDateTimeString4();
+                    CreateTimeEnd = now.ToLongDateTimeString4();
                     break;
-                case "近半年":
-                    CreateTimeBegin = now.AddMonths(-6).ToString();
-                    CreateTimeEnd = now.ToString();
+                case "近6月":
+                    CreateTimeBegin = now.AddMonths(-6).ToLongDateTimeString4();
+                    CreateTimeEnd = now.ToLongDateTimeString4();
                     break;
                 case "近1年":
-                    CreateTimeBegin = now.AddYears(-1).ToString();
-                    CreateTimeEnd = now.ToString();
+                    CreateTimeBegin = now.AddYears(-1).ToLongDateTimeString4();
+                    CreateTimeEnd = now.ToLongDateTimeString4();
                     break;
             }
 
-            GridListHelper.SetDgvDataSource(gridTransferDtl, ICommon.g_transferBLL.GetDataList(CreateTimeBegin, CreateTimeEnd));
+            GridListHelper.SetDgvDataSource(gridTransferDtl, ICommon.g_transferBLL.GetTransferDtlDataByCond(CreateTimeBegin, CreateTimeEnd));
             gridTransferDtl.SetGridListFormat(null);
         }
 
@@ -151,12 +154,12 @@ namespace SelnoVio.Base.Forms
         {
             ResetButtonSkins();
 
-            // Both bounds are the pickers' full DateTime values, turned into strings in the
-            // current culture's format.
-            string CreateTimeBegin = dtpBegin.Value.ToString();
-            string CreateTimeEnd = dtpEnd.Value.ToString();
+            // The pickers show dates, so the range runs from the first day's 00:00:00 to the last
+            // day's 23:59:59, in the stored form of the transfer times.
+            string CreateTimeBegin = dtpBegin.Value.ToString("yyyy-MM-dd 00:00:00");
+            string CreateTimeEnd = dtpEnd.Value.ToString("yyyy-MM-dd 23:59:59");
 
-            GridListHelper.SetDgvDataSource(gridTransferDtl, ICommon.g_transferBLL.GetDataList(CreateTimeBegin, CreateTimeEnd));
+            GridListHelper.SetDgvDataSource(gridTransferDtl, ICommon.g_transferBLL.GetTransferDtlDataByCond(CreateTimeBegin, CreateTimeEnd));
             gridTransferDtl.SetGridListFormat(null);
         }
 
@@ -174,22 +177,22 @@ namespace SelnoVio.Base.Forms
         {
             GridListHelper.ColumnSelector(gridTransferDtl);
 
-            UCMessageTip.ShowOK(this.FindFormX(), ResText.显示设置已成功保存, 1000, this.FindForm());
+            UCMessageTip.ShowOK(this.FindForm(), ResText.显示设置已成功保存, 1000);
         }
 
         private void cmsRow_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // The row-menu items are enabled only while the grid has rows.
-            int cnt = gridTransferDtl.Rows.SafeGetCount();
-            tsmiOnShelf.EnabledX(cnt > 0);
-            tsmiExport.EnabledX(cnt > 0);
+            int cnt = gridTransferDtl.Rows.Count;
+            tsmiOnShelf.Enabled = cnt > 0;
+            tsmiExport.Enabled = cnt > 0;
         }
 
         private void UpdateAllButton(object sender, EventArgs e)
         {
-            int cnt = gridTransferDtl.Rows.SafeGetCount();
+            int cnt = gridTransferDtl.Rows.Count;
             // btnAll is enabled only when the grid is empty.
-            btnAll.EnabledX(cnt <= 0);
+            btnAll.Enabled = cnt <= 0;
         }
 
         private void ExportToFile(object sender, EventArgs e)
@@ -209,9 +212,9 @@ namespace SelnoVio.Base.Forms
             }
 
             // No message is shown if the write fails.
-            if (!DataHelper.DataTableToExcel(fileName, dt, saveas)) return;
+            if (!ExcelHelper.DataTableToExcel(fileName, dt, saveas)) return;
 
-            UCMessageTip.ShowOK(this.FindFormX(), "导出成功", 1000, this.FindForm());
+            UCMessageTip.ShowOK(this.FindForm(), "导出成功", 1000);
         }
         #endregion
     }
