@@ -220,13 +220,11 @@ namespace SelnoVio.Tests
             Record("2031-03-20 09:00:00", "理财", "利息", 12.5);
             UCIncomeDtl screen = Screen();
             string file = Path.Combine(Path.GetDirectoryName(TestDatabase.File), "income" + tag + ".xls");
-            Ui.Answer(DialogResult.Cancel);
-            Ui.Press(screen, "ExportButton_Click", false);
+            Ui.Modal(() => Ui.Press(screen, "ExportButton_Click", false), f => f.GetType().DeclaringType == typeof(CommonDialog), f => { });
             Assert.False(File.Exists(file));
 
             Grid(screen).Columns[10].Visible = false;
-            Ui.Answer(DialogResult.OK, file);
-            Ui.Press(screen, "ExportButton_Click", false);
+            Ui.ChooseFile(() => Ui.Press(screen, "ExportButton_Click", false), file);
             DataTable read = ReadWhenWritten(file);
             Assert.Equal(new[] { "单据流水号", "交易日期", "收入类型", "收入来源", "账户", "金额", "支付方式", "付款人", "统计月份" },
                 read.Columns.Cast<DataColumn>().Select(c => c.ColumnName));

@@ -137,12 +137,10 @@ namespace SelnoVio.Tests
             Transfer("存钱" + tag, DateTime.Now.Date.AddDays(1 - DateTime.Now.Day));
             var screen = Ui.Shown(UCTransferDtl.GetSingtonInstance());
             string file = Path.Combine(Path.GetDirectoryName(TestDatabase.File), "transfer" + tag + ".xls");
-            Ui.Answer(DialogResult.Cancel);
-            Ui.Press(screen, "ExportToFile", false);
+            Ui.Modal(() => Ui.Press(screen, "ExportToFile", false), f => f.GetType().DeclaringType == typeof(CommonDialog), f => { });
             Assert.False(File.Exists(file));
 
-            Ui.Answer(DialogResult.OK, file);
-            Ui.Press(screen, "ExportToFile");
+            Ui.ChooseFile(() => Ui.Press(screen, "ExportToFile"), file);
             DataRow row = SelnoVio.Common.ExcelHelper.ReadExcelToDataTable(file, "").Rows.Cast<DataRow>().Single(r => r["TSF_REMARK"].Equals("存钱" + tag));
             Assert.Equal(new[] { "钱包" + tag, "银行卡" + tag, "10" }, new[] { "TSF_OUT_ACCNAME", "TSF_IN_ACCNAME", "TSF_AMT" }.Select(c => row[c].ToString()));
         }
