@@ -152,8 +152,8 @@ namespace SelnoVio.Tests
 
             Assert.Equal(12.5, bll.GetPayMonthAnalyData(query).Rows[0]["payTotalAmount"]);
             Assert.Equal(12.5, bll.GetPayYearAnalyData(query).Rows[0]["payTotalAmount"]);
-            Assert.Equal(12.5, bll.GetPayMonthAnalyInfo(query).Rows[0]["payTotalAmount"]);
-            Assert.Equal(12.5, bll.GetPayYearAnalyInfo(query).Rows[0]["payTotalAmount"]);
+            Assert.Equal(12.5, bll.GetPayMonthAnalyInfo(query).Rows[0]["PayoutAmt"]);
+            Assert.Equal(12.5, bll.GetPayYearAnalyInfo(query).Rows[0]["PayoutAmt"]);
 
             SQLiteHelper.ExecuteNonQuery("INSERT INTO bookswift (userAcc, year, month, iAMT, eAMT) VALUES (@u, '2031', '203103', 10, 4)", new SQLiteParameter("@u", user));
             Assert.Equal(4.0, bll.QryBalanceTotalYearAmt(query).Rows[0]["eAMT"]);

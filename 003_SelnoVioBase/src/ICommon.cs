@@ -735,10 +735,15 @@ namespace SelnoVio.Base
             {
                 foreach (DataRow dr in dt.Rows)
                 {
-                    string payyearmonth = dr[0].ToString();
+                    // The list starts with the current balance's row, which has no year; each other
+                    // row is a year (yyyy), whose amounts carried over go to its January (yyyyMM,
+                    // as UCPayout stores months).
+                    if (dr[0].ToString().Length != 4)
+                    {
+                        continue;
+                    }
+                    string payyearmonth = dr[0] + "01";
 
-                    // The first column must be yyyyMM text. Characters 0 to 3 give the year and 4
-                    // to 5 the month. A shorter value throws here, and nothing catches it.
                     PayoutTallyModel balanceModel = new PayoutTallyModel() { UserAcc = ICommon.GLocalAcc, PayYear = DataConvEx.ToInt32(payyearmonth.Substring(0, 4)), PayMonth = DataConvEx.ToInt32(payyearmonth.Substring(4, 2)), PayYearMonth = payyearmonth };
 
                     //开始构造账户余额表数据

@@ -116,6 +116,27 @@ namespace SelnoVio.BLL
         {
             return (DataTable)dal.GetRcvYearAnalyInfo(incomeModel).GetNewDataTableWithImage().GetNewDataTable();
         }
+        /// <summary>
+        /// 月度账单: the month RcvYearMonth's incomes by day and source
+        /// </summary>
+        public DataTable SelectIncomeTallyChartData(IncomeTallyModel incomeModel, bool IsStrPercent = false)
+        {
+            return dal.SelectIncomeTallyChartData(incomeModel).GetNewDataTable(IsStrPercent);
+        }
+        /// <summary>
+        /// 年度账单: the year RcvYear's incomes by source
+        /// </summary>
+        public DataTable QueryIncomeGroupByCondition(IncomeTallyModel incomeModel, bool IsStrPercent = false)
+        {
+            return dal.QueryIncomeGroupByCondition(incomeModel, IsStrPercent);
+        }
+        /// <summary>
+        /// 年度账单: the year RcvYear's income total
+        /// </summary>
+        public double GetIncomeCustomSum(IncomeTallyModel incomeModel)
+        {
+            return DataConvEx.ToDouble(dal.GetIncomeCustomSum(incomeModel));
+        }
         public DataTable GetYesterdayRcvTotalAmt(IncomeTallyModel incomeModel)
         {
             return (DataTable)dal.GetYesterdayRcvTotalAmt(incomeModel);

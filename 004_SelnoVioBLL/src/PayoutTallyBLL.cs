@@ -273,6 +273,39 @@ namespace SelnoVio.BLL
         }
 
         /// <summary>
+        /// 收支结余的汇总: the income and expense totals of the period PayYearMonth (yyyy or
+        /// yyyy-MM), their difference and the numbers of incomes and of expenses
+        /// </summary>
+        public DataTable GetPayoutTallyDiscribeBySearch(PayoutTallyModel payoutModel)
+        {
+            return dalPayoutTally.GetPayoutTallyDiscribeBySearch(payoutModel);
+        }
+
+        /// <summary>
+        /// 收支结余: each month of the period PayYearMonth with the same figures
+        /// </summary>
+        public DataTable GetPayoutTallyBySearchToChart(PayoutTallyModel payoutModel, bool IsStrPercent = false)
+        {
+            return dalPayoutTally.GetPayoutTallyBySearchToChart(payoutModel).GetNewDataTable(IsStrPercent);
+        }
+
+        /// <summary>
+        /// 月度账单: the month PayYearMonth's expenses by day and class
+        /// </summary>
+        public DataTable SelectPayoutTallyChartData(PayoutTallyModel payoutModel, bool IsStrPercent = false)
+        {
+            return dalPayoutTally.SelectPayoutTallyChartData(payoutModel).GetNewDataTable(IsStrPercent);
+        }
+
+        /// <summary>
+        /// 年度账单: the year PayYear's expenses by class
+        /// </summary>
+        public DataTable GetPayoutYearCustomByCondition(PayoutTallyModel payoutModel, bool IsStrPercent = false)
+        {
+            return dalPayoutTally.GetPayoutYearCustomByCondition(payoutModel, IsStrPercent);
+        }
+
+        /// <summary>
         /// 获取昨天的花费总金额
         /// </summary>
         public DataTable GetYesterdayPayTotalAmt(PayoutTallyModel payoutModel)

@@ -571,6 +571,60 @@ namespace SelnoVio.DAL
             return SQLiteHelper.ExecuteScalar(sql, pars);
         }
         #endregion
+        #region 收支账单
+        /// <summary>
+        /// The columns of the analysis detail (FrmAnalyDetail), with the class and source ids that
+        /// its export leaves out, and each row's share of the whole.
+        /// </summary>
+        private const string RcvAnalyInfoColumns = @"SELECT rcvDateTime AS IncomeDate, (SELECT rcvclass_id FROM dict_rcvclass WHERE rcvclass_name=rcvClass) AS IncomeTypId,
+            rcvClass AS IncomeTypName, SUM(rcvAmt1) AS IncomeAmt, rcvAccName AS AcntObjName, rcvproId AS IncomeCategId, rcvCo AS IncomeCategName, payee AS UserName,
+            rcvRemark AS Remark, COUNT(1) AS IncomeCount, printf('%.2f%%', SUM(rcvAmt1)*100.0/SUM(SUM(rcvAmt1)) OVER ()) AS IncomeRatio, MAX(id) AS IncomeId FROM income_tally";
+
+        /// <summary>
+        /// 月度账单: the month RcvYearMonth's incomes by day and source
+        /// </summary>
+        public DataTable SelectIncomeTallyChartData(IncomeTallyModel incomeModel)
+        {
+            string sql_Str = @"SELECT substr(rcvDateTime,1,10) AS ""所在月份(日)"", SUM(rcvAmt1) AS ""收入账单金额统计"", group_concat(DISTINCT rcvMode) AS ""入账凭证类型"",
+                rcvCo AS ""收入类型"", group_concat(DISTINCT rcvClass) AS ""分类名称"", group_concat(DISTINCT rcvRemark) AS ""分类描述""
+                FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth=@rcvYearMonth GROUP BY substr(rcvDateTime,1,10), rcvCo ORDER BY 1, 4;";
+            SQLiteParameter[] pars = new SQLiteParameter[]{
+                new SQLiteParameter("@rcvYearMonth", incomeModel.RcvYearMonth),
+                new SQLiteParameter("@userAcc", incomeModel.UserAcc)
+            };
+            return SQLiteHelper.ExecuteQuery(sql_Str, pars);
+        }
+
+        /// <summary>
+        /// 年度账单: the year RcvYear's incomes by source, with each source's share (a text such as
+        /// "25.00%" with IsStrPercent, else a fraction), number of entries and last day
+        /// </summary>
+        public DataTable QueryIncomeGroupByCondition(IncomeTallyModel incomeModel, bool IsStrPercent)
+        {
+            string sql_Str = string.Concat(@"SELECT rcvCo AS 账目类型, group_concat(DISTINCT rcvClass) AS 类别名称, SUM(rcvAmt1) AS 账目金额, ",
+                IsStrPercent ? "printf('%.2f%%', SUM(rcvAmt1)*100.0/SUM(SUM(rcvAmt1)) OVER ())" : "SUM(rcvAmt1)/SUM(SUM(rcvAmt1)) OVER ()",
+                @" AS 百分比, COUNT(1) AS 账目总数, MAX(substr(rcvDateTime,1,10)) AS 账目日期
+                FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth LIKE @rcvYear || '-%' GROUP BY rcvCo ORDER BY 账目金额 DESC;");
+            SQLiteParameter[] pars = new SQLiteParameter[]{
+                new SQLiteParameter("@rcvYear", string.Format("{0}", incomeModel.RcvYear)),
+                new SQLiteParameter("@userAcc", incomeModel.UserAcc)
+            };
+            return SQLiteHelper.ExecuteQuery(sql_Str, pars);
+        }
+
+        /// <summary>
+        /// 年度账单: the year RcvYear's income total; NULL when it has none
+        /// </summary>
+        public object GetIncomeCustomSum(IncomeTallyModel incomeModel)
+        {
+            string sql_Str = @"SELECT SUM(rcvAmt1) FROM income_tally WHERE userAcc=@userAcc AND rcvYearMonth LIKE @rcvYear || '-%';";
+            SQLiteParameter[] pars = new SQLiteParameter[]{
+                new SQLiteParameter("@rcvYear", string.Format("{0}", incomeModel.RcvYear)),
+                new SQLiteParameter("@userAcc", incomeModel.UserAcc)
+            };
+            return SQLiteHelper.ExecuteScalar(sql_Str, pars);
+        }
+        #endregion
         #region 查询应收账款月份统计记录详细列表
         /// <summary>
         /// 查询应收账款月份统计记录详细列表
@@ -580,8 +634,8 @@ namespace SelnoVio.DAL
         public DataTable GetRcvMonthAnalyInfo(IncomeTallyModel incomeModel)
         {
             // An exact year-month match, unlike the LIKE used by the year list below.
-            string sql_Str = @"SELECT * FROM income_tally WHERE userAcc=@userAcc AND rcvCo=@rcvCo 
-                                AND rcvYearMonth=@rcvYearMonth ORDER BY rcvDateTime DESC;";
+            string sql_Str = RcvAnalyInfoColumns + @" WHERE userAcc=@userAcc AND rcvCo=@rcvCo 
+                                AND rcvYearMonth=@rcvYearMonth GROUP BY rcvDateTime,rcvClass,rcvAccName ORDER BY IncomeDate DESC;";
 
             SQLiteParameter[] pars = new SQLiteParameter[]{
                 new SQLiteParameter("@userAcc",incomeModel.UserAcc),
@@ -599,8 +653,8 @@ namespace SelnoVio.DAL
         /// <returns></returns>
         public DataTable GetRcvYearAnalyInfo(IncomeTallyModel incomeModel)
         {
-            string sql_Str = @"SELECT * FROM income_tally WHERE userAcc=@userAcc AND rcvCo=@rcvCo 
-                                AND rcvYearMonth LIKE @rcvYearMonth ORDER BY rcvDateTime DESC;";
+            string sql_Str = RcvAnalyInfoColumns + @" WHERE userAcc=@userAcc AND rcvCo=@rcvCo 
+                                AND rcvYearMonth LIKE @rcvYearMonth GROUP BY rcvDateTime,rcvClass,rcvAccName ORDER BY IncomeDate DESC;";
 
             SQLiteParameter[] pars = new SQLiteParameter[]{
                 new SQLiteParameter("@userAcc",incomeModel.UserAcc),

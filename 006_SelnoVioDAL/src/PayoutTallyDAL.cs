@@ -601,19 +601,28 @@ namespace SelnoVio.DAL
             return SQLiteHelper.ExecuteScalar(cmdText, paras);
         }
         /// <summary>
+        /// The columns of the analysis detail (FrmAnalyDetail), with the class and item ids that
+        /// its export leaves out, and each row's share of the whole.
+        /// </summary>
+        private const string PayAnalyInfoColumns = @"select payDateTime1 as PayoutDate, (select PAYCLASSI from PAYCLASS_DICT where PAYCLASS_NAME=payClass) as PayoutTypId,
+            payClass as PayoutTypName, sum(payAmt1) as PayoutAmt, payAccName as AcntObjName, (select PAYPROKI from PAYPRO_DICT where PAYPROKIND=payPro limit 1) as PayoutCategId,
+            payPro as PayoutCategName, payer as UserName, payRemark as Remark, count(1) as PayoutCount,
+            printf('%.2f%%', sum(payAmt1)*100.0/sum(sum(payAmt1)) over ()) as PayoutRatio, max(id) as PayoutId from payout_tally";
+
+        /// <summary>
         /// 统计分析/按月
         /// </summary>
         /// <param name="payoutModel"></param>
         /// <returns></returns>
         public DataTable GetPayMonthAnalyInfo(PayoutTallyModel payoutModel)
         {
-            string cmdText = @"select payClass,payAccName,sum(payAmt1) payTotalAmount from payout_tally where userAcc =@userAcc and payDateTime1 =@payDateTime1 and payYearMonth=@payYearMonth group by payDateTime1,payClass,payAccName ";
+            // The class PayClass in the month PayYearMonth, as the analysis detail (FrmAnalyDetail) shows it.
+            string cmdText = PayAnalyInfoColumns + @" where userAcc =@userAcc and payClass =@payClass and payYearMonth=@payYearMonth group by payDateTime1,payClass,payAccName order by PayoutDate desc";
 
             var paras = new SQLiteParameter[]  
             {
                  new SQLiteParameter("@userAcc", payoutModel.UserAcc),             
-                 new SQLiteParameter("@payPro", payoutModel.PayPro),
-                 new SQLiteParameter("@payDateTime1", payoutModel.PayDateTime1),
+                 new SQLiteParameter("@payClass", payoutModel.PayClass),
                  new SQLiteParameter("@payYearMonth", payoutModel.PayYearMonth)
             };
 
@@ -627,13 +636,12 @@ namespace SelnoVio.DAL
         /// <returns></returns>
         public DataTable GetPayYearAnalyInfo(PayoutTallyModel payoutModel)
         {
-            string cmdText = @"select payClass,payAccName,sum(payAmt1) payTotalAmount from payout_tally where userAcc =@userAcc and payDateTime1 =@payDateTime1 and substr(payYearMonth,1,4) =@payYear group by payDateTime1,payClass,payAccName ";
+            string cmdText = PayAnalyInfoColumns + @" where userAcc =@userAcc and payClass =@payClass and substr(payYearMonth,1,4) =@payYear group by payDateTime1,payClass,payAccName order by PayoutDate desc";
 
             var paras = new SQLiteParameter[]  
             {
                  new SQLiteParameter("@userAcc", payoutModel.UserAcc), 
-                 new SQLiteParameter("@payPro", payoutModel.PayPro),
-                 new SQLiteParameter("@payDateTime1", payoutModel.PayDateTime1),
+                 new SQLiteParameter("@payClass", payoutModel.PayClass),
                  new SQLiteParameter("@payYear", string.Format("{0}", payoutModel.PayYear))
             };
 
@@ -731,6 +739,81 @@ namespace SelnoVio.DAL
                  new SQLiteParameter("@month", payoutModel.PayYearMonth)
             };
 
+            return SQLiteHelper.ExecuteQuery(cmdText, paras);
+        }
+
+        /// <summary>
+        /// 收支结余: each month of the period PayYearMonth (yyyy or yyyy-MM) that has incomes or
+        /// expenses, with its income and expense totals and its numbers of incomes and expenses
+        /// </summary>
+        private const string BalanceMonths = @"select ym, (select ifnull(sum(rcvAmt1),0) from income_tally where userAcc=@userAcc and rcvYearMonth=ym) as rcvAmt,
+            (select ifnull(sum(payAmt1),0) from payout_tally where userAcc=@userAcc and payYearMonth=replace(ym,'-','')) as payAmt,
+            (select count(1) from income_tally where userAcc=@userAcc and rcvYearMonth=ym) as rcvCount,
+            (select count(1) from payout_tally where userAcc=@userAcc and payYearMonth=replace(ym,'-','')) as payCount from (
+            select rcvYearMonth as ym from income_tally where userAcc=@userAcc and rcvYearMonth like @period || '%'
+            union select substr(payYearMonth,1,4) || '-' || substr(payYearMonth,5,2) from payout_tally where userAcc=@userAcc and payYearMonth like @payPeriod || '%')";
+
+        /// <summary>
+        /// 收支结余的汇总: the period's income and expense totals, their difference, and its
+        /// numbers of incomes and of expenses
+        /// </summary>
+        public DataTable GetPayoutTallyDiscribeBySearch(PayoutTallyModel payModel)
+        {
+            return QryBalanceMonths(@"select ifnull(sum(rcvAmt),0) as rcvAmt, ifnull(sum(payAmt),0) as payAmt, ifnull(sum(rcvAmt-payAmt),0) as balance,
+                ifnull(sum(rcvCount),0) as rcvCount, ifnull(sum(payCount),0) as payCount from (" + BalanceMonths + ")", payModel);
+        }
+
+        /// <summary>
+        /// 收支结余: each month of the period, numbered, with the same five figures
+        /// </summary>
+        public DataTable GetPayoutTallyBySearchToChart(PayoutTallyModel payModel)
+        {
+            return QryBalanceMonths(@"select row_number() over (order by ym) as id, ym as yearMonth, rcvAmt, payAmt, rcvAmt-payAmt as balance, rcvCount, payCount
+                from (" + BalanceMonths + ") order by ym", payModel);
+        }
+
+        private DataTable QryBalanceMonths(string cmdText, PayoutTallyModel payModel)
+        {
+            var paras = new SQLiteParameter[]
+            {
+                 new SQLiteParameter("@period", payModel.PayYearMonth),
+                 new SQLiteParameter("@payPeriod", StringEx.GetNumber(payModel.PayYearMonth, 7)),
+                 new SQLiteParameter("@userAcc", payModel.UserAcc)
+            };
+            return SQLiteHelper.ExecuteQuery(cmdText, paras);
+        }
+
+        /// <summary>
+        /// 月度账单: the month PayYearMonth's expenses by day and class
+        /// </summary>
+        public DataTable SelectPayoutTallyChartData(PayoutTallyModel payModel)
+        {
+            string cmdText = @"select substr(payDateTime1,1,10) as ""所在月份(日)"", sum(payAmt1) as ""支出账单金额统计"", group_concat(distinct payMode) as ""支出凭证类型"",
+                payClass as ""支出类型"", group_concat(distinct payPro) as ""支出名称"", group_concat(distinct payRemark) as ""分类描述""
+                from payout_tally where userAcc=@userAcc and payYearMonth=@payYearMonth group by substr(payDateTime1,1,10), payClass order by 1, 4";
+            var paras = new SQLiteParameter[]
+            {
+                 new SQLiteParameter("@payYearMonth", payModel.PayYearMonth),
+                 new SQLiteParameter("@userAcc", payModel.UserAcc)
+            };
+            return SQLiteHelper.ExecuteQuery(cmdText, paras);
+        }
+
+        /// <summary>
+        /// 年度账单: the year PayYear's expenses by class, with each class's share (a text such as
+        /// "25.00%" with IsStrPercent, else a fraction), number of entries and last day
+        /// </summary>
+        public DataTable GetPayoutYearCustomByCondition(PayoutTallyModel payModel, bool IsStrPercent)
+        {
+            string cmdText = string.Concat(@"select payClass as 账目类型, group_concat(distinct payPro) as 类别名称, sum(payAmt1) as 账目金额, ",
+                IsStrPercent ? "printf('%.2f%%', sum(payAmt1)*100.0/sum(sum(payAmt1)) over ())" : "sum(payAmt1)/sum(sum(payAmt1)) over ()",
+                @" as 百分比, count(1) as 账目总数, max(substr(payDateTime1,1,10)) as 账目日期
+                from payout_tally where userAcc=@userAcc and substr(payYearMonth,1,4)=@payYear group by payClass order by 账目金额 desc");
+            var paras = new SQLiteParameter[]
+            {
+                 new SQLiteParameter("@payYear", string.Format("{0}", payModel.PayYear)),
+                 new SQLiteParameter("@userAcc", payModel.UserAcc)
+            };
             return SQLiteHelper.ExecuteQuery(cmdText, paras);
         }
 

@@ -60,6 +60,27 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         public ChartColorPalette Palette { get; set; }
 
+        private object dataSource;
+
+        /// <summary>The rows (a DataTable or a list) that each series with YValueMembers shows, one point a row.</summary>
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                foreach (Series series in Series.Where(s => !string.IsNullOrEmpty(s.YValueMembers)))
+                {
+                    series.Points.Clear();
+                    IEnumerable rows = value is IListSource ? ((IListSource)value).GetList() : value as IEnumerable;
+                    if (rows != null)
+                    {
+                        series.Points.DataBind(rows, series.XValueMember, series.YValueMembers, null);
+                    }
+                }
+            }
+        }
+
         public void BeginInit()
         {
         }
@@ -159,6 +180,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public LabelStyle LabelStyle { get; private set; }
 
         public AxisScaleView ScaleView { get; private set; }
+
+        public string Title { get; set; }
     }
 
     public class Grid
@@ -191,6 +214,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class Legend : ChartNamedElement
     {
+        public bool Enabled { get; set; } = true;
+
         public Font Font { get; set; }
 
         public Color ForeColor { get; set; }
@@ -216,6 +241,19 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Color LabelBackColor { get; set; }
 
         public string CustomProperties { get; set; }
+
+        public string XValueMember { get; set; }
+
+        public string YValueMembers { get; set; }
+
+        private readonly System.Collections.Generic.Dictionary<string, string> properties = new System.Collections.Generic.Dictionary<string, string>();
+
+        /// <summary>A custom property of the series, such as PieLabelStyle; empty when unset.</summary>
+        public string this[string name]
+        {
+            get { string value; return properties.TryGetValue(name, out value) ? value : ""; }
+            set { properties[name] = value; }
+        }
     }
 
     public class DataPoint

@@ -424,7 +424,8 @@ namespace DSkin.Controls
                     {
                         string field = Columns[c].DataPropertyName;
                         object value = !string.IsNullOrEmpty(field) && dataSource.Columns.Contains(field) ? data.Row[field] : null;
-                        values[c] = value is DBNull ? null : value;
+                        // An image column draws images only, and nothing for another value.
+                        values[c] = value is DBNull || (Columns[c].ItemType == ControlType.Image && !(value is Image)) ? null : value;
                     }
                     DataGridViewRow gridRow = grid.Rows[grid.Rows.Add(values)];
                     gridRow.Height = rowHeight;
