@@ -241,6 +241,234 @@ namespace SelnoVio.Tests
             System.IO.File.Delete(xls);
         }
 
+        /// <summary>The rows of cells of the one sheet in folder that pattern names, which is then deleted.</summary>
+        private static string[][] Sheet(string folder, string pattern)
+        {
+            string xls = System.IO.Directory.GetFiles(folder, pattern).Single();
+            using (var stream = System.IO.File.OpenRead(xls))
+            {
+                var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0);
+                System.IO.File.Delete(xls);
+                return Enumerable.Range(0, sheet.LastRowNum + 1).Select(r => sheet.GetRow(r)?.Cells.Select(c => c.ToString()).ToArray() ?? new string[0]).ToArray();
+            }
+        }
+
+        /// <summary>Checks that the one file in folder that pattern names is a PNG image, and deletes it.</summary>
+        private static void Png(string folder, string pattern)
+        {
+            string png = System.IO.Directory.GetFiles(folder, pattern).Single();
+            using (var image = System.Drawing.Image.FromFile(png))
+            {
+                Assert.Equal(System.Drawing.Imaging.ImageFormat.Png.Guid, image.RawFormat.Guid);
+            }
+            System.IO.File.Delete(png);
+        }
+
+        [Fact]
+        public void The_balance_sets_each_months_incomes_against_its_expenses_by_year_and_month_exports_them_and_saves_the_chart()
+        {
+            int year = DateTime.Now.Year - 5;
+            Receive(new DateTime(year, 3, 5, 9, 0, 0), 300);
+            Pay(new DateTime(year, 3, 2, 12, 0, 0), 40);
+            Pay(new DateTime(year, 5, 1, 8, 0, 0), 60);
+            string[] figures = { "labelEx2", "label6", "label10", "labelEx8", "label4" };
+            var balance = Ui.Shown(UCBalancePayment.GetSingtonInstance());
+            var date = Ui.Field<UCDatePage>(balance, "dateTimePages1");
+            date.SelectedYear = year;
+            Application.DoEvents();
+            var grid = Ui.Field<GridListEx>(balance, "gridListEx1");
+            Assert.Equal(new[] { "300", "100", "200", "1", "2" }, figures.Select(l => Text(balance, l)));
+            Assert.Equal(new[] { new[] { "1", year + "-03", "300", "40", "260", "1", "1" }, new[] { "2", year + "-05", "0", "60", "-60", "0", "1" } }, Rows(grid));
+            Assert.Equal(new[] { 300.0, 0.0 }, Ui.Field<ChartEx>(balance, "chartEx1").Series[0].Points.Select(p => p.YValues[0]));
+
+            // A month with nothing recorded: the blanks and zero figures.
+            date.SetMonth(4);
+            Ui.Press(balance, "dateTimePages1_ValueChanged", false);
+            Assert.True(Ui.Field<DSkinButton>(balance, "btnGridEmpty").Visible);
+            Assert.Equal(new[] { "0.00", "0.00", "0.00", "0.00", "0.00" }, figures.Select(l => Text(balance, l)));
+            date.SetMonth(3);
+            Ui.Press(balance, "dateTimePages1_ValueChanged", false);
+            Assert.Equal(new[] { "300", "40", "260", "1", "1" }, figures.Select(l => Text(balance, l)));
+
+            Ui.Press(balance, "Refresh_Click", false);
+            Assert.Equal(2, grid.Rows.Count);
+            string folder = System.IO.Path.GetDirectoryName(TestDatabase.File);
+            SaveAs(folder, () => Ui.Press(balance, "OnExportClick"));
+            Assert.Contains(Sheet(folder, year + "*.xls"), r => r.Take(5).SequenceEqual(new[] { "2", year + "-05", "0.00", "60.00", "-60.00" }));
+            SaveAs(folder, () => Ui.Press(balance, "OnSaveChartClick"));
+            Png(folder, year + "*");
+        }
+
+        [Fact]
+        public void The_month_bill_shows_the_months_expenses_or_incomes_by_day_and_class_as_table_bar_and_pie()
+        {
+            int year = DateTime.Now.Year - 6;
+            Pay(new DateTime(year, 3, 2, 12, 30, 0), 12.5);
+            Pay(new DateTime(year, 3, 2, 18, 0, 0), 7.5);
+            Pay(new DateTime(year, 3, 9, 8, 0, 0), 20, "交通");
+            Receive(new DateTime(year, 3, 5, 9, 0, 0), 300);
+            var bill = Ui.Shown(UCMonthBill.GetSingtonInstance());
+            var date = Ui.Field<UCDatePage>(bill, "monthView1");
+            var grid = Ui.Field<GridListEx>(bill, "gridListEx1");
+            date.SelectedYear = year;
+            // A month with nothing recorded: an empty grid and a total of 0.
+            date.SetMonth(4);
+            Ui.Press(bill, "DatePage_DateChanged", false);
+            Assert.Empty(grid.Rows);
+            Assert.Equal("0.00", Text(bill, "labelEx3"));
+            Assert.True(Ui.Field<DSkinButton>(bill, "dSkinButton1").Enabled);
+
+            date.SetMonth(3);
+            Ui.Press(bill, "DatePage_DateChanged", false);
+            Assert.Equal("40.00", Text(bill, "labelEx3"));
+            Assert.Equal(new[] { new[] { year + "-03-02", "20", "现金", "餐饮", "午餐", "" }, new[] { year + "-03-09", "20", "现金", "交通", "午餐", "" } }, Rows(grid));
+            var chart = Ui.Field<ChartEx>(bill, "chartControlExAxis1");
+            Assert.Equal(new[] { year + "-03-02", year + "-03-09" }, chart.Series[0].Points.Select(p => p.AxisLabel));
+            Ui.Call(bill, "ChartType_Click", Ui.Field<ToolStripMenuItem>(bill, "toolStripMenuItem3"), EventArgs.Empty);
+            Assert.Equal(System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Pie, chart.Series[0].ChartType);
+            Assert.True(chart.Legends[0].Enabled);
+            Ui.Call(bill, "ChartType_Click", Ui.Field<ToolStripMenuItem>(bill, "toolStripMenuItem1"), EventArgs.Empty);
+            Assert.Equal(System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column, chart.Series[0].ChartType);
+            Assert.False(Ui.Field<ToolStripMenuItem>(bill, "toolStripMenuItem3").Checked);
+
+            Ui.Press(bill, "IncomeStatistics_Click", false);
+            Assert.Equal("300.00", Text(bill, "labelEx3"));
+            Assert.Equal(new[] { new[] { year + "-03-05", "300", "", "奖金", "工资", "" } }, Rows(grid));
+            Assert.Equal("收入账单金额统计", grid.Columns[1].HeaderText);
+            Ui.Press(bill, "PayoutStatistics_Click", false);
+            Assert.Equal("支出账单金额统计", grid.Columns[1].HeaderText);
+            Assert.Equal(2, grid.Rows.Count);
+        }
+
+        [Fact]
+        public void A_class_of_the_month_bill_opens_its_detail_which_copies_refreshes_and_exports_it()
+        {
+            int year = DateTime.Now.Year - 6;
+            Pay(new DateTime(year, 3, 2, 12, 30, 0), 12.5);
+            Pay(new DateTime(year, 3, 20, 18, 0, 0), 37.5, "餐饮", "银行卡");
+            Pay(new DateTime(year, 3, 9, 8, 0, 0), 20, "交通");
+            var bill = Ui.Shown(UCMonthBill.GetSingtonInstance());
+            var date = Ui.Field<UCDatePage>(bill, "monthView1");
+            date.SelectedYear = year;
+            date.SetMonth(3);
+            Ui.Press(bill, "MenuItem_Click", false);
+            PayoutTests.Select(Ui.Field<GridListEx>(bill, "gridListEx1"), 0, year + "-03-20");
+            string folder = System.IO.Path.GetDirectoryName(TestDatabase.File);
+            Ui.Modal(() => Ui.Press(bill, "Detail_Click", false), f => f is FrmAnalyDetail, detail =>
+            {
+                var rows = Ui.Field<GridListEx>(detail, "gridDetail");
+                Assert.Equal("各月支出明细", detail.Text);
+                // The class's entries of the month, newest first, each with its share.
+                Assert.Equal(new[] { "37.5", "12.5" }, PayoutTests.Column(rows, 2));
+                Assert.Equal(new[] { "75.00%", "25.00%" }, PayoutTests.Column(rows, 8));
+                Assert.Equal(new[] { "银行卡", "钱包" }, PayoutTests.Column(rows, 3));
+                rows.SelectedItem = rows.Rows[1];
+                Ui.Press(detail, "tsmiCopy_Click");
+                Assert.StartsWith(year + "-03-02 12:30:00餐饮12.5钱包", Clipboard.GetText());
+                Ui.Press(detail, "tsmiRefresh_Click", false);
+                Assert.Equal(2, rows.Rows.Count);
+                // Cancelling the file dialog writes nothing.
+                Cancel(() => Ui.Press(detail, "tsmiExportToExcel_Click", false));
+                Ui.Answer(DialogResult.OK, () => SaveAs(folder, () => Ui.Press(detail, "tsmiExportToExcel_Click", false)));
+            });
+            string csv = System.IO.Directory.GetFiles(folder, "各月支出明细*").Single();
+            string[] lines = System.IO.File.ReadAllLines(csv);
+            Assert.Equal("'支出日期'|'支出类型'|'支出金额'|'所属账目'|'支出类别'|'用户姓名'|'备注'|'支出笔数'|'占比'|", lines[1]);
+            Assert.Contains("'" + year + "-03-20 18:00:00'|'餐饮'|'37.5'|'银行卡'|'午餐'|'人" + tag + "'|''|'1'|'75.00%'|", lines);
+            System.IO.File.Delete(csv);
+        }
+
+        [Fact]
+        public void The_month_bill_exports_its_table_and_saves_its_chart()
+        {
+            int year = DateTime.Now.Year - 7;
+            Pay(new DateTime(year, 3, 2, 12, 30, 0), 12.5);
+            var bill = Ui.Shown(UCMonthBill.GetSingtonInstance());
+            var date = Ui.Field<UCDatePage>(bill, "monthView1");
+            date.SelectedYear = year;
+            date.SetMonth(3);
+            Ui.Press(bill, "DatePage_DateChanged", false);
+            string folder = System.IO.Path.GetDirectoryName(TestDatabase.File);
+            Ui.Answer(DialogResult.OK, () => SaveAs(folder, () => Ui.Press(bill, "ExportExcel_Click", false)));
+            string[][] sheet = Sheet(folder, "导出月报表" + year + "*.xls");
+            Assert.Contains(new[] { "所在月份(日)", "支出账单金额统计", "支出凭证类型", "支出类型", "支出名称", "分类描述" }, sheet);
+            Assert.Contains(sheet, r => r.Length > 3 && r[3] == "餐饮");
+            // The grid keeps its columns' data after the export.
+            Ui.Press(bill, "MenuItem_Click", false);
+            Assert.Equal(new[] { "餐饮" }, PayoutTests.Column(Ui.Field<GridListEx>(bill, "gridListEx1"), 3));
+
+            SaveAs(folder, () => Ui.Press(bill, "SaveImage_Click"));
+            Png(folder, year + "年03_*");
+        }
+
+        [Fact]
+        public void The_year_bill_shows_the_years_classes_with_their_shares_opens_a_class_detail_exports_and_saves_the_chart()
+        {
+            int year = DateTime.Now.Year - 8;
+            Pay(new DateTime(year, 3, 2, 12, 30, 0), 12.5);
+            Pay(new DateTime(year, 5, 2, 18, 0, 0), 7.5);
+            Pay(new DateTime(year, 6, 9, 8, 0, 0), 30, "交通");
+            Receive(new DateTime(year, 3, 5, 9, 0, 0), 300, "奖金");
+            Receive(new DateTime(year, 4, 5, 9, 0, 0), 100, "利息");
+            var bill = Ui.Shown(UCYearBill.GetSingtonInstance());
+            var grid = Ui.Field<GridListEx>(bill, "gridBill");
+            // A year with nothing recorded: the blanks and a total of 0.
+            Ui.Field<UCDatePage>(bill, "ucd_date_time").SelectedYear = year + 1;
+            Application.DoEvents();
+            Assert.Empty(grid.Rows);
+            Assert.True(Ui.Field<DSkinButton>(bill, "btnEmptyTip1").Visible);
+            Assert.EndsWith("0.00", Text(bill, "lblSum"));
+
+            Ui.Field<UCDatePage>(bill, "ucd_date_time").SelectedYear = year;
+            Application.DoEvents();
+            Assert.EndsWith("50.00", Text(bill, "lblSum"));
+            Assert.Equal(new[] { new[] { "交通", "午餐", "30", "60.00%", "1", year + "-06-09" }, new[] { "餐饮", "午餐", "20", "40.00%", "2", year + "-05-02" } }, Rows(grid));
+            var chart = Ui.Field<ChartEx>(bill, "chartBill");
+            Assert.Equal(new[] { 30.0, 20.0 }, chart.Series[0].Points.Select(p => p.YValues[0]));
+            Ui.Call(bill, "ls_Click", Ui.Field<ToolStripMenuItem>(bill, "tsmiPie"), EventArgs.Empty);
+            Assert.Equal(System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Pie, chart.Series[0].ChartType);
+            Assert.False(Ui.Field<ToolStripMenuItem>(bill, "tsmiChartStyle2").Checked);
+
+            Ui.Press(bill, "btnIncome_Click", false);
+            Assert.EndsWith("400.00", Text(bill, "lblSum"));
+            Assert.Equal(new[] { "奖金", "利息" }, PayoutTests.Column(grid, 0));
+            Assert.Equal(new[] { "75.00%", "25.00%" }, PayoutTests.Column(grid, 3));
+            PayoutTests.Select(grid, 0, "利息");
+            Ui.Modal(() => Ui.Press(bill, "tsmi_RecordDetail", false), f => f is FrmAnalyDetail, detail =>
+            {
+                var rows = Ui.Field<GridListEx>(detail, "gridDetail");
+                Assert.Equal("各年收入明细", detail.Text);
+                Assert.Equal("收入日期", rows.Columns[0].Name);
+                Assert.Equal(new[] { "100" }, PayoutTests.Column(rows, 2));
+                Assert.Equal(new[] { "利息" }, PayoutTests.Column(rows, 4));
+            });
+
+            string folder = System.IO.Path.GetDirectoryName(TestDatabase.File);
+            Ui.Answer(DialogResult.OK, () => SaveAs(folder, () => Ui.Press(bill, "tsmi_RecordIntoExcel", false)));
+            Assert.Contains(Sheet(folder, year + "年账单收入*.xls"), r => r[0] == "利息" && r[3] == "25.00%");
+            SaveAs(folder, () => Ui.Press(bill, "tsmi_RecordIntoImage"));
+            Png(folder, year + "年账单图表*");
+            // Refreshing keeps the view shown.
+            Ui.Press(bill, "qp_refresh_Click", false);
+            Assert.Equal(new[] { "奖金", "利息" }, PayoutTests.Column(grid, 0));
+        }
+
+        [Fact]
+        public void The_balance_table_moves_a_years_carried_over_expenses_to_its_january_past_the_current_balance_row()
+        {
+            int year = DateTime.Now.Year - 9;
+            Pay(new DateTime(year, 3, 2, 12, 30, 0), 12.5);
+            Assert.True(ICommon.g_payoutTallyBLL.RegPayoutTally(new PayoutTallyModel
+            {
+                UserAcc = account, PayBillNo = ICommon.g_payoutTallyBLL.GenPayoutBillNo(), PayDateTime1 = year + "-01-01 00:00:00", PayClass = "结转",
+                PayPro = "结转", PayAccName = "钱包", PayAmt1 = 100, PayMode = "现金", Payer = "人" + tag, PayYearMonth = year.ToString(), PayRemark = "", PayImage = ""
+            }));
+
+            ICommon.ConstructBalanceData();
+            Assert.Equal(100, ICommon.g_payoutTallyBLL.GetPayoutTotalAmt(account, year + "01"));
+            Assert.Equal(12.5, ICommon.g_payoutTallyBLL.GetPayoutTotalAmt(account, year + "03"));
+        }
+
         [Fact]
         public void The_day_report_shows_this_months_expense_and_income_and_dont_show_again_turns_it_off()
         {

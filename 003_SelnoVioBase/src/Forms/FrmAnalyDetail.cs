@@ -61,14 +61,8 @@ namespace SelnoVio.Base.Forms
         /// <param name="showFmt">显示格式</param>
         /// <param name="type">类型</param>
         public FrmAnalyDetail(PayoutTallyModel payTallyMdl, string tallyTyp,
-            string showFmt, int type)
+            string showFmt, int type) : this(payTallyMdl, null, tallyTyp, showFmt, type)
         {
-            _payTallyMdl = payTallyMdl;
-            _tallyTyp = tallyTyp;
-            _showFmt = showFmt;
-            _type = type;
-
-            InitializeComponent();
         }
 
         /// <summary>
@@ -79,8 +73,22 @@ namespace SelnoVio.Base.Forms
         /// <param name="showFmt">显示格式</param>
         /// <param name="type">类型</param>
         public FrmAnalyDetail(IncomeTallyModel rcvTallyMdl, string tallyTyp,
+            string showFmt, int type) : this(null, rcvTallyMdl, tallyTyp, showFmt, type)
+        {
+        }
+
+        /// <summary>
+        /// 构造函数, as the month and year bills call it: the model of the kind shown, the other null
+        /// </summary>
+        /// <param name="payTallyMdl">支出分析模型对象</param>
+        /// <param name="rcvTallyMdl">收入分析模型对象</param>
+        /// <param name="tallyTyp">收付收入</param>
+        /// <param name="showFmt">显示格式</param>
+        /// <param name="type">类型</param>
+        public FrmAnalyDetail(PayoutTallyModel payTallyMdl, IncomeTallyModel rcvTallyMdl, string tallyTyp,
             string showFmt, int type)
         {
+            _payTallyMdl = payTallyMdl;
             _rcvTallyMdl = rcvTallyMdl;
             _tallyTyp = tallyTyp;
             _showFmt = showFmt;

@@ -4,6 +4,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Runtime.CompilerServices;
+using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace SelnoVio.Base.Forms
@@ -13,40 +14,41 @@ namespace SelnoVio.Base.Forms
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnGridActionClick(object a, EventArgs c)
     {
-      rxZFlNuJDCqsjmh7HJhd(LMeFTgXrBd);
-      UCMessageTip.ShowOK((System.Windows.Forms.Control) xMSdvdu5kGrwSjs6SfCm(this), (string) zLxk2xu5lfBChQ3XeJ5S(8030), 1000, uu4bfcuJpWMhXeZe7Fqh());
+      gridListEx1.SetTextToClipboard();
+      UCMessageTip.ShowOK((System.Windows.Forms.Control) this.GetContainerControl(), (string) zLxk2xu5lfBChQ3XeJ5S(8030), 1000, ICommon.SliderIsClick);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnExportClick(object a, EventArgs c)
     {
-      string e = (string) jUem3DuJLoaE7Hf68mdX();
-      string m = string.Concat(exnFajWsqo, (string) zLxk2xu5lfBChQ3XeJ5S(55842), e);
-      string o = string.Concat((string) zLxk2xu5lfBChQ3XeJ5S(55868), exnFajWsqo, (string) zLxk2xu5lfBChQ3XeJ5S(55910));
-      DataTable r = (LMeFTgXrBd.DataSource as DataTable).Copy();
-      r.Columns.Remove((string) zLxk2xu5lfBChQ3XeJ5S(55954));
-      for (int s = 0; s < LMeFTgXrBd.Columns.Count; s++)
-        iykyj8uJrOeKyg3UJ76x(r.Columns[s], wuWZfNuJFZYRxe9cQARq(LMeFTgXrBd.Columns[s]));
-      if (aZDK8duJ9ajrBQXqVgOn(m, r, o))
-        UCMessageTip.ShowOK((System.Windows.Forms.Control) xMSdvdu5kGrwSjs6SfCm(this), (string) zLxk2xu5lfBChQ3XeJ5S(14598), 1000, uu4bfcuJpWMhXeZe7Fqh());
+      string e = DateTime.Now.ToLongDateTimeString3();
+      string m = string.Concat(periodText, (string) zLxk2xu5lfBChQ3XeJ5S(55842), e);
+      string o = string.Concat((string) zLxk2xu5lfBChQ3XeJ5S(55868), periodText, (string) zLxk2xu5lfBChQ3XeJ5S(55910));
+      // The grid shows every column of its table, so none is left out, and each takes its
+      // grid column's caption.
+      DataTable r = (gridListEx1.DataSource as DataTable).Copy();
+      for (int s = 0; s < gridListEx1.Columns.Count; s++)
+        r.Columns[s].ColumnName = gridListEx1.Columns[s].HeaderText;
+      if (ExcelHelper.DataTableToExcel(m, r, o))
+        UCMessageTip.ShowOK((System.Windows.Forms.Control) this.GetContainerControl(), (string) zLxk2xu5lfBChQ3XeJ5S(14598), 1000, ICommon.SliderIsClick);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnRefreshClick(object a, EventArgs c)
     {
-      this.HqcFNSs1ny();
+      this.LoadData();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnSaveChartClick(object a, EventArgs c)
     {
-      string e = (string) jUem3DuJLoaE7Hf68mdX();
-      string m = string.Concat(exnFajWsqo, (string) zLxk2xu5lfBChQ3XeJ5S(55974), e);
+      string e = DateTime.Now.ToLongDateTimeString3();
+      string m = string.Concat(periodText, (string) zLxk2xu5lfBChQ3XeJ5S(55974), e);
       string o = (string) zLxk2xu5lfBChQ3XeJ5S(54098);
       if (!FileEx.SaveDialog(ref m, o, (string) zLxk2xu5lfBChQ3XeJ5S(54134)))
         return;
-      this.fVAFLeKjKT.SaveImage(m, ChartImageFormat.Png);
-      UCMessageTip.ShowOK((System.Windows.Forms.Control) xMSdvdu5kGrwSjs6SfCm(this), (string) zLxk2xu5lfBChQ3XeJ5S(55994), 1000, uu4bfcuJpWMhXeZe7Fqh());
+      this.chartEx1.SaveImage(m, ChartImageFormat.Png);
+      UCMessageTip.ShowOK((System.Windows.Forms.Control) this.GetContainerControl(), (string) zLxk2xu5lfBChQ3XeJ5S(55994), 1000, ICommon.SliderIsClick);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -65,9 +67,14 @@ namespace SelnoVio.Base.Forms
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override void Dispose(bool disposing)
     {
-      if (disposing && this.Q79FWsFs9S != null)
-        this.Q79FWsFs9S.Dispose();
+      if (disposing && this.components != null)
+        this.components.Dispose();
       base.Dispose(disposing);
+    }
+
+    private static object zLxk2xu5lfBChQ3XeJ5S(int id)
+    {
+      return pA5466ugwnrWXurYmk.XBkEqMQ2FrLrExebvR.bGKUWPViCY(id);
     }
   }
 }

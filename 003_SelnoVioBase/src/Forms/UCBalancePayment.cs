@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
 using System.ComponentModel;
+using System.Drawing;
 
 namespace SelnoVio.Base.Forms
 {
@@ -21,7 +22,7 @@ namespace SelnoVio.Base.Forms
 
         /// <summary>
         /// The instance is created on the first call and reused afterwards, so captions, chart type
-        /// and the 3D setting carry over between showings.
+        /// and the 3D setting carry over between showings; a disposed one is replaced.
         /// </summary>
         private static UCBalancePayment _UCBalancePayment;
         /// <summary>
@@ -30,7 +31,7 @@ namespace SelnoVio.Base.Forms
         /// <returns></returns>
         public static UCBalancePayment GetSingtonInstance()
         {
-            if (_UCBalancePayment == null)
+            if (_UCBalancePayment == null || _UCBalancePayment.IsDisposed)
             {
                 _UCBalancePayment = new UCBalancePayment();
             }
@@ -107,11 +108,11 @@ namespace SelnoVio.Base.Forms
             // This pairs with QueryMonthData's SetCaptionText("YEAR", "MONTH"). Each view swaps
             // the other view's word back into the captions.
             SetCaptionText("MONTH", "YEAR");
-            this.dateTimePages1.Set_ed(false);
+            this.dateTimePages1.DefaultSelectedMonth = false;
 
             PayoutTallyModel payoutTallyModel = new PayoutTallyModel();
-            payoutTallyModel.BELONGID = PAYUSERINFO.BELONGID;
-            payoutTallyModel.YEAR = this.dateTimePages1.SelectYear;
+            payoutTallyModel.UserAcc = ICommon.GLocalAcc;
+            payoutTallyModel.PayYearMonth = this.dateTimePages1.SelectedYear.ToString();
             selTallModel = payoutTallyModel;
 
             dt = (DataTable)ICommon.g_payoutTallyBLL.GetPayoutTallyDiscribeBySearch(selTallModel);
@@ -152,8 +153,9 @@ namespace SelnoVio.Base.Forms
             SetCaptionText("YEAR", "MONTH");
 
             PayoutTallyModel payoutTallyModel = new PayoutTallyModel();
-            payoutTallyModel.BELONGID = PAYUSERINFO.BELONGID;
-            payoutTallyModel.IO = this.dateTimePages1.SelectMonth;
+            payoutTallyModel.UserAcc = ICommon.GLocalAcc;
+            // The month as yyyy-MM, e.g. "2023年03" gives "2023-03".
+            payoutTallyModel.PayYearMonth = this.dateTimePages1.SelectedYearMonth.Replace("年", "-");
             selTallModel = payoutTallyModel;
             dt = (DataTable)ICommon.g_payoutTallyBLL.GetPayoutTallyBySearchToChart(selTallModel, true);
 
@@ -172,7 +174,7 @@ namespace SelnoVio.Base.Forms
             // figures.
             if (IS)
             {
-                this.dateTimePages1.Set_ed(true);
+                this.dateTimePages1.DefaultSelectedMonth = true;
                 foreach (var item in this.chartEx1.Series)
                 {
                     item.Points.Clear();
@@ -197,10 +199,10 @@ namespace SelnoVio.Base.Forms
             lblCaption3.Text = lblCaption3.Text.Replace(oldText, newText);
             lblCaption4.Text = lblCaption4.Text.Replace(oldText, newText);
             lblCaption5.Text = lblCaption5.Text.Replace(oldText, newText);
-            // For example, newText "YEAR" with SelectYear 2024 gives "2024". Any other newText
-            // takes SelectMonth as text.
+            // For example, newText "YEAR" with SelectedYear 2024 gives "2024". Any other newText
+            // takes SelectedYearMonth as text.
             periodText = (newText == "YEAR")
-                ? string.Format("{0}", this.dateTimePages1.SelectYear) : (this.dateTimePages1.SelectMonth + "");
+                ? string.Format("{0}", this.dateTimePages1.SelectedYear) : (this.dateTimePages1.SelectedYearMonth + "");
         }
 
         /// <summary>
@@ -343,6 +345,157 @@ namespace SelnoVio.Base.Forms
             // toggle its own check for 3D to change. Only the first chart area is affected.
             chartArea.Area3DStyle.Enable3D = toolStripMenuItem4.Checked;
         }
+
+        //打印
+        private void OnPrintClick(object sender, EventArgs e)
+        {
+            PrintGrid(this.gridListEx1);
+        }
         #endregion
+
+        public UCBalancePayment()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Gives the host form the accept button, so that Enter inside this control does not
+        /// trigger the form's own default button.
+        /// </summary>
+        private void InitParentForm(Form form, IButtonControl acceptButton)
+        {
+            form.AcceptButton = acceptButton;
+        }
+
+        /// <summary>
+        /// 打印表格: the grid's rows under its captions, in the print grid of FrmPrinter, as the
+        /// expense query prints. The month bill prints the same way.
+        /// </summary>
+        internal static void PrintGrid(GridListEx grid)
+        {
+            DataTable table = grid.DataSource.Copy();
+            foreach (DSkinGridListColumn column in grid.Columns)
+            {
+                table.Columns[column.DataPropertyName].ColumnName = column.HeaderText;
+            }
+            using (DataGridView dgvPrint = new DataGridView { BindingContext = new BindingContext(), AllowUserToAddRows = false, DataSource = table })
+            {
+                // FrmPrinter joins the build with the expense query: the print form is
+                // FrmPrinter.GetSingtonInstance(), its DataTab dgvPrint, shown with ShowDialog().
+            }
+        }
+
+        /// <summary>
+        /// The plainest layout of the fields the code uses: the year and months on top with the five
+        /// figures under them, the months in the grid on the left and in the chart on the right,
+        /// each with its menu, and a blank over each while they are empty.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.lblTitle = new LabelEx();
+            this.dSkinPanelEx1 = new DSkinPanelEx();
+            this.dateTimePages1 = new UCDatePage();
+            this.tableLayoutPanelEx1 = new TableLayoutPanelEx();
+            this.dSkinPanelEx2 = new DSkinPanelEx();
+            this.dSkinPanelEx3 = new DSkinPanelEx();
+            this.dSkinPanelEx4 = new DSkinPanelEx();
+            this.dSkinPanelEx5 = new DSkinPanelEx();
+            this.dSkinPanelEx6 = new DSkinPanelEx();
+            this.labelEx2 = new LabelEx();
+            this.label6 = new LabelEx();
+            this.label10 = new LabelEx();
+            this.labelEx8 = new LabelEx();
+            this.label4 = new LabelEx();
+            this.lblCaption1 = new LabelEx();
+            this.lblCaption2 = new LabelEx();
+            this.lblCaption3 = new LabelEx();
+            this.lblCaption4 = new LabelEx();
+            this.lblCaption5 = new LabelEx();
+            this.gridListEx1 = new GridListEx();
+            this.chartEx1 = new ChartEx();
+            this.btnGridEmpty = new DSkinButton();
+            this.btnChartEmpty = new DSkinButton();
+            this.contextMenuStripEx1 = new ContextMenuStripEx();
+            this.contextMenuStripEx2 = new ContextMenuStripEx();
+            this.toolStripMenuItem1 = new ToolStripMenuItem();
+            this.toolStripMenuItem2 = new ToolStripMenuItem();
+            this.toolStripMenuItem3 = new ToolStripMenuItem();
+            this.toolStripMenuItem4 = new ToolStripMenuItem();
+            this.toolStripMenuItem5 = new ToolStripMenuItem();
+            this.toolStripMenuItem6 = new ToolStripMenuItem();
+            this.toolStripMenuItem7 = new ToolStripMenuItem();
+            this.toolStripMenuItem8 = new ToolStripMenuItem();
+            this.toolStripMenuItem9 = new ToolStripMenuItem();
+            this.SuspendLayout();
+            // The figures: income, expense, their difference and the numbers of each.
+            this.lblCaption1.Text = "收入";
+            this.lblCaption2.Text = "支出";
+            this.lblCaption3.Text = "结余";
+            this.lblCaption4.Text = "收入笔数";
+            this.lblCaption5.Text = "支出笔数";
+            UCPayoutStatis.LayoutReport(this, this.lblTitle, this.dSkinPanelEx1, this.dateTimePages1, this.tableLayoutPanelEx1,
+                new[] { this.dSkinPanelEx2, this.dSkinPanelEx3, this.dSkinPanelEx4, this.dSkinPanelEx5, this.dSkinPanelEx6 },
+                new[] { this.labelEx2, this.label6, this.label10, this.labelEx8, this.label4 },
+                new[] { this.lblCaption1, this.lblCaption2, this.lblCaption3, this.lblCaption4, this.lblCaption5 },
+                this.OnAmountTextChanged, this.gridListEx1, new[] { "id", "yearMonth", "rcvAmt", "payAmt", "balance", "rcvCount", "payCount" },
+                this.contextMenuStripEx2, new ToolStripItem[] { this.toolStripMenuItem5, this.toolStripMenuItem6, this.toolStripMenuItem8 }, this.btnGridEmpty);
+            this.gridListEx1.Size = new Size(640, 570);
+            foreach (DSkinGridListColumn column in this.gridListEx1.Columns)
+            {
+                column.Width = 90;
+            }
+            this.btnGridEmpty.Location = new Point(270, 411);
+            // The chart: each month's income, expense and difference.
+            this.chartEx1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
+            this.chartEx1.Location = new Point(645, 163);
+            this.chartEx1.Size = new Size(580, 570);
+            this.chartEx1.ContextMenuStrip = this.contextMenuStripEx1;
+            this.chartEx1.ChartAreas.Add(new ChartArea());
+            this.chartEx1.Legends.Add(new Legend());
+            foreach (string field in new[] { "rcvAmt", "payAmt", "balance" })
+            {
+                this.chartEx1.Series.Add(new Series { Name = field, XValueMember = "yearMonth", YValueMembers = field });
+            }
+            this.btnChartEmpty.Location = new Point(885, 411);
+            this.btnChartEmpty.Size = new Size(101, 50);
+            this.Controls.Add(this.btnChartEmpty);
+            this.Controls.Add(this.chartEx1);
+            this.btnChartEmpty.BringToFront();
+            this.btnGridEmpty.BringToFront();
+            // The chart's menu: its types, 3D and saving it as an image; the grid's: export, print, refresh.
+            this.contextMenuStripEx1.Items.AddRange(new ToolStripItem[] { this.toolStripMenuItem1, this.toolStripMenuItem2, this.toolStripMenuItem3,
+                this.toolStripMenuItem7, this.toolStripMenuItem4, this.toolStripMenuItem9 });
+            ToolStripMenuItem[] chartTypes = { this.toolStripMenuItem1, this.toolStripMenuItem2, this.toolStripMenuItem3, this.toolStripMenuItem7 };
+            string[] typeNames = { "折线图", "柱状图", "直方图", "面积图" };
+            for (int i = 0; i < chartTypes.Length; i++)
+            {
+                chartTypes[i].Text = typeNames[i];
+                chartTypes[i].Tag = typeNames[i];
+                chartTypes[i].Click += this.tsmChartType_Click;
+            }
+            this.toolStripMenuItem2.Checked = true;
+            this.toolStripMenuItem4.Text = "三维效果";
+            this.toolStripMenuItem4.CheckOnClick = true;
+            this.toolStripMenuItem4.Click += this.tsm3D_Click;
+            this.toolStripMenuItem9.Text = "导出图形";
+            this.toolStripMenuItem9.Tag = "导出图形";
+            this.toolStripMenuItem9.Click += this.OnSaveChartClick;
+            this.toolStripMenuItem5.Text = "导出Excel";
+            this.toolStripMenuItem5.Click += this.OnExportClick;
+            this.toolStripMenuItem6.Text = "打印";
+            this.toolStripMenuItem6.Click += this.OnPrintClick;
+            this.toolStripMenuItem8.Text = "刷新";
+            this.toolStripMenuItem8.Click += this.Refresh_Click;
+            this.contextMenuStripEx1.Opening += this.contextMenuStripEx1_Opening;
+            this.contextMenuStripEx2.Opening += this.contextMenuStripEx2_Opening;
+            this.gridListEx1.DataSourceChanged += this.gridListEx1_DataSourceChanged;
+            // A year shows its months; a month, itself.
+            this.dateTimePages1.SelectedValueChanged += this.Refresh_Click;
+            this.dateTimePages1.ButtonMonthMouseClick += this.dateTimePages1_ValueChanged;
+            this.Name = "UCBalancePayment";
+            this.Load += this.UCBalancePayment_Load;
+            this.ResumeLayout(false);
+        }
     }
 }

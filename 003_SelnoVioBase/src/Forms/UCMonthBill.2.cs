@@ -6,7 +6,6 @@ using SelnoVio.BLL;
 using SelnoVio.Common;
 using SelnoVio.Model;
 using SelnoVio.Base.Controls;
-using SelnoVio.BLL.Utils;
 using D = System.Windows.Forms.DataVisualization.Charting;
 using DSkin.Controls;
 
@@ -25,28 +24,28 @@ namespace SelnoVio.Base.Forms
                 {
                     case "1":
                         {
-                            this.mfrQwrgk3H.Series[0].ChartType = D.SeriesChartType.Column;
-                            this.mfrQwrgk3H.Legends[0].Enabled = false;
-                            this.aheQvOOPqQ.Enabled = false;
+                            this.chartControlExAxis1.Series[0].ChartType = D.SeriesChartType.Column;
+                            this.chartControlExAxis1.Legends[0].Enabled = false;
+                            this.toolStripMenuItem4.Enabled = false;
                             break;
                         }
                     // Pie is the only type that shows the legend and enables the drawing-style
                     // toggle. The other two types hide both.
                     case "2":
-                        this.mfrQwrgk3H.Series[0].ChartType = D.SeriesChartType.Pie;
-                        this.mfrQwrgk3H.Legends[0].Enabled = true;
-                        this.aheQvOOPqQ.Enabled = true;
+                        this.chartControlExAxis1.Series[0].ChartType = D.SeriesChartType.Pie;
+                        this.chartControlExAxis1.Legends[0].Enabled = true;
+                        this.toolStripMenuItem4.Enabled = true;
                         break;
                     case "3":
-                        this.mfrQwrgk3H.Series[0].ChartType = D.SeriesChartType.Spline;
-                        this.mfrQwrgk3H.Legends[0].Enabled = false;
-                        this.aheQvOOPqQ.Enabled = false;
+                        this.chartControlExAxis1.Series[0].ChartType = D.SeriesChartType.Spline;
+                        this.chartControlExAxis1.Legends[0].Enabled = false;
+                        this.toolStripMenuItem4.Enabled = false;
                         break;
                 }
             }
             // The loop casts every item to ToolStripMenuItem, so the menu must hold only menu
             // items. A separator would throw here.
-            foreach (ToolStripMenuItem item in this.DsLQgtuXj8.Items)
+            foreach (ToolStripMenuItem item in this.contextMenuStripEx1.Items)
             {
                 // The header entry, tagged "图表类型", and untagged entries keep their check state.
                 // Every other item is cleared so that only the clicked chart type stays checked.
@@ -61,21 +60,21 @@ namespace SelnoVio.Base.Forms
         }
         private void DrawingStyle_Click(object sender, EventArgs e)
         {
-            if (this.aheQvOOPqQ.Checked)
+            if (this.toolStripMenuItem4.Checked)
             {
-                this.mfrQwrgk3H.Series[0]["DrawingStyle"] = "Cylinder";
-                this.mfrQwrgk3H.Series[0]["PieLabelStyle"] = "Outside";
+                this.chartControlExAxis1.Series[0]["DrawingStyle"] = "Cylinder";
+                this.chartControlExAxis1.Series[0]["PieLabelStyle"] = "Outside";
             }
             else
             {
                 // Empty strings set these custom properties back to the chart's defaults.
-                this.mfrQwrgk3H.Series[0]["DrawingStyle"] = "";
-                this.mfrQwrgk3H.Series[0]["PieLabelStyle"] = "";
+                this.chartControlExAxis1.Series[0]["DrawingStyle"] = "";
+                this.chartControlExAxis1.Series[0]["PieLabelStyle"] = "";
             }
         }
         private void Area3D_Click(object sender, EventArgs e)
         {
-            this.mfrQwrgk3H.ChartAreas[0].Area3DStyle.Enable3D = this.LBEQad7lax.Checked;
+            this.chartControlExAxis1.ChartAreas[0].Area3DStyle.Enable3D = this.toolStripMenuItem5.Checked;
         }
         private void GridList_MouseDoubleClick(object sender, DSkinGridListMouseEventArgs e)
         {
@@ -85,29 +84,29 @@ namespace SelnoVio.Base.Forms
         {
             // This counts every row, not the selected ones. Detail, print and export are allowed
             // whenever the grid has data.
-            int selectCount = this.cTQQ7rWTFj.Rows.Count;
-            this.uPBQLaOuRh.Enabled = selectCount > 0;
-            this.NPVQY8ip1r.Enabled = selectCount > 0;
-            this.GqhQ0952UK.Enabled = selectCount > 0;
+            int selectCount = this.gridListEx1.Rows.Count;
+            this.toolStripMenuItem7.Enabled = selectCount > 0;
+            this.toolStripMenuItem8.Enabled = selectCount > 0;
+            this.toolStripMenuItem9.Enabled = selectCount > 0;
         }
         private void SaveImage_Click(object sender, EventArgs e)
         {
             // The default file name joins the date label and a timestamp, so repeated saves in the
             // same month do not collide.
-            string fileName = this.OqJQuNrstZ.GetDateInfo() + "_" + Utils.GetTimeStamp();
+            string fileName = this.monthView1.SelectedYearMonth + "_" + ExcelHelper.GetTimeStamp();
             string filter = "图片 (*.png)|*.png";
 
-            if (FileEx.SaveDialog(ref fileName, filter, "保存图片"))
+            if (FileEx.SaveDialog(ref fileName, filter, "png"))
             {
-                this.mfrQwrgk3H.SaveImage(fileName, D.ChartImageFormat.Png);
-                UCMessageTip.ShowOK(this.ParentForm, "保存图片成功", 1000, Cursor.Position);
+                this.chartControlExAxis1.SaveImage(fileName, D.ChartImageFormat.Png);
+                UCMessageTip.ShowOK(this.ParentForm, "保存图片成功", 1000, ICommon.SliderIsClick);
             }
         }
         private void Print_Click(object sender, EventArgs e)
         {
-            Utils.PrintGridList(this.cTQQ7rWTFj);
+            UCBalancePayment.PrintGrid(this.gridListEx1);
             // The success tip appears after the print call whatever that call did.
-            UCMessageTip.ShowOK(this.ParentForm, "打印报表成功", 1000, Cursor.Position);
+            UCMessageTip.ShowOK(this.ParentForm, "打印报表成功", 1000, ICommon.SliderIsClick);
         }
         private void Detail_Click(object sender, EventArgs e)
         {
@@ -118,29 +117,29 @@ namespace SelnoVio.Base.Forms
 
         #region 查看明细
         /// <summary>
-        /// This reads the first cell of the selected item, so a row must be selected. A report type
-        /// other than the two names shown opens no dialog.
+        /// This reads the class (支出类型, or the source 收入类型) of the selected item, so a row must be
+        /// selected. A report type other than the two names shown opens no dialog.
         /// </summary>
         private void ShowDetail()
         {
             FrmAnalyDetail frm = null;
-            if (this.LT0QXvDKUf == "开支统计")
+            if (this.selectTollOrPayName == "支出")
             {
                 PayoutTallyModel ptm = new PayoutTallyModel();
-                ptm.ClinicID = GlobalVar.ClinicID;
-                ptm.ProjectName = this.cTQQ7rWTFj.SelectedItem.Cells[0].Value.ToString();
-                ptm.ActTime = this.OqJQuNrstZ.GetDateInfo();
+                ptm.UserAcc = ICommon.GLocalAcc;
+                ptm.PayClass = this.gridListEx1.SelectedItem.Cells[3].Value.ToString();
+                ptm.PayYearMonth = StringEx.GetNumber(this.monthView1.SelectedYearMonth, 8);
                 // For expenses, the payout model fills the first argument and the income slot is
                 // null. The income branch below mirrors this.
-                frm = new FrmAnalyDetail(ptm, null, this.ArXQxixli3, this.LT0QXvDKUf, 1);
+                frm = new FrmAnalyDetail(ptm, null, this.statisticalData, this.selectTollOrPayName, 1);
             }
-            else if (this.LT0QXvDKUf == "收入统计")
+            else if (this.selectTollOrPayName == "收入")
             {
                 IncomeTallyModel itm = new IncomeTallyModel();
-                itm.ClinicID = GlobalVar.ClinicID;
-                itm.ProjectName = this.cTQQ7rWTFj.SelectedItem.Cells[0].Value.ToString();
-                itm.ActTime = this.OqJQuNrstZ.GetDateInfo();
-                frm = new FrmAnalyDetail(null, itm, this.ArXQxixli3, this.LT0QXvDKUf, 1);
+                itm.UserAcc = ICommon.GLocalAcc;
+                itm.RcvPro = this.gridListEx1.SelectedItem.Cells[3].Value.ToString();
+                itm.RcvYearMonth = this.monthView1.SelectedYearMonth.Replace("年", "-");
+                frm = new FrmAnalyDetail(null, itm, this.statisticalData, this.selectTollOrPayName, 1);
             }
             if (frm != null)
             {
@@ -158,13 +157,13 @@ namespace SelnoVio.Base.Forms
         {
             // The two toolbar buttons carry a boolean flag in Tag. The first one that is true
             // decides which query runs. If neither is true, nothing is refreshed.
-            if (Convert.ToBoolean(this.AWZQD85HT0.Tag))
+            if (Convert.ToBoolean(this.buttonEx2.Tag))
             {
-                this.qPZ6pI4snB();
+                this.PayoutStatistics();
             }
-            else if (Convert.ToBoolean(this.PsfQCoieaY.Tag))
+            else if (Convert.ToBoolean(this.buttonEx1.Tag))
             {
-                this.v1Y6AJNt6g();
+                this.IncomeStatistics();
             }
         }
         private void DatePage_DateChanged(object sender, EventArgs e)
@@ -176,13 +175,13 @@ namespace SelnoVio.Base.Forms
         #region 导出excel
         private void ExportExcel_Click(object sender, EventArgs e)
         {
-            string startTime = this.OqJQuNrstZ.GetDateInfo();
-            string timeStamp = Utils.GetTimeStamp();
+            string startTime = this.monthView1.SelectedYearMonth;
+            string timeStamp = ExcelHelper.GetTimeStamp();
             string sheetName = string.Concat(new string[]
 			{
 				startTime,
 				"-",
-				this.LT0QXvDKUf,
+				this.selectTollOrPayName,
 				"_",
 				timeStamp
 			});
@@ -191,22 +190,22 @@ namespace SelnoVio.Base.Forms
 				"导出月报表",
 				startTime,
 				"-",
-				this.LT0QXvDKUf,
+				this.selectTollOrPayName,
 				".xls"
 			});
-            // The data table is changed in place. Its column names stay renamed after the export.
-            DataTable dt = this.cTQQ7rWTFj.DataSource as DataTable;
+            // A copy is renamed, so the grid keeps its bindings.
+            DataTable dt = (this.gridListEx1.DataSource as DataTable).Copy();
             // Each grid column renames the data table column at the same index, so the export's
             // headers match the grid's header text. This assumes the grid columns and table
             // columns line up by position and that the table has at least as many columns as the
             // grid.
-            for (int i = 0; i < this.cTQQ7rWTFj.Columns.Count; i++)
+            for (int i = 0; i < this.gridListEx1.Columns.Count; i++)
             {
-                dt.Columns[i].ColumnName = this.cTQQ7rWTFj.Columns[i].HeaderText;
+                dt.Columns[i].ColumnName = this.gridListEx1.Columns[i].HeaderText;
             }
-            if (Utils.DataGridToExcel(sheetName, dt, filename))
+            if (ExcelHelper.DataTableToExcel(filename, dt, sheetName))
             {
-                MessageBox.Show("导出" + this.LT0QXvDKUf + "成功", "提示");
+                MessageBox.Show("导出" + this.selectTollOrPayName + "成功", "提示");
             }
         }
         #endregion
@@ -215,9 +214,9 @@ namespace SelnoVio.Base.Forms
         {
             // This object is disposed here by hand because it is not released through the
             // designer's components container.
-            if (disposing && this.NaGQbh2DV9 != null)
+            if (disposing && this.components != null)
             {
-                this.NaGQbh2DV9.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

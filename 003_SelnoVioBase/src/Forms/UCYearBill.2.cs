@@ -25,17 +25,17 @@ namespace SelnoVio.Base.Forms
         {
             // The checked state is read after the click has toggled it, so Checked means the user
             // just turned outside labels on.
-            if (this.YHX5t0IirF.Checked)
+            if (this.tsmiLegend.Checked)
             {
-                this.xUN5WhWLiE.Series[0]["PieLabelStyle"] = "Outside";
-                this.xUN5WhWLiE.Series[0]["PieLineColor"] = "Black";
+                this.chartBill.Series[0]["PieLabelStyle"] = "Outside";
+                this.chartBill.Series[0]["PieLineColor"] = "Black";
             }
             else
             {
                 // Empty strings clear the custom pie properties so the chart falls back to its
                 // default inside labels and no leader lines.
-                this.xUN5WhWLiE.Series[0]["PieLabelStyle"] = "";
-                this.xUN5WhWLiE.Series[0]["PieLineColor"] = "";
+                this.chartBill.Series[0]["PieLabelStyle"] = "";
+                this.chartBill.Series[0]["PieLineColor"] = "";
             }
         }
 
@@ -46,7 +46,7 @@ namespace SelnoVio.Base.Forms
         /// <param name="evt"></param>
         private void tsmi_Show3D_Click(object obj, EventArgs evt)
         {
-            this.xUN5WhWLiE.ChartAreas[0].Area3DStyle.Enable3D = this.j2N590Imeq.Checked;
+            this.chartBill.ChartAreas[0].Area3DStyle.Enable3D = this.tsmiOperate1.Checked;
         }
 
         private void gl_getRow(object sender, DSkinGridListMouseEventArgs e)
@@ -58,10 +58,10 @@ namespace SelnoVio.Base.Forms
         {
             // Opening the menu shows these three items only when the list has rows, so export,
             // clear and detail actions are never offered on an empty list.
-            int rowNum_count = this.w285l51E1y.Rows.Count;
-            this.Sq85AGt5Hr.Visible = (rowNum_count > 0);
-            this.vhg5mMNjb4.Visible = (rowNum_count > 0);
-            this.k0e5J13riD.Visible = (rowNum_count > 0);
+            int rowNum_count = this.gridBill.Rows.Count;
+            this.tsmiGrid1.Visible = (rowNum_count > 0);
+            this.tsmiGrid2.Visible = (rowNum_count > 0);
+            this.tsmiGrid3.Visible = (rowNum_count > 0);
         }
 
         /// <summary>
@@ -71,14 +71,14 @@ namespace SelnoVio.Base.Forms
         /// <param name="evt"></param>
         private void tsmi_RecordIntoImage(object obj, EventArgs evt)
         {
-            int selectYear = this.D375IeXS6i.GetYear();
-            string submitFileName = string.Format("{0}年账单图表({1}).png", selectYear, this.IntNumber());
+            int selectYear = this.ucd_date_time.SelectedYear;
+            string submitFileName = string.Format("{0}年账单图表({1}).png", selectYear, ExcelHelper.GetTimeStamp());
 
             if (FileEx.SaveDialog(ref submitFileName, "账单图表", "png"))
             {
                 //执行导出
-                this.xUN5WhWLiE.SaveImage(submitFileName, ChartImageFormat.Png);
-                UCMessageTip.ShowOK(this.ParentForm, "导出成功", 1000, XpForms.Main.GetPositionMsg());
+                this.chartBill.SaveImage(submitFileName, ChartImageFormat.Png);
+                UCMessageTip.ShowOK(this.ParentForm, "导出成功", 1000, ICommon.SliderIsClick);
             }
         }
 
@@ -90,10 +90,10 @@ namespace SelnoVio.Base.Forms
         private void tsmi_RecordClear(object obj, EventArgs evt)
         {
             //清空列表所有行
-            this.w285l51E1y.SetRowClear();
+            this.gridBill.DataSource = null;
 
             //显示操作提示
-            UCMessageTip.ShowOK(this.ParentForm, "已清除", 1000, XpForms.Main.GetPositionMsg());
+            UCMessageTip.ShowOK(this.ParentForm, "已清除", 1000, ICommon.SliderIsClick);
         }
 
         /// <summary>
@@ -113,27 +113,27 @@ namespace SelnoVio.Base.Forms
         {
             //创建弹框对象
             FrmAnalyDetail frmDetails = null;
-            // "1" selects the spending model and "0" the income model; any other value leaves
-            // frmDetails null and no dialog opens.
-            if (this.S8M5S5OosW == "1")
+            // The shown kind, 支出 or 收入, picks the model; any other value leaves frmDetails null
+            // and no dialog opens.
+            if (this.beginDate == "支出")
             {
                 SelnoVio.Model.PayoutTallyModel modelDetail = new SelnoVio.Model.PayoutTallyModel();
-                modelDetail.FamId = WindowSet.CurrentUser.FamId;
-                // Reads the first cell of the selected row as the record id, so a row must be
-                // selected and the id must stay in column 0.
-                modelDetail.ZAccountsId = this.w285l51E1y.SelectedItem.Cells[0].Value.ToString();
-                modelDetail.ZAccount_Year = this.D375IeXS6i.GetYear();
+                modelDetail.UserAcc = ICommon.GLocalAcc;
+                // Reads the first cell of the selected row as the class, so a row must be selected
+                // and the class must stay in column 0.
+                modelDetail.PayClass = this.gridBill.SelectedItem.Cells[0].Value.ToString();
+                modelDetail.PayYear = this.ucd_date_time.SelectedYear;
                 // Exactly one of the two model arguments is filled; the other is passed as null to
                 // tell the detail form which kind of bill it shows.
-                frmDetails = new FrmAnalyDetail(modelDetail, null, this.oXN5qr6ef6, this.S8M5S5OosW, 2);
+                frmDetails = new FrmAnalyDetail(modelDetail, null, this.endDate, this.beginDate, 2);
             }
-            else if (this.S8M5S5OosW == "0")
+            else if (this.beginDate == "收入")
             {
                 SelnoVio.Model.IncomeTallyModel modelDetail = new SelnoVio.Model.IncomeTallyModel();
-                modelDetail.FamId = WindowSet.CurrentUser.FamId;
-                modelDetail.YAccountsId = this.w285l51E1y.SelectedItem.Cells[0].Value.ToString();
-                modelDetail.YAccount_Year = this.D375IeXS6i.GetYear();
-                frmDetails = new FrmAnalyDetail(null, modelDetail, this.oXN5qr6ef6, this.S8M5S5OosW, 2);
+                modelDetail.UserAcc = ICommon.GLocalAcc;
+                modelDetail.RcvPro = this.gridBill.SelectedItem.Cells[0].Value.ToString();
+                modelDetail.RcvYear = this.ucd_date_time.SelectedYear;
+                frmDetails = new FrmAnalyDetail(null, modelDetail, this.endDate, this.beginDate, 2);
             }
             //如果不是空的则表示获取到账单表对应的详情对象
             if (frmDetails != null)
@@ -149,25 +149,24 @@ namespace SelnoVio.Base.Forms
         /// <param name="evt"></param>
         private void tsmi_RecordIntoExcel(object obj, EventArgs evt)
         {
-            int selectYear = this.D375IeXS6i.GetYear();
+            int selectYear = this.ucd_date_time.SelectedYear;
             // The same value that picks spending or income in DetailsShow is placed into both the
             // file name and the sheet title.
-            string submitFileName = string.Format("{0}年账单{1}({2}).xlsx", selectYear, this.S8M5S5OosW, this.IntNumber());
-            string title = string.Format("{0}年账单{1}", selectYear, this.S8M5S5OosW);
+            string submitFileName = string.Format("{0}年账单{1}({2}).xls", selectYear, this.beginDate, ExcelHelper.GetTimeStamp());
+            string title = string.Format("{0}年账单{1}", selectYear, this.beginDate);
 
-            // Renames the bound table's columns to the grid headers so the Excel sheet carries
-            // display names. This changes the grid's own data source, and it assumes the table has
-            // at least as many columns as the grid.
-            DataTable table = this.w285l51E1y.DataSource as DataTable;
-            for (int i = 0; i < this.w285l51E1y.Columns.Count; i++)
+            // Renames a copy of the bound table's columns to the grid headers so the Excel sheet
+            // carries display names; it assumes the table has at least as many columns as the grid.
+            DataTable table = (this.gridBill.DataSource as DataTable).Copy();
+            for (int i = 0; i < this.gridBill.Columns.Count; i++)
             {
-                table.Columns[i].ColumnName = this.w285l51E1y.Columns[i].HeaderText;
+                table.Columns[i].ColumnName = this.gridBill.Columns[i].HeaderText;
             }
 
             //执行导出
-            if (SelnoVio.Common.ExportToNpoiExcel.Export(submitFileName, table, title))
+            if (ExcelHelper.DataTableToExcel(submitFileName, table, title))
             {
-                MessageBox.Show("账单" + this.S8M5S5OosW + "导出成功", "提示");
+                MessageBox.Show("账单" + this.beginDate + "导出成功", "提示");
             }
         }
 
@@ -188,15 +187,15 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private void ReloadView()
         {
-            // Each tab keeps its active state in Tag; only the tab whose Tag converts to true is
-            // reloaded, and if neither is true nothing reloads.
-            if (Convert.ToBoolean(this.zRb5KikhyN.Tag))
+            // The view shown is the one whose button's Tag QueryPayoutBill or
+            // ChangeColumnHeaderText last stored as beginDate.
+            if (this.beginDate == (string)this.btnPayout.Tag)
             {
-                this.DvJFz6hyE5();
+                this.QueryPayoutBill();
             }
-            else if (Convert.ToBoolean(this.qaj5ToNCqb.Tag))
+            else if (this.beginDate == (string)this.btnIncome.Tag)
             {
-                this.w2R5ONyE8y();
+                this.QueryIncomeBill();
             }
         }
         #endregion
@@ -208,9 +207,9 @@ namespace SelnoVio.Base.Forms
         {
             // Disposes the designer's component container only on an explicit Dispose, not during
             // finalization.
-            if (disposing && (whF5vYWs6B != null))
+            if (disposing && (components != null))
             {
-                whF5vYWs6B.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -43,6 +43,13 @@ namespace SelnoVio.Base.Forms
         private DSkin.Controls.DSkinButton btnEmptyTip1;
         private DSkin.Controls.DSkinButton btnEmptyTip2;
 
+        // The chart menu's Tags: each chart type's, and the mark of the items (none here) that keep
+        // their check when the type changes.
+        private const string ContextMenuStrip_PieBar = "PieBar";
+        private const string ContextMenuStrip_PieBarLine = "Line";
+        private const string ContextMenuStrip_PieBarHistogram = "Histogram";
+        private const string ContextMenuStrip_PieBarPie = "Pie";
+
         /// <summary>
         /// 获取单例界面对象
         /// </summary>
@@ -84,12 +91,12 @@ namespace SelnoVio.Base.Forms
             endDate = (string)btnIncome.Tag;
 
             var model = new PayoutTallyModel();
-            model.UserID = ICommon.curUserID;
-            model.trans_time = ucd_date_time.GetYearTime();
+            model.UserAcc = ICommon.GLocalAcc;
+            model.PayYear = ucd_date_time.SelectedYear;
 
             // "C2" is currency with two decimals in the current culture; for example, 1234.5
             // becomes ¥1,234.50 under zh-CN.
-            lblSum.Text = ICommon.g_payoutTallyBLL.GetPayoutCustomSum(model).ToString("C2");
+            lblSum.Text = ICommon.g_payoutTallyBLL.GetPayYearAnalyTotalAmt(model).ToString("C2");
 
             // 年月统计——账目类型
             gridBill.Columns[0].DataPropertyName = "账目类型";
@@ -105,10 +112,9 @@ namespace SelnoVio.Base.Forms
             gridBill.DataSource = ICommon.g_payoutTallyBLL.GetPayoutYearCustomByCondition(model, true);
             gridBill.SetGridListFormat(null);
 
-            // X and Y bind to the same column names as grid columns 0 and 1, whose headers become
-            // the axis titles.
+            // X binds the class (grid column 0) and Y its amount.
             chartBill.Series[0].XValueMember = "账目类型";
-            chartBill.Series[0].YValueMembers = "类别名称";
+            chartBill.Series[0].YValueMembers = "账目金额";
             // Old points are cleared before the new source is assigned, so points from the
             // previous year do not remain.
             chartBill.Series[0].Points.Clear();
@@ -121,8 +127,8 @@ namespace SelnoVio.Base.Forms
         private void QueryIncomeBill()
         {
             var model = new IncomeTallyModel();
-            model.UserID = ICommon.curUserID;
-            model.trans_time = ucd_date_time.GetYearTime();
+            model.UserAcc = ICommon.GLocalAcc;
+            model.RcvYear = ucd_date_time.SelectedYear;
 
             lblSum.Text = ICommon.g_incomeTallyBLL.GetIncomeCustomSum(model).ToString("C2");
 
@@ -138,7 +144,7 @@ namespace SelnoVio.Base.Forms
             gridBill.SetGridListFormat(null);
 
             chartBill.Series[0].XValueMember = "账目类型";
-            chartBill.Series[0].YValueMembers = "类别名称";
+            chartBill.Series[0].YValueMembers = "账目金额";
             chartBill.Series[0].Points.Clear();
             chartBill.DataSource = ICommon.g_incomeTallyBLL.QueryIncomeGroupByCondition(model, false);
         }
@@ -271,5 +277,123 @@ namespace SelnoVio.Base.Forms
         }
 
         #endregion
+
+        public UCYearBill()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The plainest layout of the fields the code uses: the year, the expense and income
+        /// buttons and the year's total on top, the year's classes in the grid on the left and in
+        /// the chart on the right, each with its menu, and a blank over each while they are empty.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.pnlTop = new DSkinPanelEx();
+            this.ucd_date_time = new UCDatePage();
+            this.btnPayout = new ButtonEx();
+            this.btnIncome = new ButtonEx();
+            this.lblSum = new LabelEx();
+            this.gridBill = new GridListEx();
+            this.chartBill = new ChartEx();
+            this.btnEmptyTip1 = new DSkin.Controls.DSkinButton();
+            this.btnEmptyTip2 = new DSkin.Controls.DSkinButton();
+            this.skinSelected = new DSkin.Skin.ButtonSkin { BaseColor = System.Drawing.Color.FromArgb(57, 155, 255), ForeColor = System.Drawing.Color.White };
+            this.skinNormal = new DSkin.Skin.ButtonSkin { BaseColor = System.Drawing.Color.FromArgb(55, 62, 71), ForeColor = System.Drawing.Color.FromArgb(151, 176, 199) };
+            this.cmsChart = new ContextMenuStripEx();
+            this.tsmiChartStyle1 = new ToolStripMenuItem();
+            this.tsmiChartStyle2 = new ToolStripMenuItem();
+            this.tsmiPie = new ToolStripMenuItem();
+            this.tsmiLegend = new ToolStripMenuItem();
+            this.tsmiOperate1 = new ToolStripMenuItem();
+            this.tsmiOperate2 = new ToolStripMenuItem();
+            this.cmsGrid = new ContextMenuStripEx();
+            this.tsmiGrid1 = new ToolStripMenuItem();
+            this.tsmiGrid2 = new ToolStripMenuItem();
+            this.tsmiGrid3 = new ToolStripMenuItem();
+            this.tsmiGrid4 = new ToolStripMenuItem();
+            this.SuspendLayout();
+            // On top: the year, 支出 and 收入 (each Tag the word the view shows; the shown one is
+            // disabled), and the year's total.
+            this.pnlTop.Dock = DockStyle.Top;
+            this.pnlTop.Size = new System.Drawing.Size(1227, 90);
+            this.pnlTop.Controls.AddRange(new Control[] { this.ucd_date_time, this.btnPayout, this.btnIncome, this.lblSum });
+            this.ucd_date_time.Bounds = new System.Drawing.Rectangle(5, 5, 1210, 38);
+            this.ucd_date_time.VisibleMonth = false;
+            this.ucd_date_time.SelectedValueChanged += this.qp_tab_Click;
+            this.btnPayout.Text = "支出";
+            this.btnPayout.Tag = "支出";
+            this.btnPayout.Skin = this.skinSelected;
+            this.btnPayout.Enabled = false;
+            this.btnPayout.Bounds = new System.Drawing.Rectangle(5, 50, 80, 34);
+            this.btnPayout.Click += this.btnPayout_Click;
+            this.btnIncome.Text = "收入";
+            this.btnIncome.Tag = "收入";
+            this.btnIncome.Skin = this.skinNormal;
+            this.btnIncome.Bounds = new System.Drawing.Rectangle(90, 50, 80, 34);
+            this.btnIncome.Click += this.btnIncome_Click;
+            this.lblSum.ForeColor = System.Drawing.Color.FromArgb(151, 176, 199);
+            this.lblSum.Bounds = new System.Drawing.Rectangle(180, 50, 300, 34);
+            foreach (string caption in new[] { "账目类型", "类别名称", "账目金额", "百分比", "账目总数", "账目日期" })
+            {
+                this.gridBill.Columns.Add(new DSkin.Controls.DSkinGridListColumn { Name = caption, DataPropertyName = caption, Width = 100 });
+            }
+            this.gridBill.Bounds = new System.Drawing.Rectangle(1, 95, 640, 635);
+            this.gridBill.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+            this.gridBill.ContextMenuStrip = this.cmsGrid;
+            this.gridBill.DataSourceChanged += this.gridBill_DataSourceChanged;
+            this.gridBill.ItemDoubleClick += this.gl_getRow;
+            this.chartBill.Bounds = new System.Drawing.Rectangle(645, 95, 580, 635);
+            this.chartBill.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.chartBill.ContextMenuStrip = this.cmsChart;
+            this.chartBill.ChartAreas.Add(new ChartArea());
+            this.chartBill.Legends.Add(new Legend { Enabled = false });
+            this.chartBill.Series.Add(new Series());
+            this.btnEmptyTip1.Bounds = new System.Drawing.Rectangle(270, 380, 101, 50);
+            this.btnEmptyTip2.Bounds = new System.Drawing.Rectangle(885, 380, 101, 50);
+            // The chart's menu: line, column and pie, the pie's outside labels, 3D and the image.
+            this.cmsChart.Items.AddRange(new ToolStripItem[] { this.tsmiChartStyle1, this.tsmiChartStyle2, this.tsmiPie, this.tsmiLegend, this.tsmiOperate1, this.tsmiOperate2 });
+            this.cmsChart.Opening += this.ContextMenuStrip1_Opening;
+            this.tsmiChartStyle1.Text = "折线图";
+            this.tsmiChartStyle1.Tag = ContextMenuStrip_PieBarLine;
+            this.tsmiChartStyle2.Text = "直方图";
+            this.tsmiChartStyle2.Tag = ContextMenuStrip_PieBarHistogram;
+            this.tsmiChartStyle2.Checked = true;
+            this.tsmiPie.Text = "饼状图";
+            this.tsmiPie.Tag = ContextMenuStrip_PieBarPie;
+            this.tsmiChartStyle1.Click += this.ls_Click;
+            this.tsmiChartStyle2.Click += this.ls_Click;
+            this.tsmiPie.Click += this.ls_Click;
+            this.tsmiLegend.CheckOnClick = true;
+            this.tsmiLegend.Click += this.tsmi_LabelOutside_Click;
+            this.tsmiOperate1.Text = "三维效果";
+            this.tsmiOperate1.CheckOnClick = true;
+            this.tsmiOperate1.Click += this.tsmi_Show3D_Click;
+            this.tsmiOperate2.Text = "导出图表";
+            this.tsmiOperate2.Click += this.tsmi_RecordIntoImage;
+            // The grid's menu: export, clear, the detail of the row's class, refresh.
+            this.cmsGrid.Items.AddRange(new ToolStripItem[] { this.tsmiGrid1, this.tsmiGrid2, this.tsmiGrid3, this.tsmiGrid4 });
+            this.cmsGrid.Opening += this.qp_hide;
+            this.tsmiGrid1.Text = "导出账单";
+            this.tsmiGrid1.Click += this.tsmi_RecordIntoExcel;
+            this.tsmiGrid2.Text = "清除列表";
+            this.tsmiGrid2.Click += this.tsmi_RecordClear;
+            this.tsmiGrid3.Text = "查看详细";
+            this.tsmiGrid3.Click += this.tsmi_RecordDetail;
+            this.tsmiGrid4.Text = "刷新";
+            this.tsmiGrid4.Click += this.qp_refresh_Click;
+            this.BackColor = System.Drawing.Color.FromArgb(33, 35, 41);
+            this.Controls.Add(this.btnEmptyTip1);
+            this.Controls.Add(this.btnEmptyTip2);
+            this.Controls.Add(this.chartBill);
+            this.Controls.Add(this.gridBill);
+            this.Controls.Add(this.pnlTop);
+            this.Name = "UCYearBill";
+            this.Size = new System.Drawing.Size(1227, 733);
+            this.Load += this.ucBar_SelectYearMonthContent;
+            this.ResumeLayout(false);
+        }
     }
 }
