@@ -389,6 +389,9 @@ namespace SelnoVio.Tests
             date.SetMonth(3);
             Ui.Press(bill, "DatePage_DateChanged", false);
             string folder = System.IO.Path.GetDirectoryName(TestDatabase.File);
+            // Cancelling the file dialog writes nothing.
+            Cancel(() => Ui.Press(bill, "ExportExcel_Click", false));
+            Assert.Empty(System.IO.Directory.GetFiles(folder, "导出月报表" + year + "*"));
             Ui.Answer(DialogResult.OK, () => SaveAs(folder, () => Ui.Press(bill, "ExportExcel_Click", false)));
             string[][] sheet = Sheet(folder, "导出月报表" + year + "*.xls");
             Assert.Contains(new[] { "所在月份(日)", "支出账单金额统计", "支出凭证类型", "支出类型", "支出名称", "分类描述" }, sheet);
