@@ -375,14 +375,23 @@ namespace SelnoVio.Tests
         }
 
         [Fact]
-        public void The_start_shows_the_daily_report_backs_up_and_gives_a_new_user_the_system_accounts()
+        public void The_start_shows_the_daily_report_moves_carried_over_amounts_backs_up_and_gives_a_new_user_the_system_accounts()
         {
             Settings.Default.EnableDayReport = true;
             Settings.Default.AutoBackupFile = true;
             Settings.Default.Save();
-            var main = Start();
-            string account = ICommon.GLocalAcc;
+            string account = SignIn();
+            // An amount carried over into a year, which the start's balance data moves to its January.
+            string year = (DateTime.Now.Year - 8).ToString();
+            Assert.True(ICommon.g_payoutTallyBLL.RegPayoutTally(new PayoutTallyModel
+            {
+                UserAcc = account, PayBillNo = ICommon.g_payoutTallyBLL.GenPayoutBillNo(), PayDateTime1 = year + "-01-01 00:00:00", PayClass = "结转",
+                PayPro = "结转", PayAccName = "钱包", PayAmt1 = 100, PayMode = "现金", Payer = "小白", PayYearMonth = year, PayRemark = "", PayImage = ""
+            }));
+            Ui.Shown(new FrmMain());
             Assert.NotNull(Shown<FrmDayReport>());
+            Ui.WaitWhile(() => ICommon.g_payoutTallyBLL.GetPayoutTotalAmt(account, year + "01") != 100, 10000);
+            Assert.Equal(100, ICommon.g_payoutTallyBLL.GetPayoutTotalAmt(account, year + "01"));
             Ui.WaitWhile(() => new AccTypeBLL().GetAccName(account).Rows.Count < 7, 10000);
             Assert.Equal(7, new AccTypeBLL().GetAccName(account).Rows.Count);
             Ui.WaitWhile(() => !Directory.Exists(Settings.Default.BackupDirectory ?? "") || !Directory.GetFiles(Settings.Default.BackupDirectory, "Backup_*").Any(f => File.GetLastWriteTime(f) > DateTime.Now.AddMinutes(-1)), 10000);
