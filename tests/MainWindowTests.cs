@@ -351,7 +351,8 @@ namespace SelnoVio.Tests
             Assert.Equal(bool.FalseString, ICommon.g_cookie.GetCookieValue("AutoLoginStat", true));
             Assert.Contains("用户注销登录", new SysLogBLL().GetSysLogInfo(new SysLogModel { UserAcc = account }).Rows.Cast<DataRow>().Select(r => r["LOGIN_STAT"].ToString()));
             Assert.True(main.IsDisposed);
-            // The program started again; this test ends it.
+            // The program started again (once its process has become SelnoVio.exe); this test ends it.
+            Ui.WaitWhile(() => !Children().Except(before).Any(), 10000);
             var started = Children().Except(before).ToList();
             Assert.Single(started);
             System.Diagnostics.Process.GetProcessById(started[0]).Kill();
