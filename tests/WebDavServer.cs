@@ -33,6 +33,12 @@ namespace SelnoVio.Tests
             });
             process.ErrorDataReceived += (s, e) => { };
             process.BeginErrorReadLine();
+            AwaitAnswer(port);
+        }
+
+        /// <summary>Waits, 10 seconds at most, until a server answers on the port.</summary>
+        internal static void AwaitAnswer(int port)
+        {
             for (int i = 0; i < 100 && !Answers(port); i++)
             {
                 System.Threading.Thread.Sleep(100);

@@ -33,6 +33,18 @@ namespace SelnoVio.Common
         }
 
         /// <summary>
+        /// 判断操作系统是否为Win10及以上
+        /// </summary>
+        /// <returns>Windows 10 或更高版本则返回为true</returns>
+        public static bool IsGreaterWin10()
+        {
+            // OSVersion gives "Caption,Version", such as "Microsoft Windows 10 Pro,10.0.19045";
+            // Mono's stand-in caption is the platform ("Unix"), which is no Windows.
+            string[] os = OSVersion().Split(',');
+            return os[0].Contains("Windows") && Version.TryParse(os[os.Length - 1], out Version version) && version.Major >= 10;
+        }
+
+        /// <summary>
         /// 获取操作系统名称及版本
         /// </summary>
         /// <returns></returns>

@@ -24,6 +24,17 @@ namespace SelnoVio.Common
         }
 
         /// <summary>
+        /// 删除文件: a file that is not there is no error
+        /// </summary>
+        public static void Delete(string filePath)
+        {
+            if (File.Exists(filePath))
+            {
+                File.Delete(filePath);
+            }
+        }
+
+        /// <summary>
         /// 返回目标位置的文件名
         /// </summary>
         /// <param name="dirPath"></param>

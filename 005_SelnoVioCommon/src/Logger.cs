@@ -1,5 +1,8 @@
 using System;
 
+// The loggers of Logger and LogHelper take the log4net configuration from the program's App.config.
+[assembly: log4net.Config.XmlConfigurator]
+
 namespace SelnoVio.Common
 {
     public class Logger

@@ -124,10 +124,14 @@ namespace SelnoVio.Base.Forms
 			// screenshots.
 			if (chkStartWithSys.Checked)
 			{
-				string logFile = "Log\\log.txt";
-				string logCopy = "Log\\log_copy.txt";
-				File.Copy(logFile, logCopy);
-				ICommon.g_attachList.Add(logCopy);
+				string logFile = Path.Combine("Log", "log.txt");
+				string logCopy = Path.Combine("Log", "log_copy.txt");
+				// A copy kept from a failed send is replaced, and listed once.
+				File.Copy(logFile, logCopy, true);
+				if (!ICommon.g_attachList.Contains(logCopy))
+				{
+					ICommon.g_attachList.Add(logCopy);
+				}
 			}
 			// The mail body is HTML, with fields separated by <br/>.
 			string body = string.Concat(new string[]
@@ -243,6 +247,92 @@ namespace SelnoVio.Base.Forms
 				components.Dispose();
 			}
 			base.Dispose(disposing);
+		}
+		public FrmFeedback()
+		{
+			InitializeComponent();
+		}
+		/// <summary>
+		/// The type, the text, the screenshots with the tile that adds one, the e-mail and QQ, the
+		/// log file box, the links, the QR code and the submit button.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			rdBugs = new DSkinRadioButton();
+			rdAdvice = new DSkinRadioButton();
+			rdDiscuss = new DSkinRadioButton();
+			rtbFeedback = new UCRichTextBox();
+			pnlUploadFile = new DSkinPanelEx();
+			pBoxQQGroup = new PictureBoxEx();
+			dSkinIconEx1 = new DSkinIconEx();
+			txtMyEmail = new UCTextBox();
+			txtMyQQ = new UCTextBox();
+			chkStartWithSys = new CheckBoxEx();
+			lklCheckLog = new LinkLabel();
+			lklGroup = new LinkLabel();
+			lklApply = new LinkLabel();
+			pnlUpdate = new DSkinPanelEx();
+			btnUpdate = new DSkinButton();
+			btnSubmit = new DSkinButton();
+			SuspendLayout();
+			DSkinRadioButton[] types = { rdBugs, rdAdvice, rdDiscuss };
+			for (int i = 0; i < types.Length; i++)
+			{
+				types[i].Location = new Point(15 + 110 * i, 75);
+				types[i].Size = new Size(100, 25);
+			}
+			rtbFeedback.AutoScaleMode = AutoScaleMode.None;
+			rtbFeedback.Location = new Point(15, 110);
+			rtbFeedback.Size = new Size(530, 170);
+			rtbFeedback.WaterText = "请输入反馈内容~";
+			// pnlUploadFile: the screenshots' thumbnails; the tile beside it adds one
+			pnlUploadFile.Location = new Point(15, 290);
+			pnlUploadFile.Size = new Size(470, 45);
+			pBoxQQGroup.Controls.Add(dSkinIconEx1);
+			pBoxQQGroup.Location = new Point(495, 290);
+			pBoxQQGroup.Size = new Size(50, 45);
+			pBoxQQGroup.Click += new EventHandler(btnAddPicture_Click);
+			pBoxQQGroup.MouseEnter += new EventHandler(pBoxQQGroup_MouseEnter);
+			pBoxQQGroup.MouseLeave += new EventHandler(pBoxQQGroup_MouseLeave);
+			dSkinIconEx1.Dock = DockStyle.Fill;
+			dSkinIconEx1.ForeColor = Color.FromArgb(69, 78, 91);
+			dSkinIconEx1.Click += new EventHandler(btnAddPicture_Click);
+			txtMyEmail.Location = new Point(15, 345);
+			txtMyEmail.Size = new Size(260, 34);
+			txtMyEmail.WaterText = "请输入你的邮箱~";
+			txtMyQQ.Location = new Point(285, 345);
+			txtMyQQ.Size = new Size(260, 34);
+			txtMyQQ.WaterText = "请输入你的QQ~";
+			chkStartWithSys.Location = new Point(15, 390);
+			chkStartWithSys.Size = new Size(25, 25);
+			lklCheckLog.Location = new Point(45, 393);
+			lklCheckLog.Size = new Size(120, 20);
+			lklCheckLog.LinkClicked += new LinkLabelLinkClickedEventHandler(lklCheckLog_LinkClicked);
+			lklGroup.Location = new Point(15, 425);
+			lklGroup.Size = new Size(120, 20);
+			lklGroup.LinkClicked += new LinkLabelLinkClickedEventHandler(lklGroup_LinkClicked);
+			lklApply.Location = new Point(145, 425);
+			lklApply.Size = new Size(120, 20);
+			lklApply.LinkClicked += new LinkLabelLinkClickedEventHandler(lklApply_LinkClicked);
+			// pnlUpdate: the button that shows the QR code
+			pnlUpdate.Controls.Add(btnUpdate);
+			pnlUpdate.Location = new Point(15, 460);
+			pnlUpdate.Size = new Size(90, 34);
+			btnUpdate.BaseColor = Color.Transparent;
+			btnUpdate.Dock = DockStyle.Fill;
+			btnUpdate.ForeColor = Color.FromArgb(69, 78, 91);
+			btnUpdate.Click += new EventHandler(btnUpdate_Click);
+			btnSubmit.Location = new Point(445, 460);
+			btnSubmit.Size = new Size(100, 34);
+			btnSubmit.Click += new EventHandler(btnSubmit_Click);
+			btnSubmit.MouseEnter += new EventHandler(btnSubmit_MouseEnter);
+			btnSubmit.MouseLeave += new EventHandler(btnSubmit_MouseLeave);
+			ClientSize = new Size(560, 510);
+			Controls.AddRange(new Control[] { rdBugs, rdAdvice, rdDiscuss, rtbFeedback, pnlUploadFile, pBoxQQGroup, txtMyEmail, txtMyQQ, chkStartWithSys, lklCheckLog, lklGroup, lklApply, pnlUpdate, btnSubmit });
+			Name = "FrmFeedback";
+			Text = "意见反馈";
+			FormClosing += new FormClosingEventHandler(FrmFeedback_FormClosing);
+			ResumeLayout(false);
 		}
 	}
 }

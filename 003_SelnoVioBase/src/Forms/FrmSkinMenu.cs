@@ -25,6 +25,10 @@ namespace SelnoVio.Base.Forms
             instance = new FrmSkinMenu();
             return instance;
         }
+        public FrmSkinMenu()
+        {
+            InitializeComponent();
+        }
         private void ChangeTheme(object sender, EventArgs e)
         {
             DSkinButton thisBtn = sender as DSkinButton;

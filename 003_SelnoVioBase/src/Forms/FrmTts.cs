@@ -314,5 +314,118 @@ namespace SelnoVio.Base.Forms
             }
             base.Dispose(disposing);
         }
+
+        public FrmTts()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The text, the voices, the speed, pitch and volume (0 to 15) with the audio format and
+        /// file name, the keys, and the play, stop and save buttons. A voice's caption is its key
+        /// in Synthesize.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.rtTextTest = new UCRichTextBox();
+            this.groupBoxVoice = new GroupBoxEx();
+            this.rbVoiceDefault = new RadioButtonEx();
+            this.rbVoice1 = new RadioButtonEx();
+            this.rbVoice2 = new RadioButtonEx();
+            this.rbVoice3 = new RadioButtonEx();
+            this.groupBoxParam = new GroupBoxEx();
+            this.trackBar3 = new DSkinTrackBar();
+            this.trackBarPit = new DSkinTrackBar();
+            this.trackBarVoice = new DSkinTrackBar();
+            this.lableValueSpeed = new DSkinLabel();
+            this.lableValuePit = new DSkinLabel();
+            this.lableValueVoice = new DSkinLabel();
+            this.rbFormatDefault = new RadioButtonEx();
+            this.rbFormat1 = new RadioButtonEx();
+            this.rbFormat2 = new RadioButtonEx();
+            this.tbFileName = new UCTextBox();
+            this.tbBaiduApiKey = new UCTextBox();
+            this.tbBaiduSecretKey = new UCTextBox();
+            this.btnTest = new DSkinButton();
+            this.btnUpdate = new DSkinButton();
+            this.btnPlay = new DSkinButton();
+            this.btnStop = new DSkinButton();
+            this.btnSave = new DSkinButton();
+            this.SuspendLayout();
+            this.rtTextTest.AutoScaleMode = AutoScaleMode.None;
+            this.rtTextTest.Location = new System.Drawing.Point(15, 75);
+            this.rtTextTest.Size = new System.Drawing.Size(610, 130);
+            // groupBoxVoice: one group, so that one voice is checked
+            this.groupBoxVoice.Controls.AddRange(new Control[] { this.rbVoiceDefault, this.rbVoice1, this.rbVoice2, this.rbVoice3 });
+            this.groupBoxVoice.Location = new System.Drawing.Point(15, 215);
+            this.groupBoxVoice.Size = new System.Drawing.Size(610, 50);
+            RadioButtonEx[] voices = { this.rbVoiceDefault, this.rbVoice1, this.rbVoice2, this.rbVoice3 };
+            string[] voiceNames = { "AqU6x9jgjfBIPujBhmq4(41034)", "AqU6x9jgjfBIPujBhmq4(41014)", "AqU6x9jgjfBIPujBhmq4(41054)", "AqU6x9jgjfBIPujBhmq4(41074)" };
+            for (int i = 0; i < voices.Length; i++)
+            {
+                voices[i].Location = new System.Drawing.Point(10 + 150 * i, 15);
+                voices[i].Size = new System.Drawing.Size(145, 25);
+                voices[i].Text = voiceNames[i];
+                voices[i].CheckedChanged += new EventHandler(this.radioVoice_CheckedChanged);
+            }
+            this.rbVoiceDefault.Checked = true;
+            // groupBoxParam: speed, pitch and volume, then the audio format and the file name
+            this.groupBoxParam.Controls.AddRange(new Control[] { this.trackBar3, this.trackBarPit, this.trackBarVoice, this.lableValueSpeed, this.lableValuePit, this.lableValueVoice, this.rbFormatDefault, this.rbFormat1, this.rbFormat2, this.tbFileName });
+            this.groupBoxParam.Location = new System.Drawing.Point(15, 275);
+            this.groupBoxParam.Size = new System.Drawing.Size(610, 170);
+            DSkinTrackBar[] tracks = { this.trackBar3, this.trackBarPit, this.trackBarVoice };
+            DSkinLabel[] values = { this.lableValueSpeed, this.lableValuePit, this.lableValueVoice };
+            EventHandler[] changed = { this.trackBar3_ValueChanged, this.trackBarPit_ValueChanged, this.trackBarVoice_ValueChanged };
+            for (int i = 0; i < tracks.Length; i++)
+            {
+                tracks[i].Location = new System.Drawing.Point(10, 10 + 40 * i);
+                tracks[i].Size = new System.Drawing.Size(520, 35);
+                tracks[i].Maximum = 15;
+                tracks[i].ValueChanged += changed[i];
+                tracks[i].Value = 5;
+                values[i].Location = new System.Drawing.Point(540, 15 + 40 * i);
+                values[i].Size = new System.Drawing.Size(50, 22);
+            }
+            RadioButtonEx[] formats = { this.rbFormatDefault, this.rbFormat1, this.rbFormat2 };
+            for (int i = 0; i < formats.Length; i++)
+            {
+                formats[i].Location = new System.Drawing.Point(10 + 70 * i, 135);
+                formats[i].Size = new System.Drawing.Size(65, 25);
+                formats[i].CheckedChanged += new EventHandler(this.radioFormat_CheckedChanged);
+            }
+            this.rbFormatDefault.Checked = true;
+            this.tbFileName.Location = new System.Drawing.Point(230, 130);
+            this.tbFileName.Size = new System.Drawing.Size(370, 34);
+            // the keys
+            this.tbBaiduApiKey.Location = new System.Drawing.Point(15, 455);
+            this.tbBaiduApiKey.Size = new System.Drawing.Size(230, 34);
+            this.tbBaiduApiKey.TextExChanged += new EventHandler(this.tbBaiduApiKey_TextChanged);
+            this.tbBaiduSecretKey.Location = new System.Drawing.Point(255, 455);
+            this.tbBaiduSecretKey.Size = new System.Drawing.Size(230, 34);
+            this.tbBaiduSecretKey.TextExChanged += new EventHandler(this.tbBaiduSecretKey_TextChanged);
+            this.btnTest.Location = new System.Drawing.Point(495, 457);
+            this.btnTest.Size = new System.Drawing.Size(60, 30);
+            this.btnTest.Click += new EventHandler(this.btnTest_Click);
+            this.btnUpdate.Location = new System.Drawing.Point(565, 457);
+            this.btnUpdate.Size = new System.Drawing.Size(60, 30);
+            this.btnUpdate.Click += new EventHandler(this.btnUpdate_Click);
+            // play, stop and save
+            this.btnPlay.Location = new System.Drawing.Point(345, 505);
+            this.btnPlay.Size = new System.Drawing.Size(80, 32);
+            this.btnPlay.Click += new EventHandler(this.btnPlay_Click);
+            this.btnStop.Location = new System.Drawing.Point(445, 505);
+            this.btnStop.Size = new System.Drawing.Size(80, 32);
+            this.btnStop.Click += new EventHandler(this.btnStop_Click);
+            this.btnSave.Location = new System.Drawing.Point(545, 505);
+            this.btnSave.Size = new System.Drawing.Size(80, 32);
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
+            // FrmTts
+            this.ClientSize = new System.Drawing.Size(640, 555);
+            this.Controls.AddRange(new Control[] { this.rtTextTest, this.groupBoxVoice, this.groupBoxParam, this.tbBaiduApiKey, this.tbBaiduSecretKey, this.btnTest, this.btnUpdate, this.btnPlay, this.btnStop, this.btnSave });
+            this.Name = "FrmTts";
+            this.Text = "语音合成";
+            this.Load += new EventHandler(this.FrmTTS_Load);
+            this.ResumeLayout(false);
+        }
     }
 }

@@ -194,6 +194,14 @@ namespace DSkin.Forms
         public bool ShowShadow { get; set; }
 
         /// <summary>
+        /// Appends the message and the exception to the file Exception.log beside the program.
+        /// </summary>
+        public void WriteExceptionFile(string message, Exception ex)
+        {
+            System.IO.File.AppendAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Exception.log"), DateTime.Now + " " + message + Environment.NewLine + ex + Environment.NewLine);
+        }
+
+        /// <summary>
         /// Runs step on the form's UI thread every 10 ms until it returns true (the form's effects
         /// report when they are done, unlike the element effects, which report whether to go on).
         /// </summary>
