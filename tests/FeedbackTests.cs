@@ -18,6 +18,7 @@ namespace SelnoVio.Tests
     {
         public FeedbackTests()
         {
+            TestDatabase.Ready();
             UCMessageTip.AllowFloating = false;
         }
 

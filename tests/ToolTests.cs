@@ -16,6 +16,7 @@ namespace SelnoVio.Tests
     {
         public ToolTests()
         {
+            TestDatabase.Ready();
             UCMessageTip.AllowFloating = false;
         }
 
