@@ -42,7 +42,7 @@ namespace SelnoVio.Tests
         }
 
         /// <summary>Registers a user in the given role and signs in as the login window does.</summary>
-        private static string SignIn(string role = "管理员")
+        internal static string SignIn(string role = "管理员")
         {
             string account = "u" + Guid.NewGuid().ToString("N").Substring(0, 10);
             Assert.True(ICommon.g_userBLL.InsertUser(new UserModel { Account = account, UserName = "小白", Password = Md5Ex.Md5Encrypt(Password), UserStat = User.Enable }));
@@ -358,15 +358,15 @@ namespace SelnoVio.Tests
             System.Diagnostics.Process.GetProcessById(started[0]).Kill();
         }
 
-        /// <summary>The ids of the running SelnoVio.exe processes that this test run started.</summary>
-        private static List<int> Children()
+        /// <summary>The ids of the running processes of the program (SelnoVio.exe) that this test run started.</summary>
+        internal static List<int> Children(string program = "SelnoVio.exe")
         {
             string self = System.Diagnostics.Process.GetCurrentProcess().Id.ToString();
             return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(id => id.All(char.IsDigit)).Where(id =>
             {
                 try
                 {
-                    return File.ReadAllText("/proc/" + id + "/cmdline").Contains("SelnoVio.exe") && File.ReadAllText("/proc/" + id + "/stat").Split(')')[1].Split(' ')[2] == self;
+                    return File.ReadAllText("/proc/" + id + "/cmdline").Contains(program) && File.ReadAllText("/proc/" + id + "/stat").Split(')')[1].Split(' ')[2] == self;
                 }
                 catch (IOException)
                 {

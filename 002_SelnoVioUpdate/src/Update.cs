@@ -114,7 +114,7 @@ namespace SelnoVioUpdate
 				var ServerVision = Version.Parse(jsonObj["tag_name"].ToString().ToLower().Replace("v", ""));
 				var FileName = Path.GetFileName(jsonObj["assets"][0]["name"].ToString());
 				var UpdateLog = jsonObj["body"].ToString();
-				var DownloadUrl = "https://www.app-home.example/download/" + Uri.EscapeDataString(FileName);
+				var DownloadUrl = (AppSettings.GetAppSettingsValue("DownloadUrl") ?? "https://www.app-home.example/download/") + Uri.EscapeDataString(FileName);
 				var LocalVersion = Version.Parse(FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\SelnoVio.exe").FileVersion);
 				VerModel = new VersionModel
 				{

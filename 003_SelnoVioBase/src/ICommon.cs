@@ -908,28 +908,37 @@ namespace SelnoVio.Base
         }
 
         /// <summary>
-        /// 注册码属性 (expiry_date, status) from the licence server. Issue 20 writes the lookup;
-        /// until then nothing is found, so the start goes on unchanged.
+        /// 注册码属性: the licence server's entry for the code, an object with its expiry_date and
+        /// status (a KeyState once synchronised); null when the server has no such code
         /// </summary>
         public static JProperty GetRegistCodeProperty(string registCode)
         {
-            return null;
+            if (registCode.IsEmpty())
+            {
+                return null;
+            }
+            GitHubModel model = new GitHubModel();
+            string contentjson = new SelnoVio.Common.Helper.HttpHelper().GetJsonData(model.ContentsUrl, model.Access_token);
+            return (JsonConvert.DeserializeObject(contentjson) as JObject)?.Property(registCode);
         }
 
         /// <summary>
-        /// 注册码是否到期 (issue 20 writes the rule; GetRegistCodeProperty finds nothing until then)
+        /// 注册码是否到期: the server marked it expired, or its expiry date has passed
         /// </summary>
         public static bool IsExpired(int status, string expiryDate)
         {
-            throw new NotImplementedException();
+            return status == KeyState.Expired.ToInt32() || DateTime.Parse(expiryDate).Date < DateTime.Today;
         }
 
         /// <summary>
-        /// 同步注册码状态到网络端 (issue 20; GetRegistCodeProperty finds nothing until then)
+        /// 同步注册码状态到网络端: writes the code's new status to the licence server
         /// </summary>
+        /// <returns>true when the server took it</returns>
         public static bool UpdateRegistCodeState(string registCode, KeyState state)
         {
-            throw new NotImplementedException();
+            GitHubModel model = new GitHubModel();
+            JObject entry = new JObject { [registCode] = new JObject { ["status"] = state.ToInt32() } };
+            return new SelnoVio.Common.Helper.HttpHelper().PutJsonData(model.ContentsUrl, model.Access_token, entry.ToString());
         }
         #endregion
 

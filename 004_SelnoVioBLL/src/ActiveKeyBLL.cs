@@ -26,10 +26,10 @@ namespace SelnoVio.BLL
             return flag || flag1;
         }
 
-        /*删除激活信息 (issue 20 writes it: FrmMain's start reaches it only once ICommon.GetRegistCodeProperty finds a code)*/
+        /*删除激活信息*/
         public bool DeleteActiveInfo()
         {
-            throw new NotImplementedException();
+            return dal.DeleteActiveInfo() > 0;
         }
 
         /*获取激活状态和激活嘛*/

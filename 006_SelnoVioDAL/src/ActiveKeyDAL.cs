@@ -39,6 +39,18 @@ namespace SelnoVio.DAL
         }
 
         /// <summary>
+        /// 删除激活信息: the activation records and the IS_ACTIVE flag, together
+        /// </summary>
+        /// <returns></returns>
+        public int DeleteActiveInfo()
+        {
+            List<CommandInfo> list = new List<CommandInfo>();
+            list.Add(new CommandInfo { CommandText = "DELETE FROM active_key_dtl", Paras = new SQLiteParameter[0] });
+            list.Add(new CommandInfo { CommandText = " UPDATE  user_config SET CONFIG =0 WHERE KEY ='IS_ACTIVE' ", Paras = new SQLiteParameter[0] });
+            return SQLiteHelper.ExecuteTrans(list);
+        }
+
+        /// <summary>
         /// 查询激活码信息是否存在
         /// </summary>
         /// <param name="activeModel"></param>

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 
 namespace SelnoVio.Model
 {
@@ -23,8 +24,8 @@ namespace SelnoVio.Model
             get
             {
                 // Rebuilt on every read, with the pieces joined in this exact order, so reordering
-                // them breaks the address.
-                return string.Concat(new[]
+                // them breaks the address. The App.config setting of the same name takes its place.
+                return ConfigurationManager.AppSettings["ContentsUrl"] ?? string.Concat(new[]
                 {
                     "<repos-base-url>", Owner,
                     "<separator>", RepoAuthcode,
@@ -38,7 +39,7 @@ namespace SelnoVio.Model
         {
             get
             {
-                return string.Concat(new[]
+                return ConfigurationManager.AppSettings["ReleasesUrl"] ?? string.Concat(new[]
                 {
                     "<repos-base-url>", Owner,
                     "<separator>", RepoRelease,

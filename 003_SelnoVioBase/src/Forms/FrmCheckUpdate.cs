@@ -22,6 +22,11 @@ namespace SelnoVio.Base.Forms
 
         // Methods
 
+        public FrmCheckUpdate()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 获取单例实例
         /// </summary>
