@@ -194,6 +194,7 @@ namespace SelnoVio.Tests
                 // The licence list, as the start fetches it.
                 ICommon.GetRegistCode();
                 bool opened = false;
+                string typed = null;
                 Ui.Modal(() => Ui.Call(new UCMenuBoard(new Form(), null), "DUIBtnBound_Click", null, EventArgs.Empty), f => f is FrmActive, active =>
                 {
                     opened = true;
@@ -201,7 +202,8 @@ namespace SelnoVio.Tests
                     // An empty code is asked for.
                     Ui.Press(active, "btnOK_Click");
                     Assert.Equal("请输入激活码！", Tip());
-                    code.Text = Guid.NewGuid().ToString("N");
+                    typed = Guid.NewGuid().ToString("N");
+                    code.Text = typed;
                     Ui.Press(active, "btnOK_Click");
                     Assert.Equal("输入激活码错误！", Tip());
                     Application.DoEvents();
@@ -211,7 +213,7 @@ namespace SelnoVio.Tests
                 });
                 Assert.True(opened);
                 Assert.False(ICommon.GetActiveState());
-                Assert.Null(ICommon.g_activeKeyBLL.GetActiveData(null, false).RegistCode);
+                Assert.Null(ICommon.g_activeKeyBLL.GetActiveData(typed).RegistCode);
                 Assert.Equal(stored, Settings.Default.SoftRegistCode);
             }
         }
