@@ -38,7 +38,38 @@ namespace SelnoVio.Tests
         public void Dispose()
         {
             ICommon.GMainFormIsLocked = false;
+            AwaitStartTasks();
             Ui.CloseAll();
+        }
+
+        /// <summary>The thread pool's busy threads before the last start, or -1.</summary>
+        private static int busyBeforeStart = -1;
+
+        private static int BusyThreads()
+        {
+            System.Threading.ThreadPool.GetMaxThreads(out int max, out _);
+            System.Threading.ThreadPool.GetAvailableThreads(out int available, out _);
+            return max - available;
+        }
+
+        /// <summary>Shows the main window; its start runs backup, balance data and version check on the thread pool.</summary>
+        internal static FrmMain Show(FrmMain main)
+        {
+            busyBeforeStart = BusyThreads();
+            return Ui.Shown(main);
+        }
+
+        /// <summary>
+        /// Waits until the tasks of the last start have ended: they save the settings, which the
+        /// next test reads and saves on its own thread.
+        /// </summary>
+        internal static void AwaitStartTasks()
+        {
+            if (busyBeforeStart >= 0)
+            {
+                Ui.WaitWhile(() => BusyThreads() > busyBeforeStart, 10000);
+            }
+            busyBeforeStart = -1;
         }
 
         /// <summary>Registers a user in the given role and signs in as the login window does.</summary>
@@ -59,7 +90,7 @@ namespace SelnoVio.Tests
         private static FrmMain Start(string role = "管理员")
         {
             SignIn(role);
-            return Ui.Shown(new FrmMain());
+            return Show(new FrmMain());
         }
 
         private static List<NavBarMenuItem> Menus(FrmMain main)
@@ -389,7 +420,7 @@ namespace SelnoVio.Tests
                 UserAcc = account, PayBillNo = ICommon.g_payoutTallyBLL.GenPayoutBillNo(), PayDateTime1 = year + "-01-01 00:00:00", PayClass = "结转",
                 PayPro = "结转", PayAccName = "钱包", PayAmt1 = 100, PayMode = "现金", Payer = "小白", PayYearMonth = year, PayRemark = "", PayImage = ""
             }));
-            Ui.Shown(new FrmMain());
+            Show(new FrmMain());
             Assert.NotNull(Shown<FrmDayReport>());
             Ui.WaitWhile(() => ICommon.g_payoutTallyBLL.GetPayoutTotalAmt(account, year + "01") != 100, 10000);
             Assert.Equal(100, ICommon.g_payoutTallyBLL.GetPayoutTotalAmt(account, year + "01"));

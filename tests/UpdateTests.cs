@@ -39,6 +39,7 @@ namespace SelnoVio.Tests
             // Later starts find no release and no updater again.
             ICommon.GSVersion = new VersionModel();
             ICommon.UpdateApp = null;
+            MainWindowTests.AwaitStartTasks();
             Ui.CloseAll();
         }
 
@@ -56,7 +57,7 @@ namespace SelnoVio.Tests
             Exception error = null;
             bool done = false;
             worker.RunWorkerCompleted += (s, e) => { error = e.Error; done = true; };
-            Ui.Shown(main);
+            MainWindowTests.Show(main);
             Ui.WaitWhile(() => !done, 20000);
             Assert.True(done);
             Assert.Null(error);
