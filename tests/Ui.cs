@@ -86,6 +86,7 @@ namespace SelnoVio.Tests
                 Form window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !f.InvokeRequired && f.Visible && !done.Contains(f) && isWindow(f));
                 if (window != null && done.Add(window))
                 {
+                    StopThumbnails(window);
                     work(window);
                     if (window.DialogResult == DialogResult.None)
                     {
@@ -101,6 +102,26 @@ namespace SelnoVio.Tests
             finally
             {
                 timer.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Mono's file dialog makes thumbnails of its folder's images on a thread that holds a lock
+        /// while it waits for the window's thread, and closing the dialog waits for that lock: the
+        /// thread is told to stop and given time to end before the dialog is used.
+        /// </summary>
+        private static void StopThumbnails(Control window)
+        {
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            foreach (Control child in window.Controls)
+            {
+                object creator = child.GetType().Name == "MWFFileView" ? child.GetType().GetField("thumbCreator", flags).GetValue(child) : null;
+                if (creator != null)
+                {
+                    creator.GetType().GetField("stopped", flags).SetValue(creator, true);
+                    WaitWhile(() => true, 300);
+                }
+                StopThumbnails(child);
             }
         }
 
