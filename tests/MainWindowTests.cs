@@ -38,38 +38,19 @@ namespace SelnoVio.Tests
         public void Dispose()
         {
             ICommon.GMainFormIsLocked = false;
-            AwaitStartTasks();
             Ui.CloseAll();
         }
 
-        /// <summary>The thread pool's busy threads before the last start, or -1.</summary>
-        private static int busyBeforeStart = -1;
-
-        private static int BusyThreads()
-        {
-            System.Threading.ThreadPool.GetMaxThreads(out int max, out _);
-            System.Threading.ThreadPool.GetAvailableThreads(out int available, out _);
-            return max - available;
-        }
-
-        /// <summary>Shows the main window; its start runs backup, balance data and version check on the thread pool.</summary>
+        /// <summary>
+        /// Shows the main window and waits until its start's tasks on the thread pool (backup,
+        /// balance data, version check) have ended.
+        /// </summary>
         internal static FrmMain Show(FrmMain main)
         {
-            busyBeforeStart = BusyThreads();
-            return Ui.Shown(main);
-        }
-
-        /// <summary>
-        /// Waits until the tasks of the last start have ended: they save the settings, which the
-        /// next test reads and saves on its own thread.
-        /// </summary>
-        internal static void AwaitStartTasks()
-        {
-            if (busyBeforeStart >= 0)
-            {
-                Ui.WaitWhile(() => BusyThreads() > busyBeforeStart, 10000);
-            }
-            busyBeforeStart = -1;
+            int before = Ui.BusyThreads();
+            Ui.Shown(main);
+            Ui.AwaitPool(before);
+            return main;
         }
 
         /// <summary>Registers a user in the given role and signs in as the login window does.</summary>

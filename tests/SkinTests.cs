@@ -39,8 +39,9 @@ namespace SelnoVio.Tests
             try
             {
                 Settings.Default.ThemeSkin = "";
+                int busy = Ui.BusyThreads();
                 Ui.Click(blue);
-                Ui.WaitWhile(() => Settings.Default.ThemeSkin == "", 5000);
+                Ui.AwaitPool(busy);
                 var saved = JsonConvert.DeserializeObject<Dictionary<string, string>>(Settings.Default.ThemeSkin);
                 Assert.Equal("Colourful", DESHelper.Decrypt(saved["ThemeType"]));
                 Assert.Equal(ColorTranslator.ToHtml(Color.FromArgb(110, 175, 236)), DESHelper.Decrypt(saved["ThemeColor"]));
@@ -49,6 +50,7 @@ namespace SelnoVio.Tests
                 Assert.Equal(61528, (int)((DuiIcon)blue.Controls[0]).Icon);
 
                 Ui.Click(tiles.First(t => t.Tag.ToString() == "默认"));
+                Ui.AwaitPool(busy);
                 Assert.Equal(2, told);
                 Assert.True(UIStyle.IsDarkTheme);
                 Assert.Equal(UIDark.BaseColor, skin.BackColor);

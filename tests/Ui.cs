@@ -72,6 +72,32 @@ namespace SelnoVio.Tests
             }
         }
 
+        public static int BusyThreads()
+        {
+            System.Threading.ThreadPool.GetMaxThreads(out int max, out _);
+            System.Threading.ThreadPool.GetAvailableThreads(out int available, out _);
+            return max - available;
+        }
+
+        /// <summary>
+        /// Pumps messages until the thread pool has stayed back at the given busy threads for half
+        /// a second (a task may queue the next one as it ends): the program saves its settings on
+        /// the pool too (the start's backup, the skin), and Mono leaves the settings file empty
+        /// when one thread saves it while another changes a setting.
+        /// </summary>
+        public static void AwaitPool(int busy)
+        {
+            var quiet = System.Diagnostics.Stopwatch.StartNew();
+            WaitWhile(() =>
+            {
+                if (BusyThreads() > busy)
+                {
+                    quiet.Restart();
+                }
+                return quiet.ElapsedMilliseconds < 500;
+            }, 10000);
+        }
+
         /// <summary>
         /// Runs open, which shows modal windows and waits for them; each new window of this thread
         /// that isWindow accepts gets work run on it once it is up, and is then closed with the

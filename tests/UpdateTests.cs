@@ -39,7 +39,6 @@ namespace SelnoVio.Tests
             // Later starts find no release and no updater again.
             ICommon.GSVersion = new VersionModel();
             ICommon.UpdateApp = null;
-            MainWindowTests.AwaitStartTasks();
             Ui.CloseAll();
         }
 

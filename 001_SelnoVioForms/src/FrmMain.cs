@@ -1132,7 +1132,7 @@ namespace SelnoVio.Forms
         private void BgwCheckVersion_DoWork(object sender, DoWorkEventArgs e)
         {
             //备份数据库
-            Task.Run(() =>
+            Task backup = Task.Run(() =>
             {
                 ICommon.BackupFile(false);
 
@@ -1211,6 +1211,9 @@ namespace SelnoVio.Forms
             // The registration check runs last, after the version check and cloud backup. When the
             // code has no property object, the method returns without touching the registration
             // data.
+            // GetActiveData upgrades and reloads the user settings, which the backup saves; Mono
+            // rewrites the settings file in place, so the two must not run at once.
+            backup.Wait();
             var model1 = ICommon.GetActiveData();
             var objProperty = ICommon.GetRegistCodeProperty(model1.RegistCode);
             if (objProperty == null)
