@@ -71,11 +71,16 @@ namespace SelnoVio.Common
         }
 
         /// <summary>
-        /// 遮盖注册码和激活码 (issue 20 writes it: FrmActive shows codes only once activated)
+        /// 遮盖注册码和激活码: the first and last four characters stay, the ones between show as *
+        /// (FrmActive shows the codes so once activated)
         /// </summary>
         public static string MaskKey(this string key)
         {
-            throw new NotImplementedException();
+            if (key.Length <= 8)
+            {
+                return key;
+            }
+            return key.Substring(0, 4) + new string('*', key.Length - 8) + key.Substring(key.Length - 4);
         }
     }
 }
