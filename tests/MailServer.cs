@@ -10,38 +10,18 @@ namespace SelnoVio.Tests
     /// stand-in handler of stubs/MailServer, on the port of the MailPort setting, writing each mail
     /// to a folder of its own under a new folder; it stops when disposed.
     /// </summary>
-    internal sealed class MailServer : IDisposable
+    internal sealed class MailServer : LocalServer
     {
-        private readonly Process process;
-
-        public MailServer()
+        public MailServer() : base("mail")
         {
-            Folder = Path.Combine(Path.GetTempPath(), "selnovio-mail-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Folder);
             // Mono reads the settings once, so the server takes the port that the tests' setting names.
             int port = int.Parse(AppSettings.GetAppSettingsValue("MailPort"));
-            var start = new ProcessStartInfo("/usr/bin/python3", $"-m aiosmtpd -n -l 127.0.0.1:{port} -c mail_folder.MailFolder \"{Folder}\"")
-            {
-                UseShellExecute = false
-            };
+            var start = new ProcessStartInfo("/usr/bin/python3", $"-m aiosmtpd -n -l 127.0.0.1:{port} -c mail_folder.MailFolder \"{Folder}\"");
             start.EnvironmentVariables["PYTHONPATH"] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "MailServer");
-            process = Process.Start(start);
-            WebDavServer.AwaitAnswer(port);
+            Start(start, port);
         }
-
-        public string Folder { get; }
 
         /// <summary>The folders of the mails taken so far.</summary>
         public string[] Mails => Directory.GetDirectories(Folder);
-
-        public void Dispose()
-        {
-            if (!process.HasExited)
-            {
-                process.Kill();
-            }
-            process.WaitForExit(5000);
-            Directory.Delete(Folder, true);
-        }
     }
 }
