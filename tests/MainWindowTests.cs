@@ -166,6 +166,27 @@ namespace SelnoVio.Tests
         }
 
         [Fact]
+        public void An_opened_group_shows_its_first_entry_under_its_heading_where_a_click_reaches_it()
+        {
+            var main = Start();
+            foreach (NavBarMenuItem menu in Menus(main).Where(m => m.MenuList.Items.Count > 0))
+            {
+                Ui.Call(menu, "MenuTitle_MouseClick", null, null);
+                int opened = 40 + menu.MenuList.Items.Cast<Control>().Sum(i => i.Height);
+                Ui.WaitWhile(() => menu.Height < opened, 5000);
+                Control first = menu.MenuList.Items[0];
+                Point centre = first.PointToScreen(new Point(first.Width / 2, first.Height / 2));
+                // The control that a click at the entry's centre reaches, as WinForms finds it.
+                Control hit = main;
+                for (Control child; (child = hit.GetChildAtPoint(hit.PointToClient(centre), GetChildAtPointSkip.Invisible)) != null;)
+                {
+                    hit = child;
+                }
+                Assert.True(hit == first || first.Contains(hit), menu.MenuText + ": " + hit.Name);
+            }
+        }
+
+        [Fact]
         public void The_logo_and_the_home_menu_bring_back_the_home_page()
         {
             var main = Start();

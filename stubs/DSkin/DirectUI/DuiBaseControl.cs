@@ -100,7 +100,14 @@ namespace DSkin.DirectUI
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint
                 | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
             BackColor = Color.Transparent;
+            Controls = new DuiControlCollection(this);
         }
+
+        /// <summary>
+        /// The element's child elements, in the order they were added: DSkin lays them out in that
+        /// order, each above the ones before, where WinForms docks the last added first.
+        /// </summary>
+        public new DuiControlCollection Controls { get; }
 
         /// <summary>
         /// Ends the layout suspension of an element's initialisation. Mono keeps the anchors its

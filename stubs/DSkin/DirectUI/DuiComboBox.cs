@@ -24,7 +24,7 @@ namespace DSkin.DirectUI
         public DuiComboBox()
         {
             Size = new Size(120, 24);
-            Controls.Add(box);
+            ((Control)this).Controls.Add(box);
             box.SelectedIndexChanged += (s, e) =>
             {
                 SelectedIndexChanged?.Invoke(this, e);

@@ -16,8 +16,8 @@ namespace DSkin.DirectUI
         public DuiTextBox()
         {
             Size = new Size(100, 24);
-            Controls.Add(water);
-            Controls.Add(box);
+            ((Control)this).Controls.Add(water);
+            ((Control)this).Controls.Add(box);
             water.BringToFront();
             InnerScrollBar.Visible = false;
             box.TextChanged += (s, e) =>
