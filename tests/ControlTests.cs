@@ -69,6 +69,44 @@ namespace SelnoVio.Tests
         }
 
         [Fact]
+        public void Tips_shown_while_the_window_is_slow_rise_without_nesting_and_close_on_their_timer()
+        {
+            bool floating = UCMessageTip.AllowFloating;
+            UCMessageTip.AllowFloating = true;
+            var owner = Ui.Shown(new Form { ShowInTaskbar = false });
+            Func<Form[]> tips = () => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "UCMessageTipForm").ToArray();
+            int start = new System.Diagnostics.StackTrace().FrameCount;
+            int deepest = 0;
+            // A busy window: each pass of its message loop takes longer than a tip's 30 ms move.
+            // It stops being slow once calls nest deep, so that a failing run unwinds.
+            var slow = new Timer { Interval = 1 };
+            slow.Tick += (s, e) =>
+            {
+                if (deepest < 300)
+                {
+                    deepest = Math.Max(deepest, new System.Diagnostics.StackTrace().FrameCount - start);
+                    System.Threading.Thread.Sleep(40);
+                }
+            };
+            slow.Start();
+            try
+            {
+                for (int i = 0; i < 3; i++)
+                {
+                    UCMessageTip.ShowOK(owner, "保存成功", 300);
+                }
+                Ui.WaitWhile(() => tips().Any(), 5000);
+            }
+            finally
+            {
+                slow.Dispose();
+                UCMessageTip.AllowFloating = floating;
+            }
+            Assert.Empty(tips());
+            Assert.True(deepest < 100, "nested " + deepest + " frames deep");
+        }
+
+        [Fact]
         public void A_sub_menu_click_is_raised_as_the_sub_item_the_main_window_reads()
         {
             var menu = new NavBarMenu();

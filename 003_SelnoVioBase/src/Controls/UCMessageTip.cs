@@ -265,11 +265,12 @@ namespace SelnoVio.Base.Controls
             private void Form_Closing(object sender, FormClosingEventArgs e)
             {
                 // Ten steps of 0.1 at 20 ms fade the tip out in about 200 ms before it closes.
-                // Form clamps Opacity to 0..1, so the loop ends.
+                // Form clamps Opacity to 0..1, so the loop ends. Each step repaints the tip alone:
+                // the tip lives on its window's thread, whose other messages wait until it ends.
                 while (this.Opacity > 0)
                 {
                     this.Opacity -= 0.1;
-                    Application.DoEvents();
+                    this.Update();
                     Thread.Sleep(20);
                 }
             }
@@ -286,13 +287,13 @@ namespace SelnoVio.Base.Controls
                     //允许悬浮,启动上浮线程
                     ThreadPool.QueueUserWorkItem(new WaitCallback(this.FloatUp));
                 }
-                // The fade-in starts at 0 and takes about ten 10 ms steps. DoEvents lets the
-                // upward moves posted by FloatUp run during it.
+                // The fade-in starts at 0 and takes about ten 10 ms steps; the upward moves
+                // posted by FloatUp run after it.
                 this.Opacity = 0;
                 while (this.Opacity < 1)
                 {
                     this.Opacity += 0.1;
-                    Application.DoEvents();
+                    this.Update();
                     Thread.Sleep(10);
                 }
             }
@@ -318,8 +319,7 @@ namespace SelnoVio.Base.Controls
             /// </summary>
             private void m_timer_Tick(object sender, EventArgs e)
             {
-                // Stop before Close, because the fade-out in Form_Closing pumps messages with
-                // DoEvents and could otherwise take another Tick while it runs.
+                // Stop before Close, so that no other Tick comes while the tip fades out.
                 m_timer.Stop();
                 this.Close();
             }
@@ -341,8 +341,10 @@ namespace SelnoVio.Base.Controls
 
             private void MoveUp(object state)
             {
+                // Repaints the tip alone: pumping the window's messages here would run the next
+                // posted move inside this one, nesting without end when a move takes over 30 ms.
                 this.Top = this.Top - 1;
-                Application.DoEvents();
+                this.Update();
             }
             #endregion
 
