@@ -47,11 +47,14 @@ namespace SelnoVio.Tests
             Ui.Field<UCTextBox>(screen, box).Text = text;
         }
 
-        /// <summary>Selects the row and loads it for editing, as a click on it does.</summary>
+        /// <summary>Clicks the row in the grid, which loads it for editing.</summary>
         private void Pick(GridListEx grid, int cell, string text)
         {
-            Select(grid, cell, text);
-            Ui.Call(screen, "GridList_MouseDown", grid, null);
+            var rows = Ui.Field<DataGridView>(grid, "grid");
+            System.Drawing.Rectangle bounds = rows.GetCellDisplayRectangle(1, Array.IndexOf(Column(grid, cell), text), false);
+            var press = new MouseEventArgs(MouseButtons.Left, 1, bounds.X + 5, bounds.Y + 5, 0);
+            Ui.Call(rows, "OnMouseDown", press);
+            Ui.Call(rows, "OnMouseUp", press);
         }
 
         private void Search(string box, string text)
@@ -85,10 +88,13 @@ namespace SelnoVio.Tests
             Assert.Contains("午餐" + tag, Column(grid, 2));
             Assert.Contains("交通" + tag, ICommon.g_payclassBLL.GetPayclassName().Rows.Cast<System.Data.DataRow>().Select(r => r["PAYCLASS_NAME"]));
 
+            // The row clicked is the row loaded, whichever row was selected before.
+            Pick(grid, 2, "地铁" + tag);
+            Pick(grid, 2, "午餐" + tag);
+            Assert.Equal("餐饮" + tag, Ui.Field<UCTextBox>(screen, "txtName_Out").Text);
             Search("ucSearchTextBox2", "午餐" + tag);
             Assert.Equal(new[] { "午餐" + tag }, Column(grid, 2));
             Pick(grid, 2, "午餐" + tag);
-            Assert.Equal("餐饮" + tag, Ui.Field<UCTextBox>(screen, "txtName_Out").Text);
             Type("txtName_Out", "伙食" + tag);
             Type("txtNumber_Out", "晚餐" + tag);
             Ui.Press(screen, "btnSave_Out_Click");
@@ -222,11 +228,14 @@ namespace SelnoVio.Tests
             Assert.True(told);
             Assert.Single(ICommon.g_payproBLL.GetPayproInfo("出行" + tag).Rows.Cast<System.Data.DataRow>(), r => r["PAYPROKIND"].Equals("高铁" + tag));
 
-            // The format comes first, then the file dialog, which is cancelled here.
-            var shown = new System.Collections.Generic.List<Type>();
-            Ui.Modal(() => Ui.Call(screen, "Import_Click", null, EventArgs.Empty), f => f.GetType() != typeof(Form), f => shown.Add(f.GetType()));
-            Assert.Equal(typeof(FrmImportMsg), shown.First());
-            Assert.Equal(2, shown.Count);
+            // 导入 shows the format first, then asks for the file, which it stores while the loading
+            // window waits.
+            File.WriteAllText(file, "出行" + tag + "|轮渡" + tag + "\n");
+            bool format = false;
+            Ui.Modal(() => Ui.ChooseFile(() => Ui.Call(screen, "Import_Click", null, EventArgs.Empty), file), f => f is FrmImportMsg, f => format = true, DialogResult.OK);
+            Assert.True(format);
+            Ui.WaitWhile(() => !Column(grid, 2).Contains("轮渡" + tag), 5000);
+            Assert.Contains("轮渡" + tag, Column(grid, 2));
         }
     }
 }

@@ -57,7 +57,7 @@ namespace SelnoVio.Tests
                 Ui.Press(feedback, "btnSubmit_Click");
 
                 string mail = Assert.Single(server.Mails);
-                Assert.Equal("意见反馈-" + Ui.Field<DSkinRadioButton>(feedback, "rdAdvice").Text, File.ReadAllText(Path.Combine(mail, "subject.txt")));
+                Assert.Equal("意见反馈-建议", File.ReadAllText(Path.Combine(mail, "subject.txt")));
                 string body = File.ReadAllText(Path.Combine(mail, "body.html"));
                 Assert.Contains("记账的时候希望能按周统计支出", body);
                 Assert.Contains("writer@localhost", body);

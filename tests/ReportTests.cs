@@ -108,6 +108,42 @@ namespace SelnoVio.Tests
             Assert.Equal("300", Text(query, "labelEx1"));
         }
 
+        [Fact]
+        public void A_quick_query_chart_takes_the_type_palette_and_zoom_picked_in_its_menu_and_keeps_them_in_the_settings()
+        {
+            var settings = SelnoVio.Base.Properties.Settings.Default;
+            Func<ToolStripMenuItem, string, ToolStripMenuItem> choice = (menu, tag) => menu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => tag.Equals(i.Tag));
+            var query = Ui.Shown(UCQuickQuery.GetSingtonInstance());
+            try
+            {
+                choice(Ui.Field<ToolStripMenuItem>(query, "ToolStripMenuItem3"), "Pie").PerformClick();
+                choice(Ui.Field<ToolStripMenuItem>(query, "ToolStripMenuItem44"), "SeaGreen").PerformClick();
+                Ui.Field<ToolStripMenuItem>(query, "ToolStripMenuItem1").PerformClick();
+                var chart = Ui.Field<ChartEx>(query, "chartIncomeTongji");
+                Assert.Equal(System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Pie, chart.Series[0].ChartType);
+                Assert.Equal(System.Windows.Forms.DataVisualization.Charting.ChartColorPalette.SeaGreen, chart.Palette);
+                Assert.True(chart.ChartAreas[0].AxisX.ScaleView.Zoomable);
+
+                // The next opening reads the saved choices and checks them.
+                query.Parent.Dispose();
+                settings.Reload();
+                query = Ui.Shown(UCQuickQuery.GetSingtonInstance());
+                chart = Ui.Field<ChartEx>(query, "chartIncomeTongji");
+                Assert.Equal(System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Pie, chart.Series[0].ChartType);
+                Assert.True(choice(Ui.Field<ToolStripMenuItem>(query, "ToolStripMenuItem3"), "Pie").Checked);
+                Assert.Equal(System.Windows.Forms.DataVisualization.Charting.ChartColorPalette.SeaGreen, chart.Palette);
+                Assert.True(Ui.Field<ToolStripMenuItem>(query, "ToolStripMenuItem1").Checked);
+                Ui.Field<ToolStripMenuItem>(query, "ToolStripMenuItem1").PerformClick();
+                Assert.False(chart.ChartAreas[0].AxisX.ScaleView.Zoomable);
+            }
+            finally
+            {
+                settings.IncomeChartType = "Column";
+                settings.IncomeChartPalette = "BrightPastel";
+                settings.Save();
+            }
+        }
+
         /// <summary>Runs open, which asks for a file in a save dialog, and cancels it.</summary>
         internal static void Cancel(Action open)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DSkin.Controls;
 using SelnoVio.Base;
@@ -47,7 +48,8 @@ namespace SelnoVio.Tests
             Get<SwitchButton>(centre, "SwitchButton4EnableDayReport").Open = dayReport;
             Get<NumericUpDownEx>(centre, "CNumberTxt4MaxFileCount").Value = 3;
             var lockKey = Get<UCTextBox>(centre, "txtShortcut_Lock");
-            Ui.Call(centre, "txtShortcut_Lock_KeyDown", lockKey, new KeyEventArgs(Keys.Control | Keys.Alt | Keys.K));
+            // The key combination pressed in the box, as its inner text box raises it.
+            Ui.Call(Ui.Field<TextBox>(lockKey, "txtText"), "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Alt | Keys.K));
             string typed = lockKey.Text;
             Assert.NotEqual("Alt+S", typed);
 
@@ -92,7 +94,11 @@ namespace SelnoVio.Tests
                 Ui.Answer(DialogResult.OK, () => Ui.Call(centre, "btnAutoBackupBillNow_Click", null, EventArgs.Empty));
                 Assert.Equal(3, Directory.GetFiles(folder).Length);
 
-                directory.Text = folder;
+                // A press on the folder box opens the chooser, here at the folder, and OK takes it.
+                Get<FolderBrowserDialog>(centre, "fbdBackupDirectory").SelectedPath = folder;
+                Ui.Modal(() => Ui.Call(Ui.Field<TextBox>(directory, "txtText"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)),
+                    f => f.Modal, f => f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
+                Assert.Equal(folder, directory.Text);
                 Ui.Answer(DialogResult.OK, () => Ui.Call(centre, "btnAutoBackupBillNow_Click", null, EventArgs.Empty));
                 string[] kept = Directory.GetFiles(folder);
                 Assert.Equal(2, kept.Length);

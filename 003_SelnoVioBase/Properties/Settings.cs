@@ -57,5 +57,54 @@ namespace SelnoVio.Base.Properties
             get { return (string)this["HomeAccNames"]; }
             set { this["HomeAccNames"] = value; }
         }
+    
+
+        [UserScopedSetting]
+        [DefaultSettingValue("BrightPastel")]
+        public string IncomeChartPalette
+        {
+            get { return (string)this["IncomeChartPalette"]; }
+            set { this["IncomeChartPalette"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("BrightPastel")]
+        public string WagesChartPalette
+        {
+            get { return (string)this["WagesChartPalette"]; }
+            set { this["WagesChartPalette"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("Column")]
+        public string IncomeChartType
+        {
+            get { return (string)this["IncomeChartType"]; }
+            set { this["IncomeChartType"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("Column")]
+        public string WagesChartType
+        {
+            get { return (string)this["WagesChartType"]; }
+            set { this["WagesChartType"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
+        public bool IncomeChartZoomable
+        {
+            get { return (bool)this["IncomeChartZoomable"]; }
+            set { this["IncomeChartZoomable"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
+        public bool WagesChartZoomable
+        {
+            get { return (bool)this["WagesChartZoomable"]; }
+            set { this["WagesChartZoomable"] = value; }
+        }
     }
 }

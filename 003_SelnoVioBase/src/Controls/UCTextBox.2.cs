@@ -160,8 +160,8 @@ namespace SelnoVio.Base.Controls
             }
 
             // Raised in every mode, after the suppression decision, so subscribers see the final
-            // SuppressKeyPress value.
-            txtTextExKeyDown?.Invoke(sender, args);
+            // SuppressKeyPress value. The sender is this box, as for the other TextEx events.
+            txtTextExKeyDown?.Invoke(this, args);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -217,6 +217,7 @@ namespace SelnoVio.Base.Controls
                 // Pressing into the box hides the e-mail hint label, if one was created.
                 lbl.Hide();
             }
+            txtTextExMouseDown?.Invoke(this, args);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -276,6 +276,10 @@ namespace SelnoVio.Base.Forms
 			btnSubmit = new DSkinButton();
 			SuspendLayout();
 			DSkinRadioButton[] types = { rdBugs, rdAdvice, rdDiscuss };
+			// The captions that the buttons' names say; the mail's type and subject carry them.
+			rdBugs.Text = "Bug";
+			rdAdvice.Text = "建议";
+			rdDiscuss.Text = "讨论";
 			for (int i = 0; i < types.Length; i++)
 			{
 				types[i].Location = new Point(15 + 110 * i, 75);

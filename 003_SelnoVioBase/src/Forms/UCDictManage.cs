@@ -656,7 +656,7 @@ namespace SelnoVio.Base.Forms
             {
                 return;
             }
-            FrmLoading.ShowDialog(() => imports[tab](filename), null, GetText(33624));
+            FrmLoading.ShowDialog(() => imports[tab](filename), this, GetText(33624));
         }
 
         #endregion

@@ -634,6 +634,77 @@ namespace SelnoVio.Base.Forms
 				}
 			}
 		}
+
+		/// <summary>
+		/// 支出统计图颜色列表点击: the chart takes the clicked palette, which is saved by name
+		/// </summary>
+		private void WagesPaletteMenuItem_Click(object sender, EventArgs e)
+		{
+			ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
+			chartTallyWages.Palette = GetCheckedPalette(menuItem, ToolStripMenuItem30.DropDownItems);
+			QuerySetting.WagesChartPalette = menuItem.Tag.ToString();
+			Properties.Settings.Default.Save();
+		}
+
+		/// <summary>
+		/// 收入统计图颜色列表点击
+		/// </summary>
+		private void IncomePaletteMenuItem_Click(object sender, EventArgs e)
+		{
+			ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
+			chartIncomeTongji.Palette = GetCheckedPalette(menuItem, ToolStripMenuItem44.DropDownItems);
+			QuerySetting.IncomeChartPalette = menuItem.Tag.ToString();
+			Properties.Settings.Default.Save();
+		}
+
+		/// <summary>
+		/// 支出统计图显示: the chart takes the clicked type, which is saved by name
+		/// </summary>
+		private void WagesChartTypeMenuItem_Click(object sender, EventArgs e)
+		{
+			ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
+			chartTallyWages.Series[0].ChartType = GetCheckedChartType(menuItem, ToolStripMenuItem32.DropDownItems);
+			QuerySetting.WagesChartType = menuItem.Tag.ToString();
+			Properties.Settings.Default.Save();
+		}
+
+		/// <summary>
+		/// 收入统计图显示
+		/// </summary>
+		private void IncomeChartTypeMenuItem_Click(object sender, EventArgs e)
+		{
+			ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
+			chartIncomeTongji.Series[0].ChartType = GetCheckedChartType(menuItem, ToolStripMenuItem3.DropDownItems);
+			QuerySetting.IncomeChartType = menuItem.Tag.ToString();
+			Properties.Settings.Default.Save();
+		}
+
+		/// <summary>
+		/// The zoom items check on click; the chart's zoom follows the check, which is saved.
+		/// </summary>
+		private void WagesZoomMenuItem_Click(object sender, EventArgs e)
+		{
+			chartTallyWages.ChartAreas[0].AxisX.ScaleView.Zoomable = QuerySetting.WagesChartZoomable = ToolStripMenuItem40.Checked;
+			Properties.Settings.Default.Save();
+		}
+
+		private void IncomeZoomMenuItem_Click(object sender, EventArgs e)
+		{
+			chartIncomeTongji.ChartAreas[0].AxisX.ScaleView.Zoomable = QuerySetting.IncomeChartZoomable = ToolStripMenuItem1.Checked;
+			Properties.Settings.Default.Save();
+		}
+
+		/// <summary>
+		/// Fills a chart menu with one item a choice, tagged with the choice's name (a
+		/// SeriesChartType or ChartColorPalette value) and captioned with prefix and name.
+		/// </summary>
+		private static void AddChoices(ToolStripMenuItem menu, string prefix, EventHandler click, params string[] names)
+		{
+			foreach (string name in names)
+			{
+				menu.DropDownItems.Add(new ToolStripMenuItem(prefix + name, null, click) { Tag = name });
+			}
+		}
 		private void InitializeComponent()
 		{
 			components = new Container();
@@ -776,6 +847,18 @@ namespace SelnoVio.Base.Forms
 			ToolStripMenuItem42.Click += SaveIncomeChart_Click;
 			ToolStripMenuItem43.Click += CopyWagesTrendMenuItem_Click;
 			ToolStripMenuItem45.Click += CopyIncomeTrendMenuItem_Click;
+			// The charts' types (those UCQuickQuery.3's SelectChartType maps) and palettes (those the palette
+			// handlers know), as InitializeCharts reads them by Tag.
+			string[] chartTypes = { "Column", "Funnel", "Polar", "Bar", "Line", "SplineArea", "Radar", "Area", "Pyramid", "Doughnut", "Spline", "Pie" };
+			string[] palettes = { "Pastel", "EarthTones", "Light", "Grayscale", "BrightPastel", "SeaGreen" };
+			AddChoices(ToolStripMenuItem32, GetText(65180), WagesChartTypeMenuItem_Click, chartTypes);
+			AddChoices(ToolStripMenuItem3, GetText(65170), IncomeChartTypeMenuItem_Click, chartTypes);
+			AddChoices(ToolStripMenuItem30, string.Empty, WagesPaletteMenuItem_Click, palettes);
+			AddChoices(ToolStripMenuItem44, string.Empty, IncomePaletteMenuItem_Click, palettes);
+			ToolStripMenuItem40.CheckOnClick = true;
+			ToolStripMenuItem40.Click += WagesZoomMenuItem_Click;
+			ToolStripMenuItem1.CheckOnClick = true;
+			ToolStripMenuItem1.Click += IncomeZoomMenuItem_Click;
 			AutoScaleMode = AutoScaleMode.None;
 			BackColor = Color.FromArgb(33, 35, 41);
 			Controls.Add(tabControl1);
@@ -809,25 +892,28 @@ namespace SelnoVio.Base.Forms
 	}
 
 	/// <summary>
-	/// The quick query's choices of grids and charts: grids shown, chart palettes and types (the
-	/// names of ChartColorPalette and SeriesChartType values) and zoom, for this run of the program.
+	/// The quick query's choices of grids and charts: grids shown, for this run of the program;
+	/// chart palettes and types (the names of ChartColorPalette and SeriesChartType values) and
+	/// zoom, kept in the settings.
 	/// </summary>
 	internal static class QuerySetting
 	{
+		private static Properties.Settings Settings => Properties.Settings.Default;
+
 		public static bool WagesGridEnabled { get; set; } = true;
 
 		public static bool TongjiGridEnabled { get; set; } = true;
 
-		public static string IncomeChartPalette { get; set; } = "BrightPastel";
+		public static string IncomeChartPalette { get => Settings.IncomeChartPalette; set => Settings.IncomeChartPalette = value; }
 
-		public static string WagesChartPalette { get; set; } = "BrightPastel";
+		public static string WagesChartPalette { get => Settings.WagesChartPalette; set => Settings.WagesChartPalette = value; }
 
-		public static string IncomeChartType { get; set; } = "Column";
+		public static string IncomeChartType { get => Settings.IncomeChartType; set => Settings.IncomeChartType = value; }
 
-		public static string WagesChartType { get; set; } = "Column";
+		public static string WagesChartType { get => Settings.WagesChartType; set => Settings.WagesChartType = value; }
 
-		public static bool IncomeChartZoomable { get; set; }
+		public static bool IncomeChartZoomable { get => Settings.IncomeChartZoomable; set => Settings.IncomeChartZoomable = value; }
 
-		public static bool WagesChartZoomable { get; set; }
+		public static bool WagesChartZoomable { get => Settings.WagesChartZoomable; set => Settings.WagesChartZoomable = value; }
 	}
 }

@@ -568,6 +568,9 @@ namespace DSkin.Controls
             {
                 return;
             }
+            // Mono raises a cell's click on the press, before the selection moves to its row;
+            // the row clicked is the selected row when the event is raised, as in DSkin.
+            SelectRow(grid.Rows[rowIndex]);
             Point p = PointToClient(Cursor.Position);
             handler(this, new DSkinGridListMouseEventArgs(MouseButtons.Left, clicks, p.X, p.Y, 0));
         }
