@@ -97,6 +97,8 @@ namespace SelnoVio.Tests
             UCPayoutDtl screen = Screen();
             Assert.Equal(new[] { "120", "30", "5" }, Column(screen, 6).OrderByDescending(double.Parse).ToArray());
             Assert.Equal("155", Ui.Field<PageControl>(screen, "pageControl").PageAttachText);
+            // The receipt column shows the receipt's picture.
+            Assert.IsAssignableFrom<System.Drawing.Image>(Ui.Field<DataGridView>(Grid(screen), "grid").Rows[0].Cells[11].FormattedValue);
 
             // A class is chosen but its box is left unticked: the query ignores it.
             Ui.Field<ComboBoxEx>(screen, "cmbPayClass").SelectedValue = "交通" + tag;

@@ -198,6 +198,10 @@ namespace SelnoVio.Tests
                 Ui.Modal(() => Ui.Call(new UCMenuBoard(new Form(), null), "DUIBtnBound_Click", null, EventArgs.Empty), f => f is FrmActive, active =>
                 {
                     opened = true;
+                    // The state is shown whole.
+                    var state = Ui.Field<LabelEx>(active, "lblRemind");
+                    Assert.Equal("系统未激活", state.Text);
+                    Assert.True(state.Width >= state.PreferredWidth, state.Width + " < " + state.PreferredWidth);
                     var code = Ui.Field<UCTextBox>(active, "inputRegisterCode");
                     // An empty code is asked for.
                     Ui.Press(active, "btnOK_Click");

@@ -237,6 +237,8 @@ namespace SelnoVio.Base.Forms
                 // from 0, so StartPage 1 becomes 0.
                 printPreviewControl1.StartPage = StartPage - 1;
                 printPreviewControl1.Document = printDocument;
+                // Mono keeps the pages it rendered for the previous document until told to render again.
+                printPreviewControl1.InvalidatePreview();
             }
             catch { }
         }

@@ -345,7 +345,8 @@ namespace SelnoVio.Base.Forms
                             hmArgument.Graphics.DrawRectangle(Pens.Black, rcHeader);
                         }
                         var fnHeader = new Font("宋体", 15f, FontStyle.Bold, GraphicsUnit.Pixel);
-                        hmArgument.Graphics.DrawString(dciColumn.HeaderText, fnHeader, new SolidBrush(dciColumn.InheritedStyle.ForeColor), new RectangleF(rcHeader.X, rcHeader.Y, rcHeader.Width, rcHeader.Height), _psfStringFormatLeft);
+                        // The header cell's style: Mono leaves a column's own inherited fore colour empty.
+                        hmArgument.Graphics.DrawString(dciColumn.HeaderText, fnHeader, new SolidBrush(dciColumn.HeaderCell.InheritedStyle.ForeColor), new RectangleF(rcHeader.X, rcHeader.Y, rcHeader.Width, rcHeader.Height), _psfStringFormatLeft);
                         iIndex++;
                     }
                     _plIsTitle = false;

@@ -125,6 +125,8 @@ namespace SelnoVio.Base.Forms
                 Column("payClass", "支出类别"), Column("payPro", "支出项目"), Column("payAccName", "支出科目"), Column("payAmt1", "支出金额"),
                 Column("payMode", "支付方式"), Column("payer", "经办人"), Column("payYearMonth", "年月"), Column("payRemark", "备注"),
                 Column("IFNULL(payImage,'')", "小票") });
+            // The receipt is the picture that the query gives in its image column.
+            gridList.Columns[11].ItemType = ControlType.Image;
             gridList.ContextMenuStrip = contextMenu;
             gridList.Dock = DockStyle.Fill;
             gridList.EnablePage = false;

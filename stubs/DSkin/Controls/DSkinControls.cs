@@ -204,9 +204,11 @@ namespace DSkin.Controls
     {
         private DuiControlCollection duiControls;
 
+        /// <summary>A DSkin label sizes to its text unless AutoSize is set false, as the layouts that set it show.</summary>
         public DSkinLabel()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            AutoSize = true;
         }
 
         public Color BaseColor { get; set; }
