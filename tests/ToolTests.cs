@@ -48,6 +48,21 @@ namespace SelnoVio.Tests
         }
 
         [Fact]
+        public void Playing_a_text_shows_the_speech_servers_error_then_goes_on_without_a_sound_device()
+        {
+            var tts = FrmTts.GetSingtonInstance();
+            tts.Show();
+            Ui.Field<UCTextBox>(tts, "tbBaiduApiKey").Text = "api-key";
+            Ui.Field<UCTextBox>(tts, "tbBaiduSecretKey").Text = "secret-key";
+            Ui.Field<Control>(tts, "rtTextTest").Text = "今天的支出一共一百二十元";
+            bool told = false;
+            Ui.Modal(() => Ui.Call(tts, "btnPlay_Click", null, EventArgs.Empty), f => f.GetType().DeclaringType == typeof(MessageBox), f => told = true, DialogResult.OK);
+            Assert.True(told);
+            Ui.Call(tts, "btnStop_Click", null, EventArgs.Empty);
+            Assert.True(tts.Visible);
+        }
+
+        [Fact]
         public void The_calculator_and_the_notepad_start_from_the_path_where_another_windows_program_is_not_found()
         {
             foreach (string tool in new[] { "calc.exe", "notepad.exe" })
