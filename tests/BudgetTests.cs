@@ -94,9 +94,9 @@ namespace SelnoVio.Tests
             Assert.Equal(0, Budget("收入", start));
             Assert.Empty(Lines());
 
-            // 明细: the class and item rows open, on the expense classes.
+            // 明细 (the ⚙ icon drawn on its button): the class and item rows open, on the expense classes.
             set = BudgetSet(1, start);
-            Ui.Call(set, "Btn_Extend_Click", null, EventArgs.Empty);
+            Ui.Click(Ui.Field<DSkin.DirectUI.DuiIcon>(set, "DuiIcon_Tip3"));
             Assert.Equal("支出类别", Ui.Field<DSkin.Controls.DSkinLabel>(set, "DSkinLabel_PayClass").Text);
             Ui.Field<ComboBoxEx>(set, "ComboBox_PayClass").SelectedValue = "餐饮" + tag;
             Ui.Field<UCTextBox>(set, "TextBox_PayClassMoney").Text = "300";

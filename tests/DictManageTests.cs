@@ -89,6 +89,7 @@ namespace SelnoVio.Tests
             Assert.Contains("交通" + tag, ICommon.g_payclassBLL.GetPayclassName().Rows.Cast<System.Data.DataRow>().Select(r => r["PAYCLASS_NAME"]));
 
             // The row clicked is the row loaded, whichever row was selected before.
+            Search("ucSearchTextBox2", tag);
             Pick(grid, 2, "地铁" + tag);
             Pick(grid, 2, "午餐" + tag);
             Assert.Equal("餐饮" + tag, Ui.Field<UCTextBox>(screen, "txtName_Out").Text);

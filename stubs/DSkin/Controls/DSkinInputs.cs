@@ -354,5 +354,19 @@ namespace DSkin.Controls
         public TextRenderingHint TextRenderingHint { get; set; }
 
         public TextRenderingHint TextRenderMode { get; set; }
+
+        /// <summary>
+        /// A list bound to no rows shows no text, as Windows' combo box clears its text with its
+        /// items; Mono's keeps the last item's text (such as "System.Data.DataRowView" after a
+        /// change of DisplayMember), which the screens would read as the choice.
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            if (Items.Count == 0)
+            {
+                Text = string.Empty;
+            }
+        }
     }
 }

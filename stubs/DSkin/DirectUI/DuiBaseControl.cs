@@ -6,6 +6,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DSkin.Common;
 
@@ -222,6 +223,23 @@ namespace DSkin.DirectUI
             if (parent != null)
             {
                 parent.OnMouseClick(Translate(e, parent));
+            }
+            // The element clicked (a click bubbles up as DuiMouseEventArgs): where neither it nor the
+            // elements holding it take clicks, it is part of the control that holds them (an icon
+            // drawn on a button), and the click is that control's.
+            if (!(e is DuiMouseEventArgs))
+            {
+                Control host = this;
+                bool handled = false;
+                for (DuiBaseControl element; (element = host as DuiBaseControl) != null; host = host.Parent)
+                {
+                    handled |= element.MouseClick != null;
+                }
+                if (!handled && host != null)
+                {
+                    InvokeOnClick(host, e);
+                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(host, new object[] { Translate(e, host) });
+                }
             }
         }
 
