@@ -25,10 +25,40 @@ namespace DSkin.Controls
         private ButtonSkin skin;
         private DuiContainer innerDuiControl;
 
+        private bool paintingButton;
+
         public DSkinButton()
         {
             FlatStyle = FlatStyle.Flat;
             UseVisualStyleBackColor = false;
+        }
+
+        /// <summary>
+        /// The caption, which the button leaves out while Mono paints it: DSkin draws the caption
+        /// itself, on one line over the whole button, where Mono's button leaves out a caption that
+        /// it finds too tall or too wide for its inner box (a 24 px button's, say).
+        /// </summary>
+        public override string Text
+        {
+            get { return paintingButton ? string.Empty : base.Text; }
+            set { base.Text = value; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            paintingButton = true;
+            try
+            {
+                base.OnPaint(e);
+            }
+            finally
+            {
+                paintingButton = false;
+            }
+            if (IsDrawText)
+            {
+                DuiBaseControl.DrawText(e.Graphics, Text, Font, Enabled ? ForeColor : SystemColors.GrayText, ClientRectangle, TextAlign);
+            }
         }
 
         /// <summary>The button colour (its BackColor).</summary>
@@ -209,6 +239,12 @@ namespace DSkin.Controls
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             AutoSize = true;
+        }
+
+        /// <summary>The size of the text on one line, whatever width the layout proposes.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            return base.GetPreferredSize(Size.Empty);
         }
 
         public Color BaseColor { get; set; }
