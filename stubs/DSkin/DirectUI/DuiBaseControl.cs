@@ -1,8 +1,9 @@
 // Stand-in for the DSkin library (not served by any registry): DuiBaseControl, the base of the
 // DirectUI elements, with its event args and the collection that puts elements into a host.
 // The stand-in makes every element a real child control, so WinForms places, shows and hit-tests
-// it; clicks bubble from an element to the elements that contain it, and entering a child element
-// does not count as leaving its parent.
+// it; clicks bubble from an element to the elements that contain it (and, where none of them takes
+// clicks, go to the control that holds them), and entering a child element does not count as
+// leaving its parent.
 using System;
 using System.ComponentModel;
 using System.Drawing;
