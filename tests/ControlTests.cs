@@ -74,7 +74,6 @@ namespace SelnoVio.Tests
             bool floating = UCMessageTip.AllowFloating;
             UCMessageTip.AllowFloating = true;
             var owner = Ui.Shown(new Form { ShowInTaskbar = false });
-            Func<Form[]> tips = () => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "UCMessageTipForm").ToArray();
             int start = new System.Diagnostics.StackTrace().FrameCount;
             int deepest = 0;
             // A busy window: each pass of its message loop takes longer than a tip's 30 ms move.
@@ -95,14 +94,14 @@ namespace SelnoVio.Tests
                 {
                     UCMessageTip.ShowOK(owner, "保存成功", 300);
                 }
-                Ui.WaitWhile(() => tips().Any(), 5000);
+                Ui.WaitWhile(() => Ui.Tips().Any(), 5000);
             }
             finally
             {
                 slow.Dispose();
                 UCMessageTip.AllowFloating = floating;
             }
-            Assert.Empty(tips());
+            Assert.Empty(Ui.Tips());
             Assert.True(deepest < 100, "nested " + deepest + " frames deep");
         }
 

@@ -56,10 +56,15 @@ namespace SelnoVio.Tests
         /// </summary>
         public static void Press(Control screen, string handler, bool showsTip = true, EventArgs e = null)
         {
-            Func<Form[]> tips = () => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "UCMessageTipForm").ToArray();
-            Form[] before = tips();
+            Form[] before = Tips();
             Call(screen, handler, null, e ?? System.EventArgs.Empty);
-            Xunit.Assert.Equal(showsTip, tips().Except(before).Any());
+            Xunit.Assert.Equal(showsTip, Tips().Except(before).Any());
+        }
+
+        /// <summary>The message tips that are open.</summary>
+        public static Form[] Tips()
+        {
+            return Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "UCMessageTipForm").ToArray();
         }
 
         public static void WaitWhile(Func<bool> condition, int milliseconds)

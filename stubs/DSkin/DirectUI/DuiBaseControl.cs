@@ -93,6 +93,7 @@ namespace DSkin.DirectUI
 
     public class DuiBaseControl : Control, ISupportInitialize
     {
+        private static readonly MethodInfo OnMouseClickOfControl = typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
         private static ToolTip toolTips;
         private bool loaded;
         private string toolTip;
@@ -239,7 +240,7 @@ namespace DSkin.DirectUI
                 if (!handled && host != null)
                 {
                     InvokeOnClick(host, e);
-                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(host, new object[] { Translate(e, host) });
+                    OnMouseClickOfControl.Invoke(host, new object[] { Translate(e, host) });
                 }
             }
         }
