@@ -179,6 +179,15 @@ namespace SelnoVio.Tests
         }
 
         [Fact]
+        public void The_period_caption_keeps_its_size_beside_the_combos_when_the_type_changes()
+        {
+            UCBudgetDtl query = Query(1);
+            var caption = Ui.Field<Control>(query, "lblCapYear");
+            Assert.NotEqual("", caption.Text);
+            Assert.False(caption.Bounds.IntersectsWith(Ui.Field<Control>(query, "cboPeriod").Bounds));
+        }
+
+        [Fact]
         public void A_budget_is_edited_in_its_dialog_deleted_after_the_question_and_copied()
         {
             SetBudget("支出", month, 0, ("餐饮" + tag, "午餐" + tag, 300), ("餐饮" + tag, "晚餐" + tag, 200));

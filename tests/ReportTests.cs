@@ -109,6 +109,26 @@ namespace SelnoVio.Tests
         }
 
         [Fact]
+        public void The_quick_query_and_the_income_report_open_on_this_month_and_query_it_again_unchanged()
+        {
+            DateTime now = DateTime.Now;
+            Receive(now, 250);
+            var query = Ui.Shown(UCQuickQuery.GetSingtonInstance());
+            // The month's page loads its date pages when it is first shown.
+            Ui.Field<TabControl>(query, "tabControl1").SelectedIndex = 2;
+            Application.DoEvents();
+            var rcvMonth = Ui.Field<UCDatePage>(query, "textBoxIncomeTrendTime");
+            Assert.Same(Ui.Field<object>(rcvMonth, "selectedButtonSkin"), Ui.Field<DSkinButton>(rcvMonth, "btnMonth" + now.Month).Skin);
+            Ui.Press(query, "RunSecondQuery_Click", false);
+            Assert.Equal("250", Text(query, "labelEx1"));
+
+            var report = Ui.Shown(UCIncomeStatis.GetSingtonInstance());
+            Assert.Equal(now.Month, Ui.Field<UCDatePage>(report, "DatePage").SelectedMonth);
+            Ui.Press(report, "BtnMonth_Click", false);
+            Assert.Equal("250", Text(report, "lblSumIncome"));
+        }
+
+        [Fact]
         public void A_quick_query_chart_takes_the_type_palette_and_zoom_picked_in_its_menu_and_keeps_them_in_the_settings()
         {
             var settings = SelnoVio.Base.Properties.Settings.Default;

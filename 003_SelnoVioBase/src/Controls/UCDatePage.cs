@@ -139,6 +139,11 @@ namespace SelnoVio.Base.Controls
         public void SetMonth(int month)
         {
             this.CurrentSelectedMonth = month;
+            // UCDatePage_Load selects 1月; a month set before the load is set again after it.
+            if (!this.Created)
+            {
+                this.Load += (sender, e) => this.CurrentSelectedMonth = month;
+            }
         }
 
         /// <summary>

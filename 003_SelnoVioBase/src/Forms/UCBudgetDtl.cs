@@ -376,6 +376,7 @@ namespace SelnoVio.Base.Forms
             this.pnlTop.Dock = DockStyle.Top;
             this.pnlTop.Size = new System.Drawing.Size(1000, 50);
             this.lblCapYear.ForeColor = System.Drawing.Color.FromArgb(151, 176, 199);
+            this.lblCapYear.AutoSize = false;
             this.lblCapYear.Location = new System.Drawing.Point(10, 15);
             this.lblCapYear.Size = new System.Drawing.Size(210, 22);
             this.cboPeriod.DropDownStyle = ComboBoxStyle.DropDownList;

@@ -809,12 +809,12 @@ namespace SelnoVio.Base.Forms
 			gridListTongji.Size = new Size(500, 560);
 			gridListTongji.ContextMenuStrip = contextMenuStrip2;
 			chartTallyWages.Location = new Point(515, 90);
-			chartTallyWages.Size = new Size(690, 560);
+			chartTallyWages.Size = new Size(565, 530);
 			chartTallyWages.ContextMenuStrip = contextMenuStrip3;
 			chartTallyWages.ChartAreas.Add(new ChartArea());
 			chartTallyWages.Series.Add(new Series());
 			chartIncomeTongji.Location = new Point(515, 90);
-			chartIncomeTongji.Size = new Size(690, 560);
+			chartIncomeTongji.Size = new Size(565, 530);
 			chartIncomeTongji.ContextMenuStrip = contextMenuStrip4;
 			chartIncomeTongji.ChartAreas.Add(new ChartArea());
 			chartIncomeTongji.Series.Add(new Series());

@@ -35,8 +35,9 @@ namespace DSkin.Controls
 
         /// <summary>
         /// The caption, which the button leaves out while Mono paints it: DSkin draws the caption
-        /// itself, on one line over the whole button, where Mono's button leaves out a caption that
-        /// it finds too tall or too wide for its inner box (a 24 px button's, say).
+        /// itself over the whole button, as a WinForms button draws it ("&" marks a mnemonic, a
+        /// caption wider than the button breaks onto further lines), where Mono's button leaves out
+        /// a caption that it finds too tall or too wide for its inner box (a 24 px button's, say).
         /// </summary>
         public override string Text
         {
@@ -57,7 +58,7 @@ namespace DSkin.Controls
             }
             if (IsDrawText)
             {
-                DuiBaseControl.DrawText(e.Graphics, Text, Font, Enabled ? ForeColor : SystemColors.GrayText, ClientRectangle, TextAlign);
+                DuiBaseControl.DrawText(e.Graphics, Text, Font, Enabled ? ForeColor : SystemColors.GrayText, ClientRectangle, TextAlign, TextFormatFlags.WordBreak);
             }
         }
 

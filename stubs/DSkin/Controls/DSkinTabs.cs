@@ -153,11 +153,15 @@ namespace DSkin.Controls
             items.ItemAdded += (s, e) =>
             {
                 e.Item.MouseClick += Item_MouseClick;
+                e.Item.SizeChanged += Item_Changed;
+                e.Item.TextChanged += Item_Changed;
                 LayoutContent();
             };
             items.ItemRemoved += (s, e) =>
             {
                 e.Item.MouseClick -= Item_MouseClick;
+                e.Item.SizeChanged -= Item_Changed;
+                e.Item.TextChanged -= Item_Changed;
                 LayoutContent();
             };
         }
@@ -295,6 +299,12 @@ namespace DSkin.Controls
             }
             Select(item);
             ItemClick?.Invoke(this, new DSkinTabBarEventArgs());
+        }
+
+        /// <summary>An item's size or text changed: the items are placed again.</summary>
+        private void Item_Changed(object sender, EventArgs e)
+        {
+            LayoutContent();
         }
 
         private void TabControl_SelectedIndexChanged(object sender, EventArgs e)

@@ -335,13 +335,13 @@ namespace DSkin.DirectUI
         }
 
         /// <summary>Draws text in bounds with the alignment, plainly, as the elements show it.</summary>
-        internal static void DrawText(Graphics g, string text, Font font, Color color, Rectangle bounds, ContentAlignment align)
+        internal static void DrawText(Graphics g, string text, Font font, Color color, Rectangle bounds, ContentAlignment align,
+            TextFormatFlags flags = TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix)
         {
             if (string.IsNullOrEmpty(text) || color.A == 0)
             {
                 return;
             }
-            TextFormatFlags flags = TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix;
             switch (align)
             {
                 case ContentAlignment.TopLeft: flags |= TextFormatFlags.Top | TextFormatFlags.Left; break;
