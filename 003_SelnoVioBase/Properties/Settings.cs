@@ -57,7 +57,6 @@ namespace SelnoVio.Base.Properties
             get { return (string)this["HomeAccNames"]; }
             set { this["HomeAccNames"] = value; }
         }
-    
 
         [UserScopedSetting]
         [DefaultSettingValue("BrightPastel")]
