@@ -578,15 +578,15 @@ namespace SelnoVio.Forms
 
                         p.Start();
                         string cmd1 = $"mkdir \"%HOMEDRIVE%%HOMEPATH%\\Desktop\\锁屏壁纸\"";
-                        string cmd2 = $" && copy \"%HOMEDRIVE%%HOMEPATH%\\AppData\\Local\\Packages\\Microsoft.Windows.ContentDeliveryManager_cw5n1h2txyewy\\LocalState\\Assets\\*\"";
+                        string cmd2 = $" & copy \"%HOMEDRIVE%%HOMEPATH%\\AppData\\Local\\Packages\\Microsoft.Windows.ContentDeliveryManager_cw5n1h2txyewy\\LocalState\\Assets\\*\"";
                         string cmd3 = $" \"%HOMEDRIVE%%HOMEPATH%\\Desktop\\锁屏壁纸\"";
                         // The copied asset files have no extension. Renaming them to .jpg makes
                         // them open as images.
                         string cmd4 = $" && ren \"%HOMEDRIVE%%HOMEPATH%\\Desktop\\锁屏壁纸\\*.*\" *.jpg";
                         string cmd5 = $"{cmd1}{cmd2}{cmd3}{cmd4}";
 
-                        // The commands are chained with "&&", so the copy and rename steps run
-                        // only if the earlier step succeeds. The trailing "&exit" closes cmd,
+                        // The copy follows mkdir with "&", so an existing folder does not stop it,
+                        // and the rename runs only if the copy succeeds. The trailing "&exit" closes cmd,
                         // which lets ReadToEnd and WaitForExit return.
                         p.StandardInput.WriteLine(cmd5 + "&exit");
                         p.StandardInput.AutoFlush = true;
@@ -1099,8 +1099,10 @@ namespace SelnoVio.Forms
                 }
                 else
                 {
-                    // This hotkey logout does not clear the saved password or the auto-login
-                    // cookie, unlike the logout button.
+                    // Like the logout button, this clears the saved password and the auto-login
+                    // cookie.
+                    ICommon.g_cookie.SetCookie("LocalPwd", string.Empty, true);
+                    ICommon.g_cookie.SetCookie("AutoLoginStat", bool.FalseString, true);
                     this.Dispose();
                     Application.Exit();
                     Process.Start(Assembly.GetExecutingAssembly().Location);
@@ -1158,7 +1160,7 @@ namespace SelnoVio.Forms
             //检查新版本并提示
             var flag = ICommon.CheckNewVersion();
             // The red dot on the system buttons appears only when a newer version is found.
-            UserSysBtns.ShowRedDotNotice = flag;
+            this.Invoke(new Action(() => UserSysBtns.ShowRedDotNotice = flag));
 
             //有新版本则可自动更新
             if (flag)
