@@ -126,6 +126,15 @@ namespace SelnoVioUpdate
 					LocalVersion = LocalVersion
 				};
 			}
+			else
+			{
+				var LocalVersion = Version.Parse(FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\SelnoVio.exe").FileVersion);
+				VerModel = new VersionModel
+				{
+					ServerVision = LocalVersion,
+					LocalVersion = LocalVersion
+				};
+			}
 		}
 
 		private void BtnLater_Click(object sender, EventArgs e)
