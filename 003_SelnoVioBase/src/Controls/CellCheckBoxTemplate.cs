@@ -115,9 +115,11 @@ namespace SelnoVio.Base.Controls
                 //收入明细
                 UCIncomeDtl.GetIncomeGridFlag += new UCIncomeDtl.DGetIncomeGridFlag(SetChecked);
             }
-            // The CheckedChanged handler is already attached in Init, so a change raised here also
-            // writes Cell.Value back and adjusts the shared count.
+            // The CheckedChanged handler is detached while restoring, so a change raised here does
+            // not write Cell.Value back or adjust the shared count.
+            this._CheckBox.CheckedChanged -= new EventHandler(_CheckBox_CheckedChanged);
             this._CheckBox.Checked = DataConvEx.ToBool(this.Cell.Value);
+            this._CheckBox.CheckedChanged += new EventHandler(_CheckBox_CheckedChanged);
         }
 
         void _CheckBox_MouseEnter(object sender, MouseEventArgs e)
@@ -203,6 +205,9 @@ namespace SelnoVio.Base.Controls
             // The container is released only on an explicit dispose, not from a finalizer.
             if (disposing)
             {
+                SelnoVio.Base.Forms.FrmSkin.SkinColorChanged -= new Action(SetSkinColor);
+                UCPayoutDtl.GetPayOutGridFlag -= new UCPayoutDtl.DGetPayOutGridFlag(SetChecked);
+                UCIncomeDtl.GetIncomeGridFlag -= new UCIncomeDtl.DGetIncomeGridFlag(SetChecked);
                 if (components != null)
                 {
                     components.Dispose();
