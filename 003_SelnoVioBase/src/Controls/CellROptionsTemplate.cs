@@ -44,7 +44,7 @@ namespace SelnoVio.Base.Controls
             this.ApplyButton.Name = "xPOrNERJew";
             this.ApplyButton.PressColor = Color.Empty;
             this.ApplyButton.Size = new Size(0x46, 0x1a);
-            this.ApplyButton.Text = "编辑";
+            this.ApplyButton.Text = "查看机会点";
             this.ApplyButton.TextAlign = ContentAlignment.MiddleCenter;
             this.ApplyButton.TextRenderMode = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             this.DetailButton.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
