@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
+using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -565,13 +566,13 @@ namespace SelnoVio.Base.Controls
                {
                    while (enumerator.MoveNext())
                    {
-                       // This replaces the whole CustomProperties string of every series, so any
-                       // other custom property a series carried is dropped. The value must use the
+                       // This sets each named custom property on every series and keeps any other
+                       // custom property a series carried. The value must use the
                        // "Name=Value, Name2=Value2" form. A comma inside one value is escaped with
                        // a backslash: the DefaultValue text "69\\, 78\\, 91" in source is the
                        // string "69\, 78\, 91", which keeps the three colour parts together as one
                        // value.
-                       enumerator.Current.CustomProperties = value;
+                       ChartEx.ApplyCustomProperties(enumerator.Current, value);
                    }
                }
                finally
@@ -1011,6 +1012,42 @@ namespace SelnoVio.Base.Controls
                    {
                        enumerator.Dispose();
                    }
+               }
+           }
+       }
+
+       private static void ApplyCustomProperties(Series series, string value)
+       {
+           if (string.IsNullOrEmpty(value))
+           {
+               return;
+           }
+           List<string> pairs = new List<string>();
+           StringBuilder current = new StringBuilder();
+           for (int i = 0; i < value.Length; i++)
+           {
+               if (value[i] == '\\' && i + 1 < value.Length && value[i + 1] == ',')
+               {
+                   current.Append(',');
+                   i++;
+               }
+               else if (value[i] == ',')
+               {
+                   pairs.Add(current.ToString());
+                   current.Length = 0;
+               }
+               else
+               {
+                   current.Append(value[i]);
+               }
+           }
+           pairs.Add(current.ToString());
+           foreach (string pair in pairs)
+           {
+               int eq = pair.IndexOf('=');
+               if (eq > 0)
+               {
+                   series[pair.Substring(0, eq).Trim()] = pair.Substring(eq + 1).Trim();
                }
            }
        }
