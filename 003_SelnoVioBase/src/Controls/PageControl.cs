@@ -249,13 +249,13 @@ namespace SelnoVio.Base.Controls
                 // this step.
                 if (PageIndex > PageCount - 1)
                 {
-                    PageIndex = PageCount - 1;
+                    PageIndex = Math.Max(PageCount - 1, 0);
                 }
                 CalculatePage();
             });
             this.DuiPageControlEx.ButtonPageLastClick += new EventHandler((a, c) =>
             {
-                this.PageIndex = this.PageCount - 1;
+                this.PageIndex = Math.Max(this.PageCount - 1, 0);
                 CalculatePage();
             });
 
