@@ -193,7 +193,6 @@ namespace SelnoVio.Base.Controls
                     // handled here.
                     _sliderButton.MouseClick += new EventHandler<DuiMouseEventArgs>((ss, ee) =>
                     {
-                        Open = !Open;
                         OnCheckedChanged(ee);
                     });
                 }
