@@ -139,11 +139,6 @@ namespace SelnoVio.Base.Controls
         public void SetMonth(int month)
         {
             this.CurrentSelectedMonth = month;
-            // UCDatePage_Load selects 1月; a month set before the load is set again after it.
-            if (!this.Created)
-            {
-                this.Load += (sender, e) => this.CurrentSelectedMonth = month;
-            }
         }
 
         /// <summary>
@@ -263,10 +258,10 @@ namespace SelnoVio.Base.Controls
         /// </summary>
         private void UCDatePage_Load(object sender, EventArgs e)
         {
-            this.CurrentSelectedMonth = 1;
+            this.CurrentSelectedMonth = this.CurrentSelectedMonth;
             // The month is read back from the caption, so captions must keep the "N月" form; this
             // also applies to clicks.
-            this.SelectedMonth = this.btnMonth1.Text.Replace("月", "").ToInt32();
+            this.SelectedMonth = this.GetButton(this.SelectedMonth).Text.Replace("月", "").ToInt32();
         }
 
         /// <summary>
