@@ -150,7 +150,7 @@ namespace SelnoVio.Base.Controls
             var loDataTable = new System.Data.DataTable();
             // The text becomes a DataColumn expression, so only DataTable expression syntax is
             // accepted and a malformed one throws here. An expression such as "12*3" yields "36".
-            loDataTable.Columns.Add("Expression", typeof(string), expression.RemoveLastChar());
+            loDataTable.Columns.Add("Expression", typeof(string), expression);
             var loRow = (DataRow)loDataTable.NewRow();
             loDataTable.Rows.Add(loRow);
              // The column is typed string, so the result is parsed back to double with the current

@@ -231,9 +231,7 @@ namespace SelnoVio.Base.Controls
             }
             try
             {
-                // Evaluate drops the last character of what it is given, so a space is appended
-                // for it to drop; a space that is kept does not change the result.
-                this.txtText.Text = keyBoard.Evaluate(this.txtText.Text + " ");
+                this.txtText.Text = keyBoard.Evaluate(this.txtText.Text);
                 this.txtText.Select(this.txtText.TextLength, 0);
             }
             catch (Exception)
