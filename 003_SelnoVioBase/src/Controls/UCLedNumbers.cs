@@ -36,6 +36,9 @@ namespace SelnoVio.Base.Controls
         // 显示数码的编码
         private readonly byte[] codes = {252, 96, 218, 242, 102, 182, 190, 224, 254, 246};
 
+        // 每个笔画对应的显示码位（bit7=a ... bit1=g）
+        private readonly int[] sectionBits = {4, 1, 7, 2, 6, 3, 5};
+
         private readonly Container components;
 
         /// <summary>
@@ -207,9 +210,9 @@ namespace SelnoVio.Base.Controls
             graphics.FillRectangle(brush, 0, 0, Width, Height);
             for (int i = 0; i < sections.Length; i++)
             {
-                // Bit i of the display code lights sections[i]. A clear bit draws that segment in
+                // Bit sectionBits[i] of the display code lights sections[i]. A clear bit draws that segment in
                 // the off colour, as an outline only when DrawSectionBorder is set.
-                if ((displayCode & (1 << i)) != 0)
+                if ((displayCode & (1 << sectionBits[i])) != 0)
                 {
                     brush.Color = onColor;
                     graphics.FillPolygon(brush, sections[i].P);
