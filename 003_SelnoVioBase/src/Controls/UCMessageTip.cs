@@ -105,9 +105,10 @@ namespace SelnoVio.Base.Controls
             {
                 //换算坐标,基于Owner作偏移
                 Control control = (Control)owner;
-                // The base point is the owner's Location plus half its size, moved right by
-                // offset. For example, Location (40,30) and size 100x20 give (90,40).
-                basePoint = new Point(control.Location.X + control.Width / 2 + offset, control.Location.Y + control.Height / 2);
+                // The base point is the owner's centre on the screen, moved right by offset. For
+                // example, an owner at screen (40,30) of size 100x20 gives (90,40).
+                Point location = control.Parent != null ? control.Parent.PointToScreen(control.Location) : control.Location;
+                basePoint = new Point(location.X + control.Width / 2 + offset, location.Y + control.Height / 2);
             }
             else
             {
@@ -334,7 +335,14 @@ namespace SelnoVio.Base.Controls
                 // once the handle is gone.
                 while (this.IsHandleCreated)
                 {
-                    this.BeginInvoke(new Action<object>(this.MoveUp), new object[1]);
+                    try
+                    {
+                        this.BeginInvoke(new Action<object>(this.MoveUp), new object[1]);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        break;
+                    }
                     Thread.Sleep(30);
                 }
             }
