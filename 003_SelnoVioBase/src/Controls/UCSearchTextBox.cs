@@ -446,7 +446,7 @@ namespace SelnoVio.Base.Controls
                     // A read-only box keeps its text.
                     if (!this.tBox.ReadOnly)
                     {
-                        int num = this.tBox.Text.IndexOf(this.tBox.SelectedText);
+                        int num = this.tBox.SelectionStart;
                         this.tBox.Text = this.tBox.Text.Remove(num, this.tBox.SelectedText.Length);
                         // Undo stays disabled after a delete made from the menu.
                         this.m_IsEditRestore = false;

@@ -62,6 +62,11 @@ namespace DSkin.DirectUI
             get { return box.SelectedText; }
         }
 
+        public int SelectionStart
+        {
+            get { return box.SelectionStart; }
+        }
+
         /// <summary>The scroll bar of a multi-line box; the one-line stand-in keeps it hidden.</summary>
         public DuiScrollBar InnerScrollBar { get; } = new DuiScrollBar();
 
