@@ -151,17 +151,21 @@ namespace SelnoVio.Base.Controls
         {
             get
             {
-                return PicAvatar.Visible = PicSysBtnSplitLine.Visible = PicSysBtnSkin.Visible;
+                return onlyMenuVisible;
             }
             set
             {
+                onlyMenuVisible = value;
                 PicAvatar.Visible = PicSysBtnSplitLine.Visible = PicSysBtnSkin.Visible = value;
                 PicSysBtnMenu.Visible = value ? value : !value;
-                // The menu button moves to the avatar's X on every set; with the default layout
-                // that is from 123 to 3.
-                PicSysBtnMenu.Location = new Point(PicAvatar.Location.X, PicSysBtnMenu.Location.Y);
+                // The menu button moves to the avatar's X when the others are hidden; with the
+                // default layout that is from 123 to 3. It returns to its own place when they show.
+                if (!value && menuLocation == null) menuLocation = PicSysBtnMenu.Location;
+                PicSysBtnMenu.Location = value ? (menuLocation ?? PicSysBtnMenu.Location) : new Point(PicAvatar.Location.X, PicSysBtnMenu.Location.Y);
             }
         }
+        private bool onlyMenuVisible = true;
+        private Point? menuLocation;
         /// <summary>
         /// This red dot sits on the menu button. The designer creates it hidden, so
         /// ShowRedDotNotice reads false until it is set.
