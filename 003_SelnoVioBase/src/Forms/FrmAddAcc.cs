@@ -117,9 +117,10 @@ namespace SelnoVio.Base.Forms
             }
 
             //余额与收益判断
-            if (DataConvEx.ToInt32(income) > DataConvEx.ToInt32(money))
+            if (!this.Text.Equals("修改资金账户") && DataConvEx.ToDouble(income) > DataConvEx.ToDouble(money))
             {
-                // Income may not exceed the opening balance.
+                // Income may not exceed the opening balance of a new account; an edited account's
+                // balance has moved with its records since.
                 UCMessageTip.ShowInfo(this, "账户收益不能大于余额", 1000, false);
                 return;
             }
