@@ -60,11 +60,16 @@ namespace SelnoVio.Base.Forms
         {
             dt = ICommon.g_roleBLL.GetRoleInfo();
             this.cmbRole.DataSource = dt;
+            // With no starting role, or no matching row for it, no role is selected and the disabled
+            // check is skipped.
+            if (string.IsNullOrWhiteSpace(ColTitle))
+            {
+                return;
+            }
             // The id in the column's type: Mono finds the item by Equals, so a string id finds none.
             this.cmbRole.SelectedValue = Convert.ChangeType(ColTitle, dt.Columns[ICommon.STR_RoleId].DataType);
-            // Expects a row for the starting role: with no match, indexing [0] throws before the
-            // disabled check.
-            if (DataConvEx.ToInt32(dt.Select(ICommon.STR_RoleId + "=" + ColTitle + "")[0][ICommon.STR_EnableMark]) == (int)Role.Disable)
+            DataRow[] startRows = dt.Select(ICommon.STR_RoleId + "=" + ColTitle + "");
+            if (startRows.Length > 0 && DataConvEx.ToInt32(startRows[0][ICommon.STR_EnableMark]) == (int)Role.Disable)
             {
                 MsgBoxHelper.Show("当前登录账户的角色" + ColTitle + "禁用，请使用其它角色登陆！", "提示");
                 this.Close();
