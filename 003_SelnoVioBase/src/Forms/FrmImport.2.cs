@@ -120,7 +120,7 @@ namespace SelnoVio.Base.Forms
             entityAR = new AssetAccDtlModel();
             entityAR.OperID = XmlOperate.GetOperID();
             // Only the part of the cell at i+3 before the first '(' is used as the account holder.
-            // The account lookup below uses the full cell, so the two can differ.
+            // The account lookup below uses the same trimmed name.
             entityAR.Accounter = mNZWAPZ36LsvMW3EaaJ(row[i + 3].ToString(), 0, new char[] { '(' });
             entityAR.Contractnum = "";
             entityAR.Amountin = 0;
@@ -137,7 +137,7 @@ namespace SelnoVio.Base.Forms
             // is saved.
             ICommon.g_payerBLL.AddPayer(payobject, XmlOperate.GetOperID());
 
-            string accounter = row[i + 3].ToString();
+            string accounter = mNZWAPZ36LsvMW3EaaJ(row[i + 3].ToString(), 0, new char[] { '(' });
             AssetAccDtlModel accQuery = new AssetAccDtlModel();
             accQuery.Accounter = accounter;
             accQuery.OperID = XmlOperate.GetOperID();
