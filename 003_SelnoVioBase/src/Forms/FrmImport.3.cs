@@ -230,6 +230,7 @@ namespace SelnoVio.Base.Forms
 				hVYg8R4PBB.Text = ex.Message;
 				LogHelper.WriteError(ex.Message, ex);
 				MessageHelper.ShowError(ex.Message);
+				throw;
 			}
 		}
 
