@@ -120,7 +120,10 @@ namespace SelnoVio.Base.Forms
             // This fires once DoWork returns or throws, then closes the form.
             this._worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler((o, v) =>
             {
-                MessageBox.Show("导入成功");
+                if (v.Error != null)
+                    MessageBox.Show(v.Error.Message, "提示");
+                else
+                    MessageBox.Show("导入成功");
                 this.Close();
             });
             // stepIndex was just set to 0, so this call returns at once. The panels keep their
@@ -159,10 +162,10 @@ namespace SelnoVio.Base.Forms
                     {
                         gdcclum.Items.Add(dc.ColumnName);
                     }
-                    foreach (DataRow dr in dtSheet.Rows[0].ItemArray)
+                    foreach (object cell in dtSheet.Rows[0].ItemArray)
                     {
-                        int idx = gvSheet1.Rows.Add(new object[] { dr[0] });
-                        gvSheet1.Rows[idx].Tag = dr[0].ToString();
+                        int idx = gvSheet1.Rows.Add(new object[] { cell });
+                        gvSheet1.Rows[idx].Tag = cell.ToString();
                     }
                 }
                 // The last assigned DataSource wins. A previously loaded mapping (the field ending
@@ -195,8 +198,8 @@ namespace SelnoVio.Base.Forms
                     if (x == x2)
                     {
                         gvSheet2.Columns.Clear();
-                        gvSheet2.Columns.Add(gdclumn);
-                        gvSheet2.Columns.Add(gdcclum);
+                        gvSheet2.Columns.Add((DataGridViewColumn)gdclumn.Clone());
+                        gvSheet2.Columns.Add(new DataGridViewComboBoxColumn());
                         gvSheet2.Columns[1].Resizable = DataGridViewTriState.True;
                         gvSheet2.Columns[1].Width = 250;
                         gvSheet2.DataSource = gvSheet1.DataSource;
@@ -207,10 +210,10 @@ namespace SelnoVio.Base.Forms
                             {
                                 ((DataGridViewComboBoxColumn)gvSheet2.Columns[1]).Items.Add(dc.ColumnName);
                             }
-                            foreach (DataRow dr in dtSheet.Rows[0].ItemArray)
+                            foreach (object cell in dtSheet.Rows[0].ItemArray)
                             {
-                                int idx = gvSheet2.Rows.Add(new object[] { dr[0] });
-                                gvSheet2.Rows[idx].Tag = dr[0].ToString();
+                                int idx = gvSheet2.Rows.Add(new object[] { cell });
+                                gvSheet2.Rows[idx].Tag = cell.ToString();
                             }
                         }
                     }
@@ -244,10 +247,10 @@ namespace SelnoVio.Base.Forms
                     {
                         gdcclum.Items.Add(dc.ColumnName);
                     }
-                    foreach (DataRow dr in dtSheet.Rows[0].ItemArray)
+                    foreach (object cell in dtSheet.Rows[0].ItemArray)
                     {
-                        int idx = gvSheet2.Rows.Add(new object[] { dr[0] });
-                        gvSheet2.Rows[idx].Tag = dr[0].ToString();
+                        int idx = gvSheet2.Rows.Add(new object[] { cell });
+                        gvSheet2.Rows[idx].Tag = cell.ToString();
                     }
 
                 }
@@ -561,10 +564,9 @@ namespace SelnoVio.Base.Forms
                     // is (int)(199 / 200f * 100) = 99. The float cast keeps the division from
                     // truncating to 0 on every row.
                     this._worker.ReportProgress((int)((float)totalcounter++ / dtmain.Rows.Count * 100));
-                    // A row is skipped when any of these mapped cells reads null. A cell that is
-                    // empty in the sheet usually reads DBNull, which is not null, so such a row is
-                    // not skipped by this test.
-                    if (dr[(string)column["NC_AB_BANK.CODE"]] == null || dr[(string)column["NC_AB_BANK.CODE"]] == null || dr[(string)column["NC_AB_CORPORATION.ID"]] == null || dr[(string)column["NC_ACCOUNT_INFO.AccountName"]] == null || dr[(string)column["NC_ACCOUNT_INFO.BankAccountNumber"]] == null || dr[(string)column["NC_ACCOUNT_INFO.BankId"]] == null || dr[(string)column["NC_ACCOUNT_INFO.ID"]] == null || dr[(string)column["NC_AB_CORPORATION.ID"]] == null)
+                    // A row is skipped when any of these mapped cells reads DBNull, which is how a
+                    // cell that is empty in the sheet usually reads.
+                    if (dr[(string)column["NC_AB_BANK.CODE"]] is DBNull || dr[(string)column["NC_AB_BANK.CODE"]] is DBNull || dr[(string)column["NC_AB_CORPORATION.ID"]] is DBNull || dr[(string)column["NC_ACCOUNT_INFO.AccountName"]] is DBNull || dr[(string)column["NC_ACCOUNT_INFO.BankAccountNumber"]] is DBNull || dr[(string)column["NC_ACCOUNT_INFO.BankId"]] is DBNull || dr[(string)column["NC_ACCOUNT_INFO.ID"]] is DBNull || dr[(string)column["NC_AB_CORPORATION.ID"]] is DBNull)
                     {
                         // This extra report is made only when the skipped row is the second to
                         // last one.
@@ -614,10 +616,10 @@ namespace SelnoVio.Base.Forms
                         foreach (DataRow dr1 in dtsmall.Rows)
                         {
                             // The first branch runs only when no account-name mapping exists. Its
-                            // own lines still look up that key in column2.
+                            // own lines take the account name from the main sheet.
                             if (!column2.ContainsKey("NC_ACCOUNT_INFO.AccountName"))
                             {
-                                ActivityKeep = "自动及时冻结--企业:" + dr[(string)column["NC_CORPORATION.Name"]] + ",账户名:" + dr1[(string)column2["NC_ACCOUNT_INFO.AccountName"]];
+                                ActivityKeep = "自动及时冻结--企业:" + dr[(string)column["NC_CORPORATION.Name"]] + ",账户名:" + dr[(string)column["NC_ACCOUNT_INFO.AccountName"]];
                                 isGoOn = LogHelper.ProcessInfo(Corporationshow + " | " + ToAccountNamle, "账户信息导入中....");
                                 var result = this._dalIvrTable.InsertAccountInfo(new
                                 {
@@ -645,7 +647,7 @@ namespace SelnoVio.Base.Forms
                                 }, isGoOn);
                                 if (!result.IsSuccess)
                                 {
-                                    MessageBox.Show(result.Message + "账户:" + dr1[(string)column2["NC_ACCOUNT_INFO.AccountName"]], "提示");
+                                    MessageBox.Show(result.Message + "账户:" + dr[(string)column["NC_ACCOUNT_INFO.AccountName"]], "提示");
                                 }
                                 else
                                 {
@@ -707,11 +709,11 @@ namespace SelnoVio.Base.Forms
                             if (dr1[(string)column2["NC_AB_CORPORATION.ID"]] != null && (dk.ToString().Trim() == dr1[(string)column2["NC_AB_CORPORATION.ID"]].ToString().Trim()))
                             {
                                 // Inside a match, the import happens when there is no account-name
-                                // mapping or when the match is the last row of the account sheet.
-                                // Otherwise the scan moves on.
-                                if (!column2.ContainsKey("NC_ACCOUNT_INFO.AccountName") || (dtsmall.Rows.IndexOf(dr1) == dtsmall.Rows.Count - 1))
+                                // mapping, when the account names agree, or when the match is the
+                                // last row of the account sheet. Otherwise the scan moves on.
+                                if (!column2.ContainsKey("NC_ACCOUNT_INFO.AccountName") || dr1[(string)column2["NC_ACCOUNT_INFO.AccountName"]].ToString().Trim() == dr[(string)column["NC_ACCOUNT_INFO.AccountName"]].ToString().Trim() || (dtsmall.Rows.IndexOf(dr1) == dtsmall.Rows.Count - 1))
                                 {
-                                    ActivityKeep = "自动及时冻结--企业:" + dr[(string)column["NC_CORPORATION.Name"]] + ",账户名:" + dr1[(string)column2["NC_ACCOUNT_INFO.AccountName"]];
+                                    ActivityKeep = "自动及时冻结--企业:" + dr[(string)column["NC_CORPORATION.Name"]] + ",账户名:" + dr[(string)column["NC_ACCOUNT_INFO.AccountName"]];
                                     isGoOn = LogHelper.ProcessInfo(Corporationshow + " | " + ToAccountNamle, "账户信息导入中....");
                                     var result = this._dalIvrTable.InsertAccountInfo(new
                                     {
