@@ -149,6 +149,7 @@ namespace SelnoVio.Base.Forms
             // FrmIncomeClassMgt
             // 
             resources.ApplyResources(this, "$this");
+            this.Controls.Add(this.skinPanel1);
             this.Name = "FrmIncomeClassMgt";
             this.ShowBorderShadow = false;
             this.ShowInTaskbar = true;
