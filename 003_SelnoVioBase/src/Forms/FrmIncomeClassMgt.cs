@@ -12,11 +12,13 @@ namespace SelnoVio.Base.Forms
     public partial class FrmIncomeClassMgt : FrmBase
     {
         /// <summary>
-        /// False means Save adds a new category; true means Save updates the selected row. It is
-        /// set by the edit menu and the column-width handler, and cleared only after a successful
-        /// update.
+        /// False means Save adds a new category; true means Save updates the row loaded into the
+        /// editor. It is set by the edit menu and the column-width handler, and cleared after a
+        /// successful update or a delete.
         /// </summary>
         private bool editFlg = false;
+        private string editOldClassID = string.Empty;
+        private string editOldClassName = string.Empty;
         public event ICommon.ActionEventHandler RefreshComboBox;
         private System.ComponentModel.IContainer components;
         private DSkin.Controls.DSkinButton btnSave;
@@ -69,10 +71,10 @@ namespace SelnoVio.Base.Forms
 
             if (this.editFlg)
             {
-                // The old code and name come from the row selected when Save is pressed. Cell 1
+                // The old code and name come from the row loaded when edit mode was entered. Cell 1
                 // holds the code and cell 2 the name.
-                string _oldClassID = this.gridListEx1.SelectedItem.Cells[1].Value.ToString();
-                string _oldClassName = this.gridListEx1.SelectedItem.Cells[2].Value.ToString();
+                string _oldClassID = this.editOldClassID;
+                string _oldClassName = this.editOldClassName;
                 // The non-short-circuit & runs both updates even when the first fails. If either
                 // returns false, the form reports failure and keeps the fields and edit mode, so
                 // Save can be retried.
@@ -128,6 +130,8 @@ namespace SelnoVio.Base.Forms
             {
                 this.btnSave.Text = "修改";
                 this.editFlg = true;
+                this.editOldClassID = this.gridListEx1.SelectedItem.Cells[1].Value.ToString();
+                this.editOldClassName = this.gridListEx1.SelectedItem.Cells[2].Value.ToString();
                 this.klbClassID.Text = this.gridListEx1.SelectedItem.Cells[1].Value.ToString();
                 this.tbClassNM.Text = this.gridListEx1.SelectedItem.Cells[2].Value.ToString();
             }
@@ -177,6 +181,8 @@ namespace SelnoVio.Base.Forms
             {
                 this.btnSave.Text = "修改";
                 this.editFlg = true;
+                this.editOldClassID = this.gridListEx1.SelectedItem.Cells[1].Value.ToString();
+                this.editOldClassName = this.gridListEx1.SelectedItem.Cells[2].Value.ToString();
                 this.klbClassID.Text = this.gridListEx1.SelectedItem.Cells[1].Value.ToString();
                 this.tbClassNM.Text = this.gridListEx1.SelectedItem.Cells[2].Value.ToString();
             }
@@ -208,6 +214,8 @@ namespace SelnoVio.Base.Forms
 
             // After a delete the editor is emptied, even if it held a different row.
             this.klbClassID.Text = string.Empty;
+            this.btnSave.Text = "新增";
+            this.editFlg = false;
             this.tbClassNM.Text = string.Empty;
             RefreshMethod();
             this.RefreshComboBox();
@@ -238,6 +246,8 @@ namespace SelnoVio.Base.Forms
             }
 
             this.klbClassID.Text = string.Empty;
+            this.btnSave.Text = "新增";
+            this.editFlg = false;
             this.tbClassNM.Text = string.Empty;
             RefreshMethod();
             this.RefreshComboBox();
