@@ -39,16 +39,16 @@ namespace SelnoVio.Base.Forms
                 UCMessageTip.ShowInfo(this, Global.incomeEdit_hintPayer, 1000, false);
                 return;
             }
-            // Only emptiness is checked here; a non-numeric amount or received value passes and
-            // Convert.ToDecimal later throws FormatException.
+            // Empty or non-numeric amount and received values show their hint and stop the save.
+            decimal amountValue, receivedValue;
             string amount = a3lElUu39S.Text.Trim();
-            if (string.IsNullOrEmpty(amount))
+            if (string.IsNullOrEmpty(amount) || !decimal.TryParse(amount, out amountValue))
             {
                 UCMessageTip.ShowInfo(this, Global.incomeEdit_hintAmount, 1000, false);
                 return;
             }
             string received = PG0ETH81m9.Text.Trim();
-            if (string.IsNullOrEmpty(received))
+            if (string.IsNullOrEmpty(received) || !decimal.TryParse(received, out receivedValue))
             {
                 UCMessageTip.ShowInfo(this, Global.incomeEdit_hintReceived, 1000, false);
                 return;
@@ -84,8 +84,8 @@ namespace SelnoVio.Base.Forms
             {
                 PopupControl.ShowPopup(Global.assetEdit_errHouseRentinformation);
             }
-            // Balance is the current account balance minus the received amount; with balance 500
-            // and received 120 it stores 380.
+            // Balance is the current account balance plus the received amount; with balance 500
+            // and received 120 it stores 620.
             IncomeTallyModel model = new IncomeTallyModel() {
                 AccId = ICommon.g_curAssetAcc.AccId,
                 Title = title,
@@ -96,7 +96,7 @@ namespace SelnoVio.Base.Forms
                 Payer = payer,
                 Amount = Convert.ToDecimal(amount),
                 Received = Convert.ToDecimal(received),
-                Balance = ICommon.g_curAssetAcc.Balance - Convert.ToDecimal(received),
+                Balance = ICommon.g_curAssetAcc.Balance + Convert.ToDecimal(received),
                 PayType = payType,
                 Handler = handler,
                 BillNo = billNo,

@@ -177,7 +177,8 @@ namespace SelnoVio.Base.Forms
 				return;
 			}
 			string money = this.txtMoney.Text.Trim();
-			if (string.IsNullOrEmpty(money))
+			double moneyValue;
+			if (string.IsNullOrEmpty(money) || !double.TryParse(money, out moneyValue))
 			{
 				UCMessageTip.ShowInfo(this, GetString(32144), 1000, false);
 				return;
@@ -219,8 +220,8 @@ namespace SelnoVio.Base.Forms
 			payoutTallyModel.PayClass = payClass;
 			payoutTallyModel.PayPro = payPro;
 			payoutTallyModel.PayAccName = accName;
-			// The checks above only test for empty text. Convert.ToDouble throws when the text is
-			// not a number.
+			// The checks above make sure the amount is a number; the balance is the one the form
+			// read for the account.
 			payoutTallyModel.PayAccbal = Convert.ToDouble(balance);
 			payoutTallyModel.PayAmt1 = Convert.ToDouble(money);
 			// Old amount minus edited amount: 100.00 saved and 80.00 entered gives 20.00, which the
