@@ -124,13 +124,13 @@ namespace SelnoVio.Base.Forms
             if (cmbType.SelectedIndex == 0)
             {
                 cmbPayType.AddRange(GetNameList(ICommon.g_payproBLL.GetPayproInfo(sBudgetSubject), "PAYPROKIND"));
-                cmbPayType.SelectedIndex = 0;
+                cmbPayType.SelectedIndex = cmbPayType.Items.Count > 0 ? 0 : -1;
                 return;
             }
             if (cmbType.SelectedIndex == 1)
             {
                 cmbPayType.AddRange(GetNameList(ICommon.g_rcvroBLL.GetRcvroInfo(sBudgetSubject), "rcvpro_name"));
-                cmbPayType.SelectedIndex = 0;
+                cmbPayType.SelectedIndex = cmbPayType.Items.Count > 0 ? 0 : -1;
             }
         }
 

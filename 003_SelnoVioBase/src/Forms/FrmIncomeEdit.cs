@@ -147,7 +147,7 @@ namespace SelnoVio.Base.Forms
                     ICommon.g_rcvroBLL.GetRcvroInfo(rcvClass);
                 // After rebinding, the first item is picked so that the chosen item belongs to the
                 // new class.
-                this.cmbRcvRo.SelectedIndex = 0;
+                this.cmbRcvRo.SelectedIndex = this.cmbRcvRo.Items.Count > 0 ? 0 : -1;
             }
         }
 

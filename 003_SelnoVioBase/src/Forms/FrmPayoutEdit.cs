@@ -138,7 +138,7 @@ namespace SelnoVio.Base.Forms
 			string payClass = this.cmbPayClass.Text.Trim();
 			this.cmbPayPro.DataSource = ICommon.g_payproBLL.GetPayproInfo(payClass);
 			// A change of class reloads the projects and selects the first one.
-			this.cmbPayPro.SelectedIndex = 0;
+			this.cmbPayPro.SelectedIndex = this.cmbPayPro.Items.Count > 0 ? 0 : -1;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Windows.Forms;
@@ -170,9 +171,10 @@ namespace SelnoVio.Base.Forms {
 		}
 
 		private void RcvClassChange(object sender, EventArgs e) {
-			cobRcvPro.DataSource = ICommon.g_rcvroBLL.GetRcvroInfo(cobRcvClass.Text.Trim());
-			// Unlike Load_Data, this preselects the first source of the chosen class.
-			cobRcvPro.SelectedIndex = 0;
+			DataTable rcvPros = ICommon.g_rcvroBLL.GetRcvroInfo(cobRcvClass.Text.Trim());
+			cobRcvPro.DataSource = rcvPros;
+			// Unlike Load_Data, this preselects the first source of the chosen class, if it has any.
+			cobRcvPro.SelectedIndex = rcvPros.Rows.Count > 0 ? 0 : -1;
 			Invalidate();
 		}
 

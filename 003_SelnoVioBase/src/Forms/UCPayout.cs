@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Windows.Forms;
@@ -217,9 +218,10 @@ namespace SelnoVio.Base.Forms {
 
 		private void PayClassChange(object sender, EventArgs e) {
 			string payClass = cobPayClass.Text.Trim();
-			cobPayPro.DataSource = ICommon.g_payproBLL.GetPayproInfo(payClass);
-			// Unlike Load_Data, this preselects the first item of the chosen type.
-			cobPayPro.SelectedIndex = 0;
+			DataTable payPros = ICommon.g_payproBLL.GetPayproInfo(payClass);
+			cobPayPro.DataSource = payPros;
+			// Unlike Load_Data, this preselects the first item of the chosen type, if it has any.
+			cobPayPro.SelectedIndex = payPros.Rows.Count > 0 ? 0 : -1;
 			Invalidate();
 		}
 
