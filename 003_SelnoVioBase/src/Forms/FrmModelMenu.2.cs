@@ -205,12 +205,8 @@ namespace SelnoVio.Base.Forms
             if (node.Parent != null)
             {
                 ControlHelpInfo info = GetControlInfo(node.Parent);
-                // The parent's id was read above, before this overwrite; each step then copies the
-                // tag upward, so after the walk every ancestor carries the starting node's tag and
-                // a later lookup on any of them returns that id.
-                node.Parent.Tag = node.Tag;
-                // Whether the parent's id is kept depends on the Checked state of the node at this
-                // level, not on the parent's own state.
+                // The parent's id is kept while the node at this level or any of its siblings is
+                // checked or partly checked.
                 if (node.Checked)
                 {
                     // The Contains guard keeps each id at most once, so the single Remove below
@@ -222,7 +218,15 @@ namespace SelnoVio.Base.Forms
                 }
                 else
                 {
-                    if (listMenuTransmitData.Contains(info.tagid))
+                    bool siblingChecked = false;
+                    foreach (DSkinTreeViewNode sibling in node.Parent.Nodes)
+                    {
+                        if (sibling.Checked || sibling.CheckState != CheckState.Unchecked)
+                        {
+                            siblingChecked = true;
+                        }
+                    }
+                    if (!siblingChecked && listMenuTransmitData.Contains(info.tagid))
                     {
                         listMenuTransmitData.Remove(info.tagid);
                     }
@@ -239,9 +243,6 @@ namespace SelnoVio.Base.Forms
         public void InitCheckBoxBefore(DSkinTreeViewNode node)
         {
             ControlHelpInfo info = GetControlInfo(node);
-            // A top-level node has no parent and throws NullReferenceException here; the parent's
-            // tag is replaced by this node's tag.
-            node.Parent.Tag = node.Tag;
             if (node.Checked)
             {
                 if (!listMenuTransmitData.Contains(info.tagid))
