@@ -172,14 +172,14 @@ namespace SelnoVio.Base.Forms
 
         private void FrmModelMenu_Load(object sender, EventArgs e)
         {
+            // The saved choices are applied before the trees are built, so the trees start from the
+            // loaded checkbox states.
+            this.GetRoleBindMenu(new List<Control>() { dSkinPanelEx3, dSkinPanelEx6, dSkinPanelEx8, dSkinPanelEx15, dSkinPanelEx12 });
             this.InitTree(this.treeView1, this.checkBoxExMenu1, this.dSkinPanelEx3);
             this.InitTree(this.treeView2, this.checkBoxExOperate4, this.dSkinPanelEx6);
             this.InitTree(this.treeView3, this.checkBoxExOperate1, this.dSkinPanelEx8);
             this.InitTree(this.treeView4, this.checkBoxExOperate2, this.dSkinPanelEx15);
             this.InitTree(this.treeView5, this.checkBoxExOperate3, this.dSkinPanelEx12);
-            // The saved choices are applied after the trees are built, so the trees start from the
-            // checkbox states as they stand at this point, not from the loaded ones.
-            this.GetRoleBindMenu(new List<Control>() { dSkinPanelEx3, dSkinPanelEx6, dSkinPanelEx8, dSkinPanelEx15, dSkinPanelEx12 });
         }
 
         /// <summary>
@@ -309,6 +309,21 @@ namespace SelnoVio.Base.Forms
                             ((CheckBoxEx)control1).Checked = false;
                     }
                 }
+            }
+            this.RefreshTree(this.treeView1, this.checkBoxExMenu1, this.dSkinPanelEx3);
+            this.RefreshTree(this.treeView2, this.checkBoxExOperate4, this.dSkinPanelEx6);
+            this.RefreshTree(this.treeView3, this.checkBoxExOperate1, this.dSkinPanelEx8);
+            this.RefreshTree(this.treeView4, this.checkBoxExOperate2, this.dSkinPanelEx15);
+            this.RefreshTree(this.treeView5, this.checkBoxExOperate3, this.dSkinPanelEx12);
+        }
+
+        private void RefreshTree(DSkinTreeView tree, CheckBoxEx mainMenu, Control control)
+        {
+            foreach (Control control1 in control.Controls)
+            {
+                CheckBoxEx checkBoxEx = control1 as CheckBoxEx;
+                if (checkBoxEx != null)
+                    this.SetTreeNodeCheckedState(tree, checkBoxEx, mainMenu);
             }
         }
 
