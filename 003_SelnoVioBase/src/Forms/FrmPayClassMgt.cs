@@ -14,7 +14,7 @@ namespace SelnoVio.Base.Forms
     {
         /// <summary>
         /// When true, Save renames the selected row's class and item instead of adding new ones.
-        /// Row focus and the Modify menu item set it. Only a successful update clears it.
+        /// Row focus and the Modify menu item set it. A successful update or any reload of the grid clears it.
         /// </summary>
         private bool isModifying;
         private System.ComponentModel.IContainer components;
@@ -179,6 +179,9 @@ namespace SelnoVio.Base.Forms
         private void gridList_RowsChanged(object sender, EventArgs e)
         {
             this.btnNoData.Visible = (this.gridList.Rows.Count <= 0);
+            // A reload (delete, refresh, search) drops the row being edited, so Save adds again.
+            this.isModifying = false;
+            this.btnSave.Text = UITipSchema.s_Add;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
