@@ -22,6 +22,11 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private bool msgBoxResult;
 
+        /// <summary>
+        /// Name of the entry loaded into the text box when editing started; the update is keyed by it.
+        /// </summary>
+        private string editPayModeId;
+
         public event ICommon.ActionEventHandler ReloadPayMode;
 
         private IContainer components;
@@ -580,9 +585,8 @@ namespace SelnoVio.Base.Forms
             // 修改类型
             if (msgBoxResult)
             {
-                // Reads the row selected at save time, which may differ from the row first loaded
-                // into the text box.
-                var id = gridList.SelectedItem.Cells[1].Value.ToString();
+                // Uses the name of the row first loaded into the text box.
+                var id = editPayModeId;
 
                 // 修改操作
                 if (!ICommon.g_payModeBLL.UpdatePayModeData(payModeName, id))
@@ -675,6 +679,7 @@ namespace SelnoVio.Base.Forms
 
             dskBtnOK.Text = @"保存(&S)";
             msgBoxResult = true;
+            editPayModeId = gridList.SelectedItem.Cells[1].Value.ToString();
             txtPayModeName.Text = gridList.SelectedItem.Cells[1].Value.ToString();
         }
 
@@ -688,6 +693,7 @@ namespace SelnoVio.Base.Forms
 
             dskBtnOK.Text = @"保存(&S)";
             msgBoxResult = true;
+            editPayModeId = gridList.SelectedItem.Cells[1].Value.ToString();
             txtPayModeName.Text = gridList.SelectedItem.Cells[1].Value.ToString();
         }
 

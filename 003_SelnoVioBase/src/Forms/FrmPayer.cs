@@ -19,6 +19,11 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private bool msgBoxResult;
 
+        /// <summary>
+        /// Name of the payer loaded into the text box when editing started.
+        /// </summary>
+        private string editPayerName;
+
         public event ICommon.ActionEventHandler ReloadPayer;
 
         private IContainer components;
@@ -60,7 +65,7 @@ namespace SelnoVio.Base.Forms
             }
             if (msgBoxResult)
             {
-                string oldName = gridList.SelectedItem.Cells[1].Value.ToString();
+                string oldName = editPayerName;
                 if (!ICommon.g_payerBLL.UpdatePayerData(payerName, oldName, ICommon.GLocalAcc))
                 {
                     UCMessageTip.ShowError(this, "修改失败。", 1000);
@@ -121,6 +126,7 @@ namespace SelnoVio.Base.Forms
                 return;
             dskBtnOK.Text = "保存(&S)";
             msgBoxResult = true;
+            editPayerName = gridList.SelectedItem.Cells[1].Value.ToString();
             txtPayerName.Text = gridList.SelectedItem.Cells[1].Value.ToString();
         }
 
