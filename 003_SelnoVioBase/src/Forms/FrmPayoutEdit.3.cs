@@ -72,9 +72,8 @@ namespace SelnoVio.Base.Forms
 
             AssetAccDtlModel objOtherAccDtlModel = new AssetAccDtlModel();
             objOtherAccDtlModel.UserAcc = ICommon.GLocalAcc;
-            // This looks up the payer held in the model before line 80 replaces it with the
-            // current combo value, so the balance belongs to the previously held payer.
-            objOtherAccDtlModel.AccName = PayoutModel.Payer;
+            // This looks up the payer currently selected in the combo.
+            objOtherAccDtlModel.AccName = this.cbxPayer.SelectedValue.ToString();
             double TotalAcc = new AssetAccDtlBLL().GetAccBal(objOtherAccDtlModel);//计算资金账户余额
             // The stored balance is the value typed in the form plus the payer account balance.
             // For example, 100 typed and an account holding 250 give 350, which is then compared
@@ -108,14 +107,16 @@ namespace SelnoVio.Base.Forms
                     objAssetAccDtlModel.TsfAmt = PayoutModel.PayAmt1;
                     objAssetAccDtlModel.TsfOutAccName = PayoutModel.Payer;
                     objAssetAccDtlModel.TsfInAccName = PayoutModel.PayAccName;
-                    // This result is overwritten on the next lines, so a false from the update
-                    // still ends with true and DialogResult.OK, and the transfer runs either way.
+                    // The transfer runs and DialogResult.OK is set only when the update succeeds.
                     last = new PayoutTallyBLL().UpdatePayoutTallyData(PayoutModel); //调用修改方法
-                    // Moves the paid amount out of the payer account into the account named on the
-                    // record.
-                    new AssetAccDtlBLL().UpdateTransferData(objAssetAccDtlModel);//更新资产账户
-                    last = true;
-                    this.DialogResult = DialogResult.OK;
+                    if (last)
+                    {
+                        // Moves the paid amount out of the payer account into the account named on the
+                        // record.
+                        new AssetAccDtlBLL().UpdateTransferData(objAssetAccDtlModel);//更新资产账户
+                        last = true;
+                        this.DialogResult = DialogResult.OK;
+                    }
 
                 }
                 else
@@ -260,7 +261,7 @@ namespace SelnoVio.Base.Forms
         private void tsbPayoutTallySave_Click(object sender, EventArgs e)
         {
             // A record id of 0 means a new record: it is saved and the account transfer runs, and
-            // the dialog closes even if saving throws. Any other id only copies the controls into
+            // the dialog closes only when saving succeeds. Any other id only copies the controls into
             // the model and returns OK, with nothing saved here.
             if (PayoutModel.PayId == 0)
             {
@@ -272,7 +273,14 @@ namespace SelnoVio.Base.Forms
                 {
                     LogHelper.WriteLog(ex.Message);
                 }
-                this.Close();
+                if (this.DialogResult == DialogResult.OK)
+                {
+                    this.Close();
+                }
+                else
+                {
+                    MessageBox.Show("保存失败，请检查输入或账户余额。");
+                }
             }
 
             else
