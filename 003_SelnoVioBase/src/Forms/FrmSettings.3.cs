@@ -160,8 +160,12 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private void btnRestore_Click(object sender, EventArgs e)
         {
-            // Throws if no backup row is selected; the first cell of the selected row is taken as
+            // Returns if no backup row is selected; the first cell of the selected row is taken as
             // the backup file name.
+            if (gridBackups.SelectedItem == null)
+            {
+                return;
+            }
             string fileName = gridBackups.SelectedItem.Cells[0].Value.ToString();
             // The full path is built from the backup folder text box and the file name, so it
             // relies on the folder text shown in the box.
