@@ -144,6 +144,11 @@ namespace SelnoVio.Base.Forms
                 UCMessageTip.ShowWarning(this, "列表数据已清空！", 1000);
                 return;
             }
+            if (this.bStTRrJu4u.SelectedItem == null)
+            {
+                UCMessageTip.ShowWarning(this, "请先选择一行数据！", 1000);
+                return;
+            }
             if (PubMessageBox.ShowOkCancel("恢复数据", "确定要恢复数据么？（恢复后当前数据将被覆盖）") != DialogResult.Yes)
             {
                 return;
@@ -165,6 +170,11 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private void tsmiRestore_Click(object sender, EventArgs e)
         {
+            if (this.bStTRrJu4u.SelectedItem == null)
+            {
+                UCMessageTip.ShowWarning(this, "请先选择一行数据！", 1000);
+                return;
+            }
             if (PubMessageBox.ShowOkCancel("恢复数据", "确定要恢复数据么？（恢复后当前数据将被覆盖）") != DialogResult.Yes)
             {
                 return;
@@ -222,6 +232,11 @@ namespace SelnoVio.Base.Forms
         private void Delete()
         {
             DataTable table = null;
+            if (this.bStTRrJu4u.SelectedItem == null)
+            {
+                UCMessageTip.ShowWarning(this, "请先选择一行数据！", 1000);
+                return;
+            }
             // The first cell of the selected row is the remote file name that is deleted.
             string id = ((DSkinGridListRow)this.bStTRrJu4u.SelectedItem).Cells[0].Value.ToString();
             oBi0Wigakv.webDAVFile = id;

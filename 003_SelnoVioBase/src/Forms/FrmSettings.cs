@@ -428,12 +428,17 @@ namespace SelnoVio.Base.Forms
                 UCMessageTip.ShowWarning(this, "列表数据已清空！", 1000);
                 return;
             }
+            if (this.gridWebDavFiles.SelectedItem == null)
+            {
+                UCMessageTip.ShowWarning(this, "请先选择一行数据！", 1000);
+                return;
+            }
             if (MsgBoxHelper.Question("确定要恢复数据么？（恢复后当前数据将被覆盖）", "恢复数据") != DialogResult.Yes)
             {
                 return;
             }
-            // A row must be selected. The first cell holds the backup file name, which is used as
-            // the remote file to download over the local database.
+            // The first cell holds the backup file name, which is used as the remote file to
+            // download over the local database.
             string fileName = ((DSkinGridListRow)this.gridWebDavFiles.SelectedItem).Cells[0].Value.ToString();
             WebDavModel.ServerFile = fileName;
             WebDavModel.LocalFile = ICommon.DBFileName;
@@ -451,6 +456,11 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private void tsmiRestore_Click(object sender, EventArgs e)
         {
+            if (this.gridWebDavFiles.SelectedItem == null)
+            {
+                UCMessageTip.ShowWarning(this, "请先选择一行数据！", 1000);
+                return;
+            }
             if (MsgBoxHelper.Question("确定要恢复数据么？（恢复后当前数据将被覆盖）", "恢复数据") != DialogResult.Yes)
             {
                 return;
@@ -508,6 +518,11 @@ namespace SelnoVio.Base.Forms
         private void Delete()
         {
             DataTable table = null;
+            if (this.gridWebDavFiles.SelectedItem == null)
+            {
+                UCMessageTip.ShowWarning(this, "请先选择一行数据！", 1000);
+                return;
+            }
             // The first cell of the selected row is the remote file name that is deleted.
             string id = ((DSkinGridListRow)this.gridWebDavFiles.SelectedItem).Cells[0].Value.ToString();
             WebDavModel.ServerFile = id;
@@ -551,6 +566,10 @@ namespace SelnoVio.Base.Forms
             if (gridBackupFiles.Rows.Count == 0)
             {
                 UCMessageTip.ShowWarning(this, "列表数据为空！", 1000);
+                return;
+            }
+            if (gridBackupFiles.SelectedItem == null)
+            {
                 return;
             }
             // The first cell of the selected row is the backup file name, in the backup folder.
