@@ -83,10 +83,10 @@ namespace SelnoVio.Base.Forms
                         }
                         for (int i = 0; i < systemBtnList.Count; i++)
                         {
-                            frmBase.CaptionColor = colorlist[i];
-                            systemBtnList[i].NormalColor = colorlist[i];
-                            systemBtnList[i].HoverColor = colorlist[i + 1]; ;
-                            systemBtnList[i].PressColor = colorlist[i + 2];
+                            frmBase.CaptionColor = colorlist[i * 3];
+                            systemBtnList[i].NormalColor = colorlist[i * 3];
+                            systemBtnList[i].HoverColor = colorlist[i * 3 + 1]; ;
+                            systemBtnList[i].PressColor = colorlist[i * 3 + 2];
                         }
                     }
                 }
