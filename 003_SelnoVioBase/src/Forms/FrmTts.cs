@@ -19,6 +19,7 @@ namespace SelnoVio.Base.Forms
     {
         private string voiceName;
         private string audioFormat;
+        private bool lastSynthesisOk;
         private static FrmTts Instance;
         private IContainer components;
         private UCRichTextBox rtTextTest;
@@ -157,6 +158,7 @@ namespace SelnoVio.Base.Forms
                 {"AqU6x9jgjfBIPujBhmq4(41114)", trackBarVoice.Value},
                 {"AqU6x9jgjfBIPujBhmq4(41124)", type[voiceName]}
             };
+            lastSynthesisOk = false;
             try
             {
                 TtsResponse result = client.Synthesis(text, option);
@@ -165,6 +167,7 @@ namespace SelnoVio.Base.Forms
                 if (result.Success)
                 {
                     File.WriteAllBytes(file, result.Data);
+                    lastSynthesisOk = true;
                 }
             }
             catch (Exception ex)
@@ -203,7 +206,10 @@ namespace SelnoVio.Base.Forms
             if (FileEx.SaveDialog(ref p, filter, ""))
             {
                 Synthesize(p);
-                UCMessageTip.ShowOK(this, "AqU6x9jgjfBIPujBhmq4(41310)", 1000);
+                if (lastSynthesisOk)
+                {
+                    UCMessageTip.ShowOK(this, "AqU6x9jgjfBIPujBhmq4(41310)", 1000);
+                }
             }
         }
 
