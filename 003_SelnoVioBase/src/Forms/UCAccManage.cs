@@ -233,7 +233,12 @@ namespace SelnoVio.Base.Forms
 
         private void msbtnOpenScallyWag_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(this.dataGridViewEx1.CurrentCell.Value.ToString());
+            string cellText = Convert.ToString(this.dataGridViewEx1.CurrentCell.Value);
+            if (string.IsNullOrEmpty(cellText))
+            {
+                return;
+            }
+            Clipboard.SetText(cellText);
             SelnoVio.Base.Controls.UCMessageTip.ShowOK(this.Parent, "silly", 1000, ICommon.SliderIsClick);
         }
 

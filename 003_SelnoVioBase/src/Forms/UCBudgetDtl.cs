@@ -229,8 +229,13 @@ namespace SelnoVio.Base.Forms
 
         private void mItemCopy_Click(object sender, EventArgs e)
         {
-            // CurrentCell and its value must be non-null, or this throws.
-            Clipboard.SetText(dgDtl.CurrentCell.Value.ToString().Trim());
+            // CurrentCell must be non-null, or this throws; an empty cell copies nothing.
+            string cellText = Convert.ToString(dgDtl.CurrentCell.Value).Trim();
+            if (string.IsNullOrEmpty(cellText))
+            {
+                return;
+            }
+            Clipboard.SetText(cellText);
             UCMessageTip.ShowOK(this.FindForm(), "删除成功", 1000, false);
         }
 
