@@ -607,9 +607,6 @@ namespace SelnoVio.Base.Forms
             this.feePanel.BorderColor = System.Drawing.Color.FromArgb(35, 37, 42);
             this.feePanel.ContextMenuStrip = this.gridContextMenu;
             this.feePanel.Controls.Add(this.feeCaptionLabel);
-            this.feePanel.Controls.Add(this.rateLabel3);
-            this.feePanel.Controls.Add(this.valueLabel7);
-            this.feePanel.Controls.Add(this.valueLabel8);
             this.feePanel.Dock = System.Windows.Forms.DockStyle.Right;
             this.feePanel.FillColor = System.Drawing.Color.FromArgb(33, 35, 41);
             this.feePanel.Location = new System.Drawing.Point(388, 26);
