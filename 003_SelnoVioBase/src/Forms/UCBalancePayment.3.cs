@@ -340,10 +340,9 @@ namespace SelnoVio.Base.Forms
                                     if (drPrize != null)
                                     {
                                         DtBalanceDetail.Rows.Add(drDetailRow);
-                                        // The row is added before the index is taken, so Count
-                                        // includes it. If the table held two rows before this one,
-                                        // Count is 3 and the index is 4 + 3 - 2 = 5.
-                                        int iDetailRowIndex = ICommon.GIntFour + DtBalanceDetail.Rows.Count - ICommon.GIntTwo;
+                                        // The prize slice is placed after the points already in
+                                        // the series, so the index never exceeds the point count.
+                                        int iDetailRowIndex = Chart1.Series[ICommon.GIntZero].Points.Count;
                                         Chart1.Series[ICommon.GIntZero].Points.Insert(iDetailRowIndex, new DataPoint(ICommon.GIntThree, DataConvEx.ToDouble(drPrize[2])));
                                         Chart1.Series[0].Points[iDetailRowIndex].Label = String.Join(":", ICommon.GStrPrize, drPrize[2].ToString());
                                         Chart1.Series[0].Points[iDetailRowIndex].Color = Color.FromArgb(r[iDetailRowIndex], g[iDetailRowIndex], b[iDetailRowIndex]);
