@@ -628,10 +628,10 @@ namespace SelnoVio.Base.Forms
             //~~~~~~~~~~~~~~~~~~~~~~计划付款单位~~~~~~~~~
             if (text.Equals("月度计划支出"))
             {
-                //计划付款单位金额
-                tcProAmt1.Text = _2;
                 //计划付款单位名称
                 tcProAmt1.Text = CommonCache.GDataTable.Rows[0]["AccName"].ToString();
+                //计划付款单位金额
+                tcProAmt1.Text = _2;
                 
                 
             }
@@ -644,10 +644,10 @@ namespace SelnoVio.Base.Forms
             //~~~~~~~~~~预付款计划支出~~~~~~~~~
             if (text.Equals("月度预付款支出"))
             {
-                //预付款支出
-                tcProAmt1.Text = _2;
                 //计划付款单位名称
                 tcProAmt1.Text = CommonCache.GDataTable.Rows[0]["AccName"].ToString();
+                //预付款支出
+                tcProAmt1.Text = _2;
                 //预付月度单位（金额）
                 dskinPanel3.Location = new Point(dskinPanel3.Location.X, dskinPanel3.Location.Y - 20);
                 // Second 20-pixel shift for the same text. It adds to the shift made in the first
