@@ -101,6 +101,10 @@ namespace SelnoVio.Base.Forms
         {
             // Common trims the payer grid's selected cell, not a cell in this grid.
             Common();
+            if (gridListPaypro.SelectedItem == null)
+            {
+                return;
+            }
             var payclass = gridListPaypro.SelectedItem.Cells["class"].Value.ToString();
             if (new PayclassDictBLL().UpdatePayclassData(payclass, txbPaycname.Text))
             {
@@ -243,6 +247,10 @@ namespace SelnoVio.Base.Forms
         /// <param name="e"></param>
         private void btnUpdatePayPro_Click(object sender, EventArgs e)
         {
+            if (gridListPaymode.SelectedItem == null)
+            {
+                return;
+            }
             string paymode = gridListPaymode.SelectedItem.Cells["paymode"].Value.ToString();
             if (new PayModeBLL().UpdatePayModeData(paymode, txbUpdatePayPro.Text))
             {
@@ -446,6 +454,10 @@ namespace SelnoVio.Base.Forms
             // Must run before the next line so the payer name passed to the update has its
             // trailing space removed.
             Common();
+            if (gridListPayer.SelectedItem == null)
+            {
+                return;
+            }
             var payer = gridListPayer.SelectedItem.Cells["payer"].Value.ToString();
             // The update is scoped to ICommon.GLocalAcc. The key is the payer cell just trimmed by
             // Common.
