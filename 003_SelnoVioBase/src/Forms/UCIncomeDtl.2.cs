@@ -42,6 +42,11 @@ namespace SelnoVio.Base.Forms
             // the first selected row decides, so a selection is required then.
             if (count == 1)
                 index = 0;
+            else if (this.nMWBkI1HB9.SelectedRows.Count == 0)
+            {
+                UCMessageTip.ShowInfo(this.UC, "请先选择需要修改的入账明细！", 1000, ICommon.Tip);
+                return;
+            }
             else
                 index = this.nMWBkI1HB9.Rows.IndexOf(this.nMWBkI1HB9.SelectedRows[0]);
 
@@ -399,8 +404,13 @@ namespace SelnoVio.Base.Forms
                 return;
             }
 
-            // The confirmation and the model both read from the first selected row; a non-empty
-            // grid with no selection is not handled here.
+            if (this.nMWBkI1HB9.SelectedRows.Count == 0)
+            {
+                UCMessageTip.ShowInfo(this.UC, "请先选择需要删除的入账明细！", 1000, ICommon.Tip);
+                return;
+            }
+
+            // The confirmation and the model both read from the first selected row.
             if (DialogResult.Yes != MessageBox.Show(string.Concat("你确定 【 ", this.nMWBkI1HB9.SelectedRows[0].Cells[1].Value.ToString(), " 】 明细删除吗？"), "删除提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 return;
 
