@@ -162,10 +162,10 @@ namespace SelnoVio.Base.Forms
             {
                 DataTable dataTable = dataSet.Tables[0];
                 DataRow dataRow2 = dataTable.NewRow();
-                dataRow2["rcvDateTime"] = null;
+                dataRow2["rcvDateTime"] = DBNull.Value;
                 dataRow2["rcvrInfo"] = this.txtRcvrInfo.Text;
                 dataRow2["rcvAmt"] = dataTable.Compute("sum(rcvAmt)", "true");
-                dataRow2["status"] = null;
+                dataRow2["status"] = DBNull.Value;
                 dataSet.Tables[0].Rows.Add(dataRow2);
                 DataSetEx.SetColumnWidth(ref dataSet, 0, 180);
                 DataSetEx.SetColumnWidth(ref dataSet, 1, 150);
@@ -260,6 +260,7 @@ namespace SelnoVio.Base.Forms
                 }
 
                 // 导出本地文件名字
+                string sourceFilePath = this.m_WinFilePath;
                 this.m_WinFilePath = currentDate.ToImportDate() + "\\" + this.Text + "_" + System.IO.Path.GetFileName(this.m_WinFilePath);
                 FrmImport frmImport = new FrmImport(Bill.AlipayBillName);
                 frmImport.Owner = this.FindForm();
@@ -269,7 +270,7 @@ namespace SelnoVio.Base.Forms
                 // 更新统计事件
                 frmImport.RefreshData += this.RefreshData;
 
-                base.SplitImage = this.GetBillInstance(this.m_WinFilePath);
+                base.SplitImage = this.GetBillInstance(sourceFilePath);
                 frmImport.Show();
                 result = true;
             }
