@@ -20,7 +20,7 @@ namespace SelnoVio.Base.Forms
             DataTable dt = new DataTable("dt");
             dt.Columns.Add(" ", typeof(string));   //流水号
             dt.Columns.Add("  ", typeof(DateTime));   //流水时间文件传入
-            dt.Columns.Add("   ", typeof(float));   //交易金额
+            dt.Columns.Add("   ", typeof(decimal));   //交易金额
             dt.Columns.Add("    ", typeof(string));   //交易货币文件传入
             dt.Columns.Add("     ", typeof(decimal));   //交易平台汇率
             dt.Columns.Add("      ", typeof(decimal));   //源交易手续费
