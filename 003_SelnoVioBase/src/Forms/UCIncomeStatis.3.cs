@@ -19,8 +19,8 @@ namespace SelnoVio.Base.Forms
     public partial class UCIncomeStatis : UserControlEx
     {
         /// <summary>
-        /// Replaced by each query that starts. Only one worker runs at a time, because RefreshList
-        /// creates a new one only when this one is absent or idle.
+        /// Replaced by each query that starts. A worker that is still busy is asked to cancel, and
+        /// only the result of the current worker is shown.
         /// </summary>
         private BackgroundWorker m_worker = null;
 
@@ -291,20 +291,21 @@ namespace SelnoVio.Base.Forms
 
             Loading.Show(this);
 
-            // While the previous worker is still busy, even with cancellation pending, this call
-            // starts no query.
-            if (null == this.m_worker || this.m_worker.IsBusy == false)
+            // A previous worker that is still busy is asked to cancel, and a new query starts.
+            if (null != this.m_worker && this.m_worker.IsBusy)
             {
-                this.m_worker = new BackgroundWorker();
-                this.m_worker.WorkerSupportsCancellation = true;
-                this.m_worker.WorkerReportsProgress = false;
-                this.m_worker.DoWork +=
-                    new DoWorkEventHandler(this.workerRefreshList_DoWork);
-                this.m_worker.RunWorkerCompleted +=
-                    new RunWorkerCompletedEventHandler(this.workerRefreshList_RunWorkerCompleted);
-
-                this.m_worker.RunWorkerAsync(model);
+                this.m_worker.CancelAsync();
             }
+
+            this.m_worker = new BackgroundWorker();
+            this.m_worker.WorkerSupportsCancellation = true;
+            this.m_worker.WorkerReportsProgress = false;
+            this.m_worker.DoWork +=
+                new DoWorkEventHandler(this.workerRefreshList_DoWork);
+            this.m_worker.RunWorkerCompleted +=
+                new RunWorkerCompletedEventHandler(this.workerRefreshList_RunWorkerCompleted);
+
+            this.m_worker.RunWorkerAsync(model);
         }
 
         private void workerRefreshList_DoWork(object sender, DoWorkEventArgs e)
@@ -381,6 +382,11 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private void workerRefreshList_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (sender != this.m_worker)
+            {
+                return;
+            }
+
             if (e.Error != null)
             {
                 MsgBoxHelper.ShowError(this, e.Error.Message);
