@@ -128,15 +128,15 @@ namespace SelnoVio.Base.Forms
 
 		private void uCDatePage1_ButtonMonthMouseClick(object sender, EventArgs e)
 		{
-			// The period key is SelectedYear times 100, as text, followed by the SelectedValue
-			// text. For 2020 the prefix is "202000". dataLoad compares this key against IssueDate
+			// The period key is SelectedYear times 100 plus the SelectedValue month, as text. For
+			// March 2020 the key is "202003". dataLoad compares this key against IssueDate
 			// as a string.
-			this.dataLoad((this.uCDatePage1.SelectedYear * 100).ToString() + this.uCDatePage1.SelectedValue);
+			this.dataLoad((this.uCDatePage1.SelectedYear * 100 + Convert.ToInt32(this.uCDatePage1.SelectedValue)).ToString());
 		}
 
 		private void uCDatePage1_SelectedValueChanged(object sender, EventArgs e)
 		{
-			this.dataLoad((this.uCDatePage1.SelectedYear * 100).ToString() + this.uCDatePage1.SelectedValue);
+			this.dataLoad((this.uCDatePage1.SelectedYear * 100 + Convert.ToInt32(this.uCDatePage1.SelectedValue)).ToString());
 		}
 		private void dataLoad(string year)
 		{
@@ -237,10 +237,10 @@ namespace SelnoVio.Base.Forms
 												list1.Add(Convert.ToDecimal(item.ItemArray[3]));
 												list2.Add(Convert.ToDecimal(item.ItemArray[5]));
 												// Reads column 4 of tableLayoutPanel3 at the
-												// selected grid row's OnID minus 1. This needs a
-												// selected item whose OnID parses to an integer of 1
-												// or more.
-												Label label = (Label)this.tableLayoutPanel3.GetControlFromPosition(4, ((DataRowView)this.dskinGridList1.SelectedItem.DataBoundItem)["OnID"].ToString().ToInt() - 1);
+												// selected grid row's OnID minus 1. With no selected
+												// item no label is read. The OnID must parse to an
+												// integer of 1 or more.
+												Label label = this.dskinGridList1.SelectedItem == null ? null : (Label)this.tableLayoutPanel3.GetControlFromPosition(4, ((DataRowView)this.dskinGridList1.SelectedItem.DataBoundItem)["OnID"].ToString().ToInt() - 1);
 												// When no label sits at that cell, the difference is
 												// skipped. The row has already been written once
 												// without a difference.
