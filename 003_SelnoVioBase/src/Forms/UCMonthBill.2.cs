@@ -117,11 +117,15 @@ namespace SelnoVio.Base.Forms
 
         #region 查看明细
         /// <summary>
-        /// This reads the class (支出类型, or the source 收入类型) of the selected item, so a row must be
-        /// selected. A report type other than the two names shown opens no dialog.
+        /// This reads the class (支出类型, or the source 收入类型) of the selected item; with no row
+        /// selected, or a report type other than the two names shown, it opens no dialog.
         /// </summary>
         private void ShowDetail()
         {
+            if (this.gridListEx1.SelectedItem == null)
+            {
+                return;
+            }
             FrmAnalyDetail frm = null;
             if (this.selectTollOrPayName == "支出")
             {

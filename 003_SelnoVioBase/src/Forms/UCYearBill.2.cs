@@ -111,6 +111,10 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private void DetailsShow()
         {
+            if (this.gridBill.SelectedItem == null)
+            {
+                return;
+            }
             //创建弹框对象
             FrmAnalyDetail frmDetails = null;
             // The shown kind, 支出 or 收入, picks the model; any other value leaves frmDetails null
@@ -119,8 +123,8 @@ namespace SelnoVio.Base.Forms
             {
                 SelnoVio.Model.PayoutTallyModel modelDetail = new SelnoVio.Model.PayoutTallyModel();
                 modelDetail.UserAcc = ICommon.GLocalAcc;
-                // Reads the first cell of the selected row as the class, so a row must be selected
-                // and the class must stay in column 0.
+                // Reads the first cell of the selected row as the class, so the class must stay in
+                // column 0.
                 modelDetail.PayClass = this.gridBill.SelectedItem.Cells[0].Value.ToString();
                 modelDetail.PayYear = this.ucd_date_time.SelectedYear;
                 // Exactly one of the two model arguments is filled; the other is passed as null to
