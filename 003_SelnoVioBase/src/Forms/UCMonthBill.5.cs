@@ -175,14 +175,14 @@ namespace SelnoVio.Base.Forms
                 if (MessageBox.Show("你确定要删除选中的区账单么？", "警告", MessageBoxButtons.YesNo, MessageBoxIcon.Warning,
                         MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    DataGridViewRow row = (DataGridViewRow)((dskinContextMenuStrip1).SourceControl as DataGridView).CurrentRow;
+                    DataGridViewRow row = (DataGridViewRow)((ToolStripMenuItem)sender).Tag;
 
                     string id = row.Cells["Role"].Value.ToString();
                     // The value returned by DeleteData is shown as the count of affected rows.
                     int i = SelnoVioManager.Instance().search.DeleteData(id);
                     Console.WriteLine(string.Format("受影响的行数为：{0}", i));
-                    // The refresh event is raised only when the returned count is 0.
-                    if (i == 0)
+                    // The refresh event is raised only when at least one row was affected.
+                    if (i > 0)
                         SelnoVioManager.Instance().window.BillChanged(this, new EventArgs());
                 }
             }
@@ -195,16 +195,17 @@ namespace SelnoVio.Base.Forms
         #endregion
         #region 图表类
         /// <summary>
-        /// Copies the scrolled axis's view onto both axes of every area in dskinChart3, so X and Y
-        /// take the same position and size.
+        /// Copies the scrolled axis's view onto the matching axis of every area in dskinChart3.
         /// </summary>
         void chart1_AxisViewChanged(object sender, ViewEventArgs e)
         {
             for (var i = 0; i < this.dskinChart3.ChartAreas.Count; i++)
             {
 
-                CheckView(e.Axis, this.dskinChart3.ChartAreas[i].AxisX);
-                CheckView(e.Axis, this.dskinChart3.ChartAreas[i].AxisY);
+                if (e.Axis.AxisName == AxisName.X)
+                    CheckView(e.Axis, this.dskinChart3.ChartAreas[i].AxisX);
+                else if (e.Axis.AxisName == AxisName.Y)
+                    CheckView(e.Axis, this.dskinChart3.ChartAreas[i].AxisY);
             }
         }
         private void CheckView(Axis mainAxis, Axis axis, bool isX = true)
@@ -223,6 +224,7 @@ namespace SelnoVio.Base.Forms
             // Every call rebuilds the chart from scratch. Callers rely on Series[0] being the
             // single series added at the end of this method.
             chart.Series.Clear();
+            chart.ChartAreas.Clear();
             chart.BackColor = Color.Transparent;
             chart.BorderlineColor = Color.Transparent;
             chart.BorderlineDashStyle = ChartDashStyle.Solid;
@@ -250,8 +252,8 @@ namespace SelnoVio.Base.Forms
             chartarea.AxisY.TitleFont = new Font(new FontFamily("微软雅黑"), 8);
             chartarea.AxisY.TitleForeColor = Color.DodgerBlue;
 
-            // Used as a literal format string for the X labels.
-            chartarea.AxisX.LabelStyle.Format = "XAxisLabel";
+            // The X labels use the default format.
+            chartarea.AxisX.LabelStyle.Format = "";
 
             // 副Y轴
             if (chart == dskinChart3)
