@@ -286,11 +286,13 @@ namespace SelnoVio.Base.Forms
             string text = this.w8psJVaT4H.Text.Trim();
 
             // The second filter's items depend on the text of the first filter, and its first item
-            // is preselected; this assumes the returned list is never empty, since index 0 on an
-            // empty list throws.
+            // is preselected when the returned list has any.
             this.fi9spjLJff.DataSource = ICommon.g_rcvroBLL.GetList(text);
 
-            this.fi9spjLJff.SelectedIndex = 0;
+            if (this.fi9spjLJff.Items.Count > 0)
+            {
+                this.fi9spjLJff.SelectedIndex = 0;
+            }
         }
 
         /// <summary>
@@ -321,9 +323,7 @@ namespace SelnoVio.Base.Forms
                 {
                     var cb = ctrl as DSkinCheckBox;
 
-                    // When bcheck is true every box is checked; when false each box is flipped
-                    // rather than cleared, so the none button inverts the current state.
-                    cb.Checked = bcheck ? bcheck : !cb.Checked;
+                    cb.Checked = bcheck;
                 }
             }
         }

@@ -232,9 +232,11 @@ namespace SelnoVio.Base.Forms
         {
             string cate = QFSppKVJXG.Text.Trim();
             efypmvebik.DataSource = ICommon.g_payproBLL.GetList(cate);
-            // Selects the first item of the reloaded list; an empty list from GetList would make
-            // this assignment fail.
-            efypmvebik.SelectedIndex = 0;
+            // Selects the first item of the reloaded list when GetList returned any items.
+            if (efypmvebik.Items.Count > 0)
+            {
+                efypmvebik.SelectedIndex = 0;
+            }
         }
 
         /// <summary>
@@ -255,7 +257,7 @@ namespace SelnoVio.Base.Forms
             {
                 if (ctl is DSkinCheckBox)
                 {
-                    ((DSkinCheckBox)ctl).Checked = isCheck ? isCheck : !((DSkinCheckBox)ctl).Checked;
+                    ((DSkinCheckBox)ctl).Checked = isCheck;
                 }
             }
 
