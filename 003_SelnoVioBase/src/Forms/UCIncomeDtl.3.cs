@@ -26,7 +26,7 @@ namespace SelnoVio.Base.Forms
 
 		private void dUJsSOf9Ph(object a, ToolStripDropDownClosedEventArgs c)
 		{
-			if (gG3sV8BDxC.SelectedIndex >= -1)
+			if (gG3sV8BDxC.SelectedIndex > -1)
 			{
 				uJGsM9eY8h.Checked = true;
 			}
@@ -34,7 +34,7 @@ namespace SelnoVio.Base.Forms
 
 		private void OGCsv8Qg4k(object a, ToolStripDropDownClosedEventArgs c)
 		{
-			if (MIesA7RyIs.SelectedIndex >= -1)
+			if (MIesA7RyIs.SelectedIndex > -1)
 			{
 				gvjscfA9G1.Checked = true;
 			}

@@ -12,11 +12,11 @@ namespace SelnoVio.Base.Forms
 	public partial class UCPayoutDtl : UserControlEx
 	{
 		/// <summary>
-		/// Closing the dropdown ticks its filter so the next search uses it.
+		/// Closing the dropdown with an item selected ticks its filter so the next search uses it.
 		/// </summary>
 		private void jBtpVvcjk3_DropDownClosed(object sender, ToolStripDropDownClosedEventArgs e)
 		{
-			if (this.jBtpVvcjk3.SelectedIndex >= -1)
+			if (this.jBtpVvcjk3.SelectedIndex > -1)
 			{
 				this.SgdpAXdkkk.Checked = true;
 			}
@@ -24,7 +24,7 @@ namespace SelnoVio.Base.Forms
 
 		private void N96pRp0j2Z_DropDownClosed(object sender, ToolStripDropDownClosedEventArgs e)
 		{
-			if (this.N96pRp0j2Z.SelectedIndex >= -1)
+			if (this.N96pRp0j2Z.SelectedIndex > -1)
 			{
 				this.YuCpMsOwWC.Checked = true;
 			}
@@ -32,7 +32,7 @@ namespace SelnoVio.Base.Forms
 
 		private void jBlpG949hi_DropDownClosed(object sender, ToolStripDropDownClosedEventArgs e)
 		{
-			if (this.jBlpG949hi.SelectedIndex >= -1)
+			if (this.jBlpG949hi.SelectedIndex > -1)
 			{
 				this.Lg9phPo1kg.Checked = true;
 			}
