@@ -490,15 +490,15 @@ namespace SelnoVio.Base.Forms
                 }
                 if (this.m_ColumnsModel.MonthVisible)
                 {
-                    stringBuilder.Append(" or " + CColumnsModel.IPayYearMonth + " like '%" + EscapeSql(this.m_ColumnsModel.Month) + "%'");
+                    stringBuilder.Append(" and " + CColumnsModel.IPayYearMonth + " like '%" + EscapeSql(this.m_ColumnsModel.Month) + "%'");
                 }
                 if (this.m_ColumnsModel.RemarkVisible)
                 {
-                    stringBuilder.Append(" or " + CColumnsModel.IPayRemark + " like '%" + EscapeSql(this.m_ColumnsModel.Remark) + "%'");
+                    stringBuilder.Append(" and " + CColumnsModel.IPayRemark + " like '%" + EscapeSql(this.m_ColumnsModel.Remark) + "%'");
                 }
                 if (this.m_ColumnsModel.BillImageVisible)
                 {
-                    stringBuilder.Append(" or " + CColumnsModel.IPaybill_image + " like '%" + EscapeSql(this.m_ColumnsModel.BillImage) + "%'");
+                    stringBuilder.Append(" and " + CColumnsModel.IPaybill_image + " like '%" + EscapeSql(this.m_ColumnsModel.BillImage) + "%'");
                 }
                 #endregion
 
@@ -742,7 +742,7 @@ namespace SelnoVio.Base.Forms
                             text2 = string.Concat(new string[]
 							{
 								text2,
-								" or ",
+								" and ",
 								CColumnsModel.IPayRemark,
 								" like '%",
 								EscapeSql(payoutTallyModel.PayRemark),
