@@ -122,7 +122,7 @@ namespace SelnoVio.Base.Forms
                 {
                     lbSubHead1.Visible = false;
                     lbSubHead2.Text = string.Format(" {0}--【{1}】当月赔付结算情况统计：",
-                        payout.PayYearMonth.Replace("/", "."), ICommon.PayoutYearMonthStatus[dt0.Rows[dt0.Rows.Count - 1][2].ToString()]);
+                        dateSelect.SelectedYearMonth.Replace("/", "."), ICommon.PayoutYearMonthStatus[dt0.Rows[dt0.Rows.Count - 1][2].ToString()]);
                 }
                 else
                 {
