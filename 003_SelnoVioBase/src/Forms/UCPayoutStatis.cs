@@ -18,8 +18,8 @@ namespace SelnoVio.Base.Forms
     public partial class UCPayoutStatis : UserControlEx
     {
         /// <summary>
-        /// Replaced by each query that starts. A new one is created only when this one is absent or
-        /// idle.
+        /// Replaced by each query that starts. A worker that is still busy is asked to cancel, and
+        /// only the result of the current worker is shown.
         /// </summary>
         private BackgroundWorker m_worker = null;
 
@@ -287,8 +287,13 @@ namespace SelnoVio.Base.Forms
 
             Loading.Show(this);
 
-            // A worker that is still busy, even with cancellation pending, blocks this call from
-            // starting a query.
+            // A worker that is still busy is asked to stop and set aside, so this call always
+            // starts a query with a new worker.
+            if (null != this.m_worker && this.m_worker.IsBusy)
+            {
+                this.m_worker.CancelAsync();
+                this.m_worker = null;
+            }
             if (null == this.m_worker || this.m_worker.IsBusy == false)
             {
                 this.m_worker = new BackgroundWorker();
@@ -377,6 +382,11 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private void workerRefreshList_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (!ReferenceEquals(sender, this.m_worker))
+            {
+                return;
+            }
+
             if (e.Error != null)
             {
                 MsgBoxHelper.ShowError(this, e.Error.Message);
