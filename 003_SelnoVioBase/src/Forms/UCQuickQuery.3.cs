@@ -101,11 +101,18 @@ namespace SelnoVio.Base.Forms
 
             // Every item loses its check first, so at most the items sharing the picked item's tag
             // stay checked afterwards.
-            foreach (ToolStripMenuItem menuItem in items)
+            foreach (ToolStripItem entry in items)
             {
+                ToolStripMenuItem menuItem = entry as ToolStripMenuItem;
+
+                if (menuItem == null)
+                {
+                    continue;
+                }
+
                 b9C8pRudRLOCs7t9FHfP(menuItem, false);
 
-                // Items with no tag, such as separators or the 3D toggle, are cleared but never
+                // Menu items with no tag, such as the 3D toggle, are cleared but never
                 // checked again.
                 if (RJ96jPuI0BXDciojlLiQ(menuItem) == null)
                 {
@@ -114,7 +121,7 @@ namespace SelnoVio.Base.Forms
 
                 // Comparing tags rather than item references lets a duplicate entry for the same
                 // chart type elsewhere in the collection show as checked too.
-                if (RJ96jPuI0BXDciojlLiQ(item).Equals(RJ96jPuI0BXDciojlLiQ(menuItem)))
+                if (object.Equals(RJ96jPuI0BXDciojlLiQ(item), RJ96jPuI0BXDciojlLiQ(menuItem)))
                 {
                     b9C8pRudRLOCs7t9FHfP(menuItem, true);
                 }

@@ -99,19 +99,22 @@ namespace SelnoVio.Base.Forms
                     }
                 }
             }
-            // The foreach cast assumes every entry in items is a ToolStripMenuItem; a separator or
-            // other item type in the drop-down would throw InvalidCastException here.
-            foreach (ToolStripMenuItem item in items)
+            // Entries that are not menu items, such as separators, are skipped.
+            foreach (ToolStripItem entry in items)
             {
+                ToolStripMenuItem item = entry as ToolStripMenuItem;
+                if (item == null)
+                {
+                    continue;
+                }
                 item.Checked = false;
                 if (item.Tag == null)
                 {
                     continue;
                 }
-                // menuItem.Tag must be non-null here, or Equals throws; only the sibling's Tag is
-                // null-checked. Matching is by Tag value, so every item sharing the clicked item's
-                // Tag gets checked.
-                if (menuItem.Tag.Equals(item.Tag))
+                // Matching is by Tag value, so every item sharing the clicked item's Tag gets
+                // checked.
+                if (object.Equals(menuItem.Tag, item.Tag))
                 {
                     item.Checked = true;
                 }
