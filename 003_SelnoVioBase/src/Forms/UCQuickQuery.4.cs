@@ -174,6 +174,7 @@ namespace SelnoVio.Base.Forms
             }
             //让图形值用X和Y轴
             chart1.Series["支出"].YValueMembers = "PayAmount";
+            chart1.DataBind();
 
             //设置 图表标题
             chart1.Titles[0].Text = "支出统计图。";
@@ -187,7 +188,7 @@ namespace SelnoVio.Base.Forms
             DataPointCustomProperties point;
             // Rows 0 to 11 are read as January to December and matched to points 0 to 11. The
             // table from GetPayOutStatsData must therefore hold at least twelve rows in month
-            // order, and the series must already hold twelve points. If either is shorter, the
+            // order, since the bound series gets one point per row. If it is shorter, the
             // indexer throws before the remaining labels are set.
             point = chart1.Series["支出"].Points[00];
             point["LabelStyle"] = "TopLeft";//在右上角开始显示
@@ -478,6 +479,7 @@ namespace SelnoVio.Base.Forms
             #region 
 
             chart2.Series["收入"].YValueMembers = "RcvAmount";
+            chart2.DataBind();
 
             //设置 图表标题
             chart2.Titles[0].Text = "收入统计图";
@@ -492,7 +494,7 @@ namespace SelnoVio.Base.Forms
 
             DataPointCustomProperties point;
             // As in the payout line chart, rows 0 to 11 stand for January to December. The table
-            // needs at least twelve rows and the series twelve points, or the indexer throws.
+            // needs at least twelve rows, one bound point each, or the indexer throws.
             point = chart2.Series["收入"].Points[00];
             point["LabelStyle"] = "TopLeft";//在右上角开始显示
             point.Label = "一月";              //柱形体上显示的内容
