@@ -28,7 +28,13 @@ namespace SelnoVio.Common
         /// <param name="strValue"></param>
         public static void SetAppSettingsValue(string strKey, string strValue)
         {
-            ConfigurationManager.AppSettings.Set(strKey, strValue);
+            var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            if (config.AppSettings.Settings[strKey] == null)
+                config.AppSettings.Settings.Add(strKey, strValue);
+            else
+                config.AppSettings.Settings[strKey].Value = strValue;
+            config.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("appSettings");
         }
     }
 }
