@@ -319,6 +319,7 @@ namespace SelnoVio.Common
             if (_MouseIsDown)
             {
                 _MouseIsDown = false;
+                _MouseUpLocation = e.Location;
                 CaptureScreen();
             }
         }
@@ -337,14 +338,14 @@ namespace SelnoVio.Common
                 Rectangle area = GetRectangle(_MouseDownLocation, _MouseUpLocation);
 
                 //捕获截屏图像
+                if (area.Width > 0 && area.Height > 0)
                 using (Bitmap Bmp = new Bitmap(area.Width, area.Height, PixelFormat.Format32bppArgb))
                 {
                     using (Graphics G = Graphics.FromImage(Bmp))
                     {
                         // The mouse locations are client coordinates but CopyFromScreen takes
-                        // screen coordinates. They only line up while the form's Left and Top are
-                        // 0.
-                        G.CopyFromScreen(area.Left, area.Top, 0, 0, area.Size);
+                        // screen coordinates, so the form's Left and Top are added.
+                        G.CopyFromScreen(area.Left + Left, area.Top + Top, 0, 0, area.Size);
                         FileName = SaveImageEx.SaveImage(Bmp);
                     }
                 }
@@ -395,7 +396,7 @@ namespace SelnoVio.Common
                     }
                 }
             }
-            // The result is OK even when a free-form save failed, so callers should also check
+            // The result is OK even when nothing was saved, so callers should also check
             // FileName.
             DialogResult = DialogResult.OK;
             Close();
