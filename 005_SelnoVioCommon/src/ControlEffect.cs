@@ -69,10 +69,9 @@ namespace SelnoVio.Common
             if (overtime >= 5)
             {
                 overtime = 0;
-                // The final value is written with the "X" format, which double does not accept as
-                // a format string, so this call throws. The rolling digits on line 79 use int hex
-                // formatting instead.
-                control.Text = speed.ToString("X");
+                // The final value is written with the default double format. The rolling digits on
+                // line 79 use int hex formatting instead.
+                control.Text = speed.ToString();
                 times.Stop();
                 times.Dispose();
                 return;
