@@ -262,7 +262,10 @@ namespace SelnoVio.Common
                             if (!xPath.IsEmpty() && File.Exists(xPath))
                             {
                                 Stream strImage = FileEx.ReadStream(xPath);
-                                image = Image.FromStream(strImage, true);
+                                using (Image tmpImage = Image.FromStream(strImage, true))
+                                {
+                                    image = new Bitmap(tmpImage);
+                                }
                                 strImage.Close();
                             }
                             else
