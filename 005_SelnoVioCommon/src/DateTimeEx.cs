@@ -154,7 +154,7 @@ namespace SelnoVio.Common
         /// </summary>
         public static string ToLongDateTimeString3(this Object value)
         {
-            return ToDateTime(value).ToString("yyyyMMddhhmmss");
+            return ToDateTime(value).ToString("yyyyMMddHHmmss");
         }
 
         /// <summary>
