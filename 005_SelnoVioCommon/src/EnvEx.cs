@@ -29,7 +29,7 @@ namespace SelnoVio.Common
         public static bool IsWin10()
         {
             // This is a plain substring test on the "Caption,Version" text from OSVersion.
-            return OSVersion().Contains("Win10");
+            return OSVersion().Contains("Windows 10");
         }
 
         /// <summary>
