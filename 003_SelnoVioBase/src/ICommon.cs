@@ -1022,8 +1022,9 @@ namespace SelnoVio.Base
             if (!image_file.IsEmpty() && File.Exists(image_file))
             {
                 using (FileStream fs = FileEx.ReadStream(image_file))
+                using (Image img = Image.FromStream(fs, true))
                 {
-                    return Image.FromStream(fs, true);
+                    return new Bitmap(img);
                 }
             }
             //默认头像

@@ -12,13 +12,13 @@ namespace SelnoVio.Common
         {
             Size size = new Size(300, 300);
             Bitmap bitmap = new Bitmap(size.Width, size.Height);
-            Rectangle rect = new Rectangle(0, 0, 200, 200);
+            Rectangle rect = new Rectangle(0, 0, img.Width, img.Height);
 
             using (Graphics g = Graphics.FromImage(bitmap))
             using (TextureBrush b = new TextureBrush(img, WrapMode.Clamp, rect))
             {
-                // The brush samples only the 200x200 top-left source region and stretches it by
-                // 300/200 = 1.5 on each axis to cover the 300x300 output.
+                // The brush samples the whole source image and scales it on each axis to cover
+                // the 300x300 output.
                 b.ScaleTransform(bitmap.Width / rect.Width.ToFloat(), bitmap.Height / rect.Height.ToFloat());
                 g.SmoothingMode = SmoothingMode.AntiAlias;
                 // Pixels outside the ellipse stay transparent, since a new Bitmap starts fully
@@ -108,8 +108,9 @@ namespace SelnoVio.Common
                 // A null path becomes an empty string so the failure lands in the catch below
                 // rather than before it.
                 using (FileStream fs = (FileStream)FileEx.ReadStream(Config.UserAvatarImg ?? ""))
+                using (Image img = Image.FromStream(fs, true))
                 {
-                    return Image.FromStream(fs, true);
+                    return new Bitmap(img);
 
                 }
             }
