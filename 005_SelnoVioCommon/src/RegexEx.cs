@@ -37,9 +37,8 @@ namespace SelnoVio.Common
         /// <returns></returns>
         public static bool IsDigitalMoney(string text)
         {
-            // The separator is unescaped, so any single character followed by exactly two digits
-            // is accepted, e.g. "12a34".
-            var re = "^[0-9]+(.[0-9]{2})?$";
+            // An optional fractional part must be a decimal point followed by exactly two digits.
+            var re = "^[0-9]+(\\.[0-9]{2})?$";
             return Regex.IsMatch(text, re);
         }
 
