@@ -229,11 +229,14 @@ namespace SelnoVio.Common
         /// <returns></returns>
         public static string GetCount()
         {
-            // The count is the number of files of any type already in the output folder plus one.
-            // With 4 files present it returns "5". Deleting files can give a number that was
-            // already used, and an existing file with that name is overwritten by the save.
+            // The count starts at the number of files of any type already in the output folder plus one.
+            // With 4 files present it starts at "5". A number that already appears in any file name in
+            // the folder is skipped, so the save does not reuse a name after files are deleted.
             var files = Directory.GetFiles(GetFoldername());
-            return (files.Length + 1).ToString();
+            int count = files.Length + 1;
+            while (files.Any(f => Path.GetFileName(f).Contains(count.ToString())))
+                count++;
+            return count.ToString();
         }
         /// <summary>
         /// Finds the image encoder for the given mime type
