@@ -76,7 +76,7 @@ namespace SelnoVio.Common
                 //滑动出现
                 if (_startX > _endX)
                 {
-                    _opacity = 1.0f - 1.0f * (_startX - _endX) / (r.Height - _startX - _endX);
+                    _opacity = 1.0f - 1.0f * (_startX - _endX) / (r.Height - _original.Height - _endX);
                     // Each frame moves a fifth of the remaining gap plus one pixel, so 800 becomes
                     // 719. The step is never less than one or more than the gap, so the slide ends
                     // exactly at the rest position.
@@ -100,7 +100,7 @@ namespace SelnoVio.Common
 
         public void Dispose()
         {
-            _bitMap.Dispose();
+            if (_bitMap != null) _bitMap.Dispose();
             GC.SuppressFinalize(this);
         }
         #endregion     
