@@ -101,7 +101,7 @@ namespace SelnoVio.Common
 
         public void Dispose()
         {
-            _bitMap.Dispose();
+            if (_bitMap != null) _bitMap.Dispose();
             GC.SuppressFinalize(this);
         }
         #endregion     
