@@ -389,12 +389,13 @@ namespace SelnoVio.Common
         {
             // Every caller gets this same static brush instance, so anything one control changes
             // on it is seen by every other control that uses NormalBrush. The blend stop is added
-            // to its Colors list inside the getter, on each read, rather than when the field is
-            // initialised.
+            // to its Colors list inside the getter, on the first read that finds it missing,
+            // rather than when the field is initialised.
             get
             {
                 // The stop is white at position 0, taken from normalBlendColor.
-                normalBrush.Colors.AddRange(new[] { normalBlendColor });
+                if (!normalBrush.Colors.Contains(normalBlendColor))
+                    normalBrush.Colors.AddRange(new[] { normalBlendColor });
                 // The field itself is returned, not a copy.
                 return normalBrush;
             }
@@ -409,7 +410,8 @@ namespace SelnoVio.Common
             {
                 // The stop is the 248,248,248 grey at position 0 from normalBlendColor2. The brush
                 // object is shared the same way as NormalBrush.
-                normalBrush2.Colors.AddRange(new[] { normalBlendColor2 });
+                if (!normalBrush2.Colors.Contains(normalBlendColor2))
+                    normalBrush2.Colors.AddRange(new[] { normalBlendColor2 });
                 // The field itself is returned, not a copy.
                 return normalBrush2;
             }
@@ -423,8 +425,9 @@ namespace SelnoVio.Common
             get
             {
                 // The stop is the 248,248,248 grey at position 0 from hoverBlendColor. It is added
-                // to the one shared hoverBrush on each read.
-                hoverBrush.Colors.AddRange(new[] { hoverBlendColor });
+                // to the one shared hoverBrush when it is not already there.
+                if (!hoverBrush.Colors.Contains(hoverBlendColor))
+                    hoverBrush.Colors.AddRange(new[] { hoverBlendColor });
                 // The field itself is returned, not a copy.
                 return hoverBrush;
             }
@@ -438,9 +441,10 @@ namespace SelnoVio.Common
             get
             {
                 // The stop is the 228,228,228 grey at position 0 from pressBlendColor, the same
-                // value as SwitchCloseBackColor. It is added to the one shared pressBrush on each
-                // read.
-                pressBrush.Colors.AddRange(new[] { pressBlendColor });
+                // value as SwitchCloseBackColor. It is added to the one shared pressBrush when it
+                // is not already there.
+                if (!pressBrush.Colors.Contains(pressBlendColor))
+                    pressBrush.Colors.AddRange(new[] { pressBlendColor });
                 // The field itself is returned, not a copy.
                 return pressBrush;
             }
