@@ -738,18 +738,19 @@ namespace SelnoVio.Common
             GammaCorrection = false,
         };
         /// <summary>
-        /// Each get appends _normalColor1 to the shared brush's Colors and returns that same
-        /// instance.
+        /// Each get adds _normalColor1 to the shared brush's Colors when it is missing and returns
+        /// that same instance.
         /// </summary>
         public static DSkinLinearGradientBrush NormalBrush
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
         get
             {
-                _normalBrush.Colors.AddRange(new BlendColor[]
-                {
-                    _normalColor1
-                });
+                if (!_normalBrush.Colors.Contains(_normalColor1))
+                    _normalBrush.Colors.AddRange(new BlendColor[]
+                    {
+                        _normalColor1
+                    });
                 return _normalBrush;
             }
         }
@@ -774,18 +775,19 @@ namespace SelnoVio.Common
             GammaCorrection = false,
         };
         /// <summary>
-        /// Each get appends _hoverColor1 to the shared brush's Colors and returns that same
-        /// instance.
+        /// Each get adds _hoverColor1 to the shared brush's Colors when it is missing and returns
+        /// that same instance.
         /// </summary>
         public static DSkinLinearGradientBrush HoverBrush
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
         get
             {
-                _hoverBrush.Colors.AddRange(new BlendColor[]
-                {
-                    _hoverColor1
-                });
+                if (!_hoverBrush.Colors.Contains(_hoverColor1))
+                    _hoverBrush.Colors.AddRange(new BlendColor[]
+                    {
+                        _hoverColor1
+                    });
                 return _hoverBrush;
             }
         }
@@ -806,18 +808,19 @@ namespace SelnoVio.Common
             GammaCorrection = false,
         };
         /// <summary>
-        /// Each get appends _pressColor1 to the shared brush's Colors and returns that same
-        /// instance.
+        /// Each get adds _pressColor1 to the shared brush's Colors when it is missing and returns
+        /// that same instance.
         /// </summary>
         public static DSkinLinearGradientBrush PressBrush
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
         get
             {
-                _pressBrush.Colors.AddRange(new BlendColor[]
-                {
-                    _pressColor1
-                });
+                if (!_pressBrush.Colors.Contains(_pressColor1))
+                    _pressBrush.Colors.AddRange(new BlendColor[]
+                    {
+                        _pressColor1
+                    });
                 return _pressBrush;
             }
         }
