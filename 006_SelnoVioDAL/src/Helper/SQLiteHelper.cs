@@ -328,7 +328,10 @@ namespace SelnoVio.DAL.Helper
                         // order must match what the SQL expects.
                         cmd.Parameters.Clear();
 
-                        cmd.Parameters.AddRange(dr.ItemArray);
+                        foreach (object value in dr.ItemArray)
+                        {
+                            cmd.Parameters.Add(new SQLiteParameter { Value = value });
+                        }
 
                         cmd.CommandText = sql;
 
