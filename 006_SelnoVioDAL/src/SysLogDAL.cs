@@ -45,9 +45,9 @@ namespace SelnoVio.DAL
             SQLiteParameter[] pms;
             DataTable dataTable;
 
-            // Only the two newest rows of the whole log, by ID, are read before filtering by
-            // account. If neither belongs to this user, the result is empty.
-            strSql = " SELECT * FROM  (SELECT * FROM SYS_LOGIN_LOG ORDER BY ID DESC LIMIT 2) WHERE USER_ACCOUNT =@USER_ACCOUNT";
+            // The log is filtered by account first, then the two newest rows of this user, by ID,
+            // are read. If the user has no rows, the result is empty.
+            strSql = " SELECT * FROM  (SELECT * FROM SYS_LOGIN_LOG WHERE USER_ACCOUNT =@USER_ACCOUNT ORDER BY ID DESC LIMIT 2)";
             pms = new SQLiteParameter[] { new SQLiteParameter("@USER_ACCOUNT", userAcc), new SQLiteParameter("@USER_ACCOUNT", userAcc) };
             dataTable = SQLiteHelper.ExecuteQuery(strSql, pms);
 
