@@ -82,6 +82,11 @@ namespace SelnoVio.Tests
                 Ui.Field<ComboBoxEx>(f, "cbbAcc").SelectedIndex = 0;
                 Ui.Press(f, "btnOK_Click");
                 Ui.Field<UCTextBox>(f, "tbAccName").Text = "现金" + tag;
+                // Income above the opening balance is refused, cents included.
+                Ui.Field<UCTextBox>(f, "tbIncome").Text = "200.5";
+                Ui.Answer(DialogResult.OK, () => Ui.Press(f, "btnOK_Click"));
+                Assert.DoesNotContain("现金" + tag, ICommon.g_accTypeBLL.GetAccName(account).Rows.Cast<DataRow>().Select(r => r["ACC_NAME"].ToString()));
+                Ui.Field<UCTextBox>(f, "tbIncome").Text = "200";
                 Ui.Answer(DialogResult.OK, () => Ui.Press(f, "btnOK_Click", false));
             });
             Assert.Equal(new[] { "现金" + tag, "钱包" + tag, "银行卡" + tag }, Names());

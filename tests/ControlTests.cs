@@ -54,6 +54,15 @@ namespace SelnoVio.Tests
             Ui.Click(Ui.Field<DuiButton>(buttons, "btnPageFirst"));
             Ui.Click(Ui.Field<DuiButton>(buttons, "btnPagePre"));
             Assert.Equal(0, pager.PageIndex);
+
+            // With nothing to show, the last and next pages stay on the first.
+            var empty = Ui.Shown(new PageControl { PageSize = 20 });
+            empty.DataSourceEvent += (out int total) => total = 0;
+            empty.CalculatePage();
+            var emptyButtons = Ui.Field<DuiPageControlEx>(empty, "DuiPageControlEx");
+            Ui.Click(Ui.Field<DuiButton>(emptyButtons, "btnPageLast"));
+            Ui.Click(Ui.Field<DuiButton>(emptyButtons, "btnPageNext"));
+            Assert.Equal(0, empty.PageIndex);
         }
 
         [Fact]

@@ -165,9 +165,17 @@ namespace SelnoVio.Tests
                 Assert.Contains("奖金" + tag, Column(grid, 2));
 
                 Select(grid, 2, "基本" + tag);
+                Ui.Call(f, "cmsItem_Pro_Edit_Click", null, EventArgs.Empty);
                 Ui.Answer(DialogResult.Yes, () => Ui.Press(f, "cmsItem_Pro_DelItem_Click"));
                 Assert.DoesNotContain("基本" + tag, Column(grid, 2));
                 Assert.Contains("奖金" + tag, Column(grid, 2));
+                // The delete ends the edit, so Save adds instead of renaming a remaining row.
+                Ui.Field<UCTextBox>(f, "klbClassID").Text = "兼职" + tag;
+                Ui.Field<UCTextBox>(f, "tbClassNM").Text = "家教" + tag;
+                Ui.Press(f, "BtnSave_Click");
+                Assert.Contains("家教" + tag, Column(grid, 2));
+                Assert.Contains("奖金" + tag, Column(grid, 2));
+                Assert.Contains("利息" + tag, Column(grid, 2));
 
                 Select(grid, 2, "利息" + tag);
                 Ui.Answer(DialogResult.Yes, () => Ui.Press(f, "cmsItem_Pro_Del_Click"));

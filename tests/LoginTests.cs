@@ -88,6 +88,10 @@ namespace SelnoVio.Tests
             Assert.Equal(account, ICommon.GLocalAcc);
             Assert.Equal("管理员", ICommon.GUserRole);
             Assert.NotEmpty(new SysLogBLL().GetSysLogLoginTime(account));
+            // Sign-ins of another user since then keep this user's last time.
+            new SysLogBLL().SysLoginLogReg("x" + account, "登录成功");
+            new SysLogBLL().SysLoginLogReg("x" + account, "登录成功");
+            Assert.NotEmpty(new SysLogBLL().GetSysLogLoginTime(account));
 
             // The next start fills in the remembered user.
             var next = Ui.Shown(new FrmLogin());

@@ -301,9 +301,10 @@ namespace SelnoVio.Tests
         [Fact]
         public void Hot_keys_saved_in_the_settings_lock_the_window_and_fold_the_sidebar()
         {
-            string lockKey = Settings.Default.LockHotKey, foldKey = Settings.Default.CloseSidebarHotKey;
+            string lockKey = Settings.Default.LockHotKey, foldKey = Settings.Default.CloseSidebarHotKey, logoutKey = Settings.Default.LogoutHotKey;
             Settings.Default.LockHotKey = "Ctrl+Alt+L";
             Settings.Default.CloseSidebarHotKey = "Ctrl+Alt+Left";
+            Settings.Default.LogoutHotKey = "Ctrl+Alt+O";
             // Saved, as the settings centre saves them: the start reloads the saved settings.
             Settings.Default.Save();
             try
@@ -320,11 +321,25 @@ namespace SelnoVio.Tests
                 Ui.Call(main, "MainHotKey_HotKeyTrigger", null, new HotKeyEventArgs(Keys.Left, KeyModifiers.Control | KeyModifiers.Alt));
                 Ui.WaitWhile(() => Ui.Field<Control>(main, "pnlLefTcontainer").Width > 0, 3000);
                 Assert.Equal(0, Ui.Field<Control>(main, "pnlLefTcontainer").Width);
+
+                // Logging out by the hot key clears the saved password as the logout button does.
+                ICommon.g_cookie.SetCookie("LocalPwd", "saved", true);
+                ICommon.g_cookie.SetCookie("AutoLoginStat", bool.TrueString, true);
+                var before = Children();
+                Ui.Answer(DialogResult.Yes, () => Ui.Call(main, "MainHotKey_HotKeyTrigger", null, new HotKeyEventArgs(Keys.O, KeyModifiers.Control | KeyModifiers.Alt)));
+                Assert.Equal("", ICommon.g_cookie.GetCookieValue("LocalPwd", true));
+                Assert.Equal(bool.FalseString, ICommon.g_cookie.GetCookieValue("AutoLoginStat", true));
+                Ui.WaitWhile(() => !Children().Except(before).Any(), 10000);
+                foreach (int id in Children().Except(before))
+                {
+                    System.Diagnostics.Process.GetProcessById(id).Kill();
+                }
             }
             finally
             {
                 Settings.Default.LockHotKey = lockKey;
                 Settings.Default.CloseSidebarHotKey = foldKey;
+                Settings.Default.LogoutHotKey = logoutKey;
                 Settings.Default.Save();
             }
         }

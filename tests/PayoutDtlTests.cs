@@ -154,6 +154,11 @@ namespace SelnoVio.Tests
                 Ui.Field<ComboBoxEx>(f, "cmbPayClass").SelectedValue = "交通" + tag;
                 Ui.Call(f, "cmbPayClass_SelectedIndexChanged", null, EventArgs.Empty);
                 Ui.Field<ComboBoxEx>(f, "cmbAccount").SelectedValue = "银行卡" + tag;
+                // An amount that is no number is refused before any balance moves.
+                Ui.Field<UCTextBox>(f, "txtMoney").Text = "abc";
+                Ui.Press(f, "btnSave_Click");
+                Assert.Equal(380, Balance("钱包"));
+                Assert.Equal(500, Balance("银行卡"));
                 Ui.Field<UCTextBox>(f, "txtMoney").Text = "100";
                 Ui.Field<DatetimePickerEx>(f, "dtpPayDate").Value = new DateTime(2031, 4, 2, 9, 0, 0);
                 Ui.Answer(DialogResult.OK, () => Ui.Press(f, "btnSave_Click", false));

@@ -201,9 +201,17 @@ namespace SelnoVio.Tests
                 Assert.Contains("午餐" + tag, Column(grid, 2));
 
                 Select(grid, 2, "早餐" + tag);
+                Ui.Call(f, "miModify_Click", null, EventArgs.Empty);
                 Ui.Answer(DialogResult.Yes, () => Ui.Press(f, "miDeletePro_Click"));
                 Assert.DoesNotContain("早餐" + tag, Column(grid, 2));
                 Assert.Contains("午餐" + tag, Column(grid, 2));
+                // The delete ends the edit, so Save adds instead of renaming a remaining row.
+                Ui.Field<UCTextBox>(f, "txtPyName").Text = "购物" + tag;
+                Ui.Field<UCTextBox>(f, "txtProName").Text = "衣服" + tag;
+                Ui.Press(f, "btnSave_Click");
+                Assert.Contains("衣服" + tag, Column(grid, 2));
+                Assert.Contains("午餐" + tag, Column(grid, 2));
+                Assert.Contains("地铁" + tag, Column(grid, 2));
 
                 Select(grid, 2, "地铁" + tag);
                 Ui.Answer(DialogResult.Yes, () => Ui.Press(f, "miDeleteClass_Click"));
@@ -254,9 +262,12 @@ namespace SelnoVio.Tests
 
                 Select(grid, 1, "刷卡" + tag);
                 Ui.Call(f, "tsEdit_Click", null, EventArgs.Empty);
+                // Another row clicked before saving: the entry loaded for editing is renamed.
+                Select(grid, 1, "现金" + tag);
                 Ui.Field<UCTextBox>(f, "txtPayModeName").Text = "信用卡" + tag;
                 Ui.Press(f, "dskBtnOK_Click");
                 Assert.Contains("信用卡" + tag, Column(grid, 1));
+                Assert.Contains("现金" + tag, Column(grid, 1));
                 Assert.DoesNotContain("刷卡" + tag, Column(grid, 1));
 
                 Select(grid, 1, "信用卡" + tag);
@@ -295,6 +306,7 @@ namespace SelnoVio.Tests
 
                 Select(grid, 1, "妈妈" + tag);
                 Ui.Call(f, "tsEdit_Click", null, EventArgs.Empty);
+                Select(grid, 1, "人" + tag);
                 Ui.Field<UCTextBox>(f, "txtPayerName").Text = "爸爸" + tag;
                 Ui.Press(f, "dskBtnOK_Click");
                 Assert.Equal(new[] { "人" + tag, "爸爸" + tag }, Column(grid, 1).OrderBy(n => n.Length).ToArray());

@@ -45,7 +45,10 @@ namespace SelnoVio.Tests
             bool powerBoot = !Settings.Default.PowerBoot;
             bool dayReport = !Settings.Default.EnableDayReport;
             Get<CheckBoxEx>(centre, "ckxPowerBoot").Checked = powerBoot;
-            Get<SwitchButton>(centre, "SwitchButton4EnableDayReport").Open = dayReport;
+            var daySwitch = Get<SwitchButton>(centre, "SwitchButton4EnableDayReport");
+            // A click on the knob turns the switch over.
+            Ui.Click(daySwitch.SliderButton);
+            Assert.Equal(dayReport, daySwitch.Open);
             Get<NumericUpDownEx>(centre, "CNumberTxt4MaxFileCount").Value = 3;
             var lockKey = Get<UCTextBox>(centre, "txtShortcut_Lock");
             // The key combination pressed in the box, as its inner text box raises it.

@@ -114,6 +114,14 @@ namespace SelnoVio.Tests
                 ICommon.GLVersion = typeof(FrmMain).Assembly.GetName().Version.ToString();
                 ICommon.GetNewVersion();
                 Assert.Equal(new Version(), ICommon.GSVersion.ServerVision);
+                // The updater, which reads nothing either, shows the current version.
+                using (var updater = Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelnoVioUpdate.exe")))
+                {
+                    Ui.WaitWhile(() => Window("软件更新") == null && !updater.HasExited, 20000);
+                    Assert.False(updater.HasExited);
+                    Assert.NotNull(Window("软件更新"));
+                    updater.Kill();
+                }
 
                 host.Release("1.0.0", "SelnoVio-1.0.0.exe", "- 初版");
                 var main = Start();

@@ -257,6 +257,13 @@ namespace SelnoVio.Tests
             Assert.True(SignIn(account, "new"));
             Assert.Equal(role, ICommon.GUserRole);
             Assert.Equal(new[] { "支出报表" }, OnMenus(roles.GetRoleModel(ICommon.GUserRole)));
+
+            // With its role deleted, the user's assignment still opens.
+            roles.DeleteRoleInfo(roles.GetRoleId(role), role);
+            Search(manage, account);
+            bool opened = false;
+            Ui.Modal(() => ClickCell(manage, "User_Account", account, "btnAssign"), f => opened = true);
+            Assert.True(opened);
         }
 
         [Fact]
