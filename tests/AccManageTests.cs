@@ -132,7 +132,7 @@ namespace SelnoVio.Tests
             Ui.Press(screen, "tsmiRefresh_Click", false);
             // The list comes in name order: 现金, 钱包, 银行卡.
             SelectRow("钱包" + tag);
-            Ui.Press(screen, "msbtnOpenScallyWag_Click");
+            Ui.Press(screen, "tsmiCopy_Click");
             Assert.Equal("钱包" + tag, Clipboard.GetText());
 
             Ui.Call(screen, "tsmiMoveUp_Click", null, EventArgs.Empty);

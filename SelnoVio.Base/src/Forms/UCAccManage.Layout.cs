@@ -121,7 +121,7 @@ namespace SelnoVio.Base.Forms
             this.tsmiCopy.ShowShortcutKeys = false;
             this.tsmiCopy.Size = new System.Drawing.Size(146, 44);
             this.tsmiCopy.Text = "拷贝账户";
-            this.tsmiCopy.Click += new System.EventHandler(this.msbtnOpenScallyWag_Click);
+            this.tsmiCopy.Click += new System.EventHandler(this.tsmiCopy_Click);
             // 
             // tsmiAdd
             // 

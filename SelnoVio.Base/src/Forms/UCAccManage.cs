@@ -231,7 +231,7 @@ namespace SelnoVio.Base.Forms
         #endregion
 
 
-        private void msbtnOpenScallyWag_Click(object sender, EventArgs e)
+        private void tsmiCopy_Click(object sender, EventArgs e)
         {
             string cellText = Convert.ToString(this.dataGridViewEx1.CurrentCell.Value);
             if (string.IsNullOrEmpty(cellText))
