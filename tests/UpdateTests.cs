@@ -113,7 +113,7 @@ namespace SelnoVio.Tests
                 // The host has no release list yet: the check reads nothing and keeps what it had.
                 ICommon.GLVersion = typeof(FrmMain).Assembly.GetName().Version.ToString();
                 ICommon.GetNewVersion();
-                Assert.Equal(new Version(), ICommon.GSVersion.ServerVision);
+                Assert.Equal(new Version(), ICommon.GSVersion.ServerVersion);
                 // The updater, which reads nothing either, shows the current version.
                 using (var updater = Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelnoVioUpdate.exe")))
                 {
@@ -125,7 +125,7 @@ namespace SelnoVio.Tests
 
                 host.Release("1.0.0", "SelnoVio-1.0.0.exe", "- 初版");
                 var main = Start();
-                Assert.Equal(new Version(1, 0, 0), ICommon.GSVersion.ServerVision);
+                Assert.Equal(new Version(1, 0, 0), ICommon.GSVersion.ServerVersion);
                 Assert.False(RedDot(main));
                 var board = Board(main);
                 Assert.False(Ui.Field<DuiButton>(board, "DUIBtnUpdate").Visible);

@@ -804,7 +804,7 @@ namespace SelnoVio.Base
             Version LocalVersion = Version.Parse(GLVersion);
 
             VersionModel svModel = new VersionModel();
-            svModel.ServerVision = version;
+            svModel.ServerVersion = version;
             svModel.FileName = filename;
             svModel.LocalVersion = LocalVersion;
             GSVersion = svModel;//赋值给静态变量
@@ -817,7 +817,7 @@ namespace SelnoVio.Base
         {
             // The && short-circuits, so the file scan and its error box run only when the server
             // version is higher.
-            return ICommon.GSVersion.ServerVision > ICommon.GSVersion.LocalVersion && ICommon.FindUpdateApp() != null;
+            return ICommon.GSVersion.ServerVersion > ICommon.GSVersion.LocalVersion && ICommon.FindUpdateApp() != null;
         }
         /// <summary>
         /// 需要更新的APP地址

@@ -11,7 +11,7 @@ namespace SelnoVio.Model
         /// </summary>
         public VersionModel()
         {
-            ServerVision = new Version();
+            ServerVersion = new Version();
             LocalVersion = new Version();
         }
 
@@ -21,7 +21,7 @@ namespace SelnoVio.Model
 
         public string DownloadUrl { get; set; }
 
-        public Version ServerVision { get; set; }
+        public Version ServerVersion { get; set; }
 
         public Version LocalVersion { get; set; }
 

@@ -58,11 +58,11 @@ namespace SelnoVioUpdate
 		private void Update_Load(object sender, EventArgs e)
 		{
 			this.GetNewVersion();
-			if (VerModel.ServerVision > VerModel.LocalVersion)
+			if (VerModel.ServerVersion > VerModel.LocalVersion)
 			{
 				this.btnUpdate.Enabled = true;
 				this.btnUpdate.Skin = this.btnEnableSkin;
-				this.lblVersionNo.Text = string.Format("小白兔记账最新{0}版本来了！", VerModel.ServerVision);
+				this.lblVersionNo.Text = string.Format("小白兔记账最新{0}版本来了！", VerModel.ServerVersion);
 				this.lblVersionMsg.Text = string.Format("您目前使用的版本为{0}版本，新版本更新日志如下：", VerModel.LocalVersion);
 				this.txtUpdateLog.Text = VerModel.UpdateLog;
 				this.txtUpdateLog.ForeColor = UIStyle.IsDarkTheme ? UIDark.ForeColor : UIColourful.ForeColor;
@@ -82,7 +82,7 @@ namespace SelnoVioUpdate
 		private void UpdateTheme(bool IsDarkTheme)
 		{
 			UIThemeSkin.SetFormSkinColor(this, IsDarkTheme);
-			var flag = VerModel.ServerVision > VerModel.LocalVersion;
+			var flag = VerModel.ServerVersion > VerModel.LocalVersion;
 			this.btnUpdate.Enabled = flag;
 			this.btnUpdate.Skin = flag ? this.btnEnableSkin : IsDarkTheme ? this.btnDisableDarkSkin : this.btnDisableColourfulSkin;
 			this.txtUpdateLog.ForeColor = flag ? IsDarkTheme ? UIDark.ForeColor : UIColourful.ForeColor : IsDarkTheme ? UIDark.ButtonDisableForeColor : UIColourful.ButtonDisableForeColor;
@@ -111,7 +111,7 @@ namespace SelnoVioUpdate
 			if (jsonObj != null)
 			{
 				var UpdateDate = jsonObj["created_at"].ToString();
-				var ServerVision = Version.Parse(jsonObj["tag_name"].ToString().ToLower().Replace("v", ""));
+				var ServerVersion = Version.Parse(jsonObj["tag_name"].ToString().ToLower().Replace("v", ""));
 				var FileName = Path.GetFileName(jsonObj["assets"][0]["name"].ToString());
 				var UpdateLog = jsonObj["body"].ToString();
 				var DownloadUrl = (AppSettings.GetAppSettingsValue("DownloadUrl") ?? "https://www.app-home.example/download/") + Uri.EscapeDataString(FileName);
@@ -119,7 +119,7 @@ namespace SelnoVioUpdate
 				VerModel = new VersionModel
 				{
 					UpdateDate = UpdateDate,
-					ServerVision = ServerVision,
+					ServerVersion = ServerVersion,
 					FileName = FileName,
 					UpdateLog = UpdateLog,
 					DownloadUrl = DownloadUrl,
@@ -131,7 +131,7 @@ namespace SelnoVioUpdate
 				var LocalVersion = Version.Parse(FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\SelnoVio.exe").FileVersion);
 				VerModel = new VersionModel
 				{
-					ServerVision = LocalVersion,
+					ServerVersion = LocalVersion,
 					LocalVersion = LocalVersion
 				};
 			}

@@ -83,7 +83,7 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private void DUIChkUpdate_Click(object sender, EventArgs e)
         {
-            if (ICommon.GSVersion.ServerVision <= ICommon.GSVersion.LocalVersion)
+            if (ICommon.GSVersion.ServerVersion <= ICommon.GSVersion.LocalVersion)
             {
                 FrmCheckUpdate.GetSingtonInstance().Show();
             }
