@@ -57,7 +57,7 @@ namespace SelnoVio.Common
         {
             this.control = control;
             speed = num;
-            // Each call adds another Tick handler, and the timer is disposed on line 74 after the
+            // Each call adds another Tick handler, and the timer is disposed in Animation after the
             // first run. Calling this again on the same instance reuses a disposed timer.
             times.Tick += Animation;
             times.Enabled = true;
@@ -69,8 +69,8 @@ namespace SelnoVio.Common
             if (overtime >= 5)
             {
                 overtime = 0;
-                // The final value is written with the default double format. The rolling digits on
-                // line 79 use int hex formatting instead.
+                // The final value is written with the default double format. The rolling digits
+                // below use int hex formatting instead.
                 control.Text = speed.ToString();
                 times.Stop();
                 times.Dispose();

@@ -193,7 +193,7 @@ namespace SelnoVio.Base.Forms
             WebDavModel.ServerAcc = txtWebDavUser.Text.Trim();
             WebDavModel.ServerUrl = txtWebDavUrl.Text.Trim();
             // The remote grid is bound only when the store is usable. Otherwise it stays unbound,
-            // but line 190 still formats it.
+            // but it is still formatted below.
             if (ICommon.IsWebDAVEnabled())
             {
                 BindFileList(gridWebDavFiles, _webdav.GetCloudFileList());

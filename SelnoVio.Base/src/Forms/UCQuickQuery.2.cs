@@ -176,8 +176,8 @@ namespace SelnoVio.Base.Forms
             IHSxLIud20QA0Uqn9ekx(model, UpSOkNud82dJZ6kbxeB2(m5HmDugYPl));
             y5TiB7udl5IHDyTxvCTZ(model, e5jcyUudTrNYc0ZWAxBq(m5HmDugYPl));
             z4qt8budo02uwFUjn7S5(model, Eni7bAud3QMY3Qq2AdKK(m5HmDugYPl));
-            // The same model is queried twice: true fills the grid and false fills the chart on
-            // line 165, so a filter set on the model reaches both views.
+            // The same model is queried twice: true fills the grid and false fills the chart
+            // below, so a filter set on the model reaches both views.
             opoeAGudSpKW2UMkLXAC(xjMV4nhC5U, a4QIiGudNRN4wU1Ug42q(ICommon.g_payoutTallyBLL, model, true));
             xjMV4nhC5U.SetGridListFormat(null);
             // The first series is cleared before the chart is rebound, so points from the previous
@@ -185,8 +185,7 @@ namespace SelnoVio.Base.Forms
             BZBZWVudZWKMZqClxirj(QdYQtHudxPdbrrfi7ocB(((Collection<Series>)trLKckudYViFyt27YOhX(M5Tm8i2gT9))[0]));
             PKiAV0udE9FBZtsM5UnL(M5Tm8i2gT9, a4QIiGudNRN4wU1Ug42q(ICommon.g_payoutTallyBLL, model, false));
             // The chart title takes one colour when the grid has rows and another when it is
-            // empty, so it must run after the grid is filled on line 162 to reflect the new
-            // result.
+            // empty, so it must run after the grid is filled above to reflect the new result.
             qd9hNPuddgdottC0OPWp(((Collection<Title>)JhB4npudeOPwsVDsSj9y(M5Tm8i2gT9))[0], pNBIQjud1RbbYUn3l8l9(xjMV4nhC5U.Rows) > 0 ? SMUl4Au1EP30I9H7J3Wa(151, 176, 199) : SMUl4Au1EP30I9H7J3Wa(69, 78, 91));
         }
 
@@ -201,8 +200,8 @@ namespace SelnoVio.Base.Forms
             DGUGRFudA0ePmyY5xon0(model, UpSOkNud82dJZ6kbxeB2(rkgmyGflpv));
             zyWYXAudIfR8IlrSKXNG(model, e5jcyUudTrNYc0ZWAxBq(rkgmyGflpv));
             fwgwnyudQh6unvO23TZy(model, Eni7bAud3QMY3Qq2AdKK(rkgmyGflpv));
-            // The income model is queried twice, with true for the grid and false for the chart on
-            // line 183, so both views show the same filter.
+            // The income model is queried twice, with true for the grid and false for the chart
+            // below, so both views show the same filter.
             opoeAGudSpKW2UMkLXAC(b66V9H0twK, yRNRHaudzMctSG8gerQv(ICommon.g_incomeTallyBLL, model, true));
             b66V9H0twK.SetGridListFormat(null);
             // The first series must exist and is emptied before rebinding, so stale points do not
@@ -210,7 +209,7 @@ namespace SelnoVio.Base.Forms
             BZBZWVudZWKMZqClxirj(QdYQtHudxPdbrrfi7ocB(((Collection<Series>)trLKckudYViFyt27YOhX(jQfmgRF0xP))[0]));
             PKiAV0udE9FBZtsM5UnL(jQfmgRF0xP, yRNRHaudzMctSG8gerQv(ICommon.g_incomeTallyBLL, model, false));
             // The title colour follows the grid's row count, so this line must stay after the grid
-            // is filled on line 180.
+            // is filled above.
             qd9hNPuddgdottC0OPWp(((Collection<Title>)JhB4npudeOPwsVDsSj9y(jQfmgRF0xP))[0], pNBIQjud1RbbYUn3l8l9(b66V9H0twK.Rows) > 0 ? SMUl4Au1EP30I9H7J3Wa(151, 176, 199) : SMUl4Au1EP30I9H7J3Wa(69, 78, 91));
         }
 
