@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -81,12 +82,16 @@ namespace SelnoVio.Tests
         {
             string folder = Path.Combine(Path.GetDirectoryName(TestDatabase.File), "bills-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            for (int i = 1; i <= 3; i++)
+            // Three older backups, named as the program names them, and a file of the user's own.
+            var old = new List<string>();
+            for (int i = 1; i <= 4; i++)
             {
-                File.WriteAllText(Path.Combine(folder, "old" + i + ".db"), "old");
-                File.SetCreationTime(Path.Combine(folder, "old" + i + ".db"), DateTime.Now.AddDays(-i));
+                string name = Path.Combine(folder, i == 4 ? "notes.txt" : DateTime.Now.AddDays(-i).ToString("yyyy-MM-dd H.mm.ss") + ICommon.GUserName + ".db");
+                old.Add(name);
+                File.WriteAllText(name, "old");
+                File.SetCreationTime(name, DateTime.Now.AddDays(-i));
                 // Mono on Linux reads the creation time from the last write.
-                File.SetLastWriteTime(Path.Combine(folder, "old" + i + ".db"), DateTime.Now.AddDays(-i));
+                File.SetLastWriteTime(name, DateTime.Now.AddDays(-i));
             }
             var centre = Ui.Shown(UCSettings.GetSingtonInstance());
             var directory = Get<UCTextBox>(centre, "txtBackupDirectory");
@@ -95,7 +100,7 @@ namespace SelnoVio.Tests
             {
                 directory.Text = "";
                 Ui.Answer(DialogResult.OK, () => Ui.Call(centre, "btnAutoBackupBillNow_Click", null, EventArgs.Empty));
-                Assert.Equal(3, Directory.GetFiles(folder).Length);
+                Assert.Equal(4, Directory.GetFiles(folder).Length);
 
                 // A press on the folder box opens the chooser, here at the folder, and OK takes it.
                 Get<FolderBrowserDialog>(centre, "fbdBackupDirectory").SelectedPath = folder;
@@ -103,9 +108,10 @@ namespace SelnoVio.Tests
                     f => f.Modal, f => f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
                 Assert.Equal(folder, directory.Text);
                 Ui.Answer(DialogResult.OK, () => Ui.Call(centre, "btnAutoBackupBillNow_Click", null, EventArgs.Empty));
+                // The two newest backups stay, and so does the user's own file.
                 string[] kept = Directory.GetFiles(folder);
-                Assert.Equal(2, kept.Length);
-                string backup = Assert.Single(kept, f => !Path.GetFileName(f).StartsWith("old"));
+                Assert.Equal(new[] { old[0], old[3] }, kept.Intersect(old).OrderBy(f => f).ToArray());
+                string backup = Assert.Single(kept.Except(old));
                 Assert.Equal(new FileInfo(TestDatabase.File).Length, new FileInfo(backup).Length);
                 Assert.Equal(folder, Settings.Default.BackupDirectory);
             }

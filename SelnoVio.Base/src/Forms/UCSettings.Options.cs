@@ -206,12 +206,13 @@ namespace SelnoVio.Base.Forms
             if (di.Exists)
             {
                 var minCount = SelnoVio.Common.Properties.Settings.Default.MaxFileCount;
-                // Every file in the folder counts toward the limit, not only .ldat backups. Files
-                // are deleted oldest first by creation time. For example, with MaxFileCount 5 and
-                // 8 files, the 3 oldest are removed.
-                if (di.GetFiles().Length > minCount)
+                // Only this user's bill backups, named as above, count toward the limit; other files
+                // in the folder stay. Backups are deleted oldest first by creation time. For
+                // example, with MaxFileCount 5 and 8 backups, the 3 oldest are removed.
+                var backups = di.GetFiles("*" + ICommon.GUserName + Path.GetExtension(fileName));
+                if (backups.Length > minCount)
                 {
-                    var files = di.GetFiles().OrderBy(p => p.CreationTime).ToList();
+                    var files = backups.OrderBy(p => p.CreationTime).ToList();
                     for (int i = 0; i < files.Count - minCount; i++)
                     {
                         files[i].Delete();
