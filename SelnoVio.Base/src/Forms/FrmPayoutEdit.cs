@@ -177,8 +177,7 @@ namespace SelnoVio.Base.Forms
 				return;
 			}
 			string money = this.txtMoney.Text.Trim();
-			double moneyValue;
-			if (string.IsNullOrEmpty(money) || !double.TryParse(money, out moneyValue))
+			if (string.IsNullOrEmpty(money) || !double.TryParse(money, out _))
 			{
 				UCMessageTip.ShowInfo(this, GetString(32144), 1000, false);
 				return;
