@@ -12,7 +12,7 @@ namespace SelnoVio.Base.Forms
 {
     /// <summary>
     /// The plainest layout of the fields that FrmImport uses (the file, the import button and the
-    /// progress), and the worker's handlers of the other build (FrmImport.3.cs) under this build's
+    /// progress), and the worker's handlers of the other build (FrmImport.ObfuscatedWorker.cs) under this build's
     /// names.
     /// </summary>
     public partial class FrmImport

@@ -8,7 +8,7 @@ namespace SelnoVio.Base.Forms
 {
     /// <summary>
     /// The plainest layout of the fields and handlers that FrmIncomeEdit uses, with the captions
-    /// of the income entry (UCIncome). The designer piece FrmIncomeEdit.3.cs is another form's.
+    /// of the income entry (UCIncome). The designer piece FrmIncomeEdit.VoucherLayout.cs is another form's.
     /// </summary>
     public partial class FrmIncomeEdit
     {

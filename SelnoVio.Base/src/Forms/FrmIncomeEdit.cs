@@ -152,7 +152,7 @@ namespace SelnoVio.Base.Forms
         }
 
         /// <summary>
-        /// 保存 (the save of the other build, FrmIncomeEdit.2.cs, under this build's names, with
+        /// 保存 (the save of the other build, FrmIncomeEdit.Obfuscated.cs, under this build's names, with
         /// the checks and texts of the income entry, UCIncome)
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)

@@ -11,7 +11,7 @@ namespace SelnoVio.Base.Forms
     /// <summary>
     /// The plainest layout of the fields that FrmPrinter uses (printer, paper, margins, heights,
     /// title and options beside the preview), and the handlers of the other build
-    /// (FrmPrinter.2.cs) that redraw the preview and choose the columns, under this build's names.
+    /// (FrmPrinter.Obfuscated.cs) that redraw the preview and choose the columns, under this build's names.
     /// </summary>
     public partial class FrmPrinter
     {

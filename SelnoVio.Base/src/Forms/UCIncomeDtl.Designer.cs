@@ -9,7 +9,7 @@ namespace SelnoVio.Base.Forms
     /// <summary>
     /// The plainest layout of the fields and handlers that UCIncomeDtl uses: the query panel, the
     /// grid with its menu, and the pager, placed as the expense query's (UCPayoutDtl). The layout of
-    /// UCIncomeDtl.5.cs is another version's.
+    /// UCIncomeDtl.AlipayImport.cs is another version's.
     /// </summary>
     public partial class UCIncomeDtl
     {

@@ -334,7 +334,7 @@ namespace SelnoVio.Base.Forms
 
         #endregion
 
-        #region 编辑、删除、导出、打印、导入 (the handlers of the other build, UCIncomeDtl.2.cs, under this build's names)
+        #region 编辑、删除、导出、打印、导入 (the handlers of the other build, UCIncomeDtl.ObfuscatedHandlers.cs, under this build's names)
 
         /// <summary>
         /// 修改入账明细
@@ -484,7 +484,7 @@ namespace SelnoVio.Base.Forms
         }
 
         /// <summary>
-        /// 导入 (the expense query's income import, UCPayoutDtl.2.cs)
+        /// 导入 (the expense query's income import, UCPayoutDtl.ObfuscatedHandlers.cs)
         /// </summary>
         private void btn_inexincome_Click(object s, EventArgs e)
         {

@@ -371,7 +371,7 @@ namespace SelnoVio.Base.Forms {
         }
         #endregion
 
-        #region 编辑、删除、导出、打印、导入 (the handlers of the other build, UCPayoutDtl.2.cs, under this build's names)
+        #region 编辑、删除、导出、打印、导入 (the handlers of the other build, UCPayoutDtl.ObfuscatedHandlers.cs, under this build's names)
         /// <summary>
         /// 删除选择项
         /// </summary>

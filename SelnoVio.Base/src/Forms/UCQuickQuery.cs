@@ -847,8 +847,8 @@ namespace SelnoVio.Base.Forms
 			ToolStripMenuItem42.Click += SaveIncomeChart_Click;
 			ToolStripMenuItem43.Click += CopyWagesTrendMenuItem_Click;
 			ToolStripMenuItem45.Click += CopyIncomeTrendMenuItem_Click;
-			// The charts' types (those UCQuickQuery.3's SelectChartType maps) and palettes (those the palette
-			// handlers know), as InitializeCharts reads them by Tag.
+			// The charts' types (those that SelectChartType in UCQuickQuery.ObfuscatedCharts.cs maps)
+			// and palettes (those the palette handlers know), as InitializeCharts reads them by Tag.
 			string[] chartTypes = { "Column", "Funnel", "Polar", "Bar", "Line", "SplineArea", "Radar", "Area", "Pyramid", "Doughnut", "Spline", "Pie" };
 			string[] palettes = { "Pastel", "EarthTones", "Light", "Grayscale", "BrightPastel", "SeaGreen" };
 			AddChoices(ToolStripMenuItem32, GetText(65180), WagesChartTypeMenuItem_Click, chartTypes);
