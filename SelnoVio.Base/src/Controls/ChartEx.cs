@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -1018,36 +1018,13 @@ namespace SelnoVio.Base.Controls
 
        private static void ApplyCustomProperties(Series series, string value)
        {
-           if (string.IsNullOrEmpty(value))
-           {
-               return;
-           }
-           List<string> pairs = new List<string>();
-           StringBuilder current = new StringBuilder();
-           for (int i = 0; i < value.Length; i++)
-           {
-               if (value[i] == '\\' && i + 1 < value.Length && value[i + 1] == ',')
-               {
-                   current.Append(',');
-                   i++;
-               }
-               else if (value[i] == ',')
-               {
-                   pairs.Add(current.ToString());
-                   current.Length = 0;
-               }
-               else
-               {
-                   current.Append(value[i]);
-               }
-           }
-           pairs.Add(current.ToString());
-           foreach (string pair in pairs)
+           // The pairs are split at each comma that no backslash escapes.
+           foreach (string pair in Regex.Split(value ?? "", @"(?<!\\),"))
            {
                int eq = pair.IndexOf('=');
                if (eq > 0)
                {
-                   series[pair.Substring(0, eq).Trim()] = pair.Substring(eq + 1).Trim();
+                   series[pair.Substring(0, eq).Trim()] = pair.Substring(eq + 1).Trim().Replace("\\,", ",");
                }
            }
        }
