@@ -428,9 +428,8 @@ namespace SelnoVio.Base.Forms
                 UCMessageTip.ShowWarning(this, "列表数据已清空！", 1000);
                 return;
             }
-            if (this.gridWebDavFiles.SelectedItem == null)
+            if (!WebDavRowSelected())
             {
-                UCMessageTip.ShowWarning(this, "请先选择一行数据！", 1000);
                 return;
             }
             if (MsgBoxHelper.Question("确定要恢复数据么？（恢复后当前数据将被覆盖）", "恢复数据") != DialogResult.Yes)
@@ -456,9 +455,8 @@ namespace SelnoVio.Base.Forms
         /// </summary>
         private void tsmiRestore_Click(object sender, EventArgs e)
         {
-            if (this.gridWebDavFiles.SelectedItem == null)
+            if (!WebDavRowSelected())
             {
-                UCMessageTip.ShowWarning(this, "请先选择一行数据！", 1000);
                 return;
             }
             if (MsgBoxHelper.Question("确定要恢复数据么？（恢复后当前数据将被覆盖）", "恢复数据") != DialogResult.Yes)
@@ -513,14 +511,25 @@ namespace SelnoVio.Base.Forms
             }
         }
         /// <summary>
+        /// Whether a backup row of the cloud list is selected; tells the user to select one if not.
+        /// </summary>
+        private bool WebDavRowSelected()
+        {
+            if (this.gridWebDavFiles.SelectedItem != null)
+            {
+                return true;
+            }
+            UCMessageTip.ShowWarning(this, "请先选择一行数据！", 1000);
+            return false;
+        }
+        /// <summary>
         /// 删除选中行（执行业务逻辑）
         /// </summary>
         private void Delete()
         {
             DataTable table = null;
-            if (this.gridWebDavFiles.SelectedItem == null)
+            if (!WebDavRowSelected())
             {
-                UCMessageTip.ShowWarning(this, "请先选择一行数据！", 1000);
                 return;
             }
             // The first cell of the selected row is the remote file name that is deleted.
