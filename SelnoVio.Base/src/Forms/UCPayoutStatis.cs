@@ -292,20 +292,17 @@ namespace SelnoVio.Base.Forms
             if (null != this.m_worker && this.m_worker.IsBusy)
             {
                 this.m_worker.CancelAsync();
-                this.m_worker = null;
             }
-            if (null == this.m_worker || this.m_worker.IsBusy == false)
-            {
-                this.m_worker = new BackgroundWorker();
-                this.m_worker.WorkerSupportsCancellation = true;
-                this.m_worker.WorkerReportsProgress = false;
-                this.m_worker.DoWork +=
-                    new DoWorkEventHandler(this.workerRefreshList_DoWork);
-                this.m_worker.RunWorkerCompleted +=
-                    new RunWorkerCompletedEventHandler(this.workerRefreshList_RunWorkerCompleted);
 
-                this.m_worker.RunWorkerAsync(model);
-            }
+            this.m_worker = new BackgroundWorker();
+            this.m_worker.WorkerSupportsCancellation = true;
+            this.m_worker.WorkerReportsProgress = false;
+            this.m_worker.DoWork +=
+                new DoWorkEventHandler(this.workerRefreshList_DoWork);
+            this.m_worker.RunWorkerCompleted +=
+                new RunWorkerCompletedEventHandler(this.workerRefreshList_RunWorkerCompleted);
+
+            this.m_worker.RunWorkerAsync(model);
         }
 
         private void workerRefreshList_DoWork(object sender, DoWorkEventArgs e)
