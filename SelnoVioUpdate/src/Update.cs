@@ -108,6 +108,7 @@ namespace SelnoVioUpdate
 			var github = new GitHubModel();
 			var getJson = new HttpHelper().GetDataFromApi(github.ReleasesUrl, github.Access_token);
 			var jsonObj = JsonConvert.DeserializeObject(getJson) as JObject;
+			var LocalVersion = Version.Parse(FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\SelnoVio.exe").FileVersion);
 			if (jsonObj != null)
 			{
 				var UpdateDate = jsonObj["created_at"].ToString();
@@ -115,7 +116,6 @@ namespace SelnoVioUpdate
 				var FileName = Path.GetFileName(jsonObj["assets"][0]["name"].ToString());
 				var UpdateLog = jsonObj["body"].ToString();
 				var DownloadUrl = (AppSettings.GetAppSettingsValue("DownloadUrl") ?? "https://www.app-home.example/download/") + Uri.EscapeDataString(FileName);
-				var LocalVersion = Version.Parse(FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\SelnoVio.exe").FileVersion);
 				VerModel = new VersionModel
 				{
 					UpdateDate = UpdateDate,
@@ -128,7 +128,6 @@ namespace SelnoVioUpdate
 			}
 			else
 			{
-				var LocalVersion = Version.Parse(FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\SelnoVio.exe").FileVersion);
 				VerModel = new VersionModel
 				{
 					ServerVersion = LocalVersion,
