@@ -107,12 +107,13 @@ namespace SelnoVio.Tests
                 Ui.Modal(() => Ui.Call(Ui.Field<TextBox>(directory, "txtText"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)),
                     f => f.Modal, f => f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
                 Assert.Equal(folder, directory.Text);
+                long bills = new FileInfo(TestDatabase.File).Length;
                 Ui.Answer(DialogResult.OK, () => Ui.Call(centre, "btnAutoBackupBillNow_Click", null, EventArgs.Empty));
                 // The two newest backups stay, and so does the user's own file.
                 string[] kept = Directory.GetFiles(folder);
                 Assert.Equal(new[] { old[0], old[3] }, kept.Intersect(old).OrderBy(f => f).ToArray());
                 string backup = Assert.Single(kept.Except(old));
-                Assert.Equal(new FileInfo(TestDatabase.File).Length, new FileInfo(backup).Length);
+                Assert.Equal(bills, new FileInfo(backup).Length);
                 Assert.Equal(folder, Settings.Default.BackupDirectory);
             }
             finally
