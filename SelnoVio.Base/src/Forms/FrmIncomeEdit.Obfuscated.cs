@@ -40,15 +40,14 @@ namespace SelnoVio.Base.Forms
                 return;
             }
             // Empty or non-numeric amount and received values show their hint and stop the save.
-            decimal amountValue, receivedValue;
             string amount = a3lElUu39S.Text.Trim();
-            if (string.IsNullOrEmpty(amount) || !decimal.TryParse(amount, out amountValue))
+            if (string.IsNullOrEmpty(amount) || !decimal.TryParse(amount, out _))
             {
                 UCMessageTip.ShowInfo(this, Global.incomeEdit_hintAmount, 1000, false);
                 return;
             }
             string received = PG0ETH81m9.Text.Trim();
-            if (string.IsNullOrEmpty(received) || !decimal.TryParse(received, out receivedValue))
+            if (string.IsNullOrEmpty(received) || !decimal.TryParse(received, out _))
             {
                 UCMessageTip.ShowInfo(this, Global.incomeEdit_hintReceived, 1000, false);
                 return;

@@ -114,7 +114,6 @@ namespace SelnoVio.Base.Forms
                         // Moves the paid amount out of the payer account into the account named on the
                         // record.
                         new AssetAccDtlBLL().UpdateTransferData(objAssetAccDtlModel);//更新资产账户
-                        last = true;
                         this.DialogResult = DialogResult.OK;
                     }
 
