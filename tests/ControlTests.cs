@@ -13,6 +13,13 @@ namespace SelnoVio.Tests
     /// </summary>
     public class ControlTests : IDisposable
     {
+        public ControlTests()
+        {
+            // The classes run in random order, and these controls are enough to make the program read
+            // its database path, which it reads once: the test database comes first.
+            TestDatabase.Ready();
+        }
+
         public void Dispose()
         {
             Ui.CloseAll();
