@@ -49,6 +49,10 @@ namespace SelnoVio.Tests
                     Ui.Call(capture, "SnippingForm_MouseUp", capture, new MouseEventArgs(MouseButtons.Left, 1, 60, 40, 0));
                 });
                 string screenshot = Assert.Single(ICommon.g_attachList);
+                // A cancelled capture brings the window back and adds nothing.
+                Ui.Modal(() => Ui.Call(feedback, "btnAddPicture_Click", null, EventArgs.Empty), capture => { });
+                Assert.True(feedback.Visible);
+                Assert.Single(ICommon.g_attachList);
                 byte[] picture = File.ReadAllBytes(screenshot);
                 string logged = "feedback log " + Guid.NewGuid().ToString("N");
                 Logger.Info(logged);

@@ -190,15 +190,21 @@ namespace SelnoVio.Base.Forms
 				UCMessageTip.ShowInfo(this, "抱歉，只支持附加9张图片~", 1000, false);
 				return;
 			}
-			// text keeps the last captured file name and is passed into the next Capture.
+			// text keeps the last captured file name and is passed into the next Capture. The window
+			// comes back either way; a cancelled capture adds nothing.
 			using (Capture capture = new Capture(text))
 			{
 				Hide();
-				if (capture.ShowDialog() == DialogResult.OK)
+				bool captured = capture.ShowDialog() == DialogResult.OK;
+				if (captured)
 				{
 					text = capture.FileName;
-					Show();
-					Activate();
+				}
+				Show();
+				Activate();
+				if (!captured)
+				{
+					return;
 				}
 			}
 			if (!File.Exists(text))
