@@ -110,6 +110,10 @@ namespace SelnoVio.Tests
             Ui.Answer(DialogResult.Yes, () => Ui.Press(screen, "Delete_Click"));
             Assert.DoesNotContain("地铁" + tag, Column(grid, 2));
             Assert.Empty(ICommon.g_payproBLL.GetPayproInfo("交通" + tag).Rows);
+            // The menu's delete with no row selected does nothing.
+            grid.SelectedItem = null;
+            Ui.Call(screen, "Delete_Click", null, EventArgs.Empty);
+            Assert.Contains("晚餐" + tag, Column(grid, 2));
         }
 
         [Fact]
@@ -180,6 +184,13 @@ namespace SelnoVio.Tests
             Select(payers, 1, "王五" + tag);
             Ui.Answer(DialogResult.Yes, () => Ui.Press(screen, "DeleteModeOrPayer_Click"));
             Assert.Equal(new[] { "张三" + tag }, Column(payers, 1).Where(n => !n.StartsWith("人")));
+            payers.SelectedItem = null;
+            Ui.Call(screen, "DeleteModeOrPayer_Click", null, EventArgs.Empty);
+            Assert.Contains("张三" + tag, Column(payers, 1));
+            // The search shows this account's payers alone.
+            Assert.Equal(1, ICommon.g_payerBLL.InsertPayerData("赵六" + tag, "o" + tag));
+            Search("ucSearchTextBox3", tag);
+            Assert.Equal(new[] { "张三" + tag }, Column(payers, 1).Where(n => !n.StartsWith("人")));
 
             Tab(2, "model_Pay_grid");
             Search("ucSearchTextBox4", tag);
@@ -205,6 +216,8 @@ namespace SelnoVio.Tests
             StringAssert(Path.GetFileName(file), "导出_出帐类别_");
             System.Data.DataTable sheet = ExcelHelper.ReadExcelToDataTable(file, "");
             Assert.Contains(sheet.Rows.Cast<System.Data.DataRow>(), r => r["账务类型"].Equals("餐饮" + tag) && r["账务项目"].Equals("午餐" + tag));
+            // Read as a workbook of sheets, the header row is no data row.
+            Assert.Equal(sheet.Rows.Count, ExcelHelper.ReadExcel(File.ReadAllBytes(file), file.EndsWith(".xlsx") ? 2007 : 2003).Tables[0].Rows.Count);
             Assert.Contains("午餐" + tag, Column(grid, 2));
         }
 

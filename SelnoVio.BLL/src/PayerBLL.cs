@@ -82,9 +82,9 @@ namespace SelnoVio.BLL
         /// </summary>
         /// <param name="payer_name"></param>
         /// <returns></returns>
-        public DataTable SearchPayer(string payer_name)
+        public DataTable SearchPayer(string payer_name, string userAcc)
         {
-            return _payerDAL.SearchPayer(payer_name);
+            return _payerDAL.SearchPayer(payer_name, userAcc);
         }
         /// <summary>
         /// 批量将收支者插入用户字典表

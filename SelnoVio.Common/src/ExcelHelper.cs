@@ -313,6 +313,7 @@ namespace SelnoVio.Common
 
                 int firstRowNum = workSheet.FirstRowNum;
                 int lastRowNum = workSheet.LastRowNum;
+                int dataRowNum = lastRowNum + 1;
 
                 for (int i = firstRowNum + 1; i <= lastRowNum; i++)
                 {
@@ -328,11 +329,12 @@ namespace SelnoVio.Common
 
                             table.Columns.Add(cell.StringCellValue);
                         }
+                        dataRowNum = i + 1;
                         break;
                     }
                 }
 
-                for (int i = firstRowNum + 1; i <= lastRowNum; i++)
+                for (int i = dataRowNum; i <= lastRowNum; i++)
                 {
                     IRow row = workSheet.GetRow(i);
                     DataRow dataRow = table.NewRow();

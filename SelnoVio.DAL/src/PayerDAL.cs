@@ -74,12 +74,13 @@ namespace SelnoVio.DAL
             return SQLiteHelper.ExecuteNonQuery(sql, pars);
         }
 
-        public DataTable SearchPayer(string payer_name)
+        public DataTable SearchPayer(string payer_name, string userAcc)
         {
-            string sql = " select * from PAYER where PAYMMCO like? order by PAYMMCO";
+            string sql = " select * from PAYER where PAYMMCO like? and USER_ACCT=? order by PAYMMCO";
             // The term is wrapped in %, so it matches anywhere in the name, and an empty term
-            // matches every row.
-            SQLiteParameter[] pars = new SQLiteParameter[] { new SQLiteParameter("PAYMMCO","%"+payer_name+"%") };
+            // matches every payer of the account.
+            SQLiteParameter[] pars = new SQLiteParameter[] { new SQLiteParameter("PAYMMCO","%"+payer_name+"%"),
+            new SQLiteParameter("USER_ACCT",userAcc)};
             return SQLiteHelper.ExecuteQuery(sql, pars);
         }
     }

@@ -232,7 +232,7 @@ namespace SelnoVio.Base.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object SearchPayers(object a, object c)
         {
-            return ((SelnoVio.BLL.PayerBLL)a).SearchPayer((string)c);
+            return ((SelnoVio.BLL.PayerBLL)a).SearchPayer((string)c, ICommon.GLocalAcc);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetPayproData(object a)

@@ -105,7 +105,7 @@ namespace SelnoVio.Base.Forms
 		private void SearchPayer()
 		{
 			string keyword = this.ucSearchTextBox3.Text.Trim();
-			this.gridListEx1.DataSource = ICommon.g_payerBLL.SearchPayer(keyword);
+			this.gridListEx1.DataSource = ICommon.g_payerBLL.SearchPayer(keyword, ICommon.GLocalAcc);
 			if (this.gridListEx1.Rows.Count > 0)
 			{
 				this.gridListEx1.SetGridListFormat(new DSkin.Common.Collection<DSkin.Controls.DSkinGridListColumn>
@@ -223,6 +223,10 @@ namespace SelnoVio.Base.Forms
 			// Only the first two tabs can delete. On any other tab the button does nothing.
 			if (this.dSkinTabBar1.SelectedIndex == 0)
 			{
+				if (this.model_Out_grid.SelectedItem == null)
+				{
+					return;
+				}
 				string code = ((DSkin.Controls.DSkinGridListRow)this.model_Out_grid.SelectedItem).Cells[1].Value.ToString();
 				if (MessageBox.Show("确认删除[" + code + "]吗？" + Environment.NewLine + "删除后不能恢复。", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes)
 				{
@@ -249,6 +253,10 @@ namespace SelnoVio.Base.Forms
 			}
 			else if (this.dSkinTabBar1.SelectedIndex == 1)
 			{
+				if (this.model_In_grid.SelectedItem == null)
+				{
+					return;
+				}
 				string code = ((DSkin.Controls.DSkinGridListRow)this.model_In_grid.SelectedItem).Cells[1].Value.ToString();
 				if (MessageBox.Show("确认删除[" + code + "]吗？" + Environment.NewLine + "删除后不能恢复。", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes)
 				{

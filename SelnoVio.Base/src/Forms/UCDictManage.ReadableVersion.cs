@@ -529,7 +529,7 @@ namespace SelnoVio.Base.Forms
         private void btnSelPayer_Click(object sender, EventArgs e)
         {
             // Replaces the payer grid's source until BindPayer runs again.
-            gridListPayer.DataSource = new PayerBLL().SearchPayer(txbPayer.Text);
+            gridListPayer.DataSource = new PayerBLL().SearchPayer(txbPayer.Text, ICommon.GLocalAcc);
         }
 
         /// <summary>

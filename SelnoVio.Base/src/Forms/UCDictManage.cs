@@ -587,6 +587,10 @@ namespace SelnoVio.Base.Forms
         {
             if (this.dSkinTabBar1.SelectedIndex == 2)
             {
+                if (this.model_Pay_grid.SelectedItem == null)
+                {
+                    return;
+                }
                 string mode = ((DSkinGridListRow)this.model_Pay_grid.SelectedItem).Cells[1].Value.ToString();
                 if (MessageBox.Show(GetText(29604) + mode + GetText(29006), GetText(12342), MessageBoxButtons.YesNo) != DialogResult.Yes)
                 {
@@ -609,6 +613,10 @@ namespace SelnoVio.Base.Forms
             }
             else if (this.dSkinTabBar1.SelectedIndex == 3)
             {
+                if (this.gridListEx1.SelectedItem == null)
+                {
+                    return;
+                }
                 string payer = ((DSkinGridListRow)this.gridListEx1.SelectedItem).Cells[1].Value.ToString();
                 if (MessageBox.Show(GetText(28984) + payer + GetText(29006), GetText(12342), MessageBoxButtons.YesNo) != DialogResult.Yes)
                 {
