@@ -75,10 +75,10 @@ namespace SelnoVio.Base.Forms
             // This looks up the payer currently selected in the combo.
             objOtherAccDtlModel.AccName = this.cbxPayer.SelectedValue.ToString();
             double TotalAcc = new AssetAccDtlBLL().GetAccBal(objOtherAccDtlModel);//计算资金账户余额
-            // The stored balance is the value typed in the form plus the payer account balance.
-            // For example, 100 typed and an account holding 250 give 350, which is then compared
-            // with the amount when saving.
-            PayoutModel.PayAccbal = nudPayAccbal.Text.ToDouble() + TotalAcc;
+            // The stored balance is the payer account's balance, which is then compared with the
+            // amount when saving. The form's box shows the balance stored last time, so it is not
+            // added again.
+            PayoutModel.PayAccbal = TotalAcc;
             PayoutModel.PayAmt2 = 0;
 
             PayoutModel.PayMode = PayModeCode.GetPayModeCode(cbxPayMode.Text);

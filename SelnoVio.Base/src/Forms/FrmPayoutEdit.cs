@@ -199,7 +199,10 @@ namespace SelnoVio.Base.Forms
 			// same account when it is unchanged); the save then takes the difference of the new
 			// amount off the new account. It runs before the entry itself is saved.
 			assetAccDtlModel.TsfAmt = PayoutModel.PayAmt1;
-			assetAccDtlModel.TsfOutAccName = accName;
+			assetAccDtlModel.TsfOutAccName = accName.Split(new char[]
+			{
+				'('
+			})[0];
 			assetAccDtlModel.TsfInAccName = PayoutModel.PayAccName.Split(new char[]
 			{
 				'('
