@@ -34,7 +34,7 @@ namespace SelnoVio.Base.Forms
                 this.Djr6OgbBvq.Focus();
                 return;
             }
-            if (userModel.Password != oldPassword.Trim())
+            if (userModel.Password != Md5Ex.Md5Encrypt(oldPassword))
             {
                 SelnoVio.Base.Controls.UCMessageTip.ShowWarning(this, "原密码填写错误", 1000, false);
                 this.Djr6OgbBvq.Focus();
@@ -52,7 +52,7 @@ namespace SelnoVio.Base.Forms
                 this.m5gIeumeat.Focus();
                 return;
             }
-            userModel.Password = confirmPassword.Trim();
+            userModel.Password = Md5Ex.Md5Encrypt(confirmPassword);
             int result = ICommon.g_userBLL.ModifyLoginPwd(userModel);
             if (result <= 0)
             {

@@ -204,19 +204,12 @@ namespace SelnoVio.Base.Forms
             for (int i = 0; i < columns.Count; i++)
             {
                 DataGridViewTextBoxColumn myHeader = columns[i] as DataGridViewTextBoxColumn;
-                try
+                // Turns the chosen header caption into the bound property name. If no header
+                // matches, the caption itself is sent as the field.
+                if (field == myHeader.HeaderText)
                 {
-                    // Turns the chosen header caption into the bound property name. If no header
-                    // matches, the caption itself is sent as the field.
-                    if (field == myHeader.HeaderText)
-                    {
-                        field = myHeader.DataPropertyName;
-                        break;
-                    }
-                }
-                finally
-                {
-                    if (myHeader != null) myHeader.Dispose();
+                    field = myHeader.DataPropertyName;
+                    break;
                 }
             }
             dgDtl.DataSource = ICommon.g_budgetRegBLL.QryBudgetDtlData(field, keyword, ICommon.GLocalAcc, isSearch);

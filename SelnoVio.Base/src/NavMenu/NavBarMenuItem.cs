@@ -562,7 +562,7 @@ namespace SelnoVio.Base.NavMenu
 			}
 			// This runs after the IsSelect check. An item tagged "TAG_HOME_PAGE" gets the hover look even
 			// while selected, as long as the host's home-page flag is false.
-			if (!this.HostMenuList.MenuHomePageSelected && this.menuTitle.Tag.ToString().Equals("TAG_HOME_PAGE"))
+			if (this.HostMenuList != null && !this.HostMenuList.MenuHomePageSelected && this.menuTitle.Tag.ToString().Equals("TAG_HOME_PAGE"))
 			{
 				this.menuTitle.ForeColor = this.FontHoverColor;
 				this.menuTitle.BaseColor = this.menuTitle.HoverColor = this.menuTitle.PressColor = Color.FromArgb(0x2e, 0x31, 0x37);
@@ -589,7 +589,7 @@ namespace SelnoVio.Base.NavMenu
 			}
 			// Mirrors the hover case above: a "TAG_HOME_PAGE" item goes back to a transparent background
 			// even while selected.
-			if (!this.HostMenuList.MenuHomePageSelected && this.menuTitle.Tag.ToString().Equals("TAG_HOME_PAGE"))
+			if (this.HostMenuList != null && !this.HostMenuList.MenuHomePageSelected && this.menuTitle.Tag.ToString().Equals("TAG_HOME_PAGE"))
 			{
 				this.menuTitle.ForeColor = this.FontNormalColor;
 				this.menuTitle.BaseColor = this.menuTitle.HoverColor = this.menuTitle.PressColor = Color.Transparent;
