@@ -152,6 +152,8 @@ namespace SelnoVio.Tests
 
             Assert.Equal(12.5, bll.GetPayMonthAnalyData(query).Rows[0]["payTotalAmount"]);
             Assert.Equal(12.5, bll.GetPayYearAnalyData(query).Rows[0]["payTotalAmount"]);
+            SQLiteHelper.ExecuteNonQuery("INSERT INTO payout_tally_pro (userAcc, payClass, payPro) VALUES (@u, '餐饮', '早餐')", new SQLiteParameter("@u", user));
+            Assert.Equal(Convert.ToInt32(SQLiteHelper.ExecuteScalar("SELECT max(id) FROM payout_tally_pro")), new PayoutTallyDAL().GetPayproId(query));
             Assert.Equal(12.5, bll.GetPayMonthAnalyInfo(query).Rows[0]["PayoutAmt"]);
             Assert.Equal(12.5, bll.GetPayYearAnalyInfo(query).Rows[0]["PayoutAmt"]);
 

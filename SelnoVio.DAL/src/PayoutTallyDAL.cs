@@ -85,7 +85,8 @@ namespace SelnoVio.DAL
             SQLiteParameter[] paras = new SQLiteParameter[]
             {             
                new SQLiteParameter("@payClass",payModel.PayClass),
-               new SQLiteParameter("@payPro",payModel.PayPro)
+               new SQLiteParameter("@payPro",payModel.PayPro),
+               new SQLiteParameter("@userAcc",payModel.UserAcc)
             };
 
             return SelnoVio.Common.DataConvEx.ToInt32(SQLiteHelper.ExecuteScalar(cmdText, paras));
