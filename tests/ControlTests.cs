@@ -46,6 +46,21 @@ namespace SelnoVio.Tests
         }
 
         [Fact]
+        public void A_box_without_Chinese_stays_cleared_with_its_keypad_open_and_a_dotted_mail_address_passes()
+        {
+            var box = Ui.Shown(new UCTextBox { DisableChinese = true });
+            var inner = Ui.Field<TextBox>(box, "txtText");
+            Ui.Call(box, "Icon_DuiMouseClick", null, null);
+            inner.Text = "中文";
+            Assert.Equal("", inner.Text);
+
+            var mail = new UCTextBox { EmailFormat = true };
+            Ui.Field<TextBox>(mail, "txtText").Text = "first.last@mail.example";
+            Ui.Call(mail, "onLeaveEventHandler", null, EventArgs.Empty);
+            Assert.True(mail.IsEmailFormat);
+        }
+
+        [Fact]
         public void The_pager_counts_pages_from_the_total_and_stays_within_them()
         {
             var pager = Ui.Shown(new PageControl { PageSize = 20 });

@@ -38,6 +38,7 @@ namespace SelnoVio.Base.Controls
             if (DisableChinese && Regex.IsMatch(text, @"[\u4e00-\u9fa5]"))
             {
                 txtText.Text = string.Empty;
+                text = string.Empty;
             }
 
             // Runs only while wpo is non-null, not disposed and visible. It repeats the
@@ -171,7 +172,7 @@ namespace SelnoVio.Base.Controls
 
             if (!EmailFormat
                 || string.IsNullOrWhiteSpace(text)
-                || Regex.IsMatch(text, "^[a-zA-Z0-9_-]+@[a-zA-Z0-9]+\\.[a-zA-Z0-9-.]+$"))
+                || Regex.IsMatch(text, "^[a-zA-Z0-9_.-]+@[a-zA-Z0-9]+\\.[a-zA-Z0-9-.]+$"))
             {
                 this.IsEmailFormat = true;
             }
