@@ -53,6 +53,13 @@ namespace SelnoVio.Tests
                 Ui.Modal(() => Ui.Call(feedback, "btnAddPicture_Click", null, EventArgs.Empty), capture => { });
                 Assert.True(feedback.Visible);
                 Assert.Single(ICommon.g_attachList);
+                // So does a right click (a free-form outline) that draws no outline.
+                Ui.Modal(() => Ui.Call(feedback, "btnAddPicture_Click", null, EventArgs.Empty), capture =>
+                {
+                    Ui.Call(capture, "SnippingForm_MouseDown", capture, new MouseEventArgs(MouseButtons.Right, 1, 30, 30, 0));
+                    Ui.Call(capture, "SnippingForm_MouseUp", capture, new MouseEventArgs(MouseButtons.Right, 1, 30, 30, 0));
+                });
+                Assert.Single(ICommon.g_attachList);
                 byte[] picture = File.ReadAllBytes(screenshot);
                 string logged = "feedback log " + Guid.NewGuid().ToString("N");
                 Logger.Info(logged);

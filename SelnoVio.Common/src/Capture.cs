@@ -331,6 +331,7 @@ namespace SelnoVio.Common
         {
             // Hides the overlay before grabbing pixels so its tint is not part of the screenshot.
             Opacity = 0;
+            FileName = null;
 
             if (_captureMode == SaveImageEx.CaptureModes.Rectangle)
             {
@@ -388,7 +389,7 @@ namespace SelnoVio.Common
                             {
                                 // Crops to the path's bounding box. For example, a path spanning x
                                 // 100..300 and y 50..150 gives a 200x100 image. Any failure here
-                                // is swallowed, so FileName keeps its earlier value.
+                                // leaves FileName null, so the capture ends as cancelled.
                                 FileName = SaveImageEx.SaveImage(Copy(resultImage, rect));
                             }
                             catch { }
@@ -396,9 +397,9 @@ namespace SelnoVio.Common
                     }
                 }
             }
-            // The result is OK even when nothing was saved, so callers should also check
-            // FileName.
-            DialogResult = DialogResult.OK;
+            // The result is OK only when a picture was saved: an empty area or outline, or a
+            // failed save, ends as cancelled.
+            DialogResult = FileName == null ? DialogResult.Cancel : DialogResult.OK;
             Close();
         }
     }

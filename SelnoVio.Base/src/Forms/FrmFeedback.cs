@@ -211,9 +211,9 @@ namespace SelnoVio.Base.Forms
 			{
 				return;
 			}
-			FileStream stream = File.OpenRead(text);
-			Image image = Image.FromStream(stream);
-			stream.Close();
+			// The picture is read from a copy in memory that lives as long as the image, so the
+			// file is closed and can be deleted after sending.
+			Image image = Image.FromStream(new MemoryStream(File.ReadAllBytes(text)));
 			UCPictureBoxEx uCPictureBoxEx = new UCPictureBoxEx();
 			uCPictureBoxEx.Image = image;
 			// The thumbnail's Name holds its file path.
