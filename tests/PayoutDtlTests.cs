@@ -296,6 +296,66 @@ namespace SelnoVio.Tests
             Assert.Equal(new[] { "早餐" + tag }, Column(screen, 4));
         }
 
+        [Fact]
+        public void Hundreds_of_rows_export_with_the_title_font_on_the_title_alone()
+        {
+            var table = new DataTable();
+            table.Columns.Add("备注");
+            for (int c = 1; c < 10; c++)
+            {
+                table.Columns.Add("金额" + c, typeof(double));
+            }
+            for (int r = 0; r < 500; r++)
+            {
+                table.Rows.Add(new object[] { "第" + r + "行" }.Concat(Enumerable.Range(1, 9).Select(c => (object)(double)(r + c))).ToArray());
+            }
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "large" + tag + ".xls");
+            ExcelHelper.TableToXls(table, "", "支出明细", file);
+            using (var stream = File.OpenRead(file))
+            {
+                var book = new NPOI.HSSF.UserModel.HSSFWorkbook(stream);
+                var sheet = book.GetSheetAt(0);
+                Assert.Equal(new[] { 25, 11, 10, 10 }, new[] { sheet.GetRow(0).GetCell(0), sheet.GetRow(1).GetCell(0), sheet.GetRow(501).GetCell(0), sheet.GetRow(501).GetCell(9) }
+                    .Select(cell => (int)cell.CellStyle.GetFont(book).FontHeightInPoints));
+                Assert.Equal(508.0, sheet.GetRow(501).GetCell(9).NumericCellValue);
+            }
+            File.Delete(file);
+        }
+
+        /// <summary>Reads back as the import does a sheet of a title row and these rows; a null leaves its cell out.</summary>
+        private DataTable ReadBack(params string[][] rows)
+        {
+            var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            var sheet = book.CreateSheet("Sheet1");
+            sheet.CreateRow(0).CreateCell(0).SetCellValue("支出导入");
+            for (int r = 0; r < rows.Length; r++)
+            {
+                var row = sheet.CreateRow(r + 1);
+                for (int c = 0; c < rows[r].Length; c++)
+                {
+                    if (rows[r][c] != null)
+                    {
+                        row.CreateCell(c).SetCellValue(rows[r][c]);
+                    }
+                }
+            }
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "read" + tag + ".xls");
+            using (var stream = File.Create(file))
+            {
+                book.Write(stream);
+            }
+            DataTable read = ExcelHelper.ReadExcelToDataTable(file, "");
+            File.Delete(file);
+            return read;
+        }
+
+        [Fact]
+        public void A_sheet_reads_each_cell_under_its_header_past_a_gap_a_repeated_name_or_a_longer_row()
+        {
+            Assert.Equal("12.5", ReadBack(new[] { "日期", null, "金额" }, new[] { "2031-06-01", "早餐", "12.5" }).Rows[0]["金额"]);
+            Assert.Equal(new object[] { "1", "2" }, ReadBack(new[] { "金额", "金额" }, new[] { "1", "2", "3" }).Rows[0].ItemArray);
+        }
+
         /// <summary>The rectangles that a PDF's pages stroke, the cells of a printed table.</summary>
         private static int Rectangles(string pdf)
         {

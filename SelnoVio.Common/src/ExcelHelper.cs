@@ -232,19 +232,17 @@ namespace SelnoVio.Common
                     for (int j = firstCellNum; j < lastCellNum; j++)
                     {
                         var cell = row.GetCell(j);
-                        // A repeated header name is skipped, so the columns after it shift left by
-                        // one position.
-                        if (table.Columns.Contains(cell.StringCellValue)) continue;
-
-                        table.Columns.Add(cell.StringCellValue);
+                        // An empty gap or a repeated name still takes a column, under a default
+                        // name (Column1, ...), so each data cell lands under its header.
+                        table.Columns.Add(cell == null || table.Columns.Contains(cell.StringCellValue) ? null : cell.StringCellValue);
                     }
                     dataRowNum = i + 1;
                     break;
                 }
             }
 
-            // The data rows follow the header row. Cells are stored by their sheet column index j.
-            // The data cells must therefore line up with the header positions.
+            // The data rows follow the header row. Cells are stored by their sheet column index j;
+            // a cell past the header's last column has no column and is left out.
             for (int i = dataRowNum; i <= lastRowNum; i++)
             {
                 IRow row = workSheet.GetRow(i);
@@ -256,7 +254,7 @@ namespace SelnoVio.Common
                     for (int j = firstCellNum; j < lastCellNum; j++)
                     {
                         ICell cell = row.GetCell(j);
-                        if (cell != null)
+                        if (cell != null && j < table.Columns.Count)
                         {
                             // Each cell is converted to a string cell, so numbers and dates reach
                             // the table as text.
@@ -325,9 +323,7 @@ namespace SelnoVio.Common
                         for (int j = firstCellNum; j < lastCellNum; j++)
                         {
                             var cell = row.GetCell(j);
-                            if (table.Columns.Contains(cell.StringCellValue)) continue;
-
-                            table.Columns.Add(cell.StringCellValue);
+                            table.Columns.Add(cell == null || table.Columns.Contains(cell.StringCellValue) ? null : cell.StringCellValue);
                         }
                         dataRowNum = i + 1;
                         break;
@@ -345,7 +341,7 @@ namespace SelnoVio.Common
                         for (int j = firstCellNum; j < lastCellNum; j++)
                         {
                             ICell cell = row.GetCell(j);
-                            if (cell != null)
+                            if (cell != null && j < table.Columns.Count)
                             {
                                 cell.SetCellType(CellType.String);
                                 dataRow[j] = cell.StringCellValue;
@@ -453,21 +449,23 @@ namespace SelnoVio.Common
 
             // 处理表头。字体：宋体
             IRow headerRow = sheet.CreateRow(0);
-            // Font 0 is the workbook's default font, so setting 25 points changes every cell that
-            // uses the default font, not only the title.
-            IFont font = workBook.GetFontAt(0);
+            // The title and the column names each get a font of their own; the data cells keep
+            // the workbook's default font.
+            IFont font = workBook.CreateFont();
             font.FontName = "宋体";
             font.FontHeightInPoints = 25;
             ICellStyle style = workBook.CreateCellStyle();
+            style.SetFont(font);
             ICell cell0 = headerRow.CreateCell(0);
             cell0.CellStyle = style;
             cell0.SetCellValue(strHeaderText);
 
             // 设置列名样式，并将之加入到第2行
-            IFont columnFont = workBook.GetFontAt(1);
+            IFont columnFont = workBook.CreateFont();
             columnFont.FontName = "宋体";
             columnFont.FontHeightInPoints = 11;
             ICellStyle columnStyle = workBook.CreateCellStyle();
+            columnStyle.SetFont(columnFont);
             IRow headerRow1 = sheet.CreateRow(1);
 
             foreach (var column in columns)
@@ -481,6 +479,15 @@ namespace SelnoVio.Common
             // is passed by ref.
             style.SetBorderStyle(ref columnStyle);
 
+            // Every data cell shares one of two styles, text or number: an .xls workbook holds at
+            // most 4000 styles, which a style per cell passes at a few hundred rows.
+            ICellStyle dataStyle = workBook.CreateCellStyle();
+            style.SetBorderStyle(ref dataStyle);
+            ICellStyle numberStyle = workBook.CreateCellStyle();
+            IDataFormat format = workBook.CreateDataFormat();
+            numberStyle.DataFormat = format.GetFormat("#,##0.00");
+            style.SetBorderStyle(ref numberStyle);
+
             // 将DataTable的数据导入新的工作表中
             for (int i = 0; i < dtSource.Rows.Count; i++)
             {
@@ -488,9 +495,6 @@ namespace SelnoVio.Common
                 for (int j = 0; j < dtSource.Columns.Count; j++)
                 {
                     ICell newCell = dataRow.CreateCell(j);
-                    // A fresh style is created for every data cell, so the number of styles grows
-                    // with rows times columns.
-                    ICellStyle dataStyle = workBook.CreateCellStyle();
 
                     switch (dtSource.Rows[i][j])
                     {
@@ -499,15 +503,11 @@ namespace SelnoVio.Common
                         case double _:
                             newCell.SetCellValue(DataConvEx.ToDouble(dtSource.Rows[i][j]));
 
-                            IDataFormat format = workBook.CreateDataFormat();
-                            dataStyle.DataFormat = format.GetFormat("#,##0.00");
-                            style.SetBorderStyle(ref dataStyle);
-                            newCell.CellStyle = dataStyle;
+                            newCell.CellStyle = numberStyle;
                             break;
                         default:
                             newCell.SetCellValue(dtSource.Rows[i][j].ToString());
 
-                            style.SetBorderStyle(ref dataStyle);
                             newCell.CellStyle = dataStyle;
                             break;
                     }
