@@ -145,8 +145,7 @@ namespace SelnoVio.Common
         /// </summary>
         public static string ToLongDateTimeString2(this Object value)
         {
-            // hh is a 12-hour clock with no AM/PM marker, so 2 AM and 2 PM give the same text.
-            return ToDateTime(value).ToString("yyyy-MM-dd hh:mm:ss");
+            return ToDateTime(value).ToString("yyyy-MM-dd HH:mm:ss");
         }
 
         /// <summary>

@@ -127,8 +127,8 @@ namespace SelnoVio.Common
         /// <returns></returns>
         public static bool IsDecimal(string text)
         {
-            // A fractional part is required, so "12" fails while "-12.5" passes.
-            var re = @"^(-?\d+)(\.\d+)$";
+            // The fractional part is optional, so "12" and "-12.5" both pass.
+            var re = @"^(-?\d+)(\.\d+)?$";
             return Regex.IsMatch(text, re);
         }
     }

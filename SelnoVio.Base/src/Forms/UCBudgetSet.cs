@@ -278,11 +278,11 @@ namespace SelnoVio.Base.Forms
             // before the selection is cleared below.
             if (this.ComboBox_BudgetType.SelectedIndex == 0)
             {
-                this.BindData();
+                this.BindRcvData();
             }
             else if (this.ComboBox_BudgetType.SelectedIndex == 1)
             {
-                this.BindRcvData();
+                this.BindData();
             }
             this.ComboBox_BudgetType.SelectedIndex = -1;
             this.TextBox_Money.Text = string.Empty;

@@ -182,9 +182,10 @@ namespace SelnoVio.Base.Forms
             beginDate = oldText;
             endDate = newText;
 
-            // Headers that do not contain oldText are left unchanged.
+            // oldText is the word of the view now shown: the other view's word in a header becomes
+            // it. Headers that do not contain newText are left unchanged.
             for (var i = 0; i < gridBill.Columns.Count; i++)
-                gridBill.Columns[i].HeaderText = gridBill.Columns[i].HeaderText.Replace(oldText, newText);
+                gridBill.Columns[i].HeaderText = gridBill.Columns[i].HeaderText.Replace(newText, oldText);
 
             chartBill.ChartAreas[0].AxisX.Title = gridBill.Columns[0].HeaderText;
             // The Y title is the amount header with the yuan unit appended.
