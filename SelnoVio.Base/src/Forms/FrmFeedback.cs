@@ -51,7 +51,7 @@ namespace SelnoVio.Base.Forms
 		}
 		private void lklGroup_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			new WebBrowser().Navigate("https://jq.qq.com/?_wv=1027&k=49VsMAp");
+			System.Diagnostics.Process.Start("https://jq.qq.com/?_wv=1027&k=49VsMAp");
 		}
 		private void lklCheckLog_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
