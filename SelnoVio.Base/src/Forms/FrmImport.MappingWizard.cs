@@ -753,26 +753,28 @@ namespace SelnoVio.Base.Forms
                             }
                             else if (!column2.ContainsKey("NC_ACCOUNT_INFO.AccountName") && !dtsmall.Rows[dtsmall.Rows.Count - 1].Equals(dr1))
                             {
+                                // This row belongs to another corporation, so the unknown account takes the
+                                // main row's own details, as on the last row below, and is tried once.
                                 ActivityKeep = "自动及时冻结--企业:" + dr[(string)column["NC_CORPORATION.Name"]] + ",账户:账户名未知";
                                 isGoOn = LogHelper.ProcessInfo(Corporationshow + "|未知账户", "账户信息导入中....");
                                 var result = this._dalIvrTable.InsertAccountInfo(new
                                 {
                                     rels = new
                                     {
-                                        ContactPeople = dr1[(string)column2["NC_ACCOUNT_INFO.ContactPeople"]],
-                                        ContactPhone = dr1[(string)column2["NC_ACCOUNT_INFO.ContactPhone"]],
-                                        Personal = dr1[(string)column2["NC_ACCOUNT_INFO.Personal"]],
+                                        ContactPeople = dr[(string)column["NC_ACCOUNT_INFO.ContactPeople"]],
+                                        ContactPhone = dr[(string)column["NC_ACCOUNT_INFO.ContactPhone"]],
+                                        Personal = dr[(string)column["NC_ACCOUNT_INFO.Personal"]],
                                         AccountName = "账户名未知",
                                         BankAccountNumber = dr[(string)column["NC_ACCOUNT_INFO.BankAccountNumber"]],
                                         BankId = dr[(string)column["NC_ACCOUNT_INFO.BankId"]],
-                                        Province = dr1[(string)column2["NC_ACCOUNT_INFO.Province"]],
-                                        City = dr1[(string)column2["NC_ACCOUNT_INFO.City"]],
-                                        KeepStatusId = dr1[(string)column2["NC_ACCOUNT_INFO.KeepStatusId"]],
+                                        Province = dr[(string)column["NC_ACCOUNT_INFO.Province"]],
+                                        City = dr[(string)column["NC_ACCOUNT_INFO.City"]],
+                                        KeepStatusId = dr[(string)column["NC_ACCOUNT_INFO.KeepStatusId"]],
                                     },
                                     extra = new
                                     {
                                         ActivityKeep = ActivityKeep,
-                                        LocalKeepContent = dr1[(string)column2["NC_ACCOUNT_INFO.LocalKeepContent"]],
+                                        LocalKeepContent = dr[(string)column["NC_ACCOUNT_INFO.LocalKeepContent"]],
                                         CreateUser = LogHelper.CurrentUser,
                                         pk = dr[(string)column["NC_AB_CORPORATION.ID"]],
                                     },
@@ -786,8 +788,8 @@ namespace SelnoVio.Base.Forms
                                 else
                                 {
                                     LogHelper.ProcessInfoFinish(Corporationshow + "|未知账户", "账户成功导入!");
-                                    break;
                                 }
+                                break;
                             }
                             else if (!column2.ContainsKey("NC_ACCOUNT_INFO.AccountName") && dtsmall.Rows[dtsmall.Rows.Count - 1].Equals(dr1))
                             {

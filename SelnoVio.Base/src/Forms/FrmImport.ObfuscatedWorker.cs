@@ -88,19 +88,25 @@ namespace SelnoVio.Base.Forms
 
 		private DataTable AEV8cu5Tcg(DataTable table, string columnName, string value)
 		{
+			// The result starts as an empty table of the same columns. CopyToDataTable throws when
+			// no row matches, so it is called only when one does; a failed filter shows its
+			// message and returns the empty table, never the unfiltered one.
+			DataTable result = table.Clone();
 			try
 			{
-				// CopyToDataTable throws when no row matches. The catch then shows the message and
-				// the original, unfiltered table is returned.
-				table = (from m in table.AsEnumerable()
+				var rows = from m in table.AsEnumerable()
 					where m[columnName].ToString() == value
-					select m).CopyToDataTable();
+					select m;
+				if (rows.Any())
+				{
+					result = rows.CopyToDataTable();
+				}
 			}
 			catch (Exception ex)
 			{
 				MessageHelper.ShowInfo(ex.Message);
 			}
-			return table;
+			return result;
 		}
 
 		private void Rl88R0jJJs(object sender, DoWorkEventArgs e)
