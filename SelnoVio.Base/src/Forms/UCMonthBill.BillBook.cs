@@ -278,8 +278,9 @@ namespace SelnoVio.Base.Forms
             // 1-此用法会把序列添加到Series集合  
             Series series = new Series();
             series.ChartArea = "chart";
-           
-            series.XValueType = ChartValueType.DateTime;
+            // X holds the day numbers of the rows, not dates, and every caller charts the current
+            // year, so the labels take the year from today.
+            series.XValueType = ChartValueType.Int32;
             // A custom property string passed to the series as is.
             series.CustomProperties = "AreaDrawingStyle = Polygon";
             series.Legend = "default";
@@ -287,12 +288,12 @@ namespace SelnoVio.Base.Forms
 
             // 2-此用法只生成对象，需后添加至Series集合  
             DataPointCustomProperties p = new DataPointCustomProperties();
-            p.Label = "#SERIESNAME(年份:#VALX{yyyy})";
+            p.Label = "#SERIESNAME(年份:" + DateTime.Now.Year + ")";
             p.LabelBackColor = Color.Transparent;
             p.LabelForeColor = Color.FromArgb(54, 63, 83);
             p.LabelToolTip = p.ToolTip = series.Name;
             p.Font = new Font("微软雅黑", 4, FontStyle.Regular);
-            p.LegendText = "#VALX{yyyy}年  #SERIESNAME：真消费#VALY";
+            p.LegendText = DateTime.Now.Year + "年  #SERIESNAME：真消费#VALY";
 
             chart.Series.Clear();//清空所有的序列,必要操作 
             foreach (DataRow row in m_DataTable.Rows)
@@ -311,12 +312,12 @@ namespace SelnoVio.Base.Forms
             }
             series.ChartType = SeriesChartType.Line;
             series.BorderWidth = 3;
-            series.Label = "#SERIESNAME(年份:#VALX{yyyy})";
+            series.Label = "#SERIESNAME(年份:" + DateTime.Now.Year + ")";
             series.LabelBackColor = Color.Transparent;
             series.LabelForeColor = Color.FromArgb(54, 63, 83);
             series.LabelToolTip = series.ToolTip = series.Name;
             series.Legend = "Default";
-            series.LegendText = "#VALX{yyyy}年  #SERIESNAME：真消费#VALY";
+            series.LegendText = DateTime.Now.Year + "年  #SERIESNAME：真消费#VALY";
             series.Font = new Font("微软雅黑", 4, FontStyle.Regular);
             chart.Series.Add(series);
         }
