@@ -88,19 +88,15 @@ namespace SelnoVio.Base.Forms
 
 		private DataTable AEV8cu5Tcg(DataTable table, string columnName, string value)
 		{
-			// The result starts as an empty table of the same columns. CopyToDataTable throws when
-			// no row matches, so it is called only when one does; a failed filter shows its
-			// message and returns the empty table, never the unfiltered one.
+			// The matching rows are copied into an empty table of the same columns, which stays
+			// empty when no row matches; a failed filter shows its message and returns the empty
+			// table, never the unfiltered one.
 			DataTable result = table.Clone();
 			try
 			{
-				var rows = from m in table.AsEnumerable()
+				(from m in table.AsEnumerable()
 					where m[columnName].ToString() == value
-					select m;
-				if (rows.Any())
-				{
-					result = rows.CopyToDataTable();
-				}
+					select m).CopyToDataTable(result, LoadOption.OverwriteChanges);
 			}
 			catch (Exception ex)
 			{
